@@ -1,0 +1,36 @@
+using OBDATEC.Mobile.CX.Maui.Extensions;
+
+namespace OBDATEC.Mobile.CX.Maui.Controls
+{
+    public class ExtendedLabel : Label
+    {
+        /// <summary>
+        /// Marks the text as HTML. It defaults to false, so text is plain unless set.
+        /// </summary>
+        public static readonly BindableProperty IsHtmlProperty = BindableProperty.Create(
+            propertyName: nameof(IsHtml),
+            returnType: typeof(bool),
+            declaringType: typeof(ExtendedLabel));
+
+        public bool IsHtml
+        {
+            get => (bool)GetValue(IsHtmlProperty);
+            set => SetValue(IsHtmlProperty, value);
+        }
+
+        /// <summary>
+        /// Options from StringExtension for formatting HTML text, starting at Default.
+        /// </summary>
+        public static readonly BindableProperty HtmlFormatOptionsProperty = BindableProperty.Create(
+            propertyName: nameof(HtmlFormatOptions),
+            returnType: typeof(StringExtension.HtmlFormatOptions),
+            declaringType: typeof(ExtendedLabel),
+            defaultValue: StringExtension.HtmlFormatOptions.Default);
+
+        public StringExtension.HtmlFormatOptions HtmlFormatOptions
+        {
+            get => (StringExtension.HtmlFormatOptions)GetValue(HtmlFormatOptionsProperty);
+            set => SetValue(HtmlFormatOptionsProperty, value);
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System.ComponentModel;
+using OBDATEC.Mobile.CX.Dtos;
+
+namespace OBDATEC.Mobile.CX.Maui.Services.Navigation;
+
+/// <summary>
+/// App navigation: routes, popups and tab resets.
+/// </summary>
+public interface INavigationService
+{
+    Task InitializeAsync();
+    /// <summary>
+    /// This overload passes a single object rather than a dictionary of parameters.
+    /// </summary>
+    Task NavigateToAsync(string route, object routeParameter, bool isAnimated = true);
+    /// <summary>
+    /// Parameters are optional. canGoBackToRoot defaults to true.
+    /// </summary>
+    Task NavigateToAsync(string route, IDictionary<string, object> routeParameters = null, bool isAnimated = true, bool canGoBackToRoot = true);
+    Task PopAsync(IDictionary<string, object> routeParameters = null, bool isAnimated = true);
+    Task PopModalPopupAsync(bool isAnimated = true);
+    bool CanGoBack { get; set; }
+    bool CanGoBackToRoot { get; set; }
+    /// <summary>
+    /// Shows a popup for TViewModel, passes it the input and returns its output.
+    /// </summary>
+    Task<TOutput> ShowModalPopupAsync<TViewModel, TInput, TOutput>(TInput input) where TViewModel : INotifyPropertyChanged;
+    void SetOrderTabView();
+    Task NavigateToOrderStatusAsync(UserOrderInfo userOrderInfo);
+    /// <summary>
+    /// A call with just a param is ambiguous between this and the next overload; pass both
+    /// arguments to choose this one.
+    /// </summary>
+    Task NavigateToMyOrderViewAsync(object param = null, bool resetCurrentTabNavigation = true);
+    Task NavigateToMyOrderViewAsync(object param);
+    Task UpdateRootViewForOrderTabAsync(object param = null);
+    Task UpdateRootViewForOrderTabToOrderStatusAsync(UserOrderInfo userOrderInfo);
+    Task ResetTabViewsAsync();
+    /// <summary>
+    /// navigationDepth is a string route depth, not a count.
+    /// </summary>
+    Task NavigateFromLocationViewAsync(string navigationDepth, object param = null);
+    void ResetCurrentTab();
+    Type GetOrderStatusViewType(UserOrderInfo userOrderInfo);
+    bool IsRootView();
+    void ClearTitlePage();
+    bool IsPageCurrentlyVisible(Type viewType);
+}

@@ -1,0 +1,14 @@
+namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization
+{
+    public enum SelectionActionType
+    {
+        /// <summary>
+        /// Separates stepper count changes from toggle selection and code-driven changes.
+        /// </summary>
+        IncreaseStepper,
+        DecreaseStepper,
+        Selected,
+        Deselected,
+        Code
+    }
+}

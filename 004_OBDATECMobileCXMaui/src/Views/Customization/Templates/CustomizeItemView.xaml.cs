@@ -1,0 +1,14 @@
+namespace OBDATEC.Mobile.CX.Maui.Views.Customization.Templates
+{
+    public partial class CustomizeItemView : ContentView
+    {
+        /// <summary>
+        /// Needs a CustomizeItemViewModel context and a CustomizeViewModel-bound ancestor for
+        /// commands.
+        /// </summary>
+        public CustomizeItemView()
+        {
+            InitializeComponent();
+        }
+    }
+}

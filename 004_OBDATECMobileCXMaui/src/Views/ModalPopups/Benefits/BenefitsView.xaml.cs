@@ -1,0 +1,14 @@
+using Mopups.Pages;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Benefits;
+
+namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.Benefits;
+
+public partial class BenefitsView : PopupPage
+{
+    public BenefitsView(BenefitsViewModel benefitsViewModel)
+    {
+        InitializeComponent();
+        // The injected view model becomes the source for every binding in the XAML.
+        BindingContext = benefitsViewModel;
+    }
+}

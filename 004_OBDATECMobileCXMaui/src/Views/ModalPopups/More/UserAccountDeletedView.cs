@@ -1,0 +1,24 @@
+using System.Runtime.CompilerServices;
+using Android.Runtime;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+using Mopups.Pages;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
+
+namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.More
+{
+	[XamlFilePath("Views/ModalPopups/More/UserAccountDeletedView.xaml")]
+	public partial class UserAccountDeletedView : PopupPage
+	{
+		/// <summary>
+		/// The caller supplies the view model, so its instance and lifetime are decided outside
+		/// this popup.
+		/// </summary>
+		public UserAccountDeletedView (UserAccountDeletedViewModel viewModel)
+		{
+			InitializeComponent();
+
+			BindingContext = viewModel;
+		}
+	}
+}
