@@ -6,7 +6,6 @@ using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Templates;
-using OBDATEC.Mobile.CX.Client.Utilities;
 using System.Text;
 using OBDATEC.Mobile.CX.Util;
 using System.Collections.Generic;

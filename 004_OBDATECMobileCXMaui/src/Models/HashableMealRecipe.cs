@@ -1,5 +1,4 @@
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Maui.Infrastructure;
 using OBDATEC.Mobile.CX.Util;
 
 namespace OBDATEC.Mobile.CX.Maui.Models;

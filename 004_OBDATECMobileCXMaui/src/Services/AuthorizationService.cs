@@ -3,8 +3,6 @@ using System.Text.Json;
 using OBDATEC.Mobile.CX.Maui.Helpers;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Maui.ApplicationStateService;
-using OBDATEC.Mobile.CX.Maui.Endpoints;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.Base;

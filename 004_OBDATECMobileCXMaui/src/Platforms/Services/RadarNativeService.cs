@@ -4,7 +4,6 @@ using Android.Text;
 using Android.Text.Style;
 using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Services.Radar;
-using OBDATEC.Mobile.CX.Maui.Utilities.Extensions;
 using VelteLix;
 using Android.Content;
 using Android.OS;

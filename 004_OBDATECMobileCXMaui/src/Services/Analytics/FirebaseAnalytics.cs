@@ -7,7 +7,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Pricing;
-using OBDATEC.Mobile.CX.Dtos.User;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Analytics;
 

@@ -3,7 +3,6 @@ using OBDATEC.Mobile.CX.Dtos.Home;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
 using OBDATEC.Mobile.CX.Maui.Services.Base;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
-using OBDATEC.Mobile.CX.Maui.Services.Rest;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport.Templates;
 using Refit;
 using CX.Mobile.OrderHelper.Services.Barcode;

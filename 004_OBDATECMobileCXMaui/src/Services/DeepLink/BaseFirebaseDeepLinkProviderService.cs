@@ -1,7 +1,6 @@
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Extensions;
-using OBDATEC.Mobile.CX.Maui.Services.DeepLink.Abstractions;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.DeepLink;
 

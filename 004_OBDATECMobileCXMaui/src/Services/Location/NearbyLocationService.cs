@@ -5,9 +5,7 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Base;
 using OBDATEC.Mobile.CX.Maui.Services.Idempotency;
-using OBDATEC.Mobile.CX.Maui.Services.Locations;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
-using OBDATEC.Mobile.CX.Maui.Services.UserSession;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Location
 {

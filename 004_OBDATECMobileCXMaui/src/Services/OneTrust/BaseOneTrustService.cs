@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Models.OneTrust;
 using OBDATEC.Mobile.CX.Maui.Services.OneTruest;
-using OBDATEC.Mobile.CX.Maui.Settings;
 using ServicesProvider=OBDATEC.Mobile.CX.Client.Services.Providers.ServicesProvider;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.OneTrust;

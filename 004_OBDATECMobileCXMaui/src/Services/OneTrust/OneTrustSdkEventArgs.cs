@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using OBDATEC.Mobile.CX.Maui.Models.OneTrust;
-using OBDATEC.Mobile.CX.Models.Configs;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.OneTrust;
 

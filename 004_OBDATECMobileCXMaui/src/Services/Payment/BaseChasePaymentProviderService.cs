@@ -4,13 +4,11 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Dtos.Chase;
 using OBDATEC.Mobile.CX.Dtos.Payment;
 using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Fraud;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
-using OBDATEC.Mobile.CX.Security;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Payment;
 

@@ -4,7 +4,6 @@ using OBDATEC.Mobile.CX.Dtos.Payment.Paze;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Base;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
-using OBDATEC.Mobile.CX.Maui.Settings;
 using PazeAddress = OBDATEC.Mobile.CX.Dtos.Payment.Paze.Address;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Payment;

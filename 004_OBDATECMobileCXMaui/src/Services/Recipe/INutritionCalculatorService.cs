@@ -1,6 +1,5 @@
 using CultureInfo = System.Globalization.CultureInfo;
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Maui.Constants;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;

@@ -4,7 +4,6 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Base;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
 using OBDATEC.Mobile.CX.Util;
-using OBDATEC.Mobile.CX.Maui.Constants;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Rewards;
 /// <summary>

@@ -6,7 +6,6 @@ using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
-using OBDATEC.Mobile.CX.Maui.Services.Catalog;
 using OBDATEC.Mobile.CX.Maui.Services.Menu;
 using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Utilities;

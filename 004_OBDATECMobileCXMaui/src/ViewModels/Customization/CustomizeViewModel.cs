@@ -3,18 +3,14 @@ using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
-using OBDATEC.Mobile.CX.Maui.Models.CustomizationRows;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
-using OBDATEC.Mobile.CX.Maui.Services.FacebookTracking;
 using OBDATEC.Mobile.CX.Maui.Services.Menu;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Menus.MealBuilders;
-using OBDATEC.Mobile.CX.Mobile.Application.CXServices;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 

@@ -7,7 +7,6 @@ using OBDATEC.Mobile.CX.Maui.Messages;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn.Template;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Template;
 using static OBDATEC.Mobile.CX.Maui.Extensions.PaymentExtensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;

@@ -12,7 +12,6 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Favorite;
-using OBDATEC.Mobile.CX.Maui.Services.Providers.Navigation;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location.Templates;

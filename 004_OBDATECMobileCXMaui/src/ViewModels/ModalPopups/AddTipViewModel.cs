@@ -9,7 +9,6 @@ using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
-using OBDATEC.Mobile.CX.Maui.Services.Exceptions;
 using OBDATEC.Mobile.CX.Maui.Services.Application;
 using System.ComponentModel.DataAnnotations;
 using System;

@@ -14,13 +14,9 @@ using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.Application;
 using OBDATEC.Mobile.CX.Maui.Validations;
-using OBDATEC.Mobile.CX.Maui.Validations.Rules;
-using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Membership;
 using OBDATEC.Mobile.CX.Maui.Services.ExternalAuthentication;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.TNC;
 using static OBDATEC.Mobile.CX.Maui.Services.Analytics.AnalyticsScreen;
-using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopup;
-using OBDATEC.Mobile.CX.Maui.Services.Exceptions;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups {
   public partial class LogInSignUpViewModel : BaseViewModel {

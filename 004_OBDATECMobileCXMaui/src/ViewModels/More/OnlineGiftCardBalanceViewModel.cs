@@ -4,7 +4,6 @@ using OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Utilities;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Attributes;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;

@@ -5,7 +5,6 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Payment;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Attributes;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.Platforms.Android;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;

@@ -1,4 +1,3 @@
-using OBDATEC.Mobile.CX.Maui.ViewModels.Account;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order;

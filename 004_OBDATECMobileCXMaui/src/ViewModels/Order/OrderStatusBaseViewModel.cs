@@ -26,7 +26,6 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
-using OBDATEC.Mobile.CX.Maui.Views.Entry;
 using OBDATEC.Mobile.CX.Maui.Views.Order;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order

@@ -7,14 +7,12 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Extensions;
-using OBDATEC.Mobile.CX.Maui.Groups;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Messages;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.Views.Order;
 

@@ -13,7 +13,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Messages;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.Views.Order;
 

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using CommunityToolkit.Maui.Behaviors;
 using OBDATEC.Mobile.CX.Maui.Models;
-using OBDATEC.Mobile.CX.Maui.Services.Common;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Message;
 using OBDATEC.Mobile.CX.Maui.Services.Rewards;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;

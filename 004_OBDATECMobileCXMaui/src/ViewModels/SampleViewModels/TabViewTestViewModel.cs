@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using OBDATEC.Mobile.CX.Maui.Common.Extensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;

@@ -1,13 +1,10 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using OBDATEC.Mobile.CX.Client.Utilities;
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Dtos.BusinessLogic;
 using OBDATEC.Mobile.CX.Dtos.Pricing;
 using OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
 using OBDATEC.Mobile.CX.Maui.Extensions;
-using OBDATEC.Mobile.CX.Maui.Extensions.TinyInsights;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;

@@ -7,7 +7,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Profile;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Templates;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;

@@ -5,16 +5,12 @@ using System.ComponentModel;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using System.Collections;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
-using OBDATEC.Mobile.CX.Maui.Dependencies.Navigation;
 using Refit;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
 using OBDATEC.Mobile.CX.Maui.Services;
-using OBDATEC.Mobile.CX.Maui.Utilities.Utilities;
 using System.Linq;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Base;
 using CommunityToolkit.Mvvm.Input;
-using OBDATEC.Mobile.CX.Maui.Enums;
-using OBDATEC.Mobile.CX.Maui.Dependencies;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Templates;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;

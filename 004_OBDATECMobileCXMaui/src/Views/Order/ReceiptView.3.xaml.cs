@@ -1,10 +1,8 @@
-using OBDATEC.Dtos.Customer;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
 using OBDATEC.Mobile.CX.Maui.Views.Home;
 using OBDATEC.Mobile.CX.Maui.Views.Location;
-using OBDATEC.Mobile.CX.Utilities;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.Order;
 

@@ -1,7 +1,6 @@
 using OBDATEC.Mobile.CX.Maui.Helpers;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using CommunityToolkit.Mvvm.Messaging;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Receipt;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.Order;

@@ -17,7 +17,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.Services;
 using Com.Braze.Push;
-using OBDATEC.Mobile.CX.Maui.Platforms.Android.Extensions;
 using OBDATEC.Mobile.CX.Dtos;
 
 namespace OBDATEC.Mobile.CX.Maui.Platforms.Android.NativeServices

@@ -9,7 +9,6 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Pricing;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
-using OBDATEC.Mobile.CX.Maui.Models.Dto;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Recipe;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
@@ -17,7 +16,6 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Templates;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Util;
 using System.Text;
-using OBDATEC.Mobile.CX.Client.Services.Api;
 
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core

@@ -4,7 +4,6 @@ using OBDATEC.Mobile.CX.Dtos.Braze;
 using OBDATEC.Mobile.CX.Dtos.Home;
 using OBDATEC.Mobile.CX.Dtos.Rewards;
 using OBDATEC.Mobile.CX.Maui.Extensions;
-using OBDATEC.Mobile.CX.Maui.Services.Braze;
 using OBDATEC.Mobile.CX.Maui.Views;
 using Graphics = Microsoft.Maui.Graphics;
 

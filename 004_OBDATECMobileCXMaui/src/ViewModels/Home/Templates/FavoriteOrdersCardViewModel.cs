@@ -1,15 +1,11 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Mopups.Services;
 using System.Collections.Generic;
-using OBDATEC.Mobile.CX.Analytics;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
-using OBDATEC.Mobile.CX.Maui.Dtos;
-using OBDATEC.Mobile.CX.Maui.Helper;
 using OBDATEC.Mobile.CX.Maui.Messages;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Favorite;
-using OBDATEC.Mobile.CX.Maui.Services.ItemMapping;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.Views;
 

@@ -1,7 +1,5 @@
 using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Dtos.Rewards;
-using OBDATEC.Mobile.CX.Extensions;
-using OBDATEC.Mobile.CX.Interfaces.Services;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.Views;
 using Microsoft.Maui.Controls.Shapes;

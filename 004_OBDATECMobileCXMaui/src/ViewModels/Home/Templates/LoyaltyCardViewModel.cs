@@ -1,9 +1,6 @@
-using OBDATEC.Mobile.CX.Analytics;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
 using OBDATEC.Mobile.CX.Dtos.Rewards;
-using OBDATEC.Mobile.CX.Interfaces.Services;
-using OBDATEC.Mobile.CX.Maui.Dtos;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services;

@@ -1,7 +1,6 @@
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
-using OBDATEC.Mobile.CX.Maui.Models.Requests;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Menu.MenuList;
 

@@ -3,8 +3,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core.Restaurants;
-using OBDATEC.Mobile.CX.Maui.Models.Requests;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Menu.Templates;
 

@@ -1,7 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using OBDATEC.Mobile.CX.Maui.Questionnaire.NotificationMessengers.NavigationMessages;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Account.AccountOptions;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.AddVisit;

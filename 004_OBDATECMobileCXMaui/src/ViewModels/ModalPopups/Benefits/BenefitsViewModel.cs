@@ -1,7 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using CommunityToolkit.Mvvm.Input;
-using OBDATEC.Mobile.CX.Maui.Questionnaire.NotificationMessengers.NavigationMessages;
-using OBDATEC.Mobile.CX.Maui.ViewModels.AllLocations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Benefits;

@@ -4,7 +4,6 @@ using TinyInsights;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services;
-using OBDATEC.Mobile.CX.Maui.Services.TNC;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.TNC;

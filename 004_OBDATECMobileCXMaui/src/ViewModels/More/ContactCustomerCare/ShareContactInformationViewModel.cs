@@ -10,7 +10,6 @@ using Microsoft.Maui.Storage;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
 using OBDATEC.Mobile.CX.Maui.Extensions;
-using OBDATEC.Mobile.CX.Maui.Helpers.ExceptionHandling;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;

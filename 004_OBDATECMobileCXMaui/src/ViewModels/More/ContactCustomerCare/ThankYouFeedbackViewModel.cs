@@ -4,10 +4,7 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
-using OBDATEC.Mobile.CX.Maui.Common;
-using OBDATEC.Mobile.CX.Maui.Common.Navigation;
 using OBDATEC.Mobile.CX.Maui.Models;
-using OBDATEC.Mobile.CX.Maui.Services.NavigationManagement;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
-using OBDATEC.Mobile.CX.Maui.Navigation;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services;
 using OBDATEC.Mobile.CX.Client.Services;
@@ -11,12 +10,10 @@ using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Idempotency;
 using OBDATEC.Mobile.CX.Maui.Services.Order;
 using OBDATEC.Mobile.CX.Maui.Tracking;
-using OBDATEC.Mobile.CX.Maui.Tracking.Parameters.Order;
 using OBDATEC.Mobile.CX.Maui.Tracking.Traceables;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using Microsoft.Maui.Dispatching;
-using OBDATEC.Mobile.CX.Maui.Navigation.Constants;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
 {

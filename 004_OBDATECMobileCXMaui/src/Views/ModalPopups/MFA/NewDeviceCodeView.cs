@@ -1,6 +1,5 @@
 using Mopups.Pages;
 using Mopups.Services;
-using OBDATEC.Mobile.CX.Maui.Resources.Strings;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.MFA;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.MFA;

@@ -2,8 +2,6 @@ using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
-using OBDATEC.Mobile.CX.Maui.Utilities.DI;
-using OBDATEC.Mobile.CX.Utilities.Appcenter;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.Order.OrderStatus;
 

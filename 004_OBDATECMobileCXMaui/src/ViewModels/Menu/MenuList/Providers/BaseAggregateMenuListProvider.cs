@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu.Templates;
-using OBDATEC.Mobile.CX.Maui.Models.Requests;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Menu.MenuList.Providers;
 

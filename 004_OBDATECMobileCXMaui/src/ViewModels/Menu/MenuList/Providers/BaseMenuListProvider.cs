@@ -2,7 +2,6 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu.Templates;
-using OBDATEC.Mobile.CX.Maui.Models.Requests;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Menu.MenuList.Providers;
 

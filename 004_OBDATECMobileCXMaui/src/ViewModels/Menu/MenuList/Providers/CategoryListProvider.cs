@@ -1,7 +1,6 @@
 using OBDATEC.Mobile.CX.Maui.Services.Favorite;
 using OBDATEC.Mobile.CX.Maui.Services.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu.Templates;
-using OBDATEC.Mobile.CX.Maui.Models.Requests;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Menu.MenuList.Providers;
 

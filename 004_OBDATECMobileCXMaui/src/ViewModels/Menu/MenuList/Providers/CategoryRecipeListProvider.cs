@@ -1,6 +1,4 @@
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Dtos.Enums;
-using OBDATEC.Mobile.CX.Maui.Customization;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu.Templates;

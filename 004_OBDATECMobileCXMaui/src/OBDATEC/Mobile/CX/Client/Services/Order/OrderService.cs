@@ -1,6 +1,4 @@
 using System.Linq;
-using OBDATEC.Mobile.CX.Client.Models.OrderType;
-using OBDATEC.Mobile.CX.Client.Util.Methods;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
@@ -8,8 +6,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Base;
 using OBDATEC.Mobile.CX.Maui.Services.Idempotency;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
-using OBDATEC.Mobile.CX.Maui.Util.DependencyServicesAccessor;
-using OBDATEC.Mobile.CX.Maui.Util.Methods;
 
 namespace OBDATEC.Mobile.CX.Client.Services.Order;
 
