@@ -140,4 +140,10 @@ namespace Android.Widget
 
 namespace Android.Graphics
 {
+	// Files only import this namespace; a namespace needs a type to exist.
+	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
+	public sealed class Bitmap : Java.Lang.Object
+	{
+		internal Bitmap (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
 }
