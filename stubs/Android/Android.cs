@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.* peers (Android.App, Content, OS, Views, Widget, Locations, Net).
-// There is no device and no JVM here: these are the types the bindings and the app name.
+// There is no device and no JVM here: a call into Java makes or returns no object, and a read gives the default.
 using Android.Runtime;
 
 namespace Android.Content
@@ -32,6 +32,16 @@ namespace Android.App
 	{
 		public Activity () { }
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/app/Application", DoNotGenerateAcw = true)]
+	public class Application : Android.Content.ContextWrapper
+	{
+		// The process's one Application object is the application context.
+		public static Android.Content.Context Context { get; private set; }
+
+		public Application () { Context = this; }
+		protected Application (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { Context = this; }
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
@@ -69,6 +79,9 @@ namespace Android.Locations
 	[Register ("android/location/Location", DoNotGenerateAcw = true)]
 	public class Location : Java.Lang.Object
 	{
+		public Location (string provider) { }
+		public virtual double Latitude { get => 0; set { } }
+		public virtual double Longitude { get => 0; set { } }
 		public Location (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

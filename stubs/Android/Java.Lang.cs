@@ -22,6 +22,8 @@ namespace Java.Lang
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
+		public static implicit operator Object (int value) => new Integer (value);
+
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 
@@ -84,6 +86,7 @@ namespace Java.Lang
 	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
 	public sealed class Integer : Number
 	{
+		public Integer (int value) { }
 		public Integer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
@@ -102,6 +105,7 @@ namespace Java.Lang
 	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
 	public sealed class Boolean : Object
 	{
+		public static Boolean True => null;
 		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

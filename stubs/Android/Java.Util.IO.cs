@@ -15,6 +15,13 @@ namespace Java.Util
 		public Hashtable (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("java/util/EnumSet", DoNotGenerateAcw = true)]
+	public abstract class EnumSet : Java.Lang.Object
+	{
+		protected EnumSet (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public static EnumSet CopyOf (System.Collections.ICollection c) => null;
+	}
+
 	[Register ("java/util/Comparator", "", "Java.Util.IComparatorInvoker")]
 	public interface IComparator : IJavaObject { }
 }

@@ -6,6 +6,7 @@ namespace Org.Json
 	[Register ("org/json/JSONObject", DoNotGenerateAcw = true)]
 	public class JSONObject : Java.Lang.Object
 	{
+		public JSONObject (string json) { }
 		public JSONObject (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
