@@ -6,7 +6,7 @@ using Java.Interop;
 namespace VelteLix.AndroidBinding {
 	// Metadata.xml XPath class reference: path="/api/package[@name='io.radar.sdk.model']/class[@name='RadarPlace']"
 	[global::Android.Runtime.RegisterAttribute ("io/radar/sdk/model/RadarPlace", DoNotGenerateAcw=true)]
-	public sealed partial class RadarPlace : global::Java.Lang.Object {
+	public sealed unsafe partial class RadarPlace : global::Java.Lang.Object {
 
 		/// <summary>
 		/// The class reference comes from the shared peer-members table, so every instance and

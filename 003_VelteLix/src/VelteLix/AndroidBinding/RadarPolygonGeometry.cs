@@ -6,7 +6,7 @@ using Java.Interop;
 namespace VelteLix.AndroidBinding {
 	// Metadata.xml XPath class reference: path="/api/package[@name='io.radar.sdk.model']/class[@name='RadarPolygonGeometry']"
 	[global::Android.Runtime.RegisterAttribute ("io/radar/sdk/model/RadarPolygonGeometry", DoNotGenerateAcw=true)]
-	public sealed partial class RadarPolygonGeometry : global::VelteLix.AndroidBinding.RadarGeofenceGeometry {
+	public sealed unsafe partial class RadarPolygonGeometry : global::VelteLix.AndroidBinding.RadarGeofenceGeometry {
 
 		/// <summary>
 		/// Hides the base geometry's class reference so calls from this type resolve against the

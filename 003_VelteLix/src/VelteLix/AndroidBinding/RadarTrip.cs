@@ -10,7 +10,7 @@ namespace VelteLix.AndroidBinding
 	/// why the getters use nonvirtual calls.
 	/// </summary>
 	[global::Android.Runtime.Register ("io/radar/sdk/model/RadarTrip", DoNotGenerateAcw=true)]
-	public sealed class RadarTrip : global::Java.Lang.Object {
+	public sealed unsafe class RadarTrip : global::Java.Lang.Object {
 		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

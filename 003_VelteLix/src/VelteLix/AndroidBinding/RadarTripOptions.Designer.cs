@@ -67,7 +67,7 @@ namespace VelteLix.AndroidBinding {
 		internal RadarTripOptions (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "(Ljava/lang/String;Lorg/json/JSONObject;Ljava/lang/String;Ljava/lang/String;Lio/radar/sdk/Radar$RadarRouteMode;Ljava/util/Date;I)V", "")]
-		public unsafe RadarTripOptions (string? externalId, global::Org.Json.JSONObject? metadata, string? destinationGeofenceTag, string? destinationGeofenceExternalId, global::Radar.RadarRouteMode? mode, global::Java.Util.Date? scheduledArrivalAt, int approachingThreshold) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RadarTripOptions (string? externalId, global::Org.Json.JSONObject? metadata, string? destinationGeofenceTag, string? destinationGeofenceExternalId, global::VelteLix.AndroidBinding.Radar.RadarRouteMode? mode, global::Java.Util.Date? scheduledArrivalAt, int approachingThreshold) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -191,11 +191,11 @@ namespace VelteLix.AndroidBinding {
 			}
 		}
 
-		public unsafe global::Radar.RadarRouteMode? Mode {
+		public unsafe global::VelteLix.AndroidBinding.Radar.RadarRouteMode? Mode {
 			[Register ("getMode", "()Lio/radar/sdk/Radar$RadarRouteMode;", "")]
 			get {
 				const string __id = "getMode.()Lio/radar/sdk/Radar$RadarRouteMode;";
-				return global::Java.Lang.Object.GetObject<global::Radar.RadarRouteMode> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::VelteLix.AndroidBinding.Radar.RadarRouteMode> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setMode", "(Lio/radar/sdk/Radar$RadarRouteMode;)V", "")]
 			set {
@@ -258,10 +258,10 @@ namespace VelteLix.AndroidBinding {
 		}
 
 		[Register ("component5", "()Lio/radar/sdk/Radar$RadarRouteMode;", "")]
-		public unsafe global::Radar.RadarRouteMode? Component5 ()
+		public unsafe global::VelteLix.AndroidBinding.Radar.RadarRouteMode? Component5 ()
 		{
 			const string __id = "component5.()Lio/radar/sdk/Radar$RadarRouteMode;";
-			return global::Java.Lang.Object.GetObject<global::Radar.RadarRouteMode> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::VelteLix.AndroidBinding.Radar.RadarRouteMode> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("component6", "()Ljava/util/Date;", "")]
@@ -279,7 +279,7 @@ namespace VelteLix.AndroidBinding {
 		}
 
 		[Register ("copy", "(Ljava/lang/String;Lorg/json/JSONObject;Ljava/lang/String;Ljava/lang/String;Lio/radar/sdk/Radar$RadarRouteMode;Ljava/util/Date;I)Lio/radar/sdk/RadarTripOptions;", "")]
-		public unsafe global::VelteLix.AndroidBinding.RadarTripOptions? Copy (string? externalId, global::Org.Json.JSONObject? metadata, string? destinationGeofenceTag, string? destinationGeofenceExternalId, global::Radar.RadarRouteMode? mode, global::Java.Util.Date? scheduledArrivalAt, int approachingThreshold)
+		public unsafe global::VelteLix.AndroidBinding.RadarTripOptions? Copy (string? externalId, global::Org.Json.JSONObject? metadata, string? destinationGeofenceTag, string? destinationGeofenceExternalId, global::VelteLix.AndroidBinding.Radar.RadarRouteMode? mode, global::Java.Util.Date? scheduledArrivalAt, int approachingThreshold)
 		{
 			const string __id = "copy.(Ljava/lang/String;Lorg/json/JSONObject;Ljava/lang/String;Ljava/lang/String;Lio/radar/sdk/Radar$RadarRouteMode;Ljava/util/Date;I)Lio/radar/sdk/RadarTripOptions;";
 			IntPtr native_externalId = JNIEnv.NewString (externalId);

@@ -1,0 +1,9 @@
+namespace VelteLix;
+
+/// <summary>
+/// How much the SDK logs.
+/// </summary>
+public enum RadarLogLevel
+{
+    Debug
+}

@@ -1,0 +1,9 @@
+namespace VelteLix;
+
+/// <summary>
+/// Units for route distances.
+/// </summary>
+public enum RadarRouteUnits
+{
+    Imperial, Metric
+}

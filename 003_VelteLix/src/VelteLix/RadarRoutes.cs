@@ -1,0 +1,8 @@
+namespace VelteLix;
+
+/// <summary>
+/// The routes to a destination, one per travel mode. The app keeps it and reads nothing from it.
+/// </summary>
+public class RadarRoutes
+{
+}

@@ -1,0 +1,9 @@
+namespace VelteLix;
+
+/// <summary>
+/// Whether failed location updates are sent again later.
+/// </summary>
+public enum RadarTrackingOptionsReplay
+{
+    None
+}
