@@ -17,7 +17,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace OBDATEC.Mobile.CX.Maui.Controls
 {
-    public partial class ExtendedMap : Map
+    public partial class ExtendedMap : Microsoft.Maui.Controls.Maps.Map
     {
         /// <summary>
         /// Starts centred on a fixed point with a 750-mile radius, so the first MapLocation change

@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using CommunityToolkit.Maui.Core.Extensions;
 using AndroidX.Core.Content;
 using Microsoft.Maui.Handlers;
 using OBDATEC.Mobile.CX.Client.Services.Providers;

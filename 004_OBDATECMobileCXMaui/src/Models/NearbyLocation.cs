@@ -1,4 +1,5 @@
 using OBDATEC.Mobile.CX.Dtos;
+using Microsoft.Maui.Maps;
 
 namespace OBDATEC.Mobile.CX.Maui.Models
 {

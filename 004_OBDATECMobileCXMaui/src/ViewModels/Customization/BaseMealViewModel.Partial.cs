@@ -12,7 +12,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Menu;
 using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using System;
-using CommunityToolkit.Maui.Core.Extensions;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization;

@@ -1,5 +1,4 @@
 #nullable enable
-using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Maui.Extensions;

@@ -1,0 +1,13 @@
+// Stand-in for Mopups.Interfaces.IPopupNavigation: pushes and pops popup pages.
+using Mopups.Pages;
+
+namespace Mopups.Interfaces;
+
+public interface IPopupNavigation
+{
+    Task PushAsync(PopupPage page, bool animate = true);
+
+    Task PopAsync(bool animate = true);
+
+    Task PopAllAsync(bool animate = true);
+}

@@ -1,0 +1,6 @@
+// Stand-in for PanCardView.CarouselView: the cards view in its carousel form.
+namespace PanCardView;
+
+public class CarouselView : CardsView
+{
+}
