@@ -5,7 +5,7 @@ namespace OBDATEC.Mobile.CX.Maui.AppConfig;
 /// <summary>
 /// Settings are read from configuration on every access, not cached.
 /// </summary>
-public interface IAppSettings
+public partial interface IAppSettings
 {
     string BaseSvcUri { get; }
     string ImageBaseUrl { get; }

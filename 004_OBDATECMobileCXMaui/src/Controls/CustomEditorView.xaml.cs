@@ -2,6 +2,26 @@ namespace OBDATEC.Mobile.CX.Maui.Controls;
 
 public partial class CustomEditorView : CustomBaseInputView
 {
+    private ExtendedEditor editor;
+
+    private void InitializeComponent()
+    {
+        editor = new ExtendedEditor { AutoSize = EditorAutoSizeOption.TextChanges };
+        editor.SetBinding(Editor.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
+        editor.SetBinding(Editor.MaxLengthProperty, new Binding(nameof(MaxLength), source: this));
+        editor.SetBinding(Editor.IsReadOnlyProperty, new Binding(nameof(IsReadOnly), source: this));
+        editor.SetBinding(Editor.PlaceholderProperty, new Binding(nameof(PlaceholderText), source: this));
+        editor.TextChanged += editor_TextChanged;
+        editor.Completed += Input_Completed;
+        editor.Focused += Input_Focused;
+        editor.Unfocused += Input_Unfocused;
+        editor.Unloaded += InputView_Unloaded;
+
+        var title = new Label();
+        title.SetBinding(Label.TextProperty, new Binding(nameof(TitleText), source: this));
+        Content = new VerticalStackLayout { Children = { title, editor } };
+    }
+
     public CustomEditorView()
 	{
 		InitializeComponent();

@@ -120,6 +120,30 @@ public partial class CustomEntryView : CustomBaseInputView
 
     public Microsoft.Maui.Graphics.Color TextColor { get; set; } // Not used. Just to keep binding silent
 
+    private ExtendedEntry entry;
+
+    private void InitializeComponent()
+    {
+        entry = new ExtendedEntry();
+        entry.SetBinding(Entry.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
+        entry.SetBinding(Entry.MaxLengthProperty, new Binding(nameof(MaxLength), source: this));
+        entry.SetBinding(Entry.KeyboardProperty, new Binding(nameof(Keyboard), source: this));
+        entry.SetBinding(Entry.IsReadOnlyProperty, new Binding(nameof(IsReadOnly), source: this));
+        entry.SetBinding(Entry.PlaceholderProperty, new Binding(nameof(PlaceholderText), source: this));
+        entry.SetBinding(Entry.ReturnTypeProperty, new Binding(nameof(ReturnType), source: this));
+        entry.SetBinding(Entry.IsPasswordProperty, new Binding(nameof(IsPassword), source: this));
+        entry.TextChanged += entry_TextChanged;
+        entry.SizeChanged += entry_SizeChanged;
+        entry.Completed += Input_Completed;
+        entry.Focused += Input_Focused;
+        entry.Unfocused += Input_Unfocused;
+        entry.Unloaded += InputView_Unloaded;
+
+        var title = new Label();
+        title.SetBinding(Label.TextProperty, new Binding(nameof(TitleText), source: this));
+        Content = new VerticalStackLayout { Children = { title, entry } };
+    }
+
     public CustomEntryView()
     {
         InitializeComponent();

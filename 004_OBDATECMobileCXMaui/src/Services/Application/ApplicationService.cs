@@ -364,7 +364,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Application
 				// development, so content changes there show up quickly.
 				int refreshHours = 168;
 				
-				if (AppSettings.Environment == ConfigurationEnvironment.Staging || AppSettings.Environment == ConfigurationEnvironment.Development)
+				if (AppSettings.Environment == ConfigurationEnvironment.STG || AppSettings.Environment == ConfigurationEnvironment.DEV)
 					refreshHours = 1;
 
 				await LocalCache.InsertObjectAsync("orderBanner", mobileImages, DateTimeOffset.Now.AddHours(refreshHours)).ConfigureAwait(false);

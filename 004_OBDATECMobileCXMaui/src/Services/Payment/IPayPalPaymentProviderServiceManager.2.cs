@@ -6,7 +6,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment;
 /// <summary>
 /// Chooses the PayPal flow to use from the payment type it is given.
 /// </summary>
-public interface IPayPalPaymentProviderServiceManager
+public partial interface IPayPalPaymentProviderServiceManager
 {
     Task<PaymentToken> GetPayPalAuthorizationAsync();
 

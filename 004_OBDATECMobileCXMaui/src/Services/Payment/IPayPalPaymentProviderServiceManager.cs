@@ -4,7 +4,6 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment;
 /// Supplies the token or id used for a PayPal-type payment when the selected payment method has
 /// none of its own.
 /// </summary>
-public interface IPayPalPaymentProviderServiceManager
+public partial interface IPayPalPaymentProviderServiceManager
 {
-     Task<string> GetClientMetadataIdAsync(Dtos.PaymentType paymentType);
 }

@@ -18,11 +18,6 @@ public partial class LoadFundsView : BaseContentPage
     private Expander paymentMethodExpander;
     private Expander amountExpander;
 
-    public LoadFundsView()
-    {
-        InitializeComponent();
-    }
-
     private void InitializeComponent()
     {
         @this = this;

@@ -5,11 +5,13 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Earn;
 
 public partial class LoadFundsView : BaseContentPage
 {
-    public LoadFundsView()
+    private sealed class DefaultAmountTemplate
     {
-        InitializeComponent();
+        internal LoadFundsView root;
+
+        internal object LoadDataTemplate() => root.LoadDataTemplate().CreateContent();
     }
-    
+
     /// <summary>
     /// Builds one reload-amount button per item; inside the template each button's BindingContext
     /// is a ReloadAmountModel, so Amount and IsSelected resolve against the item, not the page.

@@ -8,6 +8,8 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Earn
     {
         private sealed partial class PaymentMethodTemplate
         {
+            internal LoadFundsView root;
+
             /// <summary>
             /// Builds one payment-method row. Bindings resolve against the row's item, except the
             /// tap command.

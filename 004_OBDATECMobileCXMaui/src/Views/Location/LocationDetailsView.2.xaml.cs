@@ -6,6 +6,14 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Location
 {
     public partial class LocationDetailsView : BaseContentPage
     {
+        private sealed class BusinessHoursItemTemplate
+        {
+            internal object[] parentValues;
+            internal LocationDetailsView root;
+
+            internal object LoadDataTemplate() => root.LoadDataTemplate();
+        }
+
         private object LoadDataTemplate()
         {
             var keyLabel = new Label

@@ -15,6 +15,8 @@ using OBDATEC.Mobile.CX.Maui.Views.Base;
 
 public partial class LocationDetailsView : BaseContentPage
 {
+	private ExtendedMap map;
+
 	/// <summary>
 	/// Builds the page in code; only the field map is guaranteed non-null afterwards, and callers
 	/// of FindStaticResource need the application resources loaded first.

@@ -6,16 +6,6 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Order;
 
 public partial class MyOrderView : BaseContentPage, ITitleViewUpdate
 {
-    /// <summary>
-    /// Takes its view model by constructor so the page stays bound to the instance the caller
-    /// supplies.
-    /// </summary>
-    public MyOrderView(MyOrderViewModel viewModel)
-    {
-        InitializeComponent();
-        BindingContext = viewModel;
-    }
-
     public void UpdatePageTitle(string title)
     {
         // Sets Title on lblTitle, the header control declared in the page's XAML.

@@ -10,11 +10,6 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Order;
 
 public partial class ReceiptView : BaseContentPage
 	{
-		public ReceiptView(ReceiptViewModel viewModel)
-			{
-                InitializeComponent();
-			}
-
 		/// <summary>
 		/// Builds the layout in code. Each Grid.SetRow index must stay within the eight receipt
 		/// rows.

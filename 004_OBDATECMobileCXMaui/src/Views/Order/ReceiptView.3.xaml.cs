@@ -8,13 +8,4 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Order;
 
 public partial class ReceiptView : BaseContentPage
 {
-    /// <summary>
-    /// Code-behind only builds the page; receipt data and actions come from the bound view model.
-    /// </summary>
-    public ReceiptView()
-    {
-        // Must run first so named XAML elements exist before any use.
-        InitializeComponent();
-    }
-    
 }

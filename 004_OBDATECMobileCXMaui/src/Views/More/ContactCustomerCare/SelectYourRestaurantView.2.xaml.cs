@@ -10,6 +10,8 @@ namespace OBDATEC.Mobile.CX.Maui.Views.More.ContactCustomerCare;
 
 public partial class SelectYourRestaurantView : BaseContentPage
 {
+    private ExtendedButton btnContinue;
+
     /// <summary>
     /// Builds the page in code; every binding path below resolves against the page's
     /// BindingContext, so view-model renames must update these strings.

@@ -8,10 +8,12 @@ namespace OBDATEC.Mobile.CX.Maui.Views.More.ContactCustomerCare;
 
 public partial class SelectYourRestaurantView : BaseContentPage
 {
-	public SelectYourRestaurantView(SelectYourRestaurantViewModel vm)
+    private sealed class LocationOptionTemplate
     {
-        InitializeComponent();
-        BindingContext = vm;
+        internal object[] parentValues;
+        internal SelectYourRestaurantView root;
+
+        internal object LoadDataTemplate() => CreateLocationItem();
     }
 
     /// <summary>

@@ -10,6 +10,12 @@ namespace OBDATEC.Mobile.CX.Maui.Views.More.ContactCustomerCare;
 
 public partial class ShareContactInformationView : BaseContentPage
 {
+    private CustomEntryView txtFirstName;
+    private CustomEntryView txtLastName;
+    private CustomEntryView txtPhoneNumber;
+    private CustomEntryView txtEmail;
+    private ExtendedButton btnContinue;
+
     public ShareContactInformationView(ShareContactInformationViewModel viewModel)
     {
         InitializeComponent();

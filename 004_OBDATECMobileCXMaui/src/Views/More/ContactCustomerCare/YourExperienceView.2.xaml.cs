@@ -10,6 +10,8 @@ namespace OBDATEC.Mobile.CX.Maui.Views.More.ContactCustomerCare;
 
 public partial class YourExperienceView : BaseContentPage
 {
+    private readonly CollectionView YourExpirienceRecomendationListView = new();
+
     public YourExperienceView()
     {
         InitializeComponent();
@@ -32,6 +34,8 @@ public partial class YourExperienceView : BaseContentPage
     }
 
     private YourExperienceViewModel ViewModel => BindingContext as YourExperienceViewModel;
+
+    private static object LoadProblemCategoryTemplate() => CreateProblemCategoryTemplate().CreateContent();
 
     /// <summary>
     /// Each row is a checkbox and caption, with a one-unit divider stacked beneath it.

@@ -10,6 +10,9 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Order.OrderStatus
 {
 	public partial class CurbsideOrderStatusView : global::OBDATEC.Mobile.CX.Maui.Views.Base.BaseOrderStatusContentPage, global::OBDATEC.Mobile.CX.Maui.Utilities.IViewCallback
 	{
+		private ExtendedPicker parkingSpacePicker;
+		private ExtendedPicker timeRangePicker;
+
 		/// <summary>
 		/// Builds the check-in page in code; pickers sit hidden (opacity 0, not visible) above the
 		/// content so bound commands can open them on demand.

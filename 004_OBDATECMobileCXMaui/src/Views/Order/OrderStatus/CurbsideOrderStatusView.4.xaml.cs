@@ -4,9 +4,16 @@ using OBDATEC.Mobile.CX.Maui.Views.Order.Templates;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.Order.OrderStatus
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CurbsideOrderStatusView : BaseOrderStatusContentPage, IViewCallback
     {
+        private sealed class StatusFooterItemTemplateLoader
+        {
+            internal object[] parentValues;
+            internal CurbsideOrderStatusView root;
+
+            internal object LoadDataTemplate() => CreateFooterItemTemplate().CreateContent();
+        }
+
         private static DataTemplate CreateFooterItemTemplate()
         {
             // The factory runs per item, creating a fresh view for each status step.

@@ -11,6 +11,10 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Order.OrderStatus
 {
 	public partial class DigitalDriveThruLaneOrderStatusView : BaseOrderStatusContentPage, IViewCallback
 	{
+		private ExtendedPicker timeRangePicker;
+
+		private static object LoadFooterItemTemplate() => new Templates.OrderStatusFooterItemView();
+
 		[global::System.Diagnostics.CodeAnalysis.MemberNotNull("timeRangePicker")]
 		private void InitializeComponent()
 		{

@@ -11,6 +11,15 @@ namespace OBDATEC.Mobile.CX.Maui.Views.Order.OrderStatus;
 
 public partial class DigitalLaneOrderStatusView : BaseOrderStatusContentPage, IViewCallback
 {
+    private ExtendedPicker timeRangePicker;
+
+    private sealed class FooterItemTemplateLoader
+    {
+        internal DigitalLaneOrderStatusView root;
+
+        internal object LoadDataTemplate() => new Templates.OrderStatusFooterItemView();
+    }
+
     /// <summary>
     /// Hidden zero-opacity picker sits under the content view; the lane photo and ready note swap
     /// by inverse IsOrderReady bindings.

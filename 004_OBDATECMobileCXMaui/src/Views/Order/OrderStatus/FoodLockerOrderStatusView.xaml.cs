@@ -1,3 +1,4 @@
+using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
@@ -25,5 +26,21 @@ public partial class FoodLockerOrderStatusView : BaseOrderStatusContentPage, IVi
             timeRangePicker.Unfocus();
 
         return Task.CompletedTask;
+    }
+
+    private ExtendedPicker timeRangePicker;
+
+    private void InitializeComponent()
+    {
+        timeRangePicker = new ExtendedPicker { Title = "Select A Time", Opacity = 0, IsVisible = false, ItemDisplayBinding = new Binding("DisplayTimeRangeWithSuffix") };
+        timeRangePicker.SetBinding(Picker.ItemsSourceProperty, "PickupTimeRangeViewModels");
+        timeRangePicker.SetBinding(Picker.SelectedItemProperty, "SelectedPickupTimeRangeViewModel");
+        timeRangePicker.SetBinding(ExtendedPicker.DoneButtonCommandProperty, "TimeRangePickerDoneCommand");
+
+        var footerItems = new VerticalStackLayout();
+        footerItems.SetBinding(BindableLayout.ItemsSourceProperty, "OrderStatusFooterItems");
+        BindableLayout.SetItemTemplate(footerItems, new DataTemplate(typeof(Templates.OrderStatusFooterItemView)));
+
+        Content = new Grid { Children = { new ScrollView { Content = footerItems }, timeRangePicker } };
     }
 }
