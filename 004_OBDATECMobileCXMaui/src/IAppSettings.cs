@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ZXing.Net.Maui;
 using OBDATEC.Mobile.CX.Maui.Services.Fraud;
 
 namespace OBDATEC.Mobile.CX.Maui

@@ -918,5 +918,425 @@ namespace OBDATEC.Mobile.CX.Maui.Resources {
                 return ResourceManager.GetString("DeleteAccountErrorDetailsText", resourceCulture);
             }
         }
+
+        internal static string Addresses {
+            get {
+                return ResourceManager.GetString("Addresses", resourceCulture);
+            }
+        }
+
+        internal static string BreakfastAvailableMessage {
+            get {
+                return ResourceManager.GetString("BreakfastAvailableMessage", resourceCulture);
+            }
+        }
+
+        internal static string CallUsNumberTitle {
+            get {
+                return ResourceManager.GetString("CallUsNumberTitle", resourceCulture);
+            }
+        }
+
+        internal static string CallUsTitle {
+            get {
+                return ResourceManager.GetString("CallUsTitle", resourceCulture);
+            }
+        }
+
+        internal static string ConcordPlazaDrive {
+            get {
+                return ResourceManager.GetString("ConcordPlazaDrive", resourceCulture);
+            }
+        }
+
+        internal static string ContactCustomerCareTitle {
+            get {
+                return ResourceManager.GetString("ContactCustomerCareTitle", resourceCulture);
+            }
+        }
+
+        internal static string ContactOnlineStepTwoOfFour {
+            get {
+                return ResourceManager.GetString("ContactOnlineStepTwoOfFour", resourceCulture);
+            }
+        }
+
+        internal static string ContactUsOnlineTitle {
+            get {
+                return ResourceManager.GetString("ContactUsOnlineTitle", resourceCulture);
+            }
+        }
+
+        internal static string ContactUsTitle {
+            get {
+                return ResourceManager.GetString("ContactUsTitle", resourceCulture);
+            }
+        }
+
+        internal static string ContinueButtonText {
+            get {
+                return ResourceManager.GetString("ContinueButtonText", resourceCulture);
+            }
+        }
+
+        internal static string CorporateContantInformationTitle {
+            get {
+                return ResourceManager.GetString("CorporateContantInformationTitle", resourceCulture);
+            }
+        }
+
+        internal static string CustomerCare {
+            get {
+                return ResourceManager.GetString("CustomerCare", resourceCulture);
+            }
+        }
+
+        internal static string Done {
+            get {
+                return ResourceManager.GetString("Done", resourceCulture);
+            }
+        }
+
+        internal static string GetDirections {
+            get {
+                return ResourceManager.GetString("GetDirections", resourceCulture);
+            }
+        }
+
+        internal static string GiftCardTransferTriesExceeded {
+            get {
+                return ResourceManager.GetString("GiftCardTransferTriesExceeded", resourceCulture);
+            }
+        }
+
+        internal static string HomeOffice {
+            get {
+                return ResourceManager.GetString("HomeOffice", resourceCulture);
+            }
+        }
+
+        internal static string HomeOfficeMailingAddress {
+            get {
+                return ResourceManager.GetString("HomeOfficeMailingAddress", resourceCulture);
+            }
+        }
+
+        internal static string HomeOfficeNumberTitle {
+            get {
+                return ResourceManager.GetString("HomeOfficeNumberTitle", resourceCulture);
+            }
+        }
+
+        internal static string HomeOfficeStreetAddress {
+            get {
+                return ResourceManager.GetString("HomeOfficeStreetAddress", resourceCulture);
+            }
+        }
+
+        internal static string HowDidUPickupYourFood {
+            get {
+                return ResourceManager.GetString("HowDidUPickupYourFood", resourceCulture);
+            }
+        }
+
+        internal static string IHaveReadNAccepted {
+            get {
+                return ResourceManager.GetString("IHaveReadNAccepted", resourceCulture);
+            }
+        }
+
+        internal static string ImHereDineInAvailable {
+            get {
+                return ResourceManager.GetString("ImHereDineInAvailable", resourceCulture);
+            }
+        }
+
+        internal static string ImHereDineInClosedMessage {
+            get {
+                return ResourceManager.GetString("ImHereDineInClosedMessage", resourceCulture);
+            }
+        }
+
+        internal static string ImHereDriveThruClosedMessage {
+            get {
+                return ResourceManager.GetString("ImHereDriveThruClosedMessage", resourceCulture);
+            }
+        }
+
+        internal static string ImHereDriveThrueAvailable {
+            get {
+                return ResourceManager.GetString("ImHereDriveThrueAvailable", resourceCulture);
+            }
+        }
+
+        internal static string ImHereLateBreakfastMessage {
+            get {
+                return ResourceManager.GetString("ImHereLateBreakfastMessage", resourceCulture);
+            }
+        }
+
+        internal static string ImHereMultipleViolationMessage {
+            get {
+                return ResourceManager.GetString("ImHereMultipleViolationMessage", resourceCulture);
+            }
+        }
+
+        internal static string ImHereMultipleViolationTitle {
+            get {
+                return ResourceManager.GetString("ImHereMultipleViolationTitle", resourceCulture);
+            }
+        }
+
+        internal static string LTOAvailableLaterMessage {
+            get {
+                return ResourceManager.GetString("LTOAvailableLaterMessage", resourceCulture);
+            }
+        }
+
+        internal static string MobileOrderingNotAvailable {
+            get {
+                return ResourceManager.GetString("MobileOrderingNotAvailable", resourceCulture);
+            }
+        }
+
+        internal static string MobileOrderingResumeHourMessage {
+            get {
+                return ResourceManager.GetString("MobileOrderingResumeHourMessage", resourceCulture);
+            }
+        }
+
+        internal static string MobileOrderingResumeHourTitle {
+            get {
+                return ResourceManager.GetString("MobileOrderingResumeHourTitle", resourceCulture);
+            }
+        }
+
+        internal static string MultipleRewardsAndOffersRedemptionNotAllowedMessage {
+            get {
+                return ResourceManager.GetString("MultipleRewardsAndOffersRedemptionNotAllowedMessage", resourceCulture);
+            }
+        }
+
+        internal static string NoRecipeFoundAtLocationMessage {
+            get {
+                return ResourceManager.GetString("NoRecipeFoundAtLocationMessage", resourceCulture);
+            }
+        }
+
+        internal static string NoRecipeFoundAtLocationTitle {
+            get {
+                return ResourceManager.GetString("NoRecipeFoundAtLocationTitle", resourceCulture);
+            }
+        }
+
+        internal static string NotAllowBiometricButton {
+            get {
+                return ResourceManager.GetString("NotAllowBiometricButton", resourceCulture);
+            }
+        }
+
+        internal static string Offers {
+            get {
+                return ResourceManager.GetString("Offers", resourceCulture);
+            }
+        }
+
+        internal static string OneOfferOrRewardMessage {
+            get {
+                return ResourceManager.GetString("OneOfferOrRewardMessage", resourceCulture);
+            }
+        }
+
+        internal static string OrderCanceledMessage {
+            get {
+                return ResourceManager.GetString("OrderCanceledMessage", resourceCulture);
+            }
+        }
+
+        internal static string OrderCantCancelTitle {
+            get {
+                return ResourceManager.GetString("OrderCantCancelTitle", resourceCulture);
+            }
+        }
+
+        internal static string OrderNotFoundTitle {
+            get {
+                return ResourceManager.GetString("OrderNotFoundTitle", resourceCulture);
+            }
+        }
+
+        internal static string OrderingOnTheWayMessage {
+            get {
+                return ResourceManager.GetString("OrderingOnTheWayMessage", resourceCulture);
+            }
+        }
+
+        internal static string OurTermsNConditionChanged {
+            get {
+                return ResourceManager.GetString("OurTermsNConditionChanged", resourceCulture);
+            }
+        }
+
+        internal static string POBox791990 {
+            get {
+                return ResourceManager.GetString("POBox791990", resourceCulture);
+            }
+        }
+
+        internal static string PickupMethodNoLongerAvaliableTitle {
+            get {
+                return ResourceManager.GetString("PickupMethodNoLongerAvaliableTitle", resourceCulture);
+            }
+        }
+
+        internal static string PleaseWait {
+            get {
+                return ResourceManager.GetString("PleaseWait", resourceCulture);
+            }
+        }
+
+        internal static string PreviousOrderSuccessfullyPlaced {
+            get {
+                return ResourceManager.GetString("PreviousOrderSuccessfullyPlaced", resourceCulture);
+            }
+        }
+
+        internal static string ProceedWithOrder {
+            get {
+                return ResourceManager.GetString("ProceedWithOrder", resourceCulture);
+            }
+        }
+
+        internal static string SanAntonioTX78216 {
+            get {
+                return ResourceManager.GetString("SanAntonioTX78216", resourceCulture);
+            }
+        }
+
+        internal static string SanAntonioTX78279 {
+            get {
+                return ResourceManager.GetString("SanAntonioTX78279", resourceCulture);
+            }
+        }
+
+        internal static string ScheduleOrder {
+            get {
+                return ResourceManager.GetString("ScheduleOrder", resourceCulture);
+            }
+        }
+
+        internal static string Select {
+            get {
+                return ResourceManager.GetString("Select", resourceCulture);
+            }
+        }
+
+        internal static string SignIn {
+            get {
+                return ResourceManager.GetString("SignIn", resourceCulture);
+            }
+        }
+
+        internal static string SignUp {
+            get {
+                return ResourceManager.GetString("SignUp", resourceCulture);
+            }
+        }
+
+        internal static string StartNewOrder {
+            get {
+                return ResourceManager.GetString("StartNewOrder", resourceCulture);
+            }
+        }
+
+        internal static string StepOneFirstOptionText {
+            get {
+                return ResourceManager.GetString("StepOneFirstOptionText", resourceCulture);
+            }
+        }
+
+        internal static string StepOneSecondOptionText {
+            get {
+                return ResourceManager.GetString("StepOneSecondOptionText", resourceCulture);
+            }
+        }
+
+        internal static string StepOneThirdOptionText {
+            get {
+                return ResourceManager.GetString("StepOneThirdOptionText", resourceCulture);
+            }
+        }
+
+        internal static string TellMeMoreButton {
+            get {
+                return ResourceManager.GetString("TellMeMoreButton", resourceCulture);
+            }
+        }
+
+        internal static string TwoOffersHeeading {
+            get {
+                return ResourceManager.GetString("TwoOffersHeeading", resourceCulture);
+            }
+        }
+
+        internal static string TwoOffersMessage {
+            get {
+                return ResourceManager.GetString("TwoOffersMessage", resourceCulture);
+            }
+        }
+
+        internal static string ViewOrder {
+            get {
+                return ResourceManager.GetString("ViewOrder", resourceCulture);
+            }
+        }
+
+        internal static string ViewReceipt {
+            get {
+                return ResourceManager.GetString("ViewReceipt", resourceCulture);
+            }
+        }
+
+        internal static string ViewTermsNCondition {
+            get {
+                return ResourceManager.GetString("ViewTermsNCondition", resourceCulture);
+            }
+        }
+
+        internal static string WhatDateDidUVisit {
+            get {
+                return ResourceManager.GetString("WhatDateDidUVisit", resourceCulture);
+            }
+        }
+
+        internal static string WhatTimeOfDayDidThisOccur {
+            get {
+                return ResourceManager.GetString("WhatTimeOfDayDidThisOccur", resourceCulture);
+            }
+        }
+
+        internal static string WhatamealText {
+            get {
+                return ResourceManager.GetString("WhatamealText", resourceCulture);
+            }
+        }
+
+        internal static string WithOfferRemoveRewardHeading {
+            get {
+                return ResourceManager.GetString("WithOfferRemoveRewardHeading", resourceCulture);
+            }
+        }
+
+        internal static string WithRewardRemoveOfferHeading {
+            get {
+                return ResourceManager.GetString("WithRewardRemoveOfferHeading", resourceCulture);
+            }
+        }
+
+        internal static string YouMayChangeYourPickupMethodNow {
+            get {
+                return ResourceManager.GetString("YouMayChangeYourPickupMethodNow", resourceCulture);
+            }
+        }
     }
 }

@@ -5,6 +5,11 @@ namespace OBDATEC.Mobile.CX.Maui.Resources.Styles;
 
 public partial class Styles : ResourceDictionary
 {
+    public Styles()
+    {
+        InitializeComponent();
+    }
+
     private object LoadCheckTemplate()
     {
         var ring = new Ellipse

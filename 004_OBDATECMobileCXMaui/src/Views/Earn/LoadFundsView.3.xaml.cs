@@ -1,4 +1,5 @@
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn.Template;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.Earn;
@@ -14,7 +15,7 @@ public partial class LoadFundsView : BaseContentPage
 
     /// <summary>
     /// Builds one reload-amount button per item; inside the template each button's BindingContext
-    /// is a ReloadAmountModel, so Amount and IsSelected resolve against the item, not the page.
+    /// is a DefaultLoadFundsOptionItem, so Amount and IsSelected resolve against the item, not the page.
     /// </summary>
     private DataTemplate LoadDataTemplate() => new DataTemplate(() =>
     {
@@ -26,7 +27,7 @@ public partial class LoadFundsView : BaseContentPage
         button.SetValue(Button.FontSizeProperty, 14.0);
         button.SetBinding(Button.TextProperty, new Binding
         {
-            Path = nameof(ReloadAmountModel.Amount)
+            Path = nameof(DefaultLoadFundsOptionItem.Amount)
         });
         button.SetValue(VisualElement.HeightRequestProperty, 30.0);
         button.SetValue(VisualElement.WidthRequestProperty, 45.0);
@@ -41,7 +42,7 @@ public partial class LoadFundsView : BaseContentPage
             Path = "BindingContext.ReloadAmountButtonTappedCommand",
             Source = this
         });
-        // Path "." passes the whole ReloadAmountModel item as the parameter, not just its Amount.
+        // Path "." passes the whole DefaultLoadFundsOptionItem item as the parameter, not just its Amount.
         button.SetBinding(Button.CommandParameterProperty, new Binding
         {
             Path = "."
@@ -51,7 +52,7 @@ public partial class LoadFundsView : BaseContentPage
         DataTrigger dataTrigger = new(typeof(Button));
         dataTrigger.Binding = new Binding
         {
-            Path = nameof(ReloadAmountModel.IsSelected)
+            Path = nameof(DefaultLoadFundsOptionItem.IsSelected)
         };
         dataTrigger.Value = true;
         Setter setter = new();
