@@ -53,7 +53,7 @@ namespace OBDATEC.Mobile.CX.Maui.AppConfig
 
         public string BraintreeTokenizationKey => configuration.GetValue<string>(nameof(BraintreeTokenizationKey));
 
-        public PlatformConfig<string> PayPalLaunchScheme => configuration.GetValue<PlatformConfig<string>>(nameof(PayPalLaunchScheme));
+        public PlatformConfig<string> PayPalLaunchScheme => configuration.GetSection(nameof(PayPalLaunchScheme)).Get<PlatformConfig<string>>();
 
         public List<string> LegacyDeepLinkHostnames => configuration.GetRequiredSection(nameof(LegacyDeepLinkHostnames)).Get<List<string>>();
 
@@ -99,13 +99,13 @@ namespace OBDATEC.Mobile.CX.Maui.AppConfig
 
         public PayPalEnvironment PayPalEnvironment => configuration.GetValue<PayPalEnvironment>(nameof(PayPalEnvironment));
 
-        public PlatformConfig<bool> EnableTestAutomation => configuration.GetValue<PlatformConfig<bool>>(nameof(EnableTestAutomation));
+        public PlatformConfig<bool> EnableTestAutomation => configuration.GetSection(nameof(EnableTestAutomation)).Get<PlatformConfig<bool>>();
 
         public RadarConfig RadarConfig => configuration.GetSection(nameof(RadarConfig)).Get<RadarConfig>();
 
         public OneTrustConfig OneTrustConfig => configuration.GetSection(nameof(OneTrustConfig)).Get<OneTrustConfig>();
 
-        public mParticleConfig mParticleConfig => configuration.GetValue<mParticleConfig>(nameof(mParticleConfig));
+        public mParticleConfig mParticleConfig => configuration.GetSection(nameof(mParticleConfig)).Get<mParticleConfig>();
 
         public bool UsingCategoryMenu => configuration.GetValue<bool>(nameof(UsingCategoryMenu));
 

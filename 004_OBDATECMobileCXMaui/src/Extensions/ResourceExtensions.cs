@@ -10,7 +10,8 @@ public static class ResourceExtensions
     {
         for (var current = element; current != null; current = current.Parent)
         {
-            if (current is IResourcesProvider { IsResourcesCreated: true } provider && provider.Resources.TryGetValue(key, out var value))
+            var resources = current switch { VisualElement visual => visual.Resources, Application application => application.Resources, _ => null };
+            if (resources != null && resources.TryGetValue(key, out var value))
                 return (T)value;
         }
 
