@@ -1,4 +1,5 @@
 using Microsoft.Maui.Layouts;
+using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.Views.Base;

@@ -25,10 +25,10 @@ public partial class ShareContactInformationView : BaseContentPage
         // fields keep whatever their bindings supply.
         if (viewModel.Request?.ProfileData is not null)
         {
-            txtFirstName.Value = viewModel.Request.ProfileData.FirstName;
-            txtLastName.Value = viewModel.Request.ProfileData.LastName;
-            txtEmail.Value = viewModel.Request.ProfileData.Email;
-            txtPhoneNumber.Value = viewModel.Request.ProfileData.PhoneNumber;
+            txtFirstName.Text = viewModel.Request.ProfileData.FirstName;
+            txtLastName.Text = viewModel.Request.ProfileData.LastName;
+            txtEmail.Text = viewModel.Request.ProfileData.Email;
+            txtPhoneNumber.Text = viewModel.Request.ProfileData.PhoneNumber;
         }
     }
 
