@@ -1,6 +1,7 @@
 using System.Linq.Expressions;
 using System.Reflection;
 using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization.Templates;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
 
@@ -27,7 +28,7 @@ public partial class NutritionAndAllergenView : BaseContentPage
 
     private void InitializeComponent()
     {
-        CloseButton = new Button { Text = "X", HorizontalOptions = LayoutOptions.End };
+        CloseButton = new Button { Text = AppStrings.CloseButton, HorizontalOptions = LayoutOptions.End };
         TotalCalories = new Label();
         TotalFats = new Label();
         TotalCarbs = new Label();
