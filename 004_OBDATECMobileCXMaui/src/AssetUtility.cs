@@ -8,6 +8,6 @@ public static class AssetUtility
     public static Stream GetAssetStream(string filename)
     {
         // Throws if the asset is missing; the caller must dispose the stream.
-        return Application.Context.Assets.Open(filename);
+        return Android.App.Application.Context.Assets.Open(filename);
     }
 }

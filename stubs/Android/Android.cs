@@ -1,14 +1,40 @@
-// Stand-in for Mono.Android's Android.* peers (Android.App, Content, OS, Views, Widget, Locations, Net).
+// Stand-in for Mono.Android's Android.* peers (App, Content, OS, Provider, Util, Locations, Net, Views, Widget, Graphics, ...).
 // There is no device and no JVM here: a call into Java makes or returns no object, and a read gives the default.
 using Android.Runtime;
+
+namespace Android
+{
+	public static class Manifest
+	{
+		public static class Permission
+		{
+			public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+			public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+			public const string PostNotifications = "android.permission.POST_NOTIFICATIONS";
+		}
+	}
+}
 
 namespace Android.Content
 {
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract class Context : Java.Lang.Object
 	{
+		public const string NotificationService = "notification";
+		public const string UserService = "user";
+
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public virtual Context ApplicationContext => null;
+		public virtual Res.AssetManager Assets => null;
+		public virtual Res.Resources Resources => null;
+		public virtual PM.PackageManager PackageManager => null;
+		public virtual string PackageName => null;
+		public virtual ContentResolver ContentResolver => null;
+		public virtual Java.Lang.Object GetSystemService (string name) => null;
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter) => null;
+		public virtual void StartActivity (Intent intent) { }
 	}
 
 	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]
@@ -18,20 +44,153 @@ namespace Android.Content
 		protected ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
+	public abstract class ContentResolver : Java.Lang.Object
+	{
+		protected ContentResolver (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
+	public abstract class BroadcastReceiver : Java.Lang.Object
+	{
+		protected BroadcastReceiver (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/content/IntentFilter", DoNotGenerateAcw = true)]
+	public class IntentFilter : Java.Lang.Object
+	{
+		public IntentFilter (string action) { }
+	}
+
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
 	public class Intent : Java.Lang.Object
 	{
+		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
+		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+
 		public Intent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public Intent (string action, Android.Net.Uri uri) { }
+		public Intent (Context packageContext, Type type) { }
+
+		public virtual int GetIntExtra (string name, int defaultValue) => 0;
+		public virtual Intent AddFlags (ActivityFlags flags) => null;
+		public virtual Intent SetFlags (ActivityFlags flags) => null;
+		public virtual Intent SetData (Android.Net.Uri data) => null;
+	}
+
+	[Flags]
+	public enum ActivityFlags { ClearTop = 0x4000000, SingleTop = 0x20000000 }
+}
+
+namespace Android.Content.PM
+{
+	public enum Permission { Denied = -1, Granted = 0 }
+
+	[Flags]
+	public enum PackageInfoFlags { Activities = 1, Signatures = 64, Configurations = 16384, SigningCertificates = 134217728 }
+
+	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+
+	[Register ("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
+	public abstract class PackageManager : Java.Lang.Object
+	{
+		protected PackageManager (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public abstract PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags);
+
+		[Register ("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]
+		public class NameNotFoundException : Java.Lang.Exception
+		{
+			public NameNotFoundException () { }
+		}
+	}
+
+	[Register ("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
+	public class PackageInfo : Java.Lang.Object
+	{
+		public PackageInfo (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public string VersionName => null;
+		public SigningInfo SigningInfo => null;
+		public IList<Signature> Signatures => null;
+	}
+
+	[Register ("android/content/pm/SigningInfo", DoNotGenerateAcw = true)]
+	public sealed class SigningInfo : Java.Lang.Object
+	{
+		internal SigningInfo (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public bool HasMultipleSigners => false;
+		public Signature[] GetApkContentsSigners () => null;
+		public Signature[] GetSigningCertificateHistory () => null;
+	}
+
+	[Register ("android/content/pm/Signature", DoNotGenerateAcw = true)]
+	public class Signature : Java.Lang.Object
+	{
+		public Signature (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public byte[] ToByteArray () => null;
+	}
+}
+
+namespace Android.Content.Res
+{
+	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
+	public sealed class AssetManager : Java.Lang.Object
+	{
+		internal AssetManager (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public System.IO.Stream Open (string fileName) => null;
+	}
+
+	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
+	public class Resources : Java.Lang.Object
+	{
+		public Resources (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }
 
 namespace Android.App
 {
+	public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ApplicationAttribute : Attribute
+	{
+		public bool LargeHeap { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public bool Exported { get; set; }
+		public Android.Content.PM.LaunchMode LaunchMode { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ServiceAttribute : Attribute
+	{
+		public bool Exported { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string[] actions) { Actions = actions; }
+		public string[] Actions { get; }
+		public string[] Categories { get; set; }
+		public string DataScheme { get; set; }
+	}
+
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
 	public class Activity : Android.Content.ContextWrapper
 	{
 		public Activity () { }
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public virtual Android.Content.Intent Intent => null;
+		public string LocalClassName => null;
+		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
+		public virtual void Finish () { }
 	}
 
 	[Register ("android/app/Application", DoNotGenerateAcw = true)]
@@ -42,6 +201,8 @@ namespace Android.App
 
 		public Application () { Context = this; }
 		protected Application (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { Context = this; }
+
+		public virtual void OnCreate () { }
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
@@ -50,6 +211,45 @@ namespace Android.App
 		public Service () { }
 		protected Service (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public abstract Android.OS.IBinder OnBind (Android.Content.Intent intent);
+	}
+
+	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
+	public class Notification : Java.Lang.Object
+	{
+		public Notification (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	public enum NotificationImportance { Default = 3 }
+
+	public enum NotificationVisibility { Public = 1 }
+
+	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
+	public sealed class NotificationChannel : Java.Lang.Object
+	{
+		public NotificationChannel (string id, string name, NotificationImportance importance) { }
+		public int LightColor { get => 0; set { } }
+		public NotificationVisibility LockscreenVisibility { get => default; set { } }
+		public void EnableLights (bool lights) { }
+		public void EnableVibration (bool vibration) { }
+		public void SetShowBadge (bool showBadge) { }
+	}
+
+	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
+	public class NotificationManager : Java.Lang.Object
+	{
+		public NotificationManager (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public void CreateNotificationChannel (NotificationChannel channel) { }
+		public virtual void Notify (int id, Notification notification) { }
+	}
+
+	[Flags]
+	public enum PendingIntentFlags { UpdateCurrent = 0x8000000, Immutable = 0x4000000 }
+
+	[Register ("android/app/PendingIntent", DoNotGenerateAcw = true)]
+	public sealed class PendingIntent : Java.Lang.Object
+	{
+		internal PendingIntent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public static PendingIntent GetActivity (Android.Content.Context context, int requestCode, Android.Content.Intent intent, PendingIntentFlags flags) => null;
 	}
 }
 
@@ -72,6 +272,71 @@ namespace Android.OS
 
 	[Flags]
 	public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+
+	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
+	public sealed class Bundle : Java.Lang.Object
+	{
+		internal Bundle (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	public enum BuildVersionCodes { O = 26, P = 28, S = 31 }
+
+	public static class Build
+	{
+		public static class VERSION
+		{
+			public static BuildVersionCodes SdkInt => default;
+			public static string Release => null;
+		}
+	}
+
+	public static class SystemClock
+	{
+		public static long ElapsedRealtime () => 0;
+	}
+
+	public static class Environment
+	{
+		public static Java.IO.File DataDirectory => null;
+		public static Java.IO.File ExternalStorageDirectory => null;
+	}
+
+	[Register ("android/os/StatFs", DoNotGenerateAcw = true)]
+	public class StatFs : Java.Lang.Object
+	{
+		public StatFs (string path) { }
+		public long AvailableBlocksLong => 0;
+		public long BlockCountLong => 0;
+		public long BlockSizeLong => 0;
+	}
+
+	[Register ("android/os/UserManager", DoNotGenerateAcw = true)]
+	public class UserManager : Java.Lang.Object
+	{
+		public UserManager (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public bool IsSystemUser => false;
+	}
+}
+
+namespace Android.Provider
+{
+	public static class Settings
+	{
+		public static class Secure
+		{
+			public const string AndroidId = "android_id";
+			public static string GetString (Android.Content.ContentResolver resolver, string name) => null;
+		}
+	}
+}
+
+namespace Android.Util
+{
+	public static class Log
+	{
+		public static int Debug (string tag, string msg) => 0;
+		public static int Error (string tag, string msg) => 0;
+	}
 }
 
 namespace Android.Locations
@@ -80,9 +345,9 @@ namespace Android.Locations
 	public class Location : Java.Lang.Object
 	{
 		public Location (string provider) { }
+		public Location (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public virtual double Latitude { get => 0; set { } }
 		public virtual double Longitude { get => 0; set { } }
-		public Location (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }
 
@@ -92,6 +357,16 @@ namespace Android.Net
 	public abstract class Uri : Java.Lang.Object
 	{
 		protected Uri (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public static Uri Parse (string uriString) => null;
+	}
+}
+
+namespace Android.Net.Http
+{
+	[Register ("android/net/http/SslError", DoNotGenerateAcw = true)]
+	public class SslError : Java.Lang.Object
+	{
+		public SslError (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }
 
@@ -101,6 +376,8 @@ namespace Android.Views
 	public class View : Java.Lang.Object
 	{
 		public View (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public Android.Content.Context Context => null;
 
 		[Register ("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
 		public interface IOnClickListener : IJavaObject { }
@@ -144,19 +421,75 @@ namespace Android.Widget
 		public interface IOnItemSelectedListener : IJavaObject { }
 	}
 
+	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
+	public class TextView : Android.Views.View
+	{
+		public TextView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
-	public class EditText : Android.Views.View
+	public class EditText : TextView
 	{
 		public EditText (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/widget/AutoCompleteTextView", DoNotGenerateAcw = true)]
+	public class AutoCompleteTextView : EditText
+	{
+		public AutoCompleteTextView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }
 
 namespace Android.Graphics
 {
-	// Files only import this namespace; a namespace needs a type to exist.
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
 	public sealed class Bitmap : Java.Lang.Object
 	{
 		internal Bitmap (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
+
+	public static class BitmapFactory
+	{
+		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id) => null;
+	}
+
+	// A managed ARGB value, as in Mono.Android.
+	public readonly struct Color
+	{
+		readonly int color;
+
+		public Color (int argb) { color = argb; }
+
+		public int ToArgb () => color;
+
+		public static implicit operator int (Color c) => c.color;
+
+		// "#RRGGBB" or "#AARRGGBB".
+		public static Color ParseColor (string colorString)
+		{
+			var argb = Convert.ToUInt32 (colorString.Substring (1), 16);
+			return new Color ((int) (colorString.Length == 7 ? argb | 0xFF000000 : argb));
+		}
+	}
+}
+
+// Files only import these namespaces; a namespace needs a type to exist.
+namespace Android.Media
+{
+	public static class RingtoneManager { }
+}
+
+namespace Android.Text
+{
+	public static class TextUtils { }
+}
+
+namespace Android.Text.Style
+{
+	public abstract class CharacterStyle : Java.Lang.Object { }
+}
+
+namespace Android.Systems
+{
+	public static class Os { }
 }

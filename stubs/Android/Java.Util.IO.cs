@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Java.Util and Java.IO peers; used as types only.
+// Stand-in for Mono.Android's Java.Util, Java.IO and Java.Security peers.
+// There is no JVM here: a call into Java makes or returns no object, and a read gives the default.
 using Android.Runtime;
 
 namespace Java.Util
@@ -22,6 +23,14 @@ namespace Java.Util
 		public static EnumSet CopyOf (System.Collections.ICollection c) => null;
 	}
 
+	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
+	public sealed class Locale : Java.Lang.Object
+	{
+		internal Locale (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public static Locale Default => null;
+		public string Language => null;
+	}
+
 	[Register ("java/util/Comparator", "", "Java.Util.IComparatorInvoker")]
 	public interface IComparator : IJavaObject { }
 }
@@ -32,5 +41,18 @@ namespace Java.IO
 	public class File : Java.Lang.Object
 	{
 		public File (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public virtual string AbsolutePath => null;
+		public virtual string Path => null;
+	}
+}
+
+namespace Java.Security
+{
+	[Register ("java/security/MessageDigest", DoNotGenerateAcw = true)]
+	public abstract class MessageDigest : Java.Lang.Object
+	{
+		protected MessageDigest (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public static MessageDigest GetInstance (string algorithm) => null;
+		public virtual byte[] Digest (byte[] input) => null;
 	}
 }

@@ -1,0 +1,39 @@
+// Stand-in for the Xamarin.Firebase.Messaging and Braze Android push bindings.
+// There is no Firebase or Braze here: a call into Java makes or returns no object, and a read gives the default.
+using Android.Runtime;
+
+namespace Firebase.Messaging
+{
+	[Register ("com/google/firebase/messaging/FirebaseMessagingService", DoNotGenerateAcw = true)]
+	public class FirebaseMessagingService : Android.App.Service
+	{
+		public FirebaseMessagingService () { }
+		public sealed override Android.OS.IBinder OnBind (Android.Content.Intent intent) => null;
+		public virtual void OnNewToken (string token) { }
+		public virtual void OnMessageReceived (RemoteMessage message) { }
+	}
+
+	[Register ("com/google/firebase/messaging/RemoteMessage", DoNotGenerateAcw = true)]
+	public sealed class RemoteMessage : Java.Lang.Object
+	{
+		internal RemoteMessage (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public IDictionary<string, string> Data => null;
+	}
+
+	[Register ("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
+	public class FirebaseMessaging : Java.Lang.Object
+	{
+		internal FirebaseMessaging (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public static FirebaseMessaging Instance => null;
+		public virtual Android.Gms.Tasks.Task GetToken () => null;
+	}
+}
+
+namespace Com.Braze.Push
+{
+	[Register ("com/braze/push/BrazeFirebaseMessagingService", DoNotGenerateAcw = true)]
+	public class BrazeFirebaseMessagingService : Firebase.Messaging.FirebaseMessagingService
+	{
+		public static bool HandleBrazeRemoteMessage (Android.Content.Context context, Firebase.Messaging.RemoteMessage remoteMessage) => false;
+	}
+}

@@ -1,0 +1,72 @@
+// Stand-in for MAUI's Android-only glue (Microsoft.Maui.MauiApplication, MauiAppCompatActivity and
+// Platform.CurrentActivity/AppContext/WaitForActivityAsync), which plain net10.0 MAUI leaves out.
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using AndroidX.AppCompat.App;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Hosting;
+
+namespace Microsoft.Maui
+{
+	public abstract class MauiApplication : Android.App.Application, IPlatformApplication
+	{
+		protected MauiApplication (IntPtr handle, JniHandleOwnership ownership) : base (handle, ownership)
+		{
+			Current = this;
+		}
+
+		public static MauiApplication Current { get; private set; }
+
+		public IServiceProvider Services { get; protected set; }
+
+		public IApplication Application { get; protected set; }
+
+		protected abstract MauiApp CreateMauiApp ();
+
+		// As on Android: builds the app, keeps its services and resolves the IApplication (the App).
+		public override void OnCreate ()
+		{
+			var mauiApp = CreateMauiApp ();
+			Services = mauiApp.Services;
+			IPlatformApplication.Current = this;
+			Application = Services.GetRequiredService<IApplication> ();
+			base.OnCreate ();
+		}
+	}
+
+	public class MauiAppCompatActivity : AppCompatActivity
+	{
+		protected override void OnCreate (Bundle savedInstanceState)
+		{
+			ApplicationModel.AndroidPlatform.OnActivityCreated (this);
+			base.OnCreate (savedInstanceState);
+		}
+	}
+}
+
+namespace Microsoft.Maui.ApplicationModel
+{
+	public static class AndroidPlatform
+	{
+		static Activity currentActivity;
+		static TaskCompletionSource<Activity> activityWaiter = new (TaskCreationOptions.RunContinuationsAsynchronously);
+
+		internal static void OnActivityCreated (Activity activity)
+		{
+			currentActivity = activity;
+			activityWaiter.TrySetResult (activity);
+		}
+
+		extension (Platform)
+		{
+			public static Activity CurrentActivity => currentActivity;
+
+			public static Context AppContext => Android.App.Application.Context;
+
+			public static Task<Activity> WaitForActivityAsync (CancellationToken cancelToken = default) =>
+				currentActivity != null ? Task.FromResult (currentActivity) : activityWaiter.Task.WaitAsync (cancelToken);
+		}
+	}
+}
