@@ -32,7 +32,7 @@ namespace Android.Runtime
 		public string[] Fields { get; set; }
 	}
 
-	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2, DoNotRegister = 16 }
+	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1 }
 
 	public interface IJavaObject : IDisposable
 	{
@@ -53,8 +53,6 @@ namespace Android.Runtime
 		public JValue (IJavaObject value) { this = default; l = value == null ? IntPtr.Zero : value.Handle; }
 		public JValue (bool value) { this = default; j = value ? 1 : 0; }
 		public JValue (int value) { this = default; j = value; }
-		public JValue (long value) { this = default; j = value; }
-		public JValue (double value) { this = default; j = BitConverter.DoubleToInt64Bits (value); }
 	}
 
 	public static class JNIEnv
@@ -69,16 +67,12 @@ namespace Android.Runtime
 		public static string GetClassNameFromInstance (IntPtr jobject) => null;
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
-		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => 0;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 		public static IntPtr StartCreateInstance (string jniClassName, string signature, params JValue[] parms) => IntPtr.Zero;
 		public static void FinishCreateInstance (IntPtr instance, string signature, params JValue[] parms) { }
 		public static object GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) => null;
-		public static T[] GetArray<T> (IntPtr array_ptr) => null;
 		public static IntPtr NewArray<T> (T[] array) => IntPtr.Zero;
 		public static IntPtr NewArray (Array value, Type elementType = null) => IntPtr.Zero;
 		public static void CopyArray<T> (IntPtr src, T[] dest) { }

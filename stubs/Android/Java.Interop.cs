@@ -12,13 +12,11 @@ namespace Java.Interop
 	{
 		public JniObjectReference (IntPtr handle) { Handle = handle; }
 		public IntPtr Handle { get; }
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 
 	public sealed class JniType
 	{
-		public JniType (string classname) { Name = classname; }
-		public string Name { get; }
+		public JniType (string classname) { }
 		public JniObjectReference PeerReference => default;
 	}
 
@@ -28,11 +26,9 @@ namespace Java.Interop
 		long j;
 		public JniArgumentValue (IntPtr value) { this = default; l = value; }
 		public JniArgumentValue (IJavaPeerable value) { this = default; l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
-		public JniArgumentValue (JniObjectReference value) { this = default; l = value.Handle; }
 		public JniArgumentValue (bool value) { this = default; j = value ? 1 : 0; }
 		public JniArgumentValue (int value) { this = default; j = value; }
 		public JniArgumentValue (long value) { this = default; j = value; }
-		public JniArgumentValue (float value) { this = default; j = BitConverter.SingleToInt32Bits (value); }
 		public JniArgumentValue (double value) { this = default; j = BitConverter.DoubleToInt64Bits (value); }
 	}
 
@@ -41,14 +37,12 @@ namespace Java.Interop
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType) : this (jniPeerTypeName, managedPeerType, false) { }
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface)
 		{
-			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods (this);
 			StaticMethods = new JniStaticMethods (this);
 			StaticFields = new JniStaticFields (this);
 		}
-		public string JniPeerTypeName { get; }
 		public Type ManagedPeerType { get; }
 		public JniType JniPeerType { get; }
 		public JniInstanceMethods InstanceMethods { get; }
