@@ -42,7 +42,6 @@ namespace Java.Lang
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
 
 		public Throwable () { }
-		public Throwable (string message) : base (message) { }
 		public Throwable (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
 		public IntPtr Handle { get; private set; }
@@ -66,7 +65,6 @@ namespace Java.Lang
 	public class Exception : Throwable
 	{
 		public Exception () { }
-		public Exception (string message) : base (message) { }
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
