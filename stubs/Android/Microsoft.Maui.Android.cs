@@ -25,9 +25,11 @@ namespace Microsoft.Maui
 
 		protected abstract MauiApp CreateMauiApp ();
 
-		// As on Android: builds the app, keeps its services and resolves the IApplication (the App).
+		// As on Android: the device's Essentials are in place, then the app is built, its services
+		// kept and the IApplication (the App) resolved.
 		public override void OnCreate ()
 		{
+			DevicePart.Install ();
 			var mauiApp = CreateMauiApp ();
 			Services = mauiApp.Services;
 			IPlatformApplication.Current = this;

@@ -1,0 +1,147 @@
+// Stand-in for the device's part of MAUI Essentials that plain net10.0 lacks: Preferences and
+// SecureStorage kept in files (folder: DEVICE_DATA_DIR, default <temp>/maui-device), and the
+// device's location from DEVICE_LOCATION ("latitude,longitude"; unset: no fix).
+using System.Globalization;
+using System.Reflection;
+using System.Text.Json;
+using Microsoft.Maui.Devices.Sensors;
+using Microsoft.Maui.Storage;
+
+namespace Microsoft.Maui
+{
+	static class DevicePart
+	{
+		static readonly string dir = Environment.GetEnvironmentVariable ("DEVICE_DATA_DIR") ?? Path.Combine (Path.GetTempPath (), "maui-device");
+
+		// MAUI's platform builds supply these defaults; its SetDefault hooks are internal.
+		internal static void Install ()
+		{
+			SetDefault (typeof (Preferences), new FilePreferences (new KeyValueFile (Path.Combine (dir, "preferences.json"))));
+			SetDefault (typeof (SecureStorage), new FileSecureStorage (new KeyValueFile (Path.Combine (dir, "securestorage.json"))));
+			SetDefault (typeof (Geolocation), new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
+		}
+
+		static void SetDefault (Type type, object implementation) =>
+			type.GetMethod ("SetDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke (null, new[] { implementation });
+	}
+
+	// Named containers of string values, saved as one JSON file after every change.
+	sealed class KeyValueFile
+	{
+		readonly string path;
+		readonly Dictionary<string, Dictionary<string, string>> containers;
+
+		public KeyValueFile (string path)
+		{
+			this.path = path;
+			containers = File.Exists (path)
+				? JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>> (File.ReadAllText (path))
+				: new ();
+		}
+
+		public string Get (string container, string key)
+		{
+			lock (containers)
+				return containers.TryGetValue (container, out var c) && c.TryGetValue (key, out var v) ? v : null;
+		}
+
+		public bool Update (string container, Func<Dictionary<string, string>, bool> change)
+		{
+			lock (containers) {
+				if (!containers.TryGetValue (container, out var c))
+					containers [container] = c = new ();
+				var changed = change (c);
+				if (changed) {
+					Directory.CreateDirectory (Path.GetDirectoryName (path));
+					File.WriteAllText (path, JsonSerializer.Serialize (containers));
+				}
+				return changed;
+			}
+		}
+	}
+
+	sealed class FilePreferences (KeyValueFile file) : IPreferences
+	{
+		public bool ContainsKey (string key, string sharedName = null) => file.Get (sharedName ?? "", key) != null;
+
+		public void Remove (string key, string sharedName = null) => file.Update (sharedName ?? "", c => c.Remove (key));
+
+		public void Clear (string sharedName = null) => file.Update (sharedName ?? "", c => { c.Clear (); return true; });
+
+		public void Set<T> (string key, T value, string sharedName = null)
+		{
+			if (value == null) {
+				Remove (key, sharedName);
+				return;
+			}
+			var text = value switch {
+				DateTime d => d.ToBinary ().ToString (CultureInfo.InvariantCulture),
+				DateTimeOffset o => o.ToString ("O", CultureInfo.InvariantCulture),
+				_ => Convert.ToString (value, CultureInfo.InvariantCulture),
+			};
+			file.Update (sharedName ?? "", c => { c [key] = text; return true; });
+		}
+
+		public T Get<T> (string key, T defaultValue, string sharedName = null)
+		{
+			var text = file.Get (sharedName ?? "", key);
+			if (text == null)
+				return defaultValue;
+			if (typeof (T) == typeof (DateTime))
+				return (T) (object) DateTime.FromBinary (long.Parse (text, CultureInfo.InvariantCulture));
+			if (typeof (T) == typeof (DateTimeOffset))
+				return (T) (object) DateTimeOffset.Parse (text, CultureInfo.InvariantCulture);
+			return (T) Convert.ChangeType (text, Nullable.GetUnderlyingType (typeof (T)) ?? typeof (T), CultureInfo.InvariantCulture);
+		}
+	}
+
+	sealed class FileSecureStorage (KeyValueFile file) : ISecureStorage
+	{
+		public Task<string> GetAsync (string key) => Task.FromResult (file.Get ("", key));
+
+		public Task SetAsync (string key, string value)
+		{
+			file.Update ("", c => { c [key] = value; return true; });
+			return Task.CompletedTask;
+		}
+
+		public bool Remove (string key) => file.Update ("", c => c.Remove (key));
+
+		public void RemoveAll () => file.Update ("", c => { c.Clear (); return true; });
+	}
+
+	// A device that stays where DEVICE_LOCATION puts it.
+	sealed class SettingGeolocation : IGeolocation
+	{
+		readonly Location location;
+
+		public SettingGeolocation (string setting)
+		{
+			var parts = setting?.Split (',');
+			if (parts?.Length == 2)
+				location = new Location (double.Parse (parts [0], CultureInfo.InvariantCulture), double.Parse (parts [1], CultureInfo.InvariantCulture)) { Timestamp = DateTimeOffset.UtcNow };
+		}
+
+		public bool IsListeningForeground { get; private set; }
+
+		public bool IsEnabled => location != null;
+
+		public event EventHandler<GeolocationLocationChangedEventArgs> LocationChanged;
+
+		public event EventHandler<GeolocationListeningFailedEventArgs> ListeningFailed;
+
+		public Task<Location> GetLastKnownLocationAsync () => Task.FromResult (location);
+
+		public Task<Location> GetLocationAsync (GeolocationRequest request, CancellationToken cancelToken) => Task.FromResult (location);
+
+		public Task<bool> StartListeningForegroundAsync (GeolocationListeningRequest request)
+		{
+			IsListeningForeground = true;
+			if (location != null)
+				LocationChanged?.Invoke (this, new GeolocationLocationChangedEventArgs (location));
+			return Task.FromResult (true);
+		}
+
+		public void StopListeningForeground () => IsListeningForeground = false;
+	}
+}
