@@ -93,13 +93,8 @@ namespace Java.Interop
 
 	public static class TypeManager
 	{
-		static readonly Dictionary<string, Converter<string, Type>> packages = new ();
-
-		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookups)
-		{
-			for (int i = 0; i < packages.Length; i++)
-				TypeManager.packages [packages [i]] = lookups [i];
-		}
+		// No Java class ever needs a managed type here (no JVM), so nothing keeps the lookups.
+		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookups) { }
 
 		// Each mapping is "java/type:Managed.Type"; returns the managed name for javaType.
 		public static string LookupTypeMapping (string[] mappings, string javaType)
