@@ -68,7 +68,7 @@ public class BrowserSwitchClient : Java.Lang.Object {
 		// Passing the runtime type lets a managed subclass get its own Java callable wrapper class
 		// instead of the base Java class.
 		global::Java.Interop.JniObjectReference native_z = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-		((global::Java.Lang.Object) this).SetHandle(native_z.Handle, JniHandleOwnership.TransferLocalRef);
+		SetHandle (native_z.Handle, JniHandleOwnership.TransferLocalRef);
 		// The handle has to be set before this call so the finishing step can bind the new Java
 		// object to this managed instance.
 		_members.InstanceMethods.FinishCreateInstance ("()V", this, null);

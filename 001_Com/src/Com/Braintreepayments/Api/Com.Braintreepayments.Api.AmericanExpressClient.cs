@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Braintreepayments.Api {
 	[global::Android.Runtime.Register ("com/braintreepayments/api/AmericanExpressClient", DoNotGenerateAcw=true)]

@@ -30,7 +30,7 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public MetadataBuilder () : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
+		public unsafe MetadataBuilder () : base ((IntPtr) 0, JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived managed type may already have created the Java object, in which case a
 			// second one must not be made.
@@ -45,7 +45,7 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		[global::Android.Runtime.Register ("build", "()Lorg/json/JSONObject;", "")]
-		public global::Org.Json.JSONObject Build ()
+		public unsafe global::Org.Json.JSONObject Build ()
 		{
 			const string __id = "build.()Lorg/json/JSONObject;";
 			// Nonvirtual call, so a managed subclass cannot override what build returns; the type
@@ -103,7 +103,7 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		[global::Android.Runtime.Register ("version", "()Lcom/braintreepayments/api/MetadataBuilder;", "")]
-		public global::Com.Braintreepayments.Api.MetadataBuilder Version ()
+		public unsafe global::Com.Braintreepayments.Api.MetadataBuilder Version ()
 		{
 			const string __id = "version.()Lcom/braintreepayments/api/MetadataBuilder;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);

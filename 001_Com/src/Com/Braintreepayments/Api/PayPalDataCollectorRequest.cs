@@ -95,7 +95,7 @@ namespace Com.Braintreepayments.Api {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='PayPalDataCollectorRequest']/method[@name='getRiskCorrelationId' and count(parameter)=0]"
-		public string? RiskCorrelationId {
+		public unsafe string? RiskCorrelationId {
 			[global::Android.Runtime.Register ("getRiskCorrelationId", "()Ljava/lang/String;", "")]
 			get {
 				const string __id = "getRiskCorrelationId.()Ljava/lang/String;";

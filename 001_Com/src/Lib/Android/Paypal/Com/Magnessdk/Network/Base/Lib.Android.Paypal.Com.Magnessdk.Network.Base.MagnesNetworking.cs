@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using Java.Interop;
 using Android.Runtime;
 
 namespace Lib.Android.Paypal.Com.Magnessdk.Network.Base {

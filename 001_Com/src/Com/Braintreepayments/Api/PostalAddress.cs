@@ -1,0 +1,25 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Braintreepayments.Api {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='PostalAddress']"
+	[global::Android.Runtime.Register ("com/braintreepayments/api/PostalAddress", DoNotGenerateAcw=true)]
+	public class PostalAddress : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/braintreepayments/api/PostalAddress", typeof (PostalAddress));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected PostalAddress (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

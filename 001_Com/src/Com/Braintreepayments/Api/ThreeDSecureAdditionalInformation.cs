@@ -1,0 +1,25 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Braintreepayments.Api {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='ThreeDSecureAdditionalInformation']"
+	[global::Android.Runtime.Register ("com/braintreepayments/api/ThreeDSecureAdditionalInformation", DoNotGenerateAcw=true)]
+	public class ThreeDSecureAdditionalInformation : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/braintreepayments/api/ThreeDSecureAdditionalInformation", typeof (ThreeDSecureAdditionalInformation));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected ThreeDSecureAdditionalInformation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Braintreepayments.Api {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='ThreeDSecurePostalAddress']"
+	[global::Android.Runtime.Register ("com/braintreepayments/api/ThreeDSecurePostalAddress", DoNotGenerateAcw=true)]
+	public class ThreeDSecurePostalAddress : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/braintreepayments/api/ThreeDSecurePostalAddress", typeof (ThreeDSecurePostalAddress));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected ThreeDSecurePostalAddress (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

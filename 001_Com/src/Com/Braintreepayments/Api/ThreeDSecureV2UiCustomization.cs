@@ -1,0 +1,25 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Braintreepayments.Api {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.braintreepayments.api']/class[@name='ThreeDSecureV2UiCustomization']"
+	[global::Android.Runtime.Register ("com/braintreepayments/api/ThreeDSecureV2UiCustomization", DoNotGenerateAcw=true)]
+	public class ThreeDSecureV2UiCustomization : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/braintreepayments/api/ThreeDSecureV2UiCustomization", typeof (ThreeDSecureV2UiCustomization));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected ThreeDSecureV2UiCustomization (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
