@@ -26,3 +26,4 @@ global using Microsoft.Maui.Networking;
 global using Microsoft.Maui.Storage;
 global using CommunityToolkit.Mvvm.ComponentModel;
 global using CommunityToolkit.Mvvm.Input;
+global using OBDATEC.Mobile.CX.Dtos;

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class AccountSummary
+{
+    public int Points { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class Allergen
+{
+    public string Slug { get; set; }
+}

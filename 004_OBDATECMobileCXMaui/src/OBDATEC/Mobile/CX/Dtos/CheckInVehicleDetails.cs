@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class CheckInVehicleDetails
+{
+    public int VehicleColorId { get; set; }
+    public int VehicleTypeId { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum ContactBy
+{
+    No,
+    Email,
+    Phone,
+    DoNotContact = No
+}

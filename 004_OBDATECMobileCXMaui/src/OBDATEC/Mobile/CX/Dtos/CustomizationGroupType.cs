@@ -1,0 +1,14 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum CustomizationGroupType
+{
+    simple,
+    Required,
+    Optional,
+    MultipleChoice,
+    WithIncluded,
+    Drink,
+    Pop,
+    Sauce,
+    whatasize
+}

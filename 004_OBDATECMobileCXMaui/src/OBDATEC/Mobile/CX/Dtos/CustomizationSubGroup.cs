@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class CustomizationSubGroup : ICustomizationSubGroupInfo
+{
+    public int? Quantity { get; set; }
+    public List<int> ModifierGroupIds { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class DeliveryServiceProviderConfig
+{
+    public decimal MaxDeliveryAmount { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class EmailRequest
+{
+    public string Email { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum ExclusiveRewardDeliveryType
+{
+    Physical,
+    Email,
+    RetailDiscountCode,
+    Rto
+}

@@ -1,0 +1,5 @@
+namespace OBDATEC.Mobile.CX.Dtos.ExclusiveRewards;
+
+public class ExclusiveRewardData
+{
+}

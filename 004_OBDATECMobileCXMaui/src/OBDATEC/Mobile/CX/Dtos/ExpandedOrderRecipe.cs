@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class ExpandedOrderRecipe
+{
+    public ChildRecipeInfo Recipe { get; set; }
+    public List<ExpandedIngredient> Ingredients { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class ExpandedOrderRecipes
+{
+    public List<ChildRecipeInfo> Recipes { get; set; }
+    public List<ExpandedIngredient> Ingredients { get; set; }
+}

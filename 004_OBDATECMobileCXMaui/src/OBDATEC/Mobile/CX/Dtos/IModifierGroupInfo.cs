@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public interface IModifierGroupInfo
+{
+    int Id { get; }
+    bool IsSelected { get; }
+    IModifierInfo SelectedModifier { get; }
+}

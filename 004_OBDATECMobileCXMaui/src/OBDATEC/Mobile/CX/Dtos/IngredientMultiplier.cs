@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class IngredientMultiplier
+{
+    public int IngredientId { get; set; }
+    public bool IsProminent { get; set; }
+}

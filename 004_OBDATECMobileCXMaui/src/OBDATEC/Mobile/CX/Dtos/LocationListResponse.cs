@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class LocationListResponse
+{
+    public List<Location> Locations { get; set; }
+}

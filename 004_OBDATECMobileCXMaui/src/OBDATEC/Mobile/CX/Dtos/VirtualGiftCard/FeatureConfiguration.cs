@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+public class FeatureConfiguration
+{
+    public AmountRangeConfiguration AmountRange { get; set; }
+    public List<string> CardImages { get; set; }
+    public List<AppTimeZone> TimeZones { get; set; }
+}

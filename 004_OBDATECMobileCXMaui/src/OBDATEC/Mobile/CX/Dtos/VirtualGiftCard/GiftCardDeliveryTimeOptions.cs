@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+public enum GiftCardDeliveryTimeOptions
+{
+    Immediately,
+    Future
+}
