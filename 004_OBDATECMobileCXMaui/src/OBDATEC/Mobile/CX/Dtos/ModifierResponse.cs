@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class ModifierResponse
+{
+    public List<ModifierDetails> Modifiers { get; set; }
+}

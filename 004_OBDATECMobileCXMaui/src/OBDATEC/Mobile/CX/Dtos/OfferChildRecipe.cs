@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class OfferChildRecipe
+{
+    public int ChildRecipeId { get; set; }
+    public bool AttachToOffer { get; set; }
+    public OfferPriceFilter PriceFilter { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum OfferPriceFilterType
+{
+    None,
+    FixedPrice,
+    AmountOff,
+    PercentOff
+}

@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class OfferValidation
+{
+    public OfferRecipeCategories Categories { get; set; }
+    public OfferAlert Alert { get; set; }
+}

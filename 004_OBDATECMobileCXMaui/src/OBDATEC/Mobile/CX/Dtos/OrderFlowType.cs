@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum OrderFlowType
+{
+    Pickup,
+    PickUp = Pickup,
+    Delivery
+}

@@ -1,0 +1,16 @@
+using OBDATEC.Mobile.CX.Util;
+
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class OrderPickupInfo
+{
+    public Location Location { get; set; }
+    public PickupType PickupType { get; set; }
+    public DateTime? PickupDateTimeUtc { get; set; }
+    public bool ForScheduleOrderOnly { get; set; }
+
+    // The pickup time in the store's time zone, or null when none is chosen.
+    public DateTime? PickupDateTime() => PickupDateTimeUtc.HasValue
+        ? TimeZoneHelper.FromLocation(Location?.TimeZone, Convert.ToDouble(Location?.Latitude), Convert.ToDouble(Location?.Longitude)).ConvertTimeFromUtc(PickupDateTimeUtc.Value)
+        : null;
+}

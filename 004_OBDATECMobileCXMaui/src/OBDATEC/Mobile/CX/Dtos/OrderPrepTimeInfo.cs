@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class OrderPrepTimeInfo
+{
+    public string DisplayText { get; set; }
+    public string DisplayTextHeader { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum PaymentServiceProvider
+{
+    Chase,
+    Braintree,
+    Paze,
+    CMP
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class PaymentTokenRequest
+{
+    public string Token { get; set; }
+}

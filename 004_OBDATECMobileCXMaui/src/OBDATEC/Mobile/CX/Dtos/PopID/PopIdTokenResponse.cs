@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos.PopID;
+
+public class PopIdTokenResponse
+{
+    public string Token { get; set; }
+    public string Uri { get; set; }
+    public Dictionary<string, string> Cookies { get; set; }
+}

@@ -1,0 +1,12 @@
+namespace OBDATEC.Mobile.CX.Dtos.Pricing;
+
+public enum OrderLineItemType
+{
+    Subtotal,
+    Fee,
+    Tax,
+    Total,
+    Custom,
+    Tendered,
+    DeviceWalletLoad
+}

@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class Property
+{
+    public string Name { get; set; }
+    public string Value { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class PushRegistrationRequest
+{
+    public string DeviceToken { get; set; }
+    public string Platform { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class RedeemMenuItemRequest
+{
+    public int ItemId { get; set; }
+}

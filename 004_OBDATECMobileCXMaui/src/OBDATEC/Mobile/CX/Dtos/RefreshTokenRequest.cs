@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class RefreshTokenRequest
+{
+    public string RefreshToken { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class RewardPointMenuItem
+{
+    public string UniqueId { get; set; }
+    public DateTime EffectiveDateUtc { get; set; }
+    public DateTime ExpirationDateUtc { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class RewardRefundRequest
+{
+    public string ItemId { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class RewardSummaryItems
+{
+    public int Points { get; set; }
+    public List<RewardPointMenuItem> Items { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum SelectionControl
+{
+    RadioButton,
+    radio = RadioButton,
+    CheckBox
+}

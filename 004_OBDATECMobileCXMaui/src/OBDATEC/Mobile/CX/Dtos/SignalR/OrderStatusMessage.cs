@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Dtos.SignalR;
+
+public class OrderStatusMessage
+{
+    public long OrderId { get; set; }
+    public OrderStatus OrderStatus { get; set; }
+    public FoodLockerStatus? FoodLockerStatus { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class SpecialInstructionResponse
+{
+    public List<SpecialInstructionDetails> SpecialInstructions { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class UserExistsRequest
+{
+    public string AccessTokenOrEmail { get; set; }
+    public string LoginType { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class UserPaymentServiceProvider
+{
+    public PaymentServiceProvider PaymentServiceProvider { get; set; }
+}

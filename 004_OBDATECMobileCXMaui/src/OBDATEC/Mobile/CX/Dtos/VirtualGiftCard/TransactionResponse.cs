@@ -1,0 +1,5 @@
+namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+public class TransactionResponse
+{
+}

@@ -1,0 +1,12 @@
+namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+public enum TransactionType
+{
+    Purchase,
+    Load,
+    LoadAdjustment,
+    Redemption,
+    Refund,
+    VoidReimbursement,
+    Transfer
+}

@@ -1,0 +1,5 @@
+namespace OBDATEC.Mobile.CX.Util;
+
+public class ScheduleDetailService
+{
+}
