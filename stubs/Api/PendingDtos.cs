@@ -1,0 +1,33 @@
+// Stand-in for the app's backend: app DTOs the linked Dtos folder lacks yet (the DTO writers are
+// told); each goes when the app's own file lands, the shapes follow the app's readers.
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class Location
+{
+    public int Id { get; set; }
+    public int Unit { get; set; }
+    public int Region { get; set; }
+    public int Zone { get; set; }
+    public int Area { get; set; }
+    public string LocationName { get; set; }
+    public string NickName { get; set; }
+    public string Address1 { get; set; }
+    public string City { get; set; }
+    public string State { get; set; }
+    public string Zip { get; set; }
+    public string Phone { get; set; }
+    public double Latitude { get; set; }
+    public double Longitude { get; set; }
+    public string TimeZone { get; set; }
+    public double? Distance { get; set; }
+    public TimeSpan? Duration { get; set; }
+    public bool IsFavorite { get; set; }
+    public string OpenStatus { get; set; }
+    public string OpenInfo { get; set; }
+    public List<string> Capabilities { get; set; }
+    public List<Pricing.EffectiveTaxRate> TaxRates { get; set; }
+    public DriveThruMode DriveThruMode { get; set; }
+    public TakeoutMode TakeoutMode { get; set; }
+    public bool IsCurbsideCheckInEnabled { get; set; }
+    public bool IsMobileOrderingEnabled { get; set; }
+}
