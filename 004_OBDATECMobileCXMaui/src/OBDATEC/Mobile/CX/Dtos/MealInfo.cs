@@ -5,6 +5,8 @@ public class MealInfo
     public string Id { get; set; }
     public string MealId { get; set; }
     public string Name { get; set; }
+    public string DisplayText { get; set; }
+    public int Sort { get; set; }
     public bool IsFavorite { get; set; }
     public int ItemCount { get; set; }
     public string LocationName { get; set; }

@@ -2,6 +2,4 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class MobileImage
 {
-    public string Name { get; set; }
-    public string ImageUrl { get; set; }
 }

@@ -2,7 +2,6 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public enum NavigateTo
 {
-    None,
     StartOrder,
     Locations,
     Reorder,

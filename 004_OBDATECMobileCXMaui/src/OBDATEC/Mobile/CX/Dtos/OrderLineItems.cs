@@ -14,10 +14,7 @@ public class OrderLineItems : List<OrderLineItem>
     // The items of an order already placed, so its pickup times can be offered again.
     public OrderLineItems(bool isOrderChain, UserOrderInfo userOrderInfo)
     {
-        IsOrderChain = isOrderChain;
         Subtotal = new OrderLineItem { Description = "Subtotal", ItemType = OrderLineItemType.Subtotal, Amount = userOrderInfo?.Subtotal ?? 0 };
         Add(Subtotal);
     }
-
-    public bool IsOrderChain { get; set; }
 }

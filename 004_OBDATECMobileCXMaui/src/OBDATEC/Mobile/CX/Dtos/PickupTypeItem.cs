@@ -4,6 +4,7 @@ public class PickupTypeItem
 {
     public PickupType PickupType { get; set; }
     public OrderFlowType OrderFlowType { get; set; }
+    public string OrderFlowTypeText => OrderFlowType == OrderFlowType.Delivery ? "Delivery" : "Pickup";
     public string Text { get; set; }
     public string DetailText { get; set; }
     public string IconImage { get; set; }

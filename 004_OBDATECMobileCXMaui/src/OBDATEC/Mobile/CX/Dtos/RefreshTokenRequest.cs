@@ -2,5 +2,4 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class RefreshTokenRequest
 {
-    public string RefreshToken { get; set; }
 }

@@ -3,6 +3,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 public enum SelectionControl
 {
     RadioButton,
-    radio = RadioButton,
-    CheckBox
+    radio = RadioButton
 }

@@ -2,7 +2,6 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class SpecialInstructionDetails
 {
-    public int Id { get; set; }
     public string Name { get; set; }
     public bool IsPublished { get; set; }
     public List<ModifierDetails> Modifiers { get; set; }

@@ -5,5 +5,4 @@ public class OrderLineItem
     public string Description { get; set; }
     public decimal Amount { get; set; }
     public OrderLineItemType ItemType { get; set; }
-    public string HexColor { get; set; }
 }

@@ -2,6 +2,5 @@ namespace OBDATEC.Mobile.CX.Dtos.Payment.Paze;
 
 public enum TransactionType
 {
-    Goods,
-    Services
+    Goods
 }
