@@ -1,10 +1,10 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
 /// <summary>
-/// A recipe as the child-recipe routes return it, with whether the original recipe's group is
-/// offered while customizing it.
+/// A recipe of the menu, with whether the original recipe's group is offered while customizing
+/// it.
 /// </summary>
-public class ChildRecipeInfo : ExpandedOrderRecipeInfo
+public class ChildRecipeInfo : PresentableObject
 {
     public bool AllowOriginalRecipeGroup { get; set; }
 }

@@ -1,15 +1,7 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public class ExpandedCustomizationGroup
+public class ExpandedCustomizationGroup : PresentableObject
 {
-    public int Id { get; set; }
-    public string Name { get; set; }
-    public string Slug { get; set; }
-    public string Description { get; set; }
-    public string DisplayText { get; set; }
-    public string SubTitle { get; set; }
-    public string ImageUrl { get; set; }
-    public int SortIndex { get; set; }
     public int ScreenNumber { get; set; }
     public CustomizationGroupType Type { get; set; }
     public bool CanOverride { get; set; }

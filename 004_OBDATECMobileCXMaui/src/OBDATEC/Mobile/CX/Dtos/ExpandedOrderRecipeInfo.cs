@@ -1,11 +1,10 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public class ExpandedOrderRecipeInfo
+/// <summary>
+/// A recipe with everything needed to customize it: its groups, ingredients and meal builder.
+/// </summary>
+public class ExpandedOrderRecipeInfo : ChildRecipeInfo
 {
-    public int Id { get; set; }
-    public string Name { get; set; }
-    public string SubTitle { get; set; }
-    public string ImageUrl { get; set; }
     public int RecipeTypeId { get; set; }
     public int ParentRecipeId { get; set; }
     public int CategoryId { get; set; }

@@ -1,16 +1,8 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public class ExpanderOrderModifier
+public class ExpanderOrderModifier : PresentableObject
 {
-    public int Id { get; set; }
-    public string Name { get; set; }
-    public string Slug { get; set; }
-    public string Description { get; set; }
-    public string DisplayText { get; set; }
-    public string SubTitle { get; set; }
     public string SummaryDescription { get; set; }
-    public string ImageUrl { get; set; }
-    public int SortIndex { get; set; }
     public int? Quantity { get; set; }
     public int? IntrinsicQuantity { get; set; }
     public bool IsDefaultSelected { get; set; }

@@ -6,5 +6,5 @@ public class VisitClaimRequest
     public string OrderNumber { get; set; }
     public DateTime OrderDate { get; set; }
     public decimal OrderTotal { get; set; }
-    public string LoyaltyMode { get; set; }
+    public LoyaltyMode LoyaltyMode { get; set; }
 }

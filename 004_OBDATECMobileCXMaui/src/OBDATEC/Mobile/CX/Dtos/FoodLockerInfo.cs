@@ -1,10 +1,12 @@
-namespace OBDATEC.Mobile.CX.Dtos.FoodLocker;
+using OBDATEC.Mobile.CX.Dtos.FoodLocker;
 
-/// <summary>
-/// The food locker state of an order and what the pickup screen shows for it.
-/// </summary>
+namespace OBDATEC.Mobile.CX.Dtos;
+
 public class FoodLockerInfo
 {
+    /// <summary>
+    /// The food locker state of an order and what the pickup screen shows for it.
+    /// </summary>
     public FoodLockerStatus? Status { get; set; }
     public bool IsException { get; set; }
     public string Title { get; set; }
