@@ -1209,9 +1209,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             var orderStatusDataList = await this.orderService.GetOrderStatusDataLocalAsync();
             var orderStatusData = orderStatusDataList.FirstOrDefault(o => o.OrderTotal == total
                                                                        && o.CreatedDateTimeUtc >= minimumTimeUtc
-                                                                       && o.OrderStatus != OrderStatus.HasError
-                                                                       && o.OrderStatus != OrderStatus.NotAvailable
-                                                                       && o.OrderStatus != OrderStatus.Expired);
+                                                                       && o.OrderStatus != Dtos.OrderStatus.HasError
+                                                                       && o.OrderStatus != Dtos.OrderStatus.NotAvailable
+                                                                       && o.OrderStatus != Dtos.OrderStatus.Expired);
 
             if (orderStatusData is null)
             {

@@ -390,28 +390,28 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             return receiptFooterItems;
         }
 
-        protected bool IsPreparingStatus(OrderStatus orderStatus)
+        protected bool IsPreparingStatus(Dtos.OrderStatus orderStatus)
         {
             // These four statuses count as preparing. They hide the cancel and change-time actions
             // and block loading pickup times.
-            return orderStatus is OrderStatus.Placed or
-                                  OrderStatus.Routing or
-                                  OrderStatus.ToBePickedUp or
-                                  OrderStatus.IsReady;
+            return orderStatus is Dtos.OrderStatus.Placed or
+                                  Dtos.OrderStatus.Routing or
+                                  Dtos.OrderStatus.ToBePickedUp or
+                                  Dtos.OrderStatus.IsReady;
         }
 
-        protected bool IsOrderCancelled(OrderStatus orderStatus)
+        protected bool IsOrderCancelled(Dtos.OrderStatus orderStatus)
         {
-            return orderStatus is OrderStatus.Cancelled or
-                                  OrderStatus.CancelledByUser or
-                                  OrderStatus.Declined;
+            return orderStatus is Dtos.OrderStatus.Cancelled or
+                                  Dtos.OrderStatus.CancelledByUser or
+                                  Dtos.OrderStatus.Declined;
         }
 
         /// <summary>
         /// GoOrderAhead and any trigger other than RecOrder always get the preparing title.
         /// RecOrder shows "order placed" once it leaves the preparing statuses.
         /// </summary>
-        protected string GetOrderStatusHeaderTitleText(OrderStatus orderStatus, OrderTriggerType orderTriggerType)
+        protected string GetOrderStatusHeaderTitleText(Dtos.OrderStatus orderStatus, OrderTriggerType orderTriggerType)
         {
             var result = AppStrings.WerePreparingYourOrder;
             if (orderTriggerType == OrderTriggerType.GoOrderAhead)
@@ -464,7 +464,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             return GetPickupOrDeliveryTime(pickupTypeViewModel, mealInfo.PickupTimeUtc, mealInfo.EstimatedDeliveryTimeUtc ?? mealInfo.PickupTimeUtc, mealInfo.LocationTimeZone, mealInfo.AsapPickupTime, mealInfo.TriggerType, mealInfo.OrderStatus);
         }
 
-        private string GetPickupOrDeliveryTime(PickupTypeViewModel pickupTypeViewModel, DateTime pickupTimeUtc, DateTime estimatedDeliveryTimeUtc, string locationTimeZone, AsapPickupTime asapPickupTime, OrderTriggerType orderTriggerType, OrderStatus orderStatus)
+        private string GetPickupOrDeliveryTime(PickupTypeViewModel pickupTypeViewModel, DateTime pickupTimeUtc, DateTime estimatedDeliveryTimeUtc, string locationTimeZone, AsapPickupTime asapPickupTime, OrderTriggerType orderTriggerType, Dtos.OrderStatus orderStatus)
         {
             if (pickupTypeViewModel.IsDelivery)
             {
@@ -482,7 +482,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             return GetPickupTime(userOrderInfo.PickupDateTimeUtc, userOrderInfo.Location.TimeZone, userOrderInfo.AsapPickupTime, userOrderInfo.orderTriggerType, userOrderInfo.Status);
         }
 
-        private string GetPickupTime(DateTime pickupTimeUtc, string locationTimeZone, AsapPickupTime asapPickupTime, OrderTriggerType orderTriggerType, OrderStatus orderStatus)
+        private string GetPickupTime(DateTime pickupTimeUtc, string locationTimeZone, AsapPickupTime asapPickupTime, OrderTriggerType orderTriggerType, Dtos.OrderStatus orderStatus)
         {
             var result = string.Empty;
 
@@ -499,7 +499,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                     result = string.Format(PICKUP_RANGE_FORMATE, asapPickupTime.PickupStartTime.Local, asapPickupTime.PickupEndTime.Local);
                 }
             }
-            else if (orderTriggerType.Equals(OrderTriggerType.RecOrder) || orderStatus.Equals(OrderStatus.Pending))
+            else if (orderTriggerType.Equals(OrderTriggerType.RecOrder) || orderStatus.Equals(Dtos.OrderStatus.Pending))
             {
                 var pickupDateTimeLocal = DateTimeExtensions.GetLocalDateTime(pickupTimeUtc, locationTimeZone);
                 result = string.Format(PICKUP_RANGE_FORMATE, pickupDateTimeLocal, pickupDateTimeLocal.AddMinutes(5));
@@ -651,26 +651,26 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                         {
                             // Terminal statuses change no header text here. The screen picks them
                             // up through the reload below.
-                            case OrderStatus.CancelledByUser:
-                            case OrderStatus.Declined:
-                            case OrderStatus.ExpiredOrder:
-                            case OrderStatus.CancelledBySystem:
-                            case OrderStatus.CancelledByUserWithNewLocation:
-                            case OrderStatus.RejectedByUser:
+                            case Dtos.OrderStatus.CancelledByUser:
+                            case Dtos.OrderStatus.Declined:
+                            case Dtos.OrderStatus.ExpiredOrder:
+                            case Dtos.OrderStatus.CancelledBySystem:
+                            case Dtos.OrderStatus.CancelledByUserWithNewLocation:
+                            case Dtos.OrderStatus.RejectedByUser:
                                 break;
-                            case OrderStatus.Routing:
+                            case Dtos.OrderStatus.Routing:
                                 RoutedOrderStatus(orderStatusMessage.OrderId);
                                 break;
-                            case OrderStatus.Placed:
+                            case Dtos.OrderStatus.Placed:
                                 ScheduledOrderStatus(orderStatusMessage.OrderId);
                                 break;
-                            case OrderStatus.ToBePickedUp:
+                            case Dtos.OrderStatus.ToBePickedUp:
                                 SentToPosOrderStatus(orderStatusMessage.OrderId);
                                 break;
-                            case OrderStatus.IsReady:
+                            case Dtos.OrderStatus.IsReady:
                                 OrderIsReadyStatus(orderStatusMessage.OrderId);
                                 break;
-                            case OrderStatus.PickedUp:
+                            case Dtos.OrderStatus.PickedUp:
                                 OrderWasPickedUpStatus(orderStatusMessage.OrderId);
                                 break;
                         }
@@ -688,17 +688,17 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 
         protected virtual void RoutedOrderStatus(long orderId)
         {
-            OrderStatusHeaderTitleText = GetOrderStatusHeaderTitleText(OrderStatus.Routing, UserOrderInfo.orderTriggerType);
+            OrderStatusHeaderTitleText = GetOrderStatusHeaderTitleText(Dtos.OrderStatus.Routing, UserOrderInfo.orderTriggerType);
         }
 
         protected virtual void ScheduledOrderStatus(long orderId)
         {
-            OrderStatusHeaderTitleText = GetOrderStatusHeaderTitleText(OrderStatus.Placed, UserOrderInfo.orderTriggerType);
+            OrderStatusHeaderTitleText = GetOrderStatusHeaderTitleText(Dtos.OrderStatus.Placed, UserOrderInfo.orderTriggerType);
         }
 
         protected virtual void SentToPosOrderStatus(long orderId)
         {
-            OrderStatusHeaderTitleText = GetOrderStatusHeaderTitleText(OrderStatus.ToBePickedUp, UserOrderInfo.orderTriggerType);
+            OrderStatusHeaderTitleText = GetOrderStatusHeaderTitleText(Dtos.OrderStatus.ToBePickedUp, UserOrderInfo.orderTriggerType);
         }
 
         protected virtual void OrderIsReadyStatus(long orderId)

@@ -2,6 +2,7 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public enum NavigateTo
 {
+    None,
     StartOrder,
     Locations,
     Reorder,

@@ -1,3 +1,5 @@
+using OBDATEC.Mobile.CX.Dtos.Pricing;
+
 namespace OBDATEC.Mobile.CX.Dtos;
 
 public class OrderConfig

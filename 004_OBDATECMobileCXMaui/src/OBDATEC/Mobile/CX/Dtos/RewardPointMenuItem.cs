@@ -1,9 +1,8 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public class RewardPointMenuItem
+public class RewardPointMenuItem : PointMenuItem
 {
     public string UniqueId { get; set; }
-    public string ImageUrl { get; set; }
     public DateTime EffectiveDateUtc { get; set; }
     public DateTime ExpirationDateUtc { get; set; }
 }

@@ -7,5 +7,5 @@ public class ValidateOrderRequest
     public DateTime PickupDateTimeUtc { get; set; }
     public OrderTriggerType TriggerType { get; set; }
     public bool IsPushEnabled { get; set; }
-    public string OriginPoint { get; set; }
+    public OrderOriginPoint OriginPoint { get; set; }
 }

@@ -1,3 +1,5 @@
+using OBDATEC.Mobile.CX.Dtos.FoodLocker;
+
 namespace OBDATEC.Mobile.CX.Dtos.SignalR;
 
 public class OrderStatusMessage

@@ -1,6 +1,6 @@
-using OBDATEC.Mobile.CX.Dtos.Pricing;
+using OBDATEC.Mobile.CX.Dtos.Fees;
 
-namespace OBDATEC.Mobile.CX.Dtos;
+namespace OBDATEC.Mobile.CX.Dtos.Pricing;
 
 public class OrderTotal
 {

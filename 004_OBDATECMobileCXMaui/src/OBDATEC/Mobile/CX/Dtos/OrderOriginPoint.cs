@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum OrderOriginPoint
+{
+    Mobile,
+    CxMobile
+}

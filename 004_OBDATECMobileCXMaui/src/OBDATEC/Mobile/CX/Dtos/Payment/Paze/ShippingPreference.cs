@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos.Payment.Paze;
+
+public enum ShippingPreference
+{
+    SetByMerchant
+}

@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+public class Contact : Person
+{
+    public string Email { get; set; }
+}
