@@ -1,4 +1,4 @@
-namespace OBDATEC.Mobile.CX.Dtos;
+namespace OBDATEC.Mobile.CX.Maui.Services.Radar;
 
 public class TripUpdateRequest
 {
