@@ -1,5 +1,6 @@
 using Android.Gms.Wallet;
 using OBDATEC.Mobile.CX.Dtos;
+using CardInfo = OBDATEC.Mobile.CX.Dtos.CardInfo;
 using OBDATEC.Mobile.CX.Dtos.Pricing;
 using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Extensions;
