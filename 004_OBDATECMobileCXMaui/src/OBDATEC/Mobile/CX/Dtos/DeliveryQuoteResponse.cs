@@ -1,3 +1,5 @@
+using OBDATEC.Mobile.CX.Dtos.Fees;
+
 namespace OBDATEC.Mobile.CX.Dtos;
 
 public class DeliveryQuoteResponse
