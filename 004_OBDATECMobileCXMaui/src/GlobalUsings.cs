@@ -10,7 +10,6 @@ global using Microsoft.Extensions.DependencyInjection;
 global using Microsoft.Maui;
 global using Microsoft.Maui.Accessibility;
 global using Microsoft.Maui.ApplicationModel;
-global using Microsoft.Maui.ApplicationModel.Communication;
 global using Microsoft.Maui.ApplicationModel.DataTransfer;
 global using Microsoft.Maui.Authentication;
 global using Microsoft.Maui.Controls;

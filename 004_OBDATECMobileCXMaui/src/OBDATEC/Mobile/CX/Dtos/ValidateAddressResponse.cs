@@ -2,6 +2,6 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class ValidateAddressResponse
 {
-    public bool? InputAddress { get; set; }
-    public ExpandedDeliveryAddressResponse StandardizedAddress { get; set; }
+    public Address InputAddress { get; set; }
+    public Address StandardizedAddress { get; set; }
 }
