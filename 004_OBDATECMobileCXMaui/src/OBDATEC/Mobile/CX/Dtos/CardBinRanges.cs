@@ -2,12 +2,12 @@ using System.Numerics;
 
 namespace OBDATEC.Mobile.CX.Dtos;
 
+/// <summary>
+/// Known issuer number ranges of the card brands. The most restrictive range is the matching one
+/// with the longest prefix, so a narrow range inside a wider one wins.
+/// </summary>
 public class CardBinRanges
 {
-    /// <summary>
-    /// Known issuer number ranges of the card brands. The most restrictive range is the matching one
-    /// with the longest prefix, so a narrow range inside a wider one wins.
-    /// </summary>
     private readonly List<CardBinRange> ranges = new()
     {
         new CardBinRange { Start = "4", End = "4", Length = 16, Brand = CardBrand.Visa },

@@ -1,6 +1,6 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public class RewardPointMenuItem
+public class RewardPointMenuItem : PointMenuItem
 {
     public string UniqueId { get; set; }
     public DateTime EffectiveDateUtc { get; set; }

@@ -2,18 +2,18 @@ using OBDATEC.Mobile.CX.Maui.Models;
 
 namespace OBDATEC.Mobile.CX.Dtos.Braze;
 
-public class BrazePropertyList : Dictionary<BrazePropertyType, string>
+/// <summary>
+/// The user properties that changed and must be sent to Braze, with their new values.
+/// </summary>
+public class BrazePropertyList : Dictionary<BrazePropertyType, object>
 {
-    /// <summary>
-    /// The user properties that changed and must be sent to Braze.
-    /// </summary>
     /// <summary>
     /// Records newValue under the property when it differs from oldValue and returns the value to
     /// keep, newValue.
     /// </summary>
-    public string AddIfChanged(BrazePropertyType property, string oldValue, string newValue)
+    public T AddIfChanged<T>(BrazePropertyType property, T oldValue, T newValue)
     {
-        if (!string.Equals(oldValue, newValue, StringComparison.Ordinal))
+        if (!EqualityComparer<T>.Default.Equals(oldValue, newValue))
         {
             this[property] = newValue;
         }
