@@ -110,7 +110,7 @@ public static class AccountRoutes
         });
         app.On("POST", "/accounts/refresh_token", c =>
         {
-            var token = c.Body<RefreshTokenRequest>().RefreshToken ?? "";
+            var token = (string)Newtonsoft.Json.Linq.JObject.Parse(c.BodyText ?? "{}")["RefreshToken"] ?? "";
             var account = c.S.RefreshTokens.GetValueOrDefault(token) ?? throw new ApiError(401, (int)ErrorCode.InvalidRefreshToken);
             c.S.RefreshTokens.Remove(token);
             return c.S.IssueTokens(account);
@@ -172,7 +172,7 @@ public static class AccountRoutes
         app.On("GET", "/me/tncversion/latest", c => c.User.TncVersion >= c.S.Seed.TncVersion, auth: true);
         app.On("PUT", "/me/tncversion", c => { c.User.TncVersion = c.S.Seed.TncVersion; return null; }, auth: true);
         app.On("GET", "/me/quicklinks", c => c.User.QuickLinks ?? c.S.Seed.Settings.GetValueOrDefault("defaultquicklinks0"), auth: true);
-        app.On("POST", "/me/quicklinks", c => { c.User.QuickLinks = c.Body<List<Setting>>(); return null; }, auth: true);
+        app.On("POST", "/me/quicklinks", c => { c.User.QuickLinks = c.Body<List<Newtonsoft.Json.Linq.JObject>>(); return null; }, auth: true);
         app.On("GET", "/me/summary", c => new AccountSummary { Points = c.User.Points }, auth: true);
         app.On("GET", "/me/history", c => new { Activities = c.User.History.AsEnumerable().Reverse().ToList(), Summary = new AccountSummary { Points = c.User.Points } }, auth: true);
         app.On("GET", "/me/referral-code", c => new { Code = c.User.ReferralCode, Url = $"https://obleno.example/r/{c.User.ReferralCode}", CanRefer = true }, auth: true);

@@ -43,13 +43,12 @@ public static class MenuRoutes
             if (string.IsNullOrWhiteSpace(a.Line1) || string.IsNullOrWhiteSpace(a.City) || string.IsNullOrWhiteSpace(a.State) || string.IsNullOrWhiteSpace(a.ZipCode))
                 throw ApiError.Bad(ErrorCode.IncompleteAddress);
             if (!Regex.IsMatch(a.ZipCode.Trim(), @"^\d{5}(-\d{4})?$") || a.State.Trim().Length != 2) throw ApiError.NotFound(ErrorCode.NotFoundAddress);
-            var std = JsonConvert.DeserializeObject<ExpandedDeliveryAddressResponse>(JsonConvert.SerializeObject(a));
+            var std = JsonConvert.DeserializeObject<Address>(JsonConvert.SerializeObject(a));
             std.Line1 = CultureInfo.InvariantCulture.TextInfo.ToTitleCase(a.Line1.Trim().ToLowerInvariant());
             std.City = CultureInfo.InvariantCulture.TextInfo.ToTitleCase(a.City.Trim().ToLowerInvariant());
             std.State = a.State.Trim().ToUpperInvariant();
             std.ZipCode = a.ZipCode.Trim()[..5];
-            var same = std.Line1 == a.Line1 && std.City == a.City && std.State == a.State && std.ZipCode == a.ZipCode;
-            return new ValidateAddressResponse { InputAddress = same, StandardizedAddress = std };
+            return new ValidateAddressResponse { InputAddress = a, StandardizedAddress = std };
         });
         app.On("GET", "/locations/{locationId}/order-pickup-options", c => PickupTimes(c.S, c.S.Site(c.Id("locationId")), ParseDecimal(c.Query("orderTotal")), c.Query("isImmediate") != "false"));
         app.On("GET", "/locations/{locationId}/check-in-options", c => CheckInOptions(c.S, c.S.Site(c.Id("locationId"))));
@@ -116,7 +115,7 @@ public static class MenuRoutes
             var mods = Modifiers(c.S).ToList();
             if (c.Query("modifierIds") != null)
                 return c.QueryIds("modifierIds").Select(id => mods.FirstOrDefault(m => m.Modifier.Id == id).Modifier ?? throw ApiError.NotFound(ErrorCode.OneOrMoreModifierIsNotAvailableAtLocation))
-                    .Select(m => Http.With(new OrderModifierBasicInfo { Id = m.Id, Name = m.Name }, new { Price = m.Price ?? 0 })).ToList();
+                    .Select(m => Http.With(new OrderModifierBasicInfo(), new { m.Id, m.Name, Price = m.Price ?? 0 })).ToList();
             return new ModifierResponse
             {
                 Modifiers = c.QueryIds("ids").Select(id => mods.Where(m => m.Modifier.Id == id).ToList()).Where(l => l.Count > 0).Select(l => new ModifierDetails
@@ -136,13 +135,13 @@ public static class MenuRoutes
             ModifierGroups = c.S.Seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups).Where(m => c.QueryIds("ids").Contains(m.Id))
                 .Select(m => new ModifierGroupDetails { Id = m.Id, Name = m.Name, IsPublished = true }).ToList()
         });
-        app.On("GET", "/menu/special-instructions", c => new SpecialInstructionResponse
+        app.On("GET", "/menu/special-instructions", c => new
         {
-            SpecialInstructions = c.S.Seed.Menu.SpecialInstructions.Where(i => c.QueryIds("ids").Contains(i.Id)).Select(i => new SpecialInstructionDetails
+            SpecialInstructions = c.S.Seed.Menu.SpecialInstructions.Where(i => c.QueryIds("ids").Contains(i.Id)).Select(i => Http.With(new SpecialInstructionDetails
             {
-                Id = i.Id, Name = i.Name, IsPublished = i.IsEnabled,
+                Name = i.Name, IsPublished = i.IsEnabled,
                 Modifiers = Modifiers(c.S).Where(m => m.Modifier.SpecialInstructions?.Any(s => s.Id == i.Id) == true).Select(m => new ModifierDetails { Id = m.Modifier.Id, Name = m.Modifier.Name, IsPublished = true }).ToList()
-            }).ToList()
+            }, new { i.Id })).ToList()
         });
     }
 
@@ -164,13 +163,14 @@ public static class MenuRoutes
 
     private static JObject Child(Store s, (CategorySeed Category, ParentSeed Parent, ChildSeed Child) x)
     {
-        var info = new ChildRecipeInfo
+        var info = new ExpandedOrderRecipeInfo
         {
             Id = x.Child.Id, Name = x.Child.Name, RecipeTypeId = x.Child.RecipeTypeId, ParentRecipeId = x.Parent.Id, CategoryId = x.Category.Id,
             CategoryName = x.Category.Name, CategorySlugName = x.Category.Slug, IsDefaultChild = x.Child.IsDefaultChild,
             CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList()
         };
-        return Http.With(info, new { x.Child.Price, x.Child.Calories, RecipeBasicInfo = new { RecipeId = x.Child.Id, x.Child.Name, x.Child.Price } });
+        info.RecipeBasicInfo = new OrderRecipeBasicInfo { RecipeId = x.Child.Id, Name = x.Child.Name, ParentRecipeName = x.Parent.Name, Price = x.Child.Price };
+        return Http.With(info, new { x.Child.Price, x.Child.Calories });
     }
 
     /// <summary>A place the search text names: a location's zip, city or name, else a known address.</summary>

@@ -232,7 +232,7 @@ public static class OrderRoutes
         var order = new Order
         {
             Info = info, Owner = user, IdempotencyKey = key, Site = site, Lines = lines, Total = total, Payment = payment, RewardsUsed = rewards,
-            OriginPoint = r.OriginPoint ?? body["OriginPoint"]?.ToString(), NextStepUtc = DateTime.UtcNow
+            OriginPoint = r.OriginPoint.ToString(), NextStepUtc = DateTime.UtcNow
         };
         c.S.Orders[number] = order;
         if (user != null)

@@ -100,7 +100,7 @@ public static class PaymentRoutes
         }, auth: true);
         app.On("GET", "/me/payment_methods/default", c => c.User.PaymentMethods.FirstOrDefault(m => m.IsDefault), auth: true);
         app.On("POST", "/me/payment_methods/{paymentType}", c => Method(c, c.Body<PaymentTokenRequest>().Token), auth: true);
-        app.On("GET", "/payment/active-provider", c => new UserPaymentServiceProvider { PaymentServiceProvider = PaymentServiceProvider.Chase }, auth: true);
+        app.On("GET", "/payment/active-provider", c => Http.With(new UserPaymentServiceProvider(), new { PaymentServiceProvider = PaymentServiceProvider.Chase }), auth: true);
         app.On("GET", "/payment/merchant-credentials", c =>
         {
             if (c.QueryInt("locationId") is { } id) c.S.Site(id);
@@ -129,7 +129,7 @@ public static class PaymentRoutes
             var card = new BalanceInquiryResponse
             {
                 Id = id.ToString(), Balance = r.Amount, QrCodeImageUrl = $"{c.Http.Request.Scheme}://{c.Http.Request.Host}/gift-cards/{id}/qr",
-                Transactions = new() { new TransactionItem { TransactionId = Guid.NewGuid().ToString("N"), Type = TransactionType.Purchase, Amount = r.Amount, TransactionDateTimeUtc = DateTime.UtcNow } }
+                Transactions = new() { new TransactionItem { TransactionId = Guid.NewGuid().ToString("N"), Type = TransactionType.LoadAdjustment, Amount = r.Amount, TransactionDateTimeUtc = DateTime.UtcNow } }
             };
             c.S.VirtualGiftCards[id] = (card, c.User, r);
             c.S.Outbox.Add(new Mail(JObject.Parse(c.BodyText).SelectToken("Recipient.Email")?.ToString(), $"{r.Sender?.Name} sent you a gift card", id.ToString()));
@@ -143,7 +143,7 @@ public static class PaymentRoutes
             var amount = card.Balance;
             c.S.Cards[c.User.CardNumber].Balance += amount;
             card.Balance = 0;
-            return Transaction(card, TransactionType.Transfer, amount);
+            return Transaction(card, TransactionType.Redemption, amount);
         }, auth: true);
         app.On("POST", "/gift-cards/{guid}/refund", c =>
         {

@@ -6,6 +6,9 @@ global using Newtonsoft.Json;
 global using CommunityToolkit.Mvvm.ComponentModel;
 global using OBDATEC.Mobile.CX.Dtos;
 global using OBDATEC.Mobile.CX.Dtos.FoodLocker;
+global using OBDATEC.Mobile.CX.Dtos.Fees;
+global using OBDATEC.Mobile.CX.Dtos.Pricing;
+global using OBDATEC.Mobile.CX.Maui.Services.Radar;
 global using OBDATEC.Mobile.CX.Maui.Exceptions;
 using Newtonsoft.Json.Linq;
 using Microsoft.AspNetCore.SignalR;
@@ -200,7 +203,7 @@ public static class AppRoutes
     {
         app.On("GET", "/application/settings/{collection}", c => c.S.Seed.Settings.GetValueOrDefault(c.Route("collection")) ?? throw ApiError.NotFound(ErrorCode.SettingsNotFound));
         app.On("GET", "/application/settings/{collection}/items/{slug}", c =>
-            c.S.Seed.Settings.GetValueOrDefault(c.Route("collection"))?.FirstOrDefault(s => s.Slug == c.Route("slug")) ?? throw ApiError.NotFound(ErrorCode.SettingsNotFound));
+            c.S.Seed.Settings.GetValueOrDefault(c.Route("collection"))?.FirstOrDefault(s => (string)s["Slug"] == c.Route("slug")) ?? throw ApiError.NotFound(ErrorCode.SettingsNotFound));
         app.On("GET", "/application/faqs", c => c.S.Seed.Faqs);
         app.On("GET", "/application/dashboard-cards", c => c.S.Seed.DashboardCards);
         app.On("GET", "/application/content/{slug}", c => c.S.Seed.Content.GetValueOrDefault(c.Route("slug")) ?? throw ApiError.NotFound(ErrorCode.ContentNotFound));

@@ -22,7 +22,7 @@ public class Seed
     public OrderConfig OrderConfig { get; set; }
     public DeliverySeed Delivery { get; set; }
     public List<AppVersionSeed> AppVersions { get; set; }
-    public Dictionary<string, List<Setting>> Settings { get; set; }
+    public Dictionary<string, List<Newtonsoft.Json.Linq.JObject>> Settings { get; set; }
     public Dictionary<string, string> Content { get; set; }
     public DashboardCardResponse DashboardCards { get; set; }
     public List<Faq> Faqs { get; set; }
@@ -136,7 +136,7 @@ public class Account
     public List<ExpandedDeliveryAddressResponse> Addresses { get; } = new();
     public List<UserMealInfo> Favorites { get; } = new();
     public HashSet<int> FavoriteLocations { get; } = new();
-    public List<Setting> QuickLinks { get; set; }
+    public List<Newtonsoft.Json.Linq.JObject> QuickLinks { get; set; }
     public List<PaymentMethod> PaymentMethods { get; } = new();
     public PaymentPreference Wallet { get; } = new() { IsFirstLoad = true };
     public HashSet<int> OfferIds { get; } = new();
