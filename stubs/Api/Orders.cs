@@ -86,7 +86,7 @@ public static class OrderRoutes
             };
             c.S.Quotes[quote.QuoteId] = quote;
             return quote;
-        }, auth: true);
+        });
 
         app.On("POST", "/me/orders/claim-visit", c =>
         {
@@ -339,8 +339,9 @@ public static class OrderRoutes
 
     private static List<OrderFulfilmentStatus> ReadyToPick(Store s, IEnumerable<Order> orders) => orders.Select(o =>
     {
+        // The customer is there for a ready order: it is handed over.
         var ok = o.Info.Status == OrderStatus.IsReady;
-        if (ok) s.SetStatus(o, OrderStatus.ToBePickedUp);
+        if (ok) s.SetStatus(o, OrderStatus.PickedUp);
         return new OrderFulfilmentStatus { OrderId = o.Info.OrderNumber, Success = ok };
     }).ToList();
 

@@ -100,12 +100,12 @@ public static class PaymentRoutes
         }, auth: true);
         app.On("GET", "/me/payment_methods/default", c => c.User.PaymentMethods.FirstOrDefault(m => m.IsDefault), auth: true);
         app.On("POST", "/me/payment_methods/{paymentType}", c => Method(c, c.Body<PaymentTokenRequest>().Token), auth: true);
-        app.On("GET", "/payment/active-provider", c => Http.With(new UserPaymentServiceProvider(), new { PaymentServiceProvider = PaymentServiceProvider.Chase }), auth: true);
+        app.On("GET", "/payment/active-provider", c => Http.With(new UserPaymentServiceProvider(), new { PaymentServiceProvider = PaymentServiceProvider.Chase }));
         app.On("GET", "/payment/merchant-credentials", c =>
         {
             if (c.QueryInt("locationId") is { } id) c.S.Site(id);
             return new { PaymentServiceProvider = PaymentServiceProvider.Chase, MerchantId = "stand-in", Environment = "Test" };
-        }, auth: true);
+        });
         app.On("POST", "/payment/paze-session", c =>
         {
             var r = c.Body<CreateSessionRequest>();

@@ -37,7 +37,7 @@ public sealed class BackendServer : IAsyncDisposable, IDisposable
         this.app = app;
         Store = store;
         Address = $"http://127.0.0.1:{port}/";
-        ticker = new Timer(_ => Store.Tick(), null, 1000, 1000);
+        ticker = new Timer(_ => Store.Tick(), null, 250, 250);
     }
 
     public string Address { get; }
@@ -115,6 +115,9 @@ public class Call(HttpContext http, Store store, string body, IFormCollection fo
     public int? QueryInt(string key) => int.TryParse(Query(key), out var v) ? v : null;
     public List<int> QueryIds(string key) => (Query(key) ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Select(int.Parse).ToList();
     public string Header(string key) => Http.Request.Headers.TryGetValue(key, out var v) ? v.ToString() : null;
+
+    /// <summary>A bare string body: Refit sends a string as it is, a JSON client sends it quoted.</summary>
+    public string BodyString() => BodyText?.TrimStart().StartsWith('"') == true ? JsonConvert.DeserializeObject<string>(BodyText) : BodyText;
 
     public T Body<T>() => string.IsNullOrWhiteSpace(BodyText) ? throw ApiError.Bad(ErrorCode.IncorrectRequestParams) : JsonConvert.DeserializeObject<T>(BodyText);
 
@@ -220,7 +223,7 @@ public static class AppRoutes
             if (string.IsNullOrWhiteSpace(feedback.Email) && c.User == null) throw ApiError.Bad(ErrorCode.IncorrectRequestParams, "An email address is needed to answer.");
             c.S.Feedbacks.Add(feedback);
             return Http.With(new FeedbackResponse(), new { Id = c.S.Feedbacks.Count, HasAttachment = c.Form?.Files.Count > 0 });
-        }, auth: true);
+        });
 
         // Version check: under the minimum the app is offline for this version, under the latest it is deprecated.
         app.On("GET", "/appversion/{name}/{version}", c =>

@@ -86,7 +86,7 @@ public static class RewardRoutes
             return null;
         }, auth: true);
         app.On("PUT", "/me/favorites/meals/{id}", c => Save(c, Favorite(c), c.Body<UserMeal>()), auth: true);
-        app.On("PUT", "/me/favorites/meals/{id}/rename", c => { Favorite(c).FavoriteName = Name(c.Body<string>()); return null; }, auth: true);
+        app.On("PUT", "/me/favorites/meals/{id}/rename", c => { Favorite(c).FavoriteName = Name(c.BodyString()); return null; }, auth: true);
         app.On("DELETE", "/me/favorites/meals/{id}", c => { c.User.Favorites.Remove(Favorite(c)); return null; }, auth: true);
         app.On("GET", "/me/meals/favorites/{id}", c =>
         {
@@ -99,7 +99,7 @@ public static class RewardRoutes
             var order = c.S.Orders.GetValueOrDefault(c.Id());
             if (order?.Owner != c.User) throw ApiError.NotFound(ErrorCode.OrderDoesNotExist);
             var meal = JsonConvert.DeserializeObject<UserMeal>(JsonConvert.SerializeObject(order.Info));
-            meal.FavoriteName = c.Body<string>();
+            meal.FavoriteName = c.BodyString();
             Save(c, new UserMealInfo { Id = Guid.NewGuid().ToString() }, meal).ConcurrencyStamp = order.Info.ConcurrencyStamp;
             return null;
         }, auth: true);
