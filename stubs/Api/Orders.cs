@@ -124,7 +124,6 @@ public static class OrderRoutes
     {
         if (meal?.Recipes == null || meal.Recipes.Count == 0) throw ApiError.Bad(ErrorCode.MissingOrderRecipe);
         var site = s.Site(meal.LocationId);
-        if (!site.Location.IsMobileOrderingEnabled) throw ApiError.Bad(ErrorCode.MobileOrderNotSupported);
         if (!site.PickupTypes.Contains(meal.PickupType)) throw ApiError.Bad(ErrorCode.PickupTypeClosedAtPickupTime);
         if (trigger == OrderTriggerType.Immediate || pickupUtc == default) pickupUtc = DateTime.UtcNow.AddMinutes(site.PrepMinutes);
         if (pickupUtc < DateTime.UtcNow.AddMinutes(-2)) throw ApiError.Bad(ErrorCode.PickTimeIsLessthanLocationCurrentTime);

@@ -1,14 +1,14 @@
-// Stand-in for the app's backend: app DTOs the linked Dtos folder lacks yet (the DTO writers are
-// told); each goes when the app's own file lands, the shapes follow the app's readers.
+// Stand-in for the app's backend: the app's Location DTO, which the linked Dtos folder lacks yet;
+// the members the backend sets, as the app's Location (being written) has them. Goes when it lands.
 namespace OBDATEC.Mobile.CX.Dtos;
 
 public class Location
 {
     public int Id { get; set; }
-    public int Unit { get; set; }
-    public int Region { get; set; }
-    public int Zone { get; set; }
-    public int Area { get; set; }
+    public string Unit { get; set; }
+    public string Region { get; set; }
+    public string Zone { get; set; }
+    public string Area { get; set; }
     public string LocationName { get; set; }
     public string NickName { get; set; }
     public string Address1 { get; set; }
@@ -25,9 +25,9 @@ public class Location
     public string OpenStatus { get; set; }
     public string OpenInfo { get; set; }
     public List<string> Capabilities { get; set; }
+    public List<PickupType> PickupTypes { get; set; }
     public List<Pricing.EffectiveTaxRate> TaxRates { get; set; }
     public DriveThruMode DriveThruMode { get; set; }
     public TakeoutMode TakeoutMode { get; set; }
     public bool IsCurbsideCheckInEnabled { get; set; }
-    public bool IsMobileOrderingEnabled { get; set; }
 }

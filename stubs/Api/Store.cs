@@ -238,6 +238,7 @@ public class Store
         l.OpenInfo = site.Closes >= TimeSpan.FromDays(1) && site.Opens == TimeSpan.Zero ? "24 hours" : $"{DateTime.Today.Add(site.Opens):h:mm tt} - {DateTime.Today.Add(site.Closes):h:mm tt}";
         l.TaxRates = new List<OBDATEC.Mobile.CX.Dtos.Pricing.EffectiveTaxRate> { new() { EffectiveUtc = new DateTime(2020, 1, 1), TaxRate = site.TaxRate, TaxRoundingType = TaxRoundingType.Currency } };
         l.IsFavorite = user?.FavoriteLocations.Contains(l.Id) ?? false;
+        l.PickupTypes = site.PickupTypes;
         return l;
     }
 
