@@ -162,7 +162,7 @@ public static class Http
                 ctx.Response.StatusCode = e.Status;
                 result = e.Body;
             }
-            catch (JsonException e)
+            catch (Exception e) when (e is JsonException or FormatException or OverflowException)
             {
                 ctx.Response.StatusCode = 400;
                 result = new ApiError(400, (int)ErrorCode.IncorrectRequestParams, e.Message).Body;
