@@ -90,10 +90,10 @@ public sealed class BackendServer : IAsyncDisposable, IDisposable
 public record Mail(string To, string Subject, string Body);
 
 /// <summary>A failed call: its HTTP status and the body the app's BaseService reads (Code, Message, Metadata).</summary>
-public class ApiError(int status, int code, string message = null, Dictionary<string, string> metadata = null) : Exception(message)
+public class ApiError(int status, int code, string message = null, Dictionary<string, string> metadata = null) : Exception(message ?? ((ErrorCode)code).ToString())
 {
     public int Status { get; } = status;
-    public object Body => new { Code = code, Message = message ?? ((ErrorCode)code).ToString(), Metadata = metadata };
+    public object Body => new { Code = code, Message, Metadata = metadata };
 
     public static ApiError Bad(ErrorCode code, string message = null) => new(400, (int)code, message);
     public static ApiError NotFound(ErrorCode code) => new(404, (int)code);
