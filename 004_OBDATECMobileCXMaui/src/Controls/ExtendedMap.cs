@@ -11,6 +11,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using System.Collections.Generic;
 using OBDATEC.Mobile.CX.Dtos;
+using Location = Microsoft.Maui.Devices.Sensors.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.CodeAnalysis;

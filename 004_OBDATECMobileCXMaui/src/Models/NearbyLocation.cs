@@ -1,4 +1,5 @@
 using OBDATEC.Mobile.CX.Dtos;
+using Location = OBDATEC.Mobile.CX.Dtos.Location;
 
 namespace OBDATEC.Mobile.CX.Maui.Models
 {

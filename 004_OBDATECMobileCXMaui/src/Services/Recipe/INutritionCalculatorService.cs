@@ -4,7 +4,6 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core;
-using OBDATEC.Mobile.CX.Models;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Recipe
 {

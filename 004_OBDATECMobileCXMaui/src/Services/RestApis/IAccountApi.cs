@@ -4,7 +4,6 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Braze;
 using OBDATEC.Mobile.CX.Dtos.PopID;
 using OBDATEC.Mobile.CX.Maui.Models;
-using OBDATEC.Mobile.CX.Models;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.RestApis;
 

@@ -1,7 +1,6 @@
 using Refit;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
-using OBDATEC.Mobile.CX.Models;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.RestApis;
 

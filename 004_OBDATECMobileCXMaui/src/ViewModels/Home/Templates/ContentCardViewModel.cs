@@ -2,7 +2,6 @@ using System.Windows.Input;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Braze;
 using OBDATEC.Mobile.CX.Dtos.Home;
-using OBDATEC.Mobile.CX.Dtos.Rewards;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Views;
 using Graphics = Microsoft.Maui.Graphics;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Input;
-using OBDATEC.Mobile.CX.Dtos.Rewards;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.Views;
 using Microsoft.Maui.Controls.Shapes;

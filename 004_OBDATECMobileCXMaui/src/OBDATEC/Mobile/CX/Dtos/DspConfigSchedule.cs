@@ -1,0 +1,9 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+/// <summary>
+/// The delivery settings a location uses during a schedule.
+/// </summary>
+public class DspConfigSchedule
+{
+    public DeliveryServiceProviderConfig DspConfig { get; set; }
+}
