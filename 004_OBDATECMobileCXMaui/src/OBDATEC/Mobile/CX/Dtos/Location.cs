@@ -5,7 +5,7 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 /// <summary>
 /// A restaurant: where it is, how to reach it, what it offers (Capabilities, the pickup types it
-/// takes for mobile orders, the service areas closed in an emergency), its hours text, taxes,
+/// takes for mobile orders, the service areas closed in an emergency), its hours, taxes,
 /// fees and delivery settings. Distance and Duration are filled in for the user's position.
 /// </summary>
 public class Location
@@ -34,6 +34,7 @@ public class Location
     public List<string> Capabilities { get; set; }
     public List<PickupType> PickupTypes { get; set; }
     public List<ServiceArea> EmergencyClosedServiceAreas { get; set; }
+    public List<ServiceAreaSchedule> ServiceAreaSchedules { get; set; }
     public TakeoutMode TakeoutMode { get; set; }
     public DriveThruMode DriveThruMode { get; set; }
     public DriveThruLaneInfo DriveThruLaneInfo { get; set; }

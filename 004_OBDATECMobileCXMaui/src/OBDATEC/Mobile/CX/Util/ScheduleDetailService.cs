@@ -1,4 +1,5 @@
 using OBDATEC.Mobile.CX.Dtos;
+using Location = OBDATEC.Mobile.CX.Dtos.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 
 namespace OBDATEC.Mobile.CX.Util;
