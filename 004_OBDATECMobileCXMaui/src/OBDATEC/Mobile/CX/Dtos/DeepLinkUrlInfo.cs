@@ -2,8 +2,8 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 /// <summary>
 /// Where a deep link leads. Path is the link's target, e.g. "CXMobileApp/Reward/Offers": its
-/// first segment is the Route, the rest the SubRoute, and the whole path with '/' read as '_'
-/// names the NavigateTo target. Properties hold the link's other values, keys ignoring case.
+/// first segment is the Route, the rest the SubRoute, and the path also names the NavigateTo
+/// target. Properties hold the link's other values, keys ignoring case.
 /// </summary>
 public class DeepLinkUrlInfo
 {
@@ -40,8 +40,24 @@ public class DeepLinkUrlInfo
         }
     }
 
-    public NavigateTo NavigateTo =>
-        Enum.TryParse<NavigateTo>(Path?.Trim('/').Replace('/', '_'), true, out var navigateTo) ? navigateTo : NavigateTo.None;
+    /// <summary>
+    /// The whole path with '/' read as '_', else its last segment, names the target; None when
+    /// neither does.
+    /// </summary>
+    public NavigateTo NavigateTo
+    {
+        get
+        {
+            var path = Path?.Trim('/');
+            if (string.IsNullOrEmpty(path))
+                return NavigateTo.None;
+
+            if (Enum.TryParse<NavigateTo>(path.Replace('/', '_'), true, out var navigateTo) && Enum.IsDefined(navigateTo))
+                return navigateTo;
+
+            return Enum.TryParse(path.Split('/').Last(), true, out navigateTo) && Enum.IsDefined(navigateTo) ? navigateTo : NavigateTo.None;
+        }
+    }
 
     /// <summary>
     /// The property under key converted to T, or default when it is missing or does not convert.
