@@ -4,6 +4,6 @@ public class PhysicalCouponSettings
 {
     public string BarcodeValidationRegularExpression { get; set; }
 
-    // Used when the settings can't be fetched: any barcode of digits.
-    public static PhysicalCouponSettings DefaultSettings => new PhysicalCouponSettings { BarcodeValidationRegularExpression = "^[0-9]+$" };
+    // Used when the settings can't be fetched: no pattern, so every scanned code is sent.
+    public static PhysicalCouponSettings DefaultSettings => new PhysicalCouponSettings();
 }
