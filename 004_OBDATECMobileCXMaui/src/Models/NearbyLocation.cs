@@ -1,5 +1,6 @@
 using OBDATEC.Mobile.CX.Dtos;
 using Microsoft.Maui.Maps;
+using Location = OBDATEC.Mobile.CX.Dtos.Location;
 
 namespace OBDATEC.Mobile.CX.Maui.Models
 {
