@@ -45,14 +45,13 @@ namespace Android.Runtime
 		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface) : base (jniPeerTypeName, managedPeerType, isInterface) { }
 	}
 
+	// An argument for a JNI call; no Java call ever reads it.
 	public struct JValue
 	{
-		IntPtr l;
-		long j;
-		public JValue (IntPtr value) { this = default; l = value; }
-		public JValue (IJavaObject value) { this = default; l = value == null ? IntPtr.Zero : value.Handle; }
-		public JValue (bool value) { this = default; j = value ? 1 : 0; }
-		public JValue (int value) { this = default; j = value; }
+		public JValue (IntPtr value) { }
+		public JValue (IJavaObject value) { }
+		public JValue (bool value) { }
+		public JValue (int value) { }
 	}
 
 	public static class JNIEnv

@@ -2,15 +2,10 @@
 // There is no JVM here: every invocation returns no object (a zero reference) or the default value.
 namespace Java.Interop
 {
-	public interface IJavaPeerable : IDisposable
-	{
-		JniObjectReference PeerReference { get; }
-		JniPeerMembers JniPeerMembers { get; }
-	}
+	public interface IJavaPeerable : IDisposable { }
 
 	public struct JniObjectReference
 	{
-		public JniObjectReference (IntPtr handle) { Handle = handle; }
 		public IntPtr Handle { get; }
 	}
 
@@ -20,16 +15,15 @@ namespace Java.Interop
 		public JniObjectReference PeerReference => default;
 	}
 
+	// An argument for a Java call; no Java call ever reads it.
 	public struct JniArgumentValue
 	{
-		IntPtr l;
-		long j;
-		public JniArgumentValue (IntPtr value) { this = default; l = value; }
-		public JniArgumentValue (IJavaPeerable value) { this = default; l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
-		public JniArgumentValue (bool value) { this = default; j = value ? 1 : 0; }
-		public JniArgumentValue (int value) { this = default; j = value; }
-		public JniArgumentValue (long value) { this = default; j = value; }
-		public JniArgumentValue (double value) { this = default; j = BitConverter.DoubleToInt64Bits (value); }
+		public JniArgumentValue (IntPtr value) { }
+		public JniArgumentValue (IJavaPeerable value) { }
+		public JniArgumentValue (bool value) { }
+		public JniArgumentValue (int value) { }
+		public JniArgumentValue (long value) { }
+		public JniArgumentValue (double value) { }
 	}
 
 	public class JniPeerMembers

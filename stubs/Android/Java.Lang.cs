@@ -15,7 +15,6 @@ namespace Java.Lang
 		public Object (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
 		public IntPtr Handle { get; private set; }
-		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => _members.ManagedPeerType;
@@ -45,7 +44,6 @@ namespace Java.Lang
 		public Throwable (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
 		public IntPtr Handle { get; private set; }
-		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => _members.ManagedPeerType;
