@@ -80,6 +80,12 @@ namespace Android.Runtime
 		public static void CopyArray (Array source, Type elementType, IntPtr dest) { }
 	}
 
+	public static class Extensions
+	{
+		// A cast on the Java side; there, no object comes back unless it already is a TResult.
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject => instance as TResult;
+	}
+
 	public static class JNINativeWrapper
 	{
 		public static Delegate CreateDelegate (Delegate dlg) => dlg;

@@ -34,6 +34,9 @@ namespace Android.Content
 		public virtual ContentResolver ContentResolver => null;
 		public virtual Java.Lang.Object GetSystemService (string name) => null;
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter) => null;
+		public virtual Java.IO.File CacheDir => null;
+		// The device's storage: kept in a file (see Microsoft.Maui.DevicePart).
+		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) => Microsoft.Maui.DevicePart.SharedPreferences (name);
 		public virtual void StartActivity (Intent intent) { }
 	}
 
@@ -42,6 +45,22 @@ namespace Android.Content
 	{
 		public ContextWrapper () { }
 		protected ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	public enum FileCreationMode { Private = 0 }
+
+	[Register ("android/content/SharedPreferences", "", "Android.Content.ISharedPreferencesInvoker")]
+	public interface ISharedPreferences : IJavaObject
+	{
+		string GetString (string key, string defValue);
+		ISharedPreferencesEditor Edit ();
+	}
+
+	[Register ("android/content/SharedPreferences$Editor", "", "Android.Content.ISharedPreferencesEditorInvoker")]
+	public interface ISharedPreferencesEditor : IJavaObject
+	{
+		ISharedPreferencesEditor PutString (string key, string value);
+		void Apply ();
 	}
 
 	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
@@ -164,6 +183,7 @@ namespace Android.App
 	{
 		public bool Exported { get; set; }
 		public Android.Content.PM.LaunchMode LaunchMode { get; set; }
+		public bool MainLauncher { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class)]
@@ -190,6 +210,8 @@ namespace Android.App
 		public virtual Android.Content.Intent Intent => null;
 		public string LocalClassName => null;
 		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Android.Content.Intent data) { }
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 		public virtual void Finish () { }
 	}
 

@@ -1,6 +1,7 @@
-// Stand-in for the device's part of MAUI Essentials that plain net10.0 lacks: Preferences and
-// SecureStorage kept in files (folder: DEVICE_DATA_DIR, default <temp>/maui-device), and the
-// device's location from DEVICE_LOCATION ("latitude,longitude"; unset: no fix).
+// Stand-in for the device's part that plain net10.0 lacks: Preferences (and Android's
+// SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
+// <temp>/maui-device), and the device's location from DEVICE_LOCATION ("latitude,longitude";
+// unset: no fix).
 using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
@@ -12,11 +13,16 @@ namespace Microsoft.Maui
 	static class DevicePart
 	{
 		static readonly string dir = Environment.GetEnvironmentVariable ("DEVICE_DATA_DIR") ?? Path.Combine (Path.GetTempPath (), "maui-device");
+		static KeyValueFile preferences;
+
+		static KeyValueFile Preferences => preferences ??= new KeyValueFile (Path.Combine (dir, "preferences.json"));
+
+		internal static Android.Content.ISharedPreferences SharedPreferences (string name) => new FileSharedPreferences (Preferences, name);
 
 		// MAUI's platform builds supply these defaults; its SetDefault hooks are internal.
 		internal static void Install ()
 		{
-			SetDefault (typeof (Preferences), new FilePreferences (new KeyValueFile (Path.Combine (dir, "preferences.json"))));
+			SetDefault (typeof (Storage.Preferences), new FilePreferences (Preferences));
 			SetDefault (typeof (SecureStorage), new FileSecureStorage (new KeyValueFile (Path.Combine (dir, "securestorage.json"))));
 			SetDefault (typeof (Geolocation), new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
 		}
@@ -92,6 +98,31 @@ namespace Microsoft.Maui
 			if (typeof (T) == typeof (DateTimeOffset))
 				return (T) (object) DateTimeOffset.Parse (text, CultureInfo.InvariantCulture);
 			return (T) Convert.ChangeType (text, Nullable.GetUnderlyingType (typeof (T)) ?? typeof (T), CultureInfo.InvariantCulture);
+		}
+	}
+
+	// Android's SharedPreferences over the same file, one container per name.
+	sealed class FileSharedPreferences (KeyValueFile file, string name) : Java.Lang.Object, Android.Content.ISharedPreferences
+	{
+		public string GetString (string key, string defValue) => file.Get (name, key) ?? defValue;
+
+		public Android.Content.ISharedPreferencesEditor Edit () => new Editor (file, name);
+
+		sealed class Editor (KeyValueFile file, string name) : Java.Lang.Object, Android.Content.ISharedPreferencesEditor
+		{
+			readonly Dictionary<string, string> changes = new ();
+
+			public Android.Content.ISharedPreferencesEditor PutString (string key, string value)
+			{
+				changes [key] = value;
+				return this;
+			}
+
+			public void Apply () => file.Update (name, c => {
+				foreach (var change in changes)
+					c [change.Key] = change.Value;
+				return true;
+			});
 		}
 	}
 
