@@ -45,14 +45,13 @@ namespace Android.Runtime
 		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface) : base (jniPeerTypeName, managedPeerType, isInterface) { }
 	}
 
+	// An argument for a JNI call; no Java call ever reads it.
 	public struct JValue
 	{
-		IntPtr l;
-		long j;
-		public JValue (IntPtr value) { this = default; l = value; }
-		public JValue (IJavaObject value) { this = default; l = value == null ? IntPtr.Zero : value.Handle; }
-		public JValue (bool value) { this = default; j = value ? 1 : 0; }
-		public JValue (int value) { this = default; j = value; }
+		public JValue (IntPtr value) { }
+		public JValue (IJavaObject value) { }
+		public JValue (bool value) { }
+		public JValue (int value) { }
 	}
 
 	public static class JNIEnv
@@ -79,6 +78,12 @@ namespace Android.Runtime
 		public static void CopyArray<T> (T[] src, IntPtr dest) { }
 		public static void CopyArray (IntPtr src, Array dest, Type elementType = null) { }
 		public static void CopyArray (Array source, Type elementType, IntPtr dest) { }
+	}
+
+	public static class Extensions
+	{
+		// A cast on the Java side; there, no object comes back unless it already is a TResult.
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject => instance as TResult;
 	}
 
 	public static class JNINativeWrapper
