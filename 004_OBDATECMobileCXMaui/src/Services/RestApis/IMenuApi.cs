@@ -11,7 +11,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.RestApis
     {
         #region Menu
         [Get("/menu")]
-        Task<Menu> GetMenu(int menuVersion);
+        Task<Dtos.Menu> GetMenu(int menuVersion);
 
         /// <summary>
         /// Same path as GetOrderMenu. The only difference is concurrencyStamp, which is sent as a

@@ -1,0 +1,5 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public class ModifierGroup
+{
+}
