@@ -1,4 +1,5 @@
 using VelteLix;
+using RadarAddress = VelteLix.RadarAddress;
 using RadarGeofence = VelteLix.RadarGeofence;
 
 namespace OBDATEC.Mobile.CX.Maui.Models
