@@ -11,6 +11,6 @@ public class OrderPickupInfo
 
     // The pickup time in the store's time zone, or null when none is chosen.
     public DateTime? PickupDateTime() => PickupDateTimeUtc.HasValue
-        ? TimeZoneHelper.FromLocation(Location?.TimeZone, Convert.ToDouble(Location?.Latitude), Convert.ToDouble(Location?.Longitude)).ConvertTimeFromUtc(PickupDateTimeUtc.Value)
+        ? TimeZoneHelper.FromLocation(Location?.TimeZone, Location?.Latitude ?? 0, Location?.Longitude ?? 0).ConvertTimeFromUtc(PickupDateTimeUtc.Value)
         : null;
 }
