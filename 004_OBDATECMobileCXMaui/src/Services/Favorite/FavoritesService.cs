@@ -12,6 +12,8 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Favorite;
 
+using Location = OBDATEC.Mobile.CX.Dtos.Location;
+
 public class FavoritesService : BaseService, IFavoritesService
 {
     private readonly IFavoritesApi favoritesApi;

@@ -3,6 +3,8 @@ using OBDATEC.Mobile.CX.Dtos;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.RestApis;
 
+using Location = OBDATEC.Mobile.CX.Dtos.Location;
+
 public interface IFavoritesApi
 {
 	#region Favorites Meals

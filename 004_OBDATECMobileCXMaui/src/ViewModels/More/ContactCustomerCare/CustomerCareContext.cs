@@ -3,6 +3,8 @@ using OBDATEC.Mobile.CX.Maui.Models;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare
 {
+    using Location = OBDATEC.Mobile.CX.Dtos.Location;
+
     /// <summary>
     /// Carries customer care, location and thank-you data together; every property starts null.
     /// </summary>

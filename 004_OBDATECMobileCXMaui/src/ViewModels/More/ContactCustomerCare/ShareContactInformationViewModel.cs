@@ -19,6 +19,8 @@ using Page = Microsoft.Maui.Controls.Page;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare
 {
+    using Location = OBDATEC.Mobile.CX.Dtos.Location;
+
     public partial class ShareContactInformationViewModel : BaseViewModel
     {
         private readonly IPermissionProvider permissionsProvider;
