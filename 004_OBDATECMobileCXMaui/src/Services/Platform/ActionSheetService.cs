@@ -1,0 +1,11 @@
+namespace OBDATEC.Mobile.CX.Maui.Services.Platform;
+
+/// <summary>
+/// The action sheet of the app's current page; the chosen button's text comes back.
+/// </summary>
+public class ActionSheetService : IActionSheetService
+{
+    public Task<string> DisplayActionSheetAsync(string title, string cancel, string destruction = null, params string[] buttons) =>
+        MainThread.InvokeOnMainThreadAsync(() =>
+            Application.Current.Windows[0].Page.DisplayActionSheet(title, cancel, destruction, buttons));
+}
