@@ -133,37 +133,99 @@ public class MauiNavigationService : INavigationService
         set => canGoBackToRoot = value;
     }
 
-    public async Task NavigateToAsync(string route, object routeParameter, bool isAnimated = true)
+    public async Task NavigateToAsync(string route, object parameters, bool isAnimated = true, bool animate = true, bool animated = true,
+        bool modalView = false, bool clearNavStack = false, bool isPopingCurrentPage = false, bool refreshPreviousPage = false, bool disableSelectableState = false)
     {
-        if(routeParameter is IDictionary<string, object> dict)
+        if(parameters is IDictionary<string, object> dict)
         {
-            await NavigateToAsync(route, dict, isAnimated);
+            await NavigateToAsync(route, dict, isAnimated, true, animate, animated, modalView, clearNavStack, isPopingCurrentPage, refreshPreviousPage, disableSelectableState);
             return;
         }
 
         var param = new Dictionary<string, object>();
-        if (routeParameter != null)
+        if (parameters != null)
         {
             // A single object parameter is keyed by its runtime type name, so the receiving view
             // model must look it up under that name.
-            param.Add(routeParameter?.GetType().Name, routeParameter);
+            param.Add(parameters?.GetType().Name, parameters);
         }
 
-        await NavigateToAsync(route, param, isAnimated);
+        await NavigateToAsync(route, param, isAnimated, true, animate, animated, modalView, clearNavStack, isPopingCurrentPage, refreshPreviousPage, disableSelectableState);
     }
 
-    public Task NavigateToAsync(string route, IDictionary<string, object> routeParameters = null, bool isAnimated = true, bool canGoBackToRoot = true)
+    public async Task NavigateToAsync(string route, IDictionary<string, object> routeParameters = null, bool isAnimated = true, bool canGoBackToRoot = true,
+        bool animate = true, bool animated = true, bool modalView = false, bool clearNavStack = false, bool isPopingCurrentPage = false,
+        bool refreshPreviousPage = false, bool disableSelectableState = false)
     {
         // The canGoBackToRoot argument is stored in CanGoBack, not CanGoBackToRoot.
         CanGoBack = canGoBackToRoot;
-        ShellNavigationState state = new ShellNavigationState(route);
-        return routeParameters == null ? Shell.Current.GoToAsync(state, isAnimated) : Shell.Current.GoToAsync(state, isAnimated, routeParameters);
+        var withAnimation = isAnimated && animate && animated;
+        var fromPage = Shell.Current.CurrentPage;
+
+        if (disableSelectableState && fromPage != null)
+        {
+            fromPage.IsEnabled = false;
+        }
+
+        try
+        {
+            if (clearNavStack)
+            {
+                ResetCurrentTab();
+            }
+
+            if (modalView)
+            {
+                var page = (Page)Routing.GetOrCreateContent(route, serviceProvider);
+                if (routeParameters != null && page.BindingContext is IQueryAttributable queryAttributable)
+                {
+                    queryAttributable.ApplyQueryAttributes(new Dictionary<string, object>(routeParameters));
+                }
+
+                await Shell.Current.Navigation.PushModalAsync(page, withAnimation);
+            }
+            else
+            {
+                ShellNavigationState state = new ShellNavigationState(route);
+                await (routeParameters == null ? Shell.Current.GoToAsync(state, withAnimation) : Shell.Current.GoToAsync(state, withAnimation, routeParameters));
+            }
+
+            if (isPopingCurrentPage && fromPage != null && fromPage != Shell.Current.CurrentPage
+                && Shell.Current.Navigation.NavigationStack.Contains(fromPage))
+            {
+                Shell.Current.Navigation.RemovePage(fromPage);
+            }
+
+            if (refreshPreviousPage)
+            {
+                await RefreshCurrentPageAsync();
+            }
+        }
+        finally
+        {
+            if (disableSelectableState && fromPage != null)
+            {
+                fromPage.IsEnabled = true;
+            }
+        }
     }
 
-    public Task PopAsync(IDictionary<string, object> routeParameters = null, bool isAnimated = true)
+    public async Task PopAsync(IDictionary<string, object> routeParameters = null, bool isAnimated = true, bool animated = true, bool hideAnimation = false, bool refreshPreviousPage = false)
     {
-        return routeParameters == null ? Shell.Current.GoToAsync("..", isAnimated) : Shell.Current.GoToAsync("..", isAnimated, routeParameters);
+        var withAnimation = isAnimated && animated && !hideAnimation;
+        await (routeParameters == null ? Shell.Current.GoToAsync("..", withAnimation) : Shell.Current.GoToAsync("..", withAnimation, routeParameters));
+
+        if (refreshPreviousPage)
+        {
+            await RefreshCurrentPageAsync();
+        }
     }
+
+    /// <summary>
+    /// Reloads the page now in view by initializing its view model again.
+    /// </summary>
+    private Task RefreshCurrentPageAsync() =>
+        Shell.Current.CurrentPage?.BindingContext is BaseViewModel viewModel ? viewModel.InitializeAsync() : Task.CompletedTask;
 
     public async Task PopModalPopupAsync(bool isAnimated = true)
     {
