@@ -7,5 +7,5 @@ public class ActionSheetService : IActionSheetService
 {
     public Task<string> DisplayActionSheetAsync(string title, string cancel, string destruction = null, params string[] buttons) =>
         MainThread.InvokeOnMainThreadAsync(() =>
-            Application.Current.Windows[0].Page.DisplayActionSheet(title, cancel, destruction, buttons));
+            Microsoft.Maui.Controls.Application.Current.Windows[0].Page.DisplayActionSheet(title, cancel, destruction, buttons));
 }

@@ -30,7 +30,7 @@ public class GeolocationProvider : IGeolocationProvider
     public async Task<bool> IsForegroundLocationAccessAllowedAsync() =>
         await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>().ConfigureAwait(false) == PermissionStatus.Granted;
 
-    public async Task<Location?> GetLastKnownLocationAsync()
+    public async Task<Microsoft.Maui.Devices.Sensors.Location?> GetLastKnownLocationAsync()
     {
         try
         {

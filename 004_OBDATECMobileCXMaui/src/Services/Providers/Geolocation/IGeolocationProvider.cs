@@ -28,5 +28,5 @@ public interface IGeolocationProvider
     /// <summary>
     /// Gets the last known location asynchronously.
     /// </summary>
-    Task<Location?> GetLastKnownLocationAsync();
+    Task<Microsoft.Maui.Devices.Sensors.Location?> GetLastKnownLocationAsync();
 }
