@@ -1,0 +1,9 @@
+namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+public enum TransactionType
+{
+    LoadAdjustment,
+    Redemption,
+    Refund,
+    VoidReimbursement
+}
