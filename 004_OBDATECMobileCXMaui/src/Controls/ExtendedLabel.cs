@@ -19,17 +19,17 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
         }
 
         /// <summary>
-        /// Options from StringExtension for formatting HTML text, starting at Default.
+        /// Options for formatting HTML text, starting at Default.
         /// </summary>
         public static readonly BindableProperty HtmlFormatOptionsProperty = BindableProperty.Create(
             propertyName: nameof(HtmlFormatOptions),
-            returnType: typeof(StringExtension.HtmlFormatOptions),
+            returnType: typeof(Utilities.HtmlFormatOptions),
             declaringType: typeof(ExtendedLabel),
-            defaultValue: StringExtension.HtmlFormatOptions.Default);
+            defaultValue: Utilities.HtmlFormatOptions.Default);
 
-        public StringExtension.HtmlFormatOptions HtmlFormatOptions
+        public Utilities.HtmlFormatOptions HtmlFormatOptions
         {
-            get => (StringExtension.HtmlFormatOptions)GetValue(HtmlFormatOptionsProperty);
+            get => (Utilities.HtmlFormatOptions)GetValue(HtmlFormatOptionsProperty);
             set => SetValue(HtmlFormatOptionsProperty, value);
         }
     }

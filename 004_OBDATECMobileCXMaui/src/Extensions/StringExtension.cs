@@ -1,0 +1,57 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json;
+using OBDATEC.Mobile.CX.Maui.Utilities;
+
+namespace OBDATEC.Mobile.CX.Maui.Extensions
+{
+    public static class StringExtension
+    {
+        private static readonly Regex HtmlTag = new(@"<\s*/?\s*[a-zA-Z][^>]*>");
+
+        public static bool ContainsHtml(this string text) => !string.IsNullOrEmpty(text) && HtmlTag.IsMatch(text);
+
+        /// <summary>
+        /// The text of an HTML fragment (after HtmlUtility.FormatHtml) as spans: line breaks and
+        /// paragraphs become new lines, bold and italic tags set the span's attributes, other tags
+        /// are dropped and entities decoded.
+        /// </summary>
+        public static FormattedString HtmlToFormattedString(this string html, HtmlFormatOptions formatOptions = HtmlFormatOptions.Default)
+        {
+            var formatted = new FormattedString();
+            var text = Regex.Replace(HtmlUtility.FormatHtml(html, formatOptions), @"<\s*(br|/p)\s*/?\s*>", "\n", RegexOptions.IgnoreCase);
+            var attributes = FontAttributes.None;
+
+            foreach (var part in Regex.Split(text, @"(<[^>]+>)"))
+            {
+                var tag = Regex.Match(part, @"^<\s*(/?)\s*(b|strong|i|em)\b", RegexOptions.IgnoreCase);
+                if (tag.Success)
+                {
+                    var attribute = tag.Groups[2].Value.ToLowerInvariant() is "b" or "strong" ? FontAttributes.Bold : FontAttributes.Italic;
+                    attributes = tag.Groups[1].Value == "/" ? attributes & ~attribute : attributes | attribute;
+                }
+                else if (!part.StartsWith("<") && part.Length > 0)
+                {
+                    formatted.Spans.Add(new Span { Text = System.Net.WebUtility.HtmlDecode(part), FontAttributes = attributes });
+                }
+            }
+
+            return formatted;
+        }
+
+        public static string RemoveHyphens(this string text) => text?.Replace("-", string.Empty);
+
+        /// <summary>
+        /// A 10-digit US number as (555) 555-5555; any other text as it is.
+        /// </summary>
+        public static string ToFormattedPhoneNumber(this string phoneNumber)
+        {
+            var digits = new string(phoneNumber.Where(char.IsDigit).ToArray());
+            return digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : phoneNumber;
+        }
+
+        public static T Deserialize<T>(this string json) => JsonConvert.DeserializeObject<T>(json);
+
+        public static string Serialize<T>(this T value) => JsonConvert.SerializeObject(value);
+    }
+}
