@@ -5,7 +5,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Base;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport.Templates;
 using Refit;
-using CX.Mobile.OrderHelper.Services.Barcode;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Application
 {

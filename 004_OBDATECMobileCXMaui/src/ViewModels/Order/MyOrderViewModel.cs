@@ -30,7 +30,6 @@ using OBDATEC.Mobile.CX.Maui.Views;
 using OBDATEC.Mobile.CX.Maui.Views.Order;
 using OBDATEC.Mobile.CX.Maui.Views.Order.Templates;
 using OBDATEC.Mobile.CX.Util;
-using Xceptions.Dtos;
 using OrderTotal = OBDATEC.Mobile.CX.Dtos.Pricing.OrderTotal;
 using PickupType = OBDATEC.Mobile.CX.Dtos.PickupType;
 using RecipeType = OBDATEC.Mobile.CX.Dtos.RecipeType;

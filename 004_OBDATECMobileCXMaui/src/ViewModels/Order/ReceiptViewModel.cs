@@ -19,8 +19,6 @@ using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
-using OBVATOR.Mobile.CX.Maui.Services.Providers.Localization;
-using OBVATOR.Mobile.CX.Maui.Services.SecureStorage;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 {
