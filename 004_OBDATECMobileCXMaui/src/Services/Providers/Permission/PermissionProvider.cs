@@ -68,7 +68,8 @@ public class PermissionProvider : IPermissionProvider
     }
 
     /// <summary>
-    /// A primer is outstanding while its permission is not granted and can still be asked for.
+    /// A primer is outstanding while its permission can still be asked for: location not granted
+    /// and askable, push never asked (Unknown), tracking wanted.
     /// </summary>
     public async Task<List<PermissionPrimer>> CheckForOutstandingPermissionPrimersAsync()
     {
@@ -81,7 +82,7 @@ public class PermissionProvider : IPermissionProvider
             primers.Add(PermissionPrimer.Location);
         }
 
-        if (await pushNotificationService.GetPushNotificationPermissionStatusAsync() != PermissionStatus.Granted)
+        if (await pushNotificationService.GetPushNotificationPermissionStatusAsync() == PermissionStatus.Unknown)
         {
             primers.Add(PermissionPrimer.PushNotification);
         }
