@@ -1,6 +1,5 @@
 using Jint;
 using Jint.Native;
-using Jint.Native.Json;
 using Newtonsoft.Json;
 
 namespace OBDATEC.Mobile.CX.Maui
@@ -34,7 +33,7 @@ namespace OBDATEC.Mobile.CX.Maui
 
             if (value.IsObject())
             {
-                return JsonConvert.DeserializeObject<T>(new JsonSerializer(engine).Serialize(value).ToString());
+                return JsonConvert.DeserializeObject<T>(new Jint.Native.Json.JsonSerializer(engine).Serialize(value).ToString());
             }
 
             var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
