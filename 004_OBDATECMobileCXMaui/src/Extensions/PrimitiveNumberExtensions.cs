@@ -25,6 +25,12 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             return value.ToString("0", Constants.USCulture);
         }
         
+        /// <summary>
+        /// The enum value with this number, or the fallback when the enum has none.
+        /// </summary>
+        public static T SafeParseEnum<T>(this int value, T fallback) where T : struct, Enum =>
+            Enum.IsDefined(typeof(T), value) ? (T)Enum.ToObject(typeof(T), value) : fallback;
+
         public static string FormatNumber(this int num)
         {
             // Large counts are shortened with M or K, and fewer decimals are kept as values grow.

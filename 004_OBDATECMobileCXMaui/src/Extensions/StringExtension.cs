@@ -50,6 +50,39 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             return digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : phoneNumber;
         }
 
+        public static T ParseEnum<T>(this string value) where T : struct, Enum => Enum.Parse<T>(value, true);
+
+        /// <summary>
+        /// The parts between separators, trimmed, without the empty ones.
+        /// </summary>
+        public static List<string> SplitAndFilter(this string text, char separator) =>
+            text.Split(separator, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).ToList();
+
+        /// <summary>
+        /// The part at the given index when the text is split at the separator ("Button:Order
+        /// now" with ":" and 1 gives "Order now"), or null when there is none.
+        /// </summary>
+        public static string GetValueAfter(this string text, string separator, int index)
+        {
+            var parts = text.Split(separator);
+            return index < parts.Length ? parts[index] : null;
+        }
+
+        /// <summary>
+        /// At most maxLength characters: a longer text is cut and ends with "...".
+        /// </summary>
+        public static string TruncateIfLong(this string text, int maxLength) =>
+            text == null || text.Length <= maxLength ? text : text[..(maxLength - 3)] + "...";
+
+        /// <summary>
+        /// The digits of a phone number, without a leading US country code 1 when there are 11.
+        /// </summary>
+        public static string ToTenDigitNumber(this string phoneNumber)
+        {
+            var digits = new string(phoneNumber.Where(char.IsDigit).ToArray());
+            return digits.Length == 11 && digits[0] == '1' ? digits[1..] : digits;
+        }
+
         public static T Deserialize<T>(this string json) => JsonConvert.DeserializeObject<T>(json);
 
         public static string Serialize<T>(this T value) => JsonConvert.SerializeObject(value);

@@ -1,0 +1,53 @@
+using System;
+
+namespace OBDATEC.Mobile.CX.Maui.Extensions
+{
+    public static class DateTimeExtensions
+    {
+        /// <summary>
+        /// Whether the time of day falls in the range; a range past midnight wraps, and an open end
+        /// means no limit.
+        /// </summary>
+        public static bool IsAvailable(TimeSpan? startTime, TimeSpan? endTime, DateTime dateTime) =>
+            !startTime.HasValue || !endTime.HasValue || IsInBetweenRange(dateTime.TimeOfDay, startTime.Value, endTime.Value);
+
+        public static bool IsInBetweenRange(TimeSpan time, TimeSpan startTime, TimeSpan endTime) =>
+            startTime <= endTime ? time >= startTime && time < endTime : time >= startTime || time < endTime;
+
+        /// <summary>
+        /// Now, in the named time zone (an IANA name such as "America/Chicago").
+        /// </summary>
+        public static DateTime GetTimeZoneDateTime(string timeZoneName) => GetSelectedTimeZoneDateTime(timeZoneName, DateTime.UtcNow);
+
+        public static DateTime GetSelectedTimeZoneDateTime(string timeZoneName, DateTime dateTimeUtc) =>
+            TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc), TimeZoneInfo.FindSystemTimeZoneById(timeZoneName));
+
+        /// <summary>
+        /// A UTC time in the named time zone; without a zone, in the device's.
+        /// </summary>
+        public static DateTime GetLocalDateTime(DateTime dateTimeUtc, string timeZoneName) =>
+            string.IsNullOrEmpty(timeZoneName)
+                ? DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc).ToLocalTime()
+                : GetSelectedTimeZoneDateTime(timeZoneName, dateTimeUtc);
+
+        /// <summary>
+        /// Whole years from the date of birth to today.
+        /// </summary>
+        public static int GetAge(DateTime dateOfBirth)
+        {
+            var today = DateTime.Today;
+            var age = today.Year - dateOfBirth.Year;
+            return dateOfBirth.Date > today.AddYears(-age) ? age - 1 : age;
+        }
+
+        /// <summary>
+        /// The last local day a UTC end time fully covers: an end at local midnight closes the day
+        /// before it.
+        /// </summary>
+        public static DateTime ToLocalLastFullDay(this DateTime dateTimeUtc)
+        {
+            var local = DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc).ToLocalTime();
+            return local.TimeOfDay == TimeSpan.Zero ? local.Date.AddDays(-1) : local.Date;
+        }
+    }
+}
