@@ -6,6 +6,6 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Platform;
 public class ActionSheetService : IActionSheetService
 {
     public Task<string> DisplayActionSheetAsync(string title, string cancel, string destruction = null, params string[] buttons) =>
-        MainThread.InvokeOnMainThreadAsync(() =>
+        Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(() =>
             Microsoft.Maui.Controls.Application.Current.Windows[0].Page.DisplayActionSheet(title, cancel, destruction, buttons));
 }

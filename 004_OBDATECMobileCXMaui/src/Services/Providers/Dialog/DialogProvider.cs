@@ -5,7 +5,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 namespace OBDATEC.Mobile.CX.Maui.Services.Providers.Dialog;
 
 /// <summary>
-/// Shows the app's CustomDialogView as a popup and waits for its answer: the tapped button, or
+/// Shows the app's CustomDialogView as a popup (on the UI dispatcher) and waits for its answer: the tapped button, or
 /// null when it was closed. The look options have no setting in CustomDialogView and change nothing.
 /// </summary>
 public class DialogProvider : IDialogProvider
@@ -28,7 +28,7 @@ public class DialogProvider : IDialogProvider
         Interlocked.Increment(ref visiblePopups);
         try
         {
-            var dialog = await MainThread.InvokeOnMainThreadAsync(async () =>
+            var dialog = await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(async () =>
             {
                 var view = new CustomDialogView(dialogItems ?? new List<IDialogItem>(), title, message,
                     isCloseVisible && showCloseButton && !hideCloseIcon, isPopClosedAfterAction)

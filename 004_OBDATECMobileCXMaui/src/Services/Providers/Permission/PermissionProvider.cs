@@ -4,7 +4,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Platform;
 namespace OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
 
 /// <summary>
-/// The device's permissions through MAUI's Permissions. Requests run on the main thread.
+/// The device's permissions through MAUI's Permissions. Requests run on the UI dispatcher.
 /// </summary>
 public class PermissionProvider : IPermissionProvider
 {
@@ -43,7 +43,7 @@ public class PermissionProvider : IPermissionProvider
 
             if (request != null)
             {
-                results[permission] = await MainThread.InvokeOnMainThreadAsync(request);
+                results[permission] = await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(request);
             }
         }
 
@@ -61,7 +61,7 @@ public class PermissionProvider : IPermissionProvider
         var status = await CheckCameraPermissionAsync();
         if (status != PermissionStatus.Granted)
         {
-            status = await MainThread.InvokeOnMainThreadAsync(Permissions.RequestAsync<Permissions.Camera>);
+            status = await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(Permissions.RequestAsync<Permissions.Camera>);
         }
 
         return status == PermissionStatus.Granted;

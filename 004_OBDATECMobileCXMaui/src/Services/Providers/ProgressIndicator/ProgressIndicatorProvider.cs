@@ -4,8 +4,8 @@ using OBDATEC.Mobile.CX.Maui.Controls;
 namespace OBDATEC.Mobile.CX.Maui.Services.Providers.ProgressIndicator;
 
 /// <summary>
-/// Shows the app's CustomActivityIndicatorView as a popup; nested ShowAsync/HideAsync pairs share
-/// one indicator, which goes when the last HideAsync comes.
+/// Shows the app's CustomActivityIndicatorView as a popup, on the UI dispatcher; nested
+/// ShowAsync/HideAsync pairs share one indicator, which goes when the last HideAsync comes.
 /// </summary>
 public class ProgressIndicatorProvider : IProgressIndicatorProvider
 {
@@ -25,7 +25,7 @@ public class ProgressIndicatorProvider : IProgressIndicatorProvider
         {
             if (count++ == 0)
             {
-                await MainThread.InvokeOnMainThreadAsync(() => popupNavigation.PushAsync(new CustomActivityIndicatorView(), false));
+                await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(() => popupNavigation.PushAsync(new CustomActivityIndicatorView(), false));
             }
         }
         finally
@@ -41,7 +41,7 @@ public class ProgressIndicatorProvider : IProgressIndicatorProvider
         {
             if (count > 0 && --count == 0)
             {
-                await MainThread.InvokeOnMainThreadAsync(() => popupNavigation.PopAsync(false));
+                await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(() => popupNavigation.PopAsync(false));
             }
         }
         finally
