@@ -5,8 +5,9 @@ using OBDATEC.Mobile.CX.Maui.Models;
 namespace OBDATEC.Mobile.CX.Maui.Services.Providers.Dialog;
 
 /// <summary>
-/// Shows the app's CustomDialogView as a popup (on the UI dispatcher) and waits for its answer: the tapped button, or
-/// null when it was closed. The look options have no setting in CustomDialogView and change nothing.
+/// Shows the app's CustomDialogView as a popup (on the UI dispatcher) and waits for its answer:
+/// the tapped button, or null when it was closed. The look options have no setting in
+/// CustomDialogView and change nothing.
 /// </summary>
 public class DialogProvider : IDialogProvider
 {
