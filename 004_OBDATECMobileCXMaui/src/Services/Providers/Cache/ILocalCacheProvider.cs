@@ -20,8 +20,8 @@ public interface ILocalCacheProvider
     /// <typeparam name="T">The type of the object to be inserted.</typeparam>
     /// <param name="key">The key under which the object will be stored.</param>
     /// <param name="value">The object to be stored.</param>
-    /// <param name="expiration">The TimeSpan representing the expiration time of the object.</param>
-    Task InsertObjectAsync<T>(string key, T value, TimeSpan expiration);
+    /// <param name="cacheValidity">The TimeSpan representing the expiration time of the object.</param>
+    Task InsertObjectAsync<T>(string key, T value, TimeSpan cacheValidity);
 
     /// <summary>
     /// Gets or fetches an object of type T from the cache.

@@ -27,9 +27,9 @@ public class LocalCacheProvider : ILocalCacheProvider
             .ConfigureAwait(false);
     }
 
-    public async Task InsertObjectAsync<T>(string key, T value, TimeSpan expiration)
+    public async Task InsertObjectAsync<T>(string key, T value, TimeSpan cacheValidity)
     {
-        await localMachineCache.InsertObject<T>(key, value, expiration)
+        await localMachineCache.InsertObject<T>(key, value, cacheValidity)
             .ToTask()
             .ConfigureAwait(false);
     }
