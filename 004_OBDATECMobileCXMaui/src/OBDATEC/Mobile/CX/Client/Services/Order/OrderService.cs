@@ -299,7 +299,7 @@ public class OrderService : BaseService, IOrderService
             else if (completedOrders?.Count == 0)
             {
                 completedOrder.OrderStatus = OrderStatus.Complete;
-                await UpdateCompletedOrdersLocalAsync(new()
+                await UpdateCompletedOrdersLocalAsync(new List<MealInfo>
                 {
                     completedOrder
                 }).ConfigureAwait(false);
