@@ -2,7 +2,9 @@ using System.Net;
 using Newtonsoft.Json;
 using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
+using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Connectivity;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
@@ -13,7 +15,8 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Base;
 
 /// <summary>
 /// What the API services share: the connectivity check before a call, turning a failed call into an
-/// AppException, the session and the local cache. Providers are resolved on first use.
+/// AppException, the session, the local cache, the settings and the device's info. Providers are
+/// resolved on first use.
 /// </summary>
 public abstract class BaseService
 {
@@ -33,6 +36,8 @@ public abstract class BaseService
     private ISecurityContextProvider _securityContext;
     private ITokenInfoProvider _tokenInfo;
     private IConnectivityProvider _connectivity;
+    private IAppSettings _appSettings;
+    private IDeviceInfoProvider _deviceInfo;
 
     protected ILocalCacheProvider LocalCache => _localCache ??= ServicesProvider.GetProvider<ILocalCacheProvider>();
 
@@ -41,6 +46,10 @@ public abstract class BaseService
     protected ITokenInfoProvider TokenInfo => _tokenInfo ??= ServicesProvider.GetProvider<ITokenInfoProvider>();
 
     protected IConnectivityProvider Connectivity => _connectivity ??= ServicesProvider.GetProvider<IConnectivityProvider>();
+
+    protected IAppSettings AppSettings => _appSettings ??= ServicesProvider.GetProvider<IAppSettings>();
+
+    protected IDeviceInfoProvider DeviceInfo => _deviceInfo ??= ServicesProvider.GetProvider<IDeviceInfoProvider>();
 
     protected async Task ThrowIfNotConnectedAsync()
     {
