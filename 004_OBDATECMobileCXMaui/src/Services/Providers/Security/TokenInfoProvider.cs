@@ -1,16 +1,17 @@
+using Newtonsoft.Json;
 using OBDATEC.Mobile.CX.Client.Services.Providers.Cache;
 using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Utilities;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 
 /// <summary>
-/// Keeps the token in secure storage; the legacy copy is the one earlier app versions stored under
-/// their own key.
+/// Keeps the token in secure storage under "TokenInfo"; the legacy copy is the JSON earlier app
+/// versions kept under the same name in the old (Xamarin Essentials) secure storage.
 /// </summary>
 public class TokenInfoProvider : ITokenInfoProvider
 {
     private const string TokenInfoKey = "TokenInfo";
-    private const string LegacyTokenInfoKey = "Token";
 
     private readonly ISecureStorageProvider secureStorage;
 
@@ -19,7 +20,11 @@ public class TokenInfoProvider : ITokenInfoProvider
         this.secureStorage = secureStorage;
     }
 
-    public Task<TokenInfo> GetLegacySecureStorageTokenInfoAsync() => secureStorage.GetValueAsync<TokenInfo>(LegacyTokenInfoKey);
+    public async Task<TokenInfo> GetLegacySecureStorageTokenInfoAsync()
+    {
+        var json = await LegacySecureStorage.GetAsync(TokenInfoKey).ConfigureAwait(false);
+        return string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject<TokenInfo>(json);
+    }
 
     public Task<bool> SaveTokenInfoAsync(TokenInfo tokenInfo) => secureStorage.StoreValueAsync(TokenInfoKey, tokenInfo);
 
@@ -27,6 +32,9 @@ public class TokenInfoProvider : ITokenInfoProvider
 
     public Task<TokenInfo> GetTokenInfoAsync() => secureStorage.GetValueAsync<TokenInfo>(TokenInfoKey);
 
-    public async Task<bool> CleanSecureDataAsync() =>
-        await secureStorage.StoreValueAsync<TokenInfo>(LegacyTokenInfoKey, null) & await DeleteTokenInfoAsync();
+    public Task<bool> CleanSecureDataAsync()
+    {
+        LegacySecureStorage.RemoveAll();
+        return DeleteTokenInfoAsync();
+    }
 }
