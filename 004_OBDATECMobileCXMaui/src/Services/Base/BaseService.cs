@@ -142,12 +142,13 @@ public abstract class BaseService
     }
 
     /// <summary>
-    /// Ends the session: the in-memory user and token, the stored token and the user's cache entries.
+    /// Ends the session: the in-memory user and token, the stored tokens (the legacy copy too) and the
+    /// user's cache entries.
     /// </summary>
     protected async Task InvalidateSession()
     {
         SecurityContext.Reset();
-        await TokenInfo.DeleteTokenInfoAsync().ConfigureAwait(false);
+        await TokenInfo.CleanSecureDataAsync().ConfigureAwait(false);
         await LocalCache.InvalidateKeysAsync(SessionCacheKeys).ConfigureAwait(false);
     }
 
