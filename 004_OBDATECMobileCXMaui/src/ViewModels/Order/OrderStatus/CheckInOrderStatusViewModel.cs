@@ -20,8 +20,6 @@ using OBDATEC.Mobile.CX.Maui.Tracking.Traceables;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using Mopups.Services;
 using static Microsoft.Maui.ApplicationModel.Permissions;
-using Sandbox.WebSocketHandler.Dtos;
-using Message = Sandbox.WebSocketHandler.Dtos.Message;
 using OBDATEC.Mobile.CX.Maui.Services.Order;
 using OBDATEC.Mobile.CX.Maui.Services.Idempotency;
 
