@@ -1,3 +1,5 @@
+using Location = Microsoft.Maui.Devices.Sensors.Location;
+
 namespace OBDATEC.Mobile.CX.Maui.Models;
 
 /// <summary>
