@@ -49,10 +49,10 @@ public interface IPaymentService
     IFraudDataCollector GetFraudDataCollector(PaymentServiceProvider? paymentServiceProvider, PaymentType paymentType);
 
     /// <summary>
-    /// Despite the method's name, passing fromCache as true allows the gift card to come from the
+    /// Despite the method's name, passing isFromCache as true allows the gift card to come from the
     /// cache.
     /// </summary>
-    Task<GiftCard> GetGiftCardBalanceRemoteAsync(bool fromCache = false);
+    Task<GiftCard> GetGiftCardBalanceRemoteAsync(bool isFromCache = false);
 
     Task<GiftCard> GetGiftCardBalanceByNumberAsync(GiftCardBalanceRequest giftCardBalanceRequest);
 

@@ -226,7 +226,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment
 
         public async Task<GiftCard> GetBalanceAndTriggerAutoReloadAsync()
         {
-            var giftCard = await paymentService.GetGiftCardBalanceRemoteAsync(forceCheckCache: false).ConfigureAwait(false);
+            var giftCard = await paymentService.GetGiftCardBalanceRemoteAsync(isFromCache: false).ConfigureAwait(false);
             giftCard = await CheckAndTriggerAutomaticReloadAsync(giftCard).ConfigureAwait(false);
             return giftCard;
         }

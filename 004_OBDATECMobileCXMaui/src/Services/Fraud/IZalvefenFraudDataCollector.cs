@@ -1,0 +1,8 @@
+namespace OBDATEC.Mobile.CX.Maui.Services.Fraud;
+
+/// <summary>
+/// The fraud data collector backed by the Zalvefen analytics SDK.
+/// </summary>
+public interface IZalvefenFraudDataCollector : IFraudDataCollector
+{
+}
