@@ -15,6 +15,7 @@ using OBDATEC.Mobile.CX.Util;
 using PackageInfo = Android.Content.PM.PackageInfo;
 using PackageManager = Android.Content.PM.PackageManager;
 using Application = Android.App.Application;
+using DisplayInfo = OBDATEC.Mobile.CX.Maui.Utilities.DisplayInfo;
 
 namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
 {

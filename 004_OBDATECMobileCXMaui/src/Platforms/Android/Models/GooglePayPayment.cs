@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content;
 using Android.Gms.Wallet;
 using OBDATEC.Mobile.CX.Dtos;
+using CardInfo = Android.Gms.Wallet.CardInfo;
 
 namespace OBDATEC.Mobile.CX.Maui.Platforms.Android.Models
 {
