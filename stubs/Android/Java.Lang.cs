@@ -15,7 +15,6 @@ namespace Java.Lang
 		public Object (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
 		public IntPtr Handle { get; private set; }
-		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => _members.ManagedPeerType;
@@ -42,11 +41,9 @@ namespace Java.Lang
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
 
 		public Throwable () { }
-		public Throwable (string message) : base (message) { }
 		public Throwable (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
 		public IntPtr Handle { get; private set; }
-		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => _members.ManagedPeerType;
@@ -66,7 +63,6 @@ namespace Java.Lang
 	public class Exception : Throwable
 	{
 		public Exception () { }
-		public Exception (string message) : base (message) { }
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
