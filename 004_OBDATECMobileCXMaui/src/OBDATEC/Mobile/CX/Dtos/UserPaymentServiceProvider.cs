@@ -2,4 +2,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class UserPaymentServiceProvider
 {
+    public PaymentServiceProvider PaymentServiceProvider { get; set; }
 }
