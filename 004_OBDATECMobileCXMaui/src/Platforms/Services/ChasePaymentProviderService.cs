@@ -8,7 +8,6 @@ using OBDATEC.Mobile.CX.Maui.Platforms.Android.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Fraud;
 using OBDATEC.Mobile.CX.Maui.Services.Payment;
 using OBDATEC.Mobile.CX.Maui.Services.RestApis;
-using CardInfo = OBDATEC.Mobile.CX.Dtos.CardInfo;
 
 namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
 {

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.Gms.Wallet;
 using OBDATEC.Mobile.CX.Dtos;
-using CardInfo = Android.Gms.Wallet.CardInfo;
 
 namespace OBDATEC.Mobile.CX.Maui.Platforms.Android.Models
 {
