@@ -1,4 +1,6 @@
-namespace OBDATEC.Mobile.CX.Dtos.FoodLocker;
+using OBDATEC.Mobile.CX.Dtos.FoodLocker;
+
+namespace OBDATEC.Mobile.CX.Dtos;
 
 /// <summary>
 /// The food locker state of an order and what the pickup screen shows for it.
