@@ -1,17 +1,18 @@
-namespace OBDATEC.Mobile.CX.Maui;
-
-/// <summary>
-/// One JavaScript engine: scripts run in it keep their globals for later calls.
-/// </summary>
-public interface IJavascriptEngineService
+namespace OBDATEC.Mobile.CX.Maui
 {
-    Task ExecuteAsync(string script);
+    /// <summary>
+    /// A JavaScript engine of its own: scripts run in it keep their globals between calls.
+    /// </summary>
+    public interface IJavascriptEngineService
+    {
+        Task SetValueAsync(string name, object value);
 
-    Task<T> EvaluateAsync<T>(string expression);
+        Task<T> GetValueAsync<T>(string name);
 
-    Task SetValueAsync(string name, object value);
+        Task ExecuteAsync(string script);
 
-    Task<T> GetValueAsync<T>(string name);
+        Task<T> EvaluateAsync<T>(string expression);
 
-    Task<T> InvokeAsync<T>(string functionName, params object[] arguments);
+        Task<T> InvokeAsync<T>(string functionName, params object[] arguments);
+    }
 }

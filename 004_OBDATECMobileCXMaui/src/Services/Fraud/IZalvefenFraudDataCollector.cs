@@ -1,7 +1,7 @@
 namespace OBDATEC.Mobile.CX.Maui.Services.Fraud;
 
 /// <summary>
-/// The fraud data collector backed by the Zalvefen analytics SDK.
+/// The fraud data collector of the Zalvefen analytics SDK.
 /// </summary>
 public interface IZalvefenFraudDataCollector : IFraudDataCollector
 {

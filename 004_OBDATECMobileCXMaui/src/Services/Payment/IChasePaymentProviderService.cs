@@ -1,8 +1,7 @@
 namespace OBDATEC.Mobile.CX.Maui.Services.Payment;
 
 /// <summary>
-/// The Chase provider: cards are tokenised through its encryption script, Google Pay through its
-/// gateway.
+/// The payment provider that checks and encrypts cards with Chase's scripts.
 /// </summary>
 public interface IChasePaymentProviderService : IPaymentProviderService
 {

@@ -1,7 +1,8 @@
 namespace OBDATEC.Mobile.CX.Maui.Services.Platform;
 
 /// <summary>
-/// What the platform push services share: whether a push token is being requested right now.
+/// What each platform's push notification service fills in; IsRequestingPushToken is set by the
+/// platform while it asks for a token.
 /// </summary>
 public abstract class BasePushNotificationService : IPushNotificationService
 {

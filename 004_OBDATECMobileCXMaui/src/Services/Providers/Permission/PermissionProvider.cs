@@ -4,7 +4,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Platform;
 namespace OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
 
 /// <summary>
-/// The device's permissions through MAUI's Permissions. Requests run on the main thread.
+/// The device's permissions through MAUI's Permissions. Requests run on the UI dispatcher.
 /// </summary>
 public class PermissionProvider : IPermissionProvider
 {
@@ -43,7 +43,7 @@ public class PermissionProvider : IPermissionProvider
 
             if (request != null)
             {
-                results[permission] = await MainThread.InvokeOnMainThreadAsync(request);
+                results[permission] = await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(request);
             }
         }
 
@@ -61,14 +61,15 @@ public class PermissionProvider : IPermissionProvider
         var status = await CheckCameraPermissionAsync();
         if (status != PermissionStatus.Granted)
         {
-            status = await MainThread.InvokeOnMainThreadAsync(Permissions.RequestAsync<Permissions.Camera>);
+            status = await Microsoft.Maui.Controls.Application.Current.Dispatcher.DispatchAsync(Permissions.RequestAsync<Permissions.Camera>);
         }
 
         return status == PermissionStatus.Granted;
     }
 
     /// <summary>
-    /// A primer is outstanding while its permission is not granted and can still be asked for.
+    /// A primer is outstanding while its permission can still be asked for: location not granted
+    /// and askable, push never asked (Unknown), tracking wanted.
     /// </summary>
     public async Task<List<PermissionPrimer>> CheckForOutstandingPermissionPrimersAsync()
     {
@@ -81,7 +82,7 @@ public class PermissionProvider : IPermissionProvider
             primers.Add(PermissionPrimer.Location);
         }
 
-        if (await pushNotificationService.GetPushNotificationPermissionStatusAsync() != PermissionStatus.Granted)
+        if (await pushNotificationService.GetPushNotificationPermissionStatusAsync() == PermissionStatus.Unknown)
         {
             primers.Add(PermissionPrimer.PushNotification);
         }
