@@ -1,5 +1,3 @@
-using OBDATEC.Mobile.CX.Client.Services.Providers;
-
 namespace OBDATEC.Mobile.CX.Maui.Services.Payment;
 
 /// <summary>
@@ -9,12 +7,20 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment;
 /// </summary>
 public class PaymentProviderServiceManager : IPaymentProviderServiceManager
 {
+    private readonly IChasePaymentProviderService chasePaymentProviderService;
+    private readonly CmpPaymentProviderService cmpPaymentProviderService = new CmpPaymentProviderService();
+
+    public PaymentProviderServiceManager(IChasePaymentProviderService chasePaymentProviderService)
+    {
+        this.chasePaymentProviderService = chasePaymentProviderService;
+    }
+
     public IPaymentProviderService GetPaymentProviderService(PaymentServiceProvider paymentServiceProvider)
     {
         return paymentServiceProvider switch
         {
-            PaymentServiceProvider.Chase => ServicesProvider.GetProvider<IChasePaymentProviderService>(),
-            PaymentServiceProvider.CMP => ServicesProvider.GetProvider<CmpPaymentProviderService>(),
+            PaymentServiceProvider.Chase => chasePaymentProviderService,
+            PaymentServiceProvider.CMP => cmpPaymentProviderService,
             _ => null
         };
     }
