@@ -3,11 +3,11 @@ namespace OBDATEC.Mobile.CX.Dtos;
 /// <summary>
 /// Card helpers shared by the payment screens and providers.
 /// </summary>
-/// <summary>
-/// Reads a brand name, ignoring case; the wallet network names AMEX and MASTERCARD count too.
-/// </summary>
 public static class CardInfoUtility
 {
+    /// <summary>
+    /// Reads a brand name, ignoring case; the wallet network names AMEX and MASTERCARD count too.
+    /// </summary>
     public static bool TryParseCardBrand(string value, out CardBrand cardBrand)
     {
         cardBrand = CardBrand.Unknown;

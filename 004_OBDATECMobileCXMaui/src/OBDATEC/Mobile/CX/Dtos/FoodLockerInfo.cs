@@ -2,11 +2,11 @@ using OBDATEC.Mobile.CX.Dtos.FoodLocker;
 
 namespace OBDATEC.Mobile.CX.Dtos;
 
+/// <summary>
+/// The food locker state of an order and what the pickup screen shows for it.
+/// </summary>
 public class FoodLockerInfo
 {
-    /// <summary>
-    /// The food locker state of an order and what the pickup screen shows for it.
-    /// </summary>
     public FoodLockerStatus? Status { get; set; }
     public bool IsException { get; set; }
     public string Title { get; set; }
