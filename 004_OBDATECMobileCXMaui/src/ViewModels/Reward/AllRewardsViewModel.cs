@@ -319,7 +319,7 @@ public partial class AllRewardsViewModel : BaseRewardTabViewModel
             // Busy must be cleared on failure too, or the screen stays blocked.
             await SetIsBusyAsync(false);
 
-            await ExceptionHandler.HandleExceptionAsync(excep, nameof(AllRewardsView));
+            await ExceptionHandler.HandleExceptionAsync(excep, nameof(Views.Rewards.Templates.AllRewardsView));
         }
     }
 
@@ -393,7 +393,7 @@ public partial class AllRewardsViewModel : BaseRewardTabViewModel
         {
             await SetIsBusyAsync(false);
 
-            await ExceptionHandler.HandleExceptionAsync(excep, nameof(AllRewardsView));
+            await ExceptionHandler.HandleExceptionAsync(excep, nameof(Views.Rewards.Templates.AllRewardsView));
         }
     }
 

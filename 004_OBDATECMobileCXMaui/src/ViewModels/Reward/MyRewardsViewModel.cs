@@ -138,7 +138,7 @@ public partial class MyRewardsViewModel : BaseRewardTabViewModel
         catch (Exception excep)
         {
             await SetIsBusyAsync(false);
-            await ExceptionHandler.HandleExceptionAsync(excep, nameof(Maui.Views.Reward.MyRewardsView));
+            await ExceptionHandler.HandleExceptionAsync(excep, nameof(Maui.Views.Rewards.Templates.MyRewardsView));
         }
 
     }
