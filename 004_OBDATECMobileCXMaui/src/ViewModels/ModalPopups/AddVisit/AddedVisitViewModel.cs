@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.AddVisit;
 
