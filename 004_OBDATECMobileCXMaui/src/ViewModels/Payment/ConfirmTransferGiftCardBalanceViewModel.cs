@@ -10,7 +10,7 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Payment;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
-namespace OBDATEC.Mobile.CX.Maui.ViewModels.Payment
+namespace OBDATEC.Mobile.CX.Maui.ViewModels.More
 {
     public partial class ConfirmTransferGiftCardBalanceViewModel : BaseViewModel
     {
