@@ -1,5 +1,9 @@
 using OBDATEC.Mobile.CX.Dtos;
+<<<<<<< HEAD
 using Microsoft.Maui.Maps;
+=======
+using Location = OBDATEC.Mobile.CX.Dtos.Location;
+>>>>>>> dtos1
 
 namespace OBDATEC.Mobile.CX.Maui.Models
 {
