@@ -1,9 +1,6 @@
 using OBDATEC.Mobile.CX.Dtos;
-<<<<<<< HEAD
 using Microsoft.Maui.Maps;
-=======
 using Location = OBDATEC.Mobile.CX.Dtos.Location;
->>>>>>> dtos1
 
 namespace OBDATEC.Mobile.CX.Maui.Models
 {
