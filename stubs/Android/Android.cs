@@ -97,6 +97,7 @@ namespace Android.Content
 		public virtual Intent AddFlags (ActivityFlags flags) => null;
 		public virtual Intent SetFlags (ActivityFlags flags) => null;
 		public virtual Intent SetData (Android.Net.Uri data) => null;
+		public virtual Intent PutExtra (string name, string value) => null;
 	}
 
 	[Flags]
@@ -165,6 +166,9 @@ namespace Android.Content.Res
 	public class Resources : Java.Lang.Object
 	{
 		public Resources (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public virtual Android.Util.DisplayMetrics DisplayMetrics => null;
+		public virtual int GetIdentifier (string name, string defType, string defPackage) => 0;
+		public virtual int GetDimensionPixelSize (int id) => 0;
 	}
 }
 
@@ -208,6 +212,7 @@ namespace Android.App
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public virtual Android.Content.Intent Intent => null;
+		public virtual Android.Views.Window Window => null;
 		public string LocalClassName => null;
 		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Android.Content.Intent data) { }
@@ -354,6 +359,13 @@ namespace Android.Provider
 
 namespace Android.Util
 {
+	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
+	public class DisplayMetrics : Java.Lang.Object
+	{
+		public DisplayMetrics (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public float Density { get => 0; set { } }
+	}
+
 	public static class Log
 	{
 		public static int Debug (string tag, string msg) => 0;
@@ -412,6 +424,13 @@ namespace Android.Views
 
 		[Register ("android/view/View$OnTouchListener", "", "Android.Views.View/IOnTouchListenerInvoker")]
 		public interface IOnTouchListener : IJavaObject { }
+	}
+
+	[Register ("android/view/Window", DoNotGenerateAcw = true)]
+	public abstract class Window : Java.Lang.Object
+	{
+		protected Window (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public abstract View DecorView { get; }
 	}
 
 	[Register ("android/view/KeyEvent", DoNotGenerateAcw = true)]

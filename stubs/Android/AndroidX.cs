@@ -126,3 +126,18 @@ namespace AndroidX.Core.Graphics.Drawable
 		public static IconCompat CreateWithResource (Context context, int resId) => null;
 	}
 }
+
+namespace AndroidX.Core.View
+{
+	public static class WindowCompat
+	{
+		public static WindowInsetsControllerCompat GetInsetsController (Android.Views.Window window, Android.Views.View view) => null;
+	}
+
+	[Register ("androidx/core/view/WindowInsetsControllerCompat", DoNotGenerateAcw = true)]
+	public sealed class WindowInsetsControllerCompat : Java.Lang.Object
+	{
+		internal WindowInsetsControllerCompat (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public bool AppearanceLightStatusBars { get => false; set { } }
+	}
+}
