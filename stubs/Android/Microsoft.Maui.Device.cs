@@ -1,11 +1,15 @@
 // Stand-in for the device's part that plain net10.0 lacks: Preferences (and Android's
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
-// <temp>/maui-device), and the device's location from DEVICE_LOCATION ("latitude,longitude";
-// unset: no fix).
+// <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
+// unset: no fix), its network from this machine's interfaces, and what it is (this machine,
+// running the app's Android build, not phone hardware).
 using System.Globalization;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text.Json;
+using Microsoft.Maui.Devices;
 using Microsoft.Maui.Devices.Sensors;
+using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 
 namespace Microsoft.Maui
@@ -22,13 +26,15 @@ namespace Microsoft.Maui
 		// MAUI's platform builds supply these defaults; its SetDefault hooks are internal.
 		internal static void Install ()
 		{
-			SetDefault (typeof (Storage.Preferences), new FilePreferences (Preferences));
-			SetDefault (typeof (SecureStorage), new FileSecureStorage (new KeyValueFile (Path.Combine (dir, "securestorage.json"))));
-			SetDefault (typeof (Geolocation), new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
+			Set (typeof (Storage.Preferences), "SetDefault", new FilePreferences (Preferences));
+			Set (typeof (SecureStorage), "SetDefault", new FileSecureStorage (new KeyValueFile (Path.Combine (dir, "securestorage.json"))));
+			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
+			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
+			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
 		}
 
-		static void SetDefault (Type type, object implementation) =>
-			type.GetMethod ("SetDefault", BindingFlags.NonPublic | BindingFlags.Static).Invoke (null, new[] { implementation });
+		static void Set (Type type, string hook, object implementation) =>
+			type.GetMethod (hook, BindingFlags.NonPublic | BindingFlags.Static).Invoke (null, new[] { implementation });
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.
@@ -174,5 +180,35 @@ namespace Microsoft.Maui
 		}
 
 		public void StopListeningForeground () => IsListeningForeground = false;
+	}
+
+	sealed class MachineConnectivity : IConnectivity
+	{
+		// Loopback alone is no network.
+		public NetworkAccess NetworkAccess => NetworkInterface.GetIsNetworkAvailable () ? NetworkAccess.Internet : NetworkAccess.None;
+
+		public IEnumerable<ConnectionProfile> ConnectionProfiles =>
+			NetworkInterface.GetAllNetworkInterfaces ()
+				.Where (n => n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+				.Select (n => n.NetworkInterfaceType switch {
+					NetworkInterfaceType.Ethernet => ConnectionProfile.Ethernet,
+					NetworkInterfaceType.Wireless80211 => ConnectionProfile.WiFi,
+					_ => ConnectionProfile.Unknown,
+				})
+				.Distinct ();
+
+		public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+	}
+
+	sealed class MachineDeviceInfo : IDeviceInfo
+	{
+		public string Model => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
+		public string Manufacturer => "";
+		public string Name => Environment.MachineName;
+		public string VersionString => Environment.OSVersion.VersionString;
+		public Version Version => Environment.OSVersion.Version;
+		public DevicePlatform Platform => DevicePlatform.Android;
+		public DeviceIdiom Idiom => DeviceIdiom.Phone;
+		public DeviceType DeviceType => DeviceType.Virtual;
 	}
 }
