@@ -1,4 +1,5 @@
 #nullable disable
+using Microsoft.Maui.Handlers;
 using TinyInsights;
 using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Maui.ViewModels;

@@ -1,4 +1,4 @@
-// The app's global usings: MAUI's implicit usings, the MVVM toolkit's attributes and the shared DTOs.
+// The app's global usings: MAUI's implicit usings, the MVVM toolkit's attributes, the shared DTOs and the view models' bases.
 global using System;
 global using System.Collections.Generic;
 global using System.IO;
@@ -26,3 +26,4 @@ global using Microsoft.Maui.Storage;
 global using CommunityToolkit.Mvvm.ComponentModel;
 global using CommunityToolkit.Mvvm.Input;
 global using OBDATEC.Mobile.CX.Dtos;
+global using OBDATEC.Mobile.CX.Maui.ViewModels.Base;

@@ -195,7 +195,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Base
             }
             catch (Exception exception)
             {
-                await ExceptionHandler.HandleExceptionAsync(exception);
+                await ExceptionHandler.HandleExceptionAsync(exception, ScreenName);
             }
             finally
             {
@@ -281,7 +281,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Base
             {
                 var rewardsService = ServicesProvider.GetProvider<IRewardsService>();
                 // A null result or null item list counts as 0 redeemed rewards.
-                var redeemedRewardCount = (await rewardsService.GetMyPointsRewardsItemsAsync(refresh:true))?.Items?.Count  ?? 0;
+                var redeemedRewardCount = (await rewardsService.GetMyPointsRewardsItemsAsync(fromCache: false))?.Items?.Count  ?? 0;
                 Messenger.Send(new RewardRedeemedMsg { RedeemedRewardCount = redeemedRewardCount });
             }
 
