@@ -1,4 +1,5 @@
-using OBDATEC.Mobile.CX.Client.Services.Providers;
+// Stand-in for signing in with Facebook: Facebook's sign-in cannot be reached from this build, so the
+// provider refuses every attempt and nobody is signed in.
 using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
@@ -7,14 +8,29 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Dialog;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.ExternalAuthentication;
 
-// Stand-in for Facebook sign-in: the sign-in goes to IFacebookSignInAuthenticator, which refuses it.
-public class FacebookAuthenticationService : BaseExternalAuthenticationService
+public class FacebookAuthenticationService : IExternalAuthenticationService
 {
+    public FacebookAuthenticationService()
+    {
+    }
+
     public FacebookAuthenticationService(IAccountService accountService, IAppSettings appSettings, IDeviceInfoProvider deviceInfo, IDialogProvider dialog, INavigationService navigation)
     {
     }
 
-    public override Task OnAuthenticateAsync() => ServicesProvider.GetProvider<IFacebookSignInAuthenticator>().AuthenticateAsync();
+    public Func<bool, Task> IsBusyAsync { get; set; }
 
-    public override void SignOutUser() => ServicesProvider.GetProvider<IFacebookSignInAuthenticator>().SignOutUser();
+    public Func<Task<bool>> ShowTermAndConditionAsync { get; set; }
+
+    /// <summary>
+    /// The provider refuses: no account comes back, so the session is left as it was.
+    /// </summary>
+    public Task OnAuthenticateAsync() => Task.CompletedTask;
+
+    /// <summary>
+    /// Nobody is signed in with Facebook, so there is no one to sign out.
+    /// </summary>
+    public void SignOutUser()
+    {
+    }
 }
