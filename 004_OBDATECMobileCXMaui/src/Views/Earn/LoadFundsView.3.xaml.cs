@@ -1,18 +1,21 @@
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn.Template;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.Earn;
 
 public partial class LoadFundsView : BaseContentPage
 {
-    public LoadFundsView()
+    private sealed class DefaultAmountTemplate
     {
-        InitializeComponent();
+        internal LoadFundsView root;
+
+        internal object LoadDataTemplate() => root.LoadDataTemplate().CreateContent();
     }
-    
+
     /// <summary>
     /// Builds one reload-amount button per item; inside the template each button's BindingContext
-    /// is a ReloadAmountModel, so Amount and IsSelected resolve against the item, not the page.
+    /// is a DefaultLoadFundsOptionItem, so Amount and IsSelected resolve against the item, not the page.
     /// </summary>
     private DataTemplate LoadDataTemplate() => new DataTemplate(() =>
     {
@@ -24,7 +27,7 @@ public partial class LoadFundsView : BaseContentPage
         button.SetValue(Button.FontSizeProperty, 14.0);
         button.SetBinding(Button.TextProperty, new Binding
         {
-            Path = nameof(ReloadAmountModel.Amount)
+            Path = nameof(DefaultLoadFundsOptionItem.Amount)
         });
         button.SetValue(VisualElement.HeightRequestProperty, 30.0);
         button.SetValue(VisualElement.WidthRequestProperty, 45.0);
@@ -39,7 +42,7 @@ public partial class LoadFundsView : BaseContentPage
             Path = "BindingContext.ReloadAmountButtonTappedCommand",
             Source = this
         });
-        // Path "." passes the whole ReloadAmountModel item as the parameter, not just its Amount.
+        // Path "." passes the whole DefaultLoadFundsOptionItem item as the parameter, not just its Amount.
         button.SetBinding(Button.CommandParameterProperty, new Binding
         {
             Path = "."
@@ -49,7 +52,7 @@ public partial class LoadFundsView : BaseContentPage
         DataTrigger dataTrigger = new(typeof(Button));
         dataTrigger.Binding = new Binding
         {
-            Path = nameof(ReloadAmountModel.IsSelected)
+            Path = nameof(DefaultLoadFundsOptionItem.IsSelected)
         };
         dataTrigger.Value = true;
         Setter setter = new();
