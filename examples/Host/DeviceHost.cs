@@ -1,5 +1,7 @@
-// Does the device's part and no more: Android creates MainApplication and calls OnCreate, the
-// platform gives MAUI a dispatcher, opens the app's window and delivers its start.
+// Does the device's part and no more: Android creates MainApplication and calls OnCreate on its
+// main thread, the platform gives MAUI that thread's dispatcher, opens the app's window and
+// delivers its start and resume.
+using System.Collections.Concurrent;
 using Android.Runtime;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -10,50 +12,99 @@ namespace Host;
 
 public static class DeviceHost
 {
+    static readonly MainThread main = new();
+
     public static Window Start()
     {
-        DispatcherProvider.SetCurrent(new HostDispatcher());
-        var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
-        application.OnCreate();
-        var window = (Window)application.Application.CreateWindow(null);
-        ((IWindow)window).Created();
-        ((IWindow)window).Activated();
-        return window;
+        DispatcherProvider.SetCurrent(main);
+        return main.Run(() =>
+        {
+            var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+            application.OnCreate();
+            var window = (Window)application.Application.CreateWindow(null);
+            ((IWindow)window).Created();
+            ((IWindow)window).Activated();
+            ((IWindow)window).Resumed();
+            return window;
+        });
     }
 
-    public static Page FirstPage(Window window)
+    public static Page FirstPage(Window window) => main.Run(() =>
     {
         var shell = (Shell)window.Page;
         return (Page)((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+    });
+
+    public static IReadOnlyList<string> Texts(Page page) => main.Run(() =>
+        Shown(page)
+            .Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null })
+            .Where(t => !string.IsNullOrWhiteSpace(t))
+            .ToList());
+
+    // What the screen shows of an element: its children, and for a carousel the current item as
+    // the platform draws it from the item template.
+    static IEnumerable<IVisualTreeElement> Shown(IVisualTreeElement element)
+    {
+        yield return element;
+        var children = element is CarouselView { ItemTemplate: not null } carousel
+            && (carousel.CurrentItem ?? carousel.ItemsSource?.Cast<object>().FirstOrDefault()) is { } item
+            ? new IVisualTreeElement[] { Draw(carousel, item) }
+            : element.GetVisualChildren();
+        foreach (var shown in children.SelectMany(Shown))
+            yield return shown;
     }
 
-    public static IEnumerable<string> Texts(Page page) =>
-        ((IVisualTreeElement)page).GetVisualTreeDescendants()
-            .Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null })
-            .Where(t => !string.IsNullOrWhiteSpace(t));
-
-    sealed class HostDispatcher : IDispatcher, IDispatcherProvider
+    static View Draw(CarouselView carousel, object item)
     {
-        public bool IsDispatchRequired => false;
+        var view = (View)carousel.ItemTemplate.CreateContent();
+        view.BindingContext = item;
+        view.Parent = carousel;
+        return view;
+    }
+
+    /// <summary>The app's main thread: runs what is posted to it, one at a time, as Android's looper does.</summary>
+    sealed class MainThread : IDispatcher, IDispatcherProvider
+    {
+        readonly BlockingCollection<Action> queue = new();
+        readonly Thread thread;
+
+        public MainThread()
+        {
+            thread = new Thread(() => { foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true, Name = "main" };
+            thread.Start();
+        }
+
+        public T Run<T>(Func<T> work)
+        {
+            var result = new TaskCompletionSource<T>();
+            Dispatch(() =>
+            {
+                try { result.SetResult(work()); }
+                catch (Exception e) { result.SetException(e); }
+            });
+            return result.Task.GetAwaiter().GetResult();
+        }
+
+        public bool IsDispatchRequired => Thread.CurrentThread != thread;
 
         public bool Dispatch(Action action)
         {
-            action();
+            queue.Add(action);
             return true;
         }
 
         public bool DispatchDelayed(TimeSpan delay, Action action)
         {
-            Task.Delay(delay).ContinueWith(_ => action());
+            Task.Delay(delay).ContinueWith(_ => Dispatch(action));
             return true;
         }
 
-        public IDispatcherTimer CreateTimer() => new HostTimer();
+        public IDispatcherTimer CreateTimer() => new HostTimer(this);
 
         public IDispatcher GetForCurrentThread() => this;
     }
 
-    sealed class HostTimer : IDispatcherTimer
+    sealed class HostTimer(IDispatcher dispatcher) : IDispatcherTimer
     {
         Timer timer;
 
@@ -62,11 +113,11 @@ public static class DeviceHost
         public bool IsRunning => timer != null;
         public event EventHandler Tick;
 
-        public void Start() => timer ??= new Timer(_ =>
+        public void Start() => timer ??= new Timer(_ => dispatcher.Dispatch(() =>
         {
             if (!IsRepeating) Stop();
             Tick?.Invoke(this, EventArgs.Empty);
-        }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+        }), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
 
         public void Stop()
         {

@@ -5,6 +5,24 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
 {
     public static class CollectionsExtensions
     {
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+            {
+                action(item);
+            }
+        }
+
+        /// <summary>
+        /// The value of the first key the comparer matches with the one asked for.
+        /// </summary>
+        public static bool TryGetValue<TValue>(this IDictionary<string, TValue> dictionary, string key, out TValue value, Func<string, string, bool> keyComparer)
+        {
+            var match = dictionary.FirstOrDefault(pair => keyComparer(pair.Key, key));
+            value = match.Value;
+            return match.Key != null;
+        }
+
         public static T AsObject<T>(this IDictionary<string, object> dictionary) where T : new()
         {
             return AsObject<T, object>(dictionary);

@@ -12,4 +12,16 @@ public static class StringExtensions
         using var reader = new StreamReader(assembly.GetManifestResourceStream(name));
         return reader.ReadToEnd();
     }
+
+    /// <summary>
+    /// An image's address: as it is when absolute, else under the given base address.
+    /// </summary>
+    public static string GetFullImageUrl(this string imageUrl, string baseUrl) =>
+        string.IsNullOrEmpty(imageUrl) || Uri.IsWellFormedUriString(imageUrl, UriKind.Absolute) ? imageUrl : $"{baseUrl?.TrimEnd('/')}/{imageUrl.TrimStart('/')}";
+
+    /// <summary>
+    /// The text without the parts the pattern matches (across lines).
+    /// </summary>
+    public static string RemoveContentBetweenPattern(this string text, string pattern) =>
+        text == null ? null : System.Text.RegularExpressions.Regex.Replace(text, pattern, string.Empty, System.Text.RegularExpressions.RegexOptions.Singleline);
 }

@@ -30,6 +30,8 @@ using OBDATEC.Mobile.CX.Maui.AppConfig;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.DeepLink;
 using OBDATEC.Mobile.CX.Maui.Utilities;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Base
 {

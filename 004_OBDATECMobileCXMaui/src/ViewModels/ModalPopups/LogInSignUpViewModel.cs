@@ -156,7 +156,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups {
       inputs.ForEach(x => x.Validate(true));
     }
 
-    protected LoginRequest GetLoginRequest(string email, string password, LoginIntent loginIntent) {
+    protected LoginRequest GetLoginRequest(string email, string password, LoginIntent? loginIntent = null) {
       return new LoginRequest {
         Email = email,
         Password = password,

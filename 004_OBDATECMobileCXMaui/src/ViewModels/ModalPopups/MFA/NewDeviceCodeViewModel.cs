@@ -1,3 +1,10 @@
+using OBDATEC.Mobile.CX.Maui.Exceptions;
+using OBDATEC.Mobile.CX.Maui.Extensions;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Analytics;
+using OBDATEC.Mobile.CX.Maui.Utilities;
+using OBDATEC.Mobile.CX.Maui.Validations;
 using System.Diagnostics.CodeAnalysis;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.MFA;

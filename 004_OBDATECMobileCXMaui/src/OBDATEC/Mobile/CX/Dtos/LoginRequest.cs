@@ -4,5 +4,5 @@ public class LoginRequest
 {
     public string Email { get; set; }
     public string Password { get; set; }
-    public LoginIntent Intent { get; set; }
+    public LoginIntent? Intent { get; set; }
 }
