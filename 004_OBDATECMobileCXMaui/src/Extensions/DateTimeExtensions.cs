@@ -5,6 +5,12 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
     public static class DateTimeExtensions
     {
         /// <summary>
+        /// The same pickup slot: equal to the minute.
+        /// </summary>
+        public static bool IsMatch(this DateTime dateTime, DateTime other) =>
+            dateTime.Ticks / TimeSpan.TicksPerMinute == other.Ticks / TimeSpan.TicksPerMinute;
+
+        /// <summary>
         /// Whether the time of day falls in the range; a range past midnight wraps, and an open end
         /// means no limit.
         /// </summary>

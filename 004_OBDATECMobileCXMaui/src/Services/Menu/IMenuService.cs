@@ -26,7 +26,7 @@ public interface IMenuService
     /// <summary>
     /// The pricing recipe type id picks which pricing applies.
     /// </summary>
-    Task<ExpandedOrderRecipe> GetChildRecipe(int locationId, int childRecipeId, int pricingRecipeTypeId, bool fromLocalCache);
+    Task<ExpandedOrderRecipe> GetChildRecipe(int locationId, int childRecipeId, int pricingRecipeTypeId, bool fromLocalCache = false);
     /// <summary>
     /// These take params arrays, so callers may pass no ids.
     /// </summary>

@@ -818,7 +818,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core
             // selected cell found is returned.
             foreach (var customizeRow in customizeRowViewModels)
             {
-                if (customizeRow.RowType == CustomizeRowType.Heading)
+                if (customizeRow.RowType == CustomizeRowType.Header)
                 {
                     continue;
                 }
@@ -836,6 +836,12 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core
 
             return null;
         }
+        /// <summary>
+        /// Drinks, pops, sauces and sizes are told in the drink-or-side summary, the rest in what's on it.
+        /// </summary>
+        private static bool ShouldDisplayInSideOrDrinkDescription(CustomizationGroupViewModel customizationGroup) =>
+            customizationGroup?.GroupType is CustomizationGroupType.Drink or CustomizationGroupType.Pop or CustomizationGroupType.Sauce or CustomizationGroupType.whatasize;
+
         private void OnDrinkOrSideSummaryDescriptionsChanged(List<ModifierViewModel> selectedModifiers)
         {
             StringBuilder summaryDescriptionsBuilder = new StringBuilder();

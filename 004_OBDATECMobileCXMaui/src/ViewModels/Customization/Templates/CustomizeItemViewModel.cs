@@ -152,6 +152,17 @@ public partial class CustomizeItemViewModel : BaseViewModel
     }
 
     /// <summary>
+    /// Selects or clears a multi-select cell together with its modifier.
+    /// </summary>
+    public void UpdateMultiSelectItemSelection(bool isSelected)
+    {
+        ModifierViewModel.IsSelected = isSelected;
+        IsSelected = isSelected;
+        IsHighlighted = isSelected;
+        ShowCloseButton = isSelected && IsMultiSelect && !IsDisabled && !IsRequired;
+    }
+
+    /// <summary>
     /// Defaults to screen 1 when neither group chain gives a screen number.
     /// </summary>
     public int ScreenNumber => ModifierGroupViewModel?.CustomizationGroupViewModel?.ScreenNumber ??
