@@ -6,6 +6,7 @@ using Android.Runtime;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
+using Microsoft.Maui.Handlers;
 using OBDATEC.Mobile.CX.Maui;
 
 namespace Host;
@@ -22,9 +23,13 @@ public static class DeviceHost
             var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             application.OnCreate();
             var window = (Window)application.Application.CreateWindow(null);
+            var platformWindow = new PlatformWindow();
+            platformWindow.SetMauiContext(new MauiContext(application.Services));
+            window.Handler = platformWindow;
             ((IWindow)window).Created();
             ((IWindow)window).Activated();
             ((IWindow)window).Resumed();
+            window.Page.SendAppearing();
             return window;
         });
     }
@@ -32,19 +37,34 @@ public static class DeviceHost
     public static Page FirstPage(Window window) => main.Run(() =>
     {
         var shell = (Shell)window.Page;
-        return (Page)((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+        var page = (Page)((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+        page.SendAppearing();
+        return page;
     });
 
-    public static IReadOnlyList<string> Texts(Page page) => main.Run(() =>
-        Shown(page)
-            .Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null })
-            .Where(t => !string.IsNullOrWhiteSpace(t))
-            .ToList());
+    /// <summary>The page's texts once the screen has settled (its data may still be on the way): unchanged for a second, within ten.</summary>
+    public static IReadOnlyList<string> Texts(Page page)
+    {
+        var texts = new List<string>();
+        for (int polls = 0, unchanged = 0; polls < 50 && (unchanged < 5 || texts.Count == 0); polls++)
+        {
+            Thread.Sleep(200);
+            var shown = main.Run(() => Shown(page)
+                .Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null })
+                .Where(t => !string.IsNullOrWhiteSpace(t))
+                .ToList());
+            unchanged = shown.SequenceEqual(texts) ? unchanged + 1 : 0;
+            texts = shown;
+        }
+        return texts;
+    }
 
-    // What the screen shows of an element: its children, and for a carousel the current item as
-    // the platform draws it from the item template.
+    // What the screen shows of a visible element: the element, its children, and for a carousel
+    // the current item as the platform draws it from the item template.
     static IEnumerable<IVisualTreeElement> Shown(IVisualTreeElement element)
     {
+        if (element is VisualElement { IsVisible: false })
+            yield break;
         yield return element;
         var children = element is CarouselView { ItemTemplate: not null } carousel
             && (carousel.CurrentItem ?? carousel.ItemsSource?.Cast<object>().FirstOrDefault()) is { } item
@@ -60,6 +80,12 @@ public static class DeviceHost
         view.BindingContext = item;
         view.Parent = carousel;
         return view;
+    }
+
+    /// <summary>The window as the platform holds it: it gives the app's pages the app's services.</summary>
+    sealed class PlatformWindow() : ElementHandler<IWindow, object>(new PropertyMapper<IWindow>())
+    {
+        protected override object CreatePlatformElement() => new();
     }
 
     /// <summary>The app's main thread: runs what is posted to it, one at a time, as Android's looper does.</summary>

@@ -5,7 +5,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 namespace OBDATEC.Mobile.CX.Maui.ViewModels
 {
     /// <summary>
-    /// The app's start: the data a launch restores (consent settings, the signed-in user, the cart)
+    /// The app's start: the data a launch restores (consent settings, the cart, the signed-in user)
     /// and, through the base, the version check.
     /// </summary>
     public partial class AppViewModel : BaseViewModel
@@ -27,8 +27,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
             try
             {
                 oneTrustService.InitSDK(AppSettings.OneTrustConfig);
-                await SetupSignInUserAsync(accountService);
                 await ShoppingCart.LoadShoppingCartAtAppStartAsync();
+                await SetupSignInUserAsync(accountService);
             }
             catch (Exception ex)
             {
