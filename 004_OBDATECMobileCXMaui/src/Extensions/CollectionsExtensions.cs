@@ -5,6 +5,29 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
 {
     public static class CollectionsExtensions
     {
+        /// <summary>
+        /// The position of the first item that matches, or -1.
+        /// </summary>
+        public static int FindIndex<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var item in items)
+            {
+                if (match(item))
+                {
+                    return index;
+                }
+                index++;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// A SHA-256 of the items' JSON: equal items in the same order hash the same.
+        /// </summary>
+        public static string Hash<T>(this IEnumerable<T> items) =>
+            Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(items))));
+
         public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
         {
             foreach (var item in items)

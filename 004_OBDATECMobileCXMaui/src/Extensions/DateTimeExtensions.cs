@@ -5,6 +5,12 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
     public static class DateTimeExtensions
     {
         /// <summary>
+        /// A time of day as the app shows it, e.g. "10:30 AM".
+        /// </summary>
+        public static string ToFormattedTimeString(this TimeSpan time) =>
+            DateTime.Today.Add(time).ToString("h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
+
+        /// <summary>
         /// The same pickup slot: equal to the minute.
         /// </summary>
         public static bool IsMatch(this DateTime dateTime, DateTime other) =>

@@ -336,7 +336,7 @@ public static class RecipeExtensions
     /// </summary>
     public static int EffectiveQuantity(this ExpanderOrderModifier expandedOrderModifier)
     {
-        return expandedOrderModifier.Quantity * (expandedOrderModifier.IntrinsicQuantity ?? 1);
+        return (expandedOrderModifier.Quantity ?? 1) * (expandedOrderModifier.IntrinsicQuantity ?? 1);
     }
 
     /// <summary>
@@ -699,6 +699,17 @@ public static class RecipeExtensions
     {
         return modifierGroupViewModel.LinkedRecipeId.HasValue;
     }
+
+    public static bool HasLinkedRecipe(this CustomizeItemViewModel customizeItem) => customizeItem.LinkedRecipeId.HasValue;
+
+    /// <summary>
+    /// A cell steps through its group's modifiers (levels of one choice) unless each is a radio cell of its own.
+    /// </summary>
+    public static bool HasStepperControl(this CustomizeItemViewModel customizeItem) =>
+        !customizeItem.IsRadioButton && customizeItem.GetCurrentItemAllModifierViewModels()?.Count > 1;
+
+    public static List<ModifierViewModel>? GetCurrentItemAllModifierViewModels(this CustomizeItemViewModel customizeItem) =>
+        customizeItem.ModifierGroupViewModel?.ModifierViewModels;
 
     /// <summary>
     /// Deselects every modifier in the group and resets their special instructions, then selects

@@ -22,8 +22,8 @@ namespace OBDATEC.Mobile.CX.Maui.Utilities
         }
 
         /// <summary>
-        /// A deep copy made through JSON.
+        /// A deep copy made through JSON, read back as T (the same shape or one with the same members).
         /// </summary>
-        public static T Clone<T>(T value) => JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
+        public static T Clone<T>(object value) => JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
     }
 }

@@ -9,6 +9,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization
         DecreaseStepper,
         Selected,
         Deselected,
-        Code
+        Code,
+        Click
     }
 }

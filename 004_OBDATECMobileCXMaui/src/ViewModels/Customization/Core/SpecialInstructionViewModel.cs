@@ -73,6 +73,6 @@ public class SpecialInstructionViewModel : BaseViewModel
 
         this.NutritionInfo =
             RecipeViewModel!.NutritionCalculator.CalculateNutritionsInfo(RecipeViewModel.AllIngredients,
-                specialInstruction.Ingredients, isIngredientOrWithout: true);
+                specialInstruction.Ingredients, doRounding: true);
     }
 }

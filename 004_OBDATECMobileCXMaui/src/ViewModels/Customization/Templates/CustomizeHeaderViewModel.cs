@@ -8,4 +8,6 @@ public class CustomizeHeaderViewModel
     public CustomizeRowViewModel HeaderRow { get; set; }
 
     public List<CustomizeRowViewModel> CustomizeRows { get; } = new();
+
+    public IEnumerable<CustomizeItemViewModel> GetCells() => CustomizeRows.SelectMany(row => row.GetCells());
 }

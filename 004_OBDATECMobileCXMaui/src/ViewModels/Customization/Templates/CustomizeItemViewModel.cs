@@ -157,8 +157,17 @@ public partial class CustomizeItemViewModel : BaseViewModel
     public void UpdateMultiSelectItemSelection(bool isSelected)
     {
         ModifierViewModel.IsSelected = isSelected;
+        UpdateSelectionItem(isSelected);
+    }
+
+    /// <summary>
+    /// Shows the cell selected or not: highlight, check arrow (single choice) or close button (multi-select).
+    /// </summary>
+    public void UpdateSelectionItem(bool isSelected)
+    {
         IsSelected = isSelected;
         IsHighlighted = isSelected;
+        ShowCheckArrow = (isSelected && IsRadioButton) || IsRequired;
         ShowCloseButton = isSelected && IsMultiSelect && !IsDisabled && !IsRequired;
     }
 

@@ -1,3 +1,4 @@
+using OBDATEC.Mobile.CX.Maui.Extensions;
 using System.ComponentModel;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu.Templates;
