@@ -10,6 +10,18 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static string ToFormattedTimeString(this TimeSpan time) =>
             DateTime.Today.Add(time).ToString("h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
 
+        public static bool Between(this DateTime dateTime, DateTime start, DateTime end) => dateTime >= start && dateTime <= end;
+
+        /// <summary>
+        /// The time marked as the given kind: an unmarked time is taken to be in it, a marked one converted.
+        /// </summary>
+        public static DateTime EnsureKind(this DateTime dateTime, DateTimeKind kind) =>
+            dateTime.Kind == kind || kind == DateTimeKind.Unspecified ? dateTime
+            : dateTime.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(dateTime, kind)
+            : kind == DateTimeKind.Utc ? dateTime.ToUniversalTime() : dateTime.ToLocalTime();
+
+        public static DateTime? EnsureKind(this DateTime? dateTime, DateTimeKind kind) => dateTime?.EnsureKind(kind);
+
         /// <summary>
         /// The same pickup slot: equal to the minute.
         /// </summary>

@@ -10,6 +10,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using Microsoft.Maui;
 using OBDATEC.Mobile.CX.Maui.Services.Radar;
 
@@ -61,7 +62,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
             // With no outstanding primers the page is popped and the app shell opened, so the
             // primer list is never built.
             if (primers == null || !primers.Any())
-                await Navigation.NavigateToAsync($"//{nameof(Shell.AppShell)}", isPopingCurrentPage: true);
+                await Navigation.NavigateToAsync($"//{nameof(AppShell)}", isPopingCurrentPage: true);
             else
                 PopulatePrimerItemViewModels(primers);
 
@@ -186,7 +187,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
             else
             {
                 // After the last primer the page is popped and the user goes to the app shell.
-                await Navigation.NavigateToAsync($"//{nameof(Shell.AppShell)}", isPopingCurrentPage: true);
+                await Navigation.NavigateToAsync($"//{nameof(AppShell)}", isPopingCurrentPage: true);
             }
         }
 
@@ -199,7 +200,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
         [RelayCommand]
         private async Task ContinueAsGuestButtonAsync()
         {
-            await Navigation.NavigateToAsync($"//{nameof(Shell.AppShell)}", isPopingCurrentPage: true);
+            await Navigation.NavigateToAsync($"//{nameof(AppShell)}", isPopingCurrentPage: true);
         }
 
         [RelayCommand]

@@ -157,7 +157,7 @@ public class AccountService : BaseService, IAccountService
                 var code = appException.ErrorCode;
                 // These codes mean the password cannot be used on this page, so they are reported
                 // as a plain false instead of an error.
-                if (code is ErrorCode.AccountIsLocked or ErrorCode.PasswordHasExpired or ErrorCode.UserNotFound)
+                if (code is ErrorCode.UserAccountLocked or ErrorCode.TemporaryPasswordExpired or ErrorCode.UserNotFound)
                 {
                     return false;
                 }
@@ -1639,7 +1639,7 @@ public class AccountService : BaseService, IAccountService
         // When an existing response is passed in, it is changed in place and returned. Otherwise a
         // new one is built.
         var response = expandedDeliveryAddressResponse ?? new ExpandedDeliveryAddressResponse();
-        response.Id = id;
+        response.Id = (int)id;
         response.Line1 = expandedDeliveryAddress.Line1;
         response.Line2 = expandedDeliveryAddress.Line2;
         response.City = expandedDeliveryAddress.City;
