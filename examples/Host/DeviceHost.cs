@@ -2,6 +2,7 @@
 // main thread, the platform gives MAUI that thread's dispatcher, opens the app's window and
 // delivers its start and resume.
 using System.Collections.Concurrent;
+using System.Reflection;
 using Android.Runtime;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -18,6 +19,9 @@ public static class DeviceHost
     public static Window Start()
     {
         DispatcherProvider.SetCurrent(main);
+        // The app's assemblies are on the device from the start (its XAML names some only by schema).
+        foreach (var assembly in typeof(MainApplication).Assembly.GetReferencedAssemblies())
+            Assembly.Load(assembly);
         return main.Run(() =>
         {
             var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
