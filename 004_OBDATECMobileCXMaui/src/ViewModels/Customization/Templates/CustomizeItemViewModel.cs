@@ -152,6 +152,26 @@ public partial class CustomizeItemViewModel : BaseViewModel
     }
 
     /// <summary>
+    /// Selects or clears a multi-select cell together with its modifier.
+    /// </summary>
+    public void UpdateMultiSelectItemSelection(bool isSelected)
+    {
+        ModifierViewModel.IsSelected = isSelected;
+        UpdateSelectionItem(isSelected);
+    }
+
+    /// <summary>
+    /// Shows the cell selected or not: highlight, check arrow (single choice) or close button (multi-select).
+    /// </summary>
+    public void UpdateSelectionItem(bool isSelected)
+    {
+        IsSelected = isSelected;
+        IsHighlighted = isSelected;
+        ShowCheckArrow = (isSelected && IsRadioButton) || IsRequired;
+        ShowCloseButton = isSelected && IsMultiSelect && !IsDisabled && !IsRequired;
+    }
+
+    /// <summary>
     /// Defaults to screen 1 when neither group chain gives a screen number.
     /// </summary>
     public int ScreenNumber => ModifierGroupViewModel?.CustomizationGroupViewModel?.ScreenNumber ??
