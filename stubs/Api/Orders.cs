@@ -301,9 +301,10 @@ public static class OrderRoutes
         var time = r.IsImmediate ? DateTime.UtcNow.AddMinutes(o.Site.PrepMinutes) : r.PickupTimeUtc;
         if (time < DateTime.UtcNow.AddMinutes(-2)) throw ApiError.Bad(ErrorCode.PickTimeIsLessthanLocationCurrentTime);
         if (!o.Site.IsOpenAt(time)) throw ApiError.Bad(ErrorCode.StoreIsClosedAtPickupTime);
-        if (r.PickupType != PickupType.Undefined && !o.Site.PickupTypes.Contains(r.PickupType)) throw ApiError.Bad(ErrorCode.PickupTypeClosedAtPickupTime);
+        var pickupType = r.PickupType ?? PickupType.Undefined;
+        if (pickupType != PickupType.Undefined && !o.Site.PickupTypes.Contains(pickupType)) throw ApiError.Bad(ErrorCode.PickupTypeClosedAtPickupTime);
         o.Info.PickupDateTimeUtc = time;
-        if (r.PickupType != PickupType.Undefined) o.Info.PickupType = r.PickupType;
+        if (pickupType != PickupType.Undefined) o.Info.PickupType = pickupType;
         o.Info.orderTriggerType = r.IsImmediate ? OrderTriggerType.Immediate : OrderTriggerType.Scheduled;
         o.Info.OrderPrepTimeInfo = new OrderPrepTimeInfo { DisplayTextHeader = "Ready around", DisplayText = $"{o.Site.LocalTime(time):h:mm tt}" };
         o.NextStepUtc = new[] { DateTime.UtcNow + c.S.StatusStep, time.AddMinutes(-o.Site.PrepMinutes) }.Max();

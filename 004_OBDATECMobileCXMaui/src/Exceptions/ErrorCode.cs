@@ -244,4 +244,6 @@ public enum ErrorCode
     /// Fallback for a number that matches no other member.
     /// </summary>
     Unknown = 10000,
+    AccountIsLocked = 50002,
+    PasswordHasExpired = 50003,
 }

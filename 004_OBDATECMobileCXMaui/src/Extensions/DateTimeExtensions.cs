@@ -55,5 +55,14 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             var local = DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc).ToLocalTime();
             return local.TimeOfDay == TimeSpan.Zero ? local.Date.AddDays(-1) : local.Date;
         }
+
+        /// <summary>
+        /// The time in the given kind: an unspecified kind is only marked, a local or UTC time is converted.
+        /// </summary>
+        public static DateTime EnsureKind(this DateTime dateTime, DateTimeKind kind) =>
+            dateTime.Kind == DateTimeKind.Unspecified || kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(dateTime, kind)
+            : kind == DateTimeKind.Utc ? dateTime.ToUniversalTime() : dateTime.ToLocalTime();
+
+        public static DateTime? EnsureKind(this DateTime? dateTime, DateTimeKind kind) => dateTime?.EnsureKind(kind);
     }
 }

@@ -280,7 +280,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment
 
         public async Task<GiftCard> LoadGiftCardWithDevicePaymentAsync(decimal amount, GiftCardLoadType loadType, TimeSpan? timeSpan = null)
         {
-            var paymentToken = await devicePaymentService.SubmitPaymentAsync(amount: amount);
+            var paymentToken = await devicePaymentService.SubmitPaymentAsync(null, amount: amount);
 
             if (paymentToken == null)
             {

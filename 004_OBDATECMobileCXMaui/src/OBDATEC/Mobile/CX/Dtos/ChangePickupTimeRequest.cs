@@ -4,5 +4,5 @@ public class ChangePickupTimeRequest
 {
     public DateTime PickupTimeUtc { get; set; }
     public bool IsImmediate { get; set; }
-    public PickupType PickupType { get; set; }
+    public PickupType? PickupType { get; set; }
 }

@@ -10,5 +10,5 @@ public class GiftCardLoadRequest
     public OrderOriginPoint OriginPoint { get; set; }
     public string SessionId { get; set; }
     public DateTimeOffset TransactionDate { get; set; }
-    public int TimeOnWalletReloadScreen { get; set; }
+    public string TimeOnWalletReloadScreen { get; set; }
 }

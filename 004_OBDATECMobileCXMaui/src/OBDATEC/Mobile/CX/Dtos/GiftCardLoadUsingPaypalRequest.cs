@@ -8,5 +8,5 @@ public class GiftCardLoadUsingPaypalRequest
     public OrderOriginPoint OriginPoint { get; set; }
     public string SessionId { get; set; }
     public DateTimeOffset TransactionDate { get; set; }
-    public int TimeOnWalletReloadScreen { get; set; }
+    public string TimeOnWalletReloadScreen { get; set; }
 }

@@ -3,5 +3,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 public class PushRegistrationRequest
 {
     public string DeviceToken { get; set; }
-    public string Platform { get; set; }
+    public PlatformType Platform { get; set; }
 }

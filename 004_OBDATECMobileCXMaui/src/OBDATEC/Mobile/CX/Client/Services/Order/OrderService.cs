@@ -170,7 +170,7 @@ public class OrderService : BaseService, IOrderService
 
     public async Task ClearUserOrderAsync()
     {
-        await LocalCache.InvalidateObjectAsync<IEnumerable<MealOrder>>(UserOrdersCacheKey).ConfigureAwait(false);
+        await LocalCache.InvalidateObjectAsync<IEnumerable<MealInfo>>(UserOrdersCacheKey).ConfigureAwait(false);
     }
 
     public Task<string> GetIdempotencyKeyAsync()

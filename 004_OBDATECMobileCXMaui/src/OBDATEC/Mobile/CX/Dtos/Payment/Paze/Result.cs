@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Dtos.Payment.Paze;
+
+public enum Result
+{
+    Failure,
+    Success
+}

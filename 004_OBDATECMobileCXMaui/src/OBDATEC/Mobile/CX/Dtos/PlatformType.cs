@@ -1,0 +1,6 @@
+namespace OBDATEC.Mobile.CX.Dtos;
+
+public enum PlatformType
+{
+    Android
+}
