@@ -6,6 +6,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Menu;
+using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Templates;

@@ -13,7 +13,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
-using AppSettings = OBDATEC.Mobile.CX.Maui.Models.AppSettings;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More;
 

@@ -1,3 +1,7 @@
+using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Cache;
+using OBDATEC.Mobile.CX.Maui.Validations;
+
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 
 public partial class ContactInfoViewModel : BaseViewModel

@@ -1,3 +1,12 @@
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Services.Cache;
+using OBDATEC.Mobile.CX.Maui.Services.Payment;
+using OBDATEC.Mobile.CX.Maui.Services.Platform;
+using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;
+using OBDATEC.Mobile.CX.Maui.Utilities;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Common;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Templates;
 using System.Collections.ObjectModel;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Payment;

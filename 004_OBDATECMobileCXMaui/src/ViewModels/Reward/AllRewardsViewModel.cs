@@ -1,3 +1,10 @@
+using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Cache;
+using OBDATEC.Mobile.CX.Maui.Services.Providers.Message;
+using OBDATEC.Mobile.CX.Maui.Services.Rewards;
+using OBDATEC.Mobile.CX.Maui.Utilities;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Reward.Templates;
+
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward;
 
 public partial class AllRewardsViewModel : BaseRewardTabViewModel

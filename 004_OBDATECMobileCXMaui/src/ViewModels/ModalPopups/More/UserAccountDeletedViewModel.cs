@@ -1,3 +1,5 @@
+using OBDATEC.Mobile.CX.Maui.Services.Account;
+
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 
 public partial class UserAccountDeletedViewModel : BaseViewModel, IModalPopupParam<string, string>

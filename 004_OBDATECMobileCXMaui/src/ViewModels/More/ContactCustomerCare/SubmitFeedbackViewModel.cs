@@ -15,7 +15,6 @@ using Models;
 using Resources;
 using Services;
 using Services.Application;
-using Services.Logger;
 
 public partial class SubmitFeedbackViewModel : BaseViewModel
 {

@@ -14,7 +14,6 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
 using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
-using Dialog = OBDATEC.Mobile.CX.Maui.Dialogs.Dialog;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 
@@ -450,7 +449,7 @@ public partial class YourExperienceViewModel : BaseViewModel
         {
             // Errors are shown in a dialog and the method then returns null, so the attachment
             // flags drop to "no image".
-            await Dialogs.Dialog.ShowAlertAsync(dialogItems, "Error", exp.Message);
+            await Dialog.ShowAlertAsync(dialogItems, "Error", exp.Message);
         }
 
         return imageInfo;
@@ -514,7 +513,7 @@ public partial class YourExperienceViewModel : BaseViewModel
         }
         catch (System.Exception exp)
         {
-            await Dialogs.Dialog.ShowAlertAsync(dialogItems, "Error", exp.Message);
+            await Dialog.ShowAlertAsync(dialogItems, "Error", exp.Message);
             return null;
         }
     }
@@ -849,7 +848,7 @@ public partial class YourExperienceViewModel : BaseViewModel
                                  IsAutoDismiss = true
                              }];
 
-        await Dialogs.Dialog.ShowAlertAsync(items, title, message);
+        await Dialog.ShowAlertAsync(items, title, message);
     }
 
     /// <summary>

@@ -54,7 +54,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core
             IsReadyForPayment = isReadyForPayment;
         }
 
-        public PaymentMethodViewModel (Dtos.CardInfo cardInfo, bool isReadyForPayment)
+        public PaymentMethodViewModel (Dtos.CardInfo cardInfo, bool isReadyForPayment = false)
         {
             Id = cardInfo.Id;
             Text = cardInfo.Number;
@@ -79,7 +79,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core
         /// Token-based methods have no ExpiryDate, so IsExpired and IsExpiringThisMonth stay false
         /// for them.
         /// </summary>
-        public PaymentMethodViewModel (Dtos.PaymentToken paymentToken, bool isReadyForPayment)
+        public PaymentMethodViewModel (Dtos.PaymentToken paymentToken, bool isReadyForPayment = false)
         {
             PaymentToken = paymentToken;
             Id = paymentToken.Token;

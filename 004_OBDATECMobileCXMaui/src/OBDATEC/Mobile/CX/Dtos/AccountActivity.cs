@@ -7,4 +7,6 @@ public class AccountActivity
 {
     public DateTime DateTime { get; set; }
     public DateTime DateTimeUtc { get; set; }
+    public string Description { get; set; }
+    public int Points { get; set; }
 }
