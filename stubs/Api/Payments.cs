@@ -128,7 +128,7 @@ public static class PaymentRoutes
             var id = Guid.NewGuid();
             var card = new BalanceInquiryResponse
             {
-                Id = id.ToString(), Balance = r.Amount, QrCodeImageUrl = $"{c.Http.Request.Scheme}://{c.Http.Request.Host}/gift-cards/{id}/qr",
+                Id = id, Balance = r.Amount, QrCodeImageUrl = $"{c.Http.Request.Scheme}://{c.Http.Request.Host}/gift-cards/{id}/qr",
                 Transactions = new() { new TransactionItem { TransactionId = Guid.NewGuid().ToString("N"), Type = TransactionType.LoadAdjustment, Amount = r.Amount, TransactionDateTimeUtc = DateTime.UtcNow } }
             };
             c.S.VirtualGiftCards[id] = (card, c.User, r);

@@ -31,7 +31,7 @@ public static class RewardRoutes
         app.On("POST", "/me/menu-item-points/refund", c =>
         {
             var id = c.Body<RewardRefundRequest>().ItemId;
-            var reward = c.User.Rewards.FirstOrDefault(r => r.Reward.UniqueId == id);
+            var reward = c.User.Rewards.FirstOrDefault(r => r.Item?.Id == id);
             if (reward.Item == null) throw ApiError.NotFound(ErrorCode.FailedToRetrieveRewards);
             c.User.Rewards.Remove(reward);
             c.User.AddPoints(reward.Item.Points, $"Refunded {reward.Item.Name}");

@@ -169,7 +169,7 @@ public partial class CustomDatePickerView : ContentView
     {
         if (e.PropertyName == DatePicker.DateProperty.PropertyName)
         {
-            SelectedDate = datePicker.Date;
+            SelectedDate = datePicker.Date ?? SelectedDate;
         }
     }
 
@@ -180,7 +180,7 @@ public partial class CustomDatePickerView : ContentView
     void datePicker_DateSelected(object? sender, DateChangedEventArgs e)
     {
         SelectedDateChangedCommand?.Execute(SelectedDate);
-        SelectedDate = e.NewDate;
+        SelectedDate = e.NewDate ?? SelectedDate;
     }
 
     /// <summary>

@@ -13,6 +13,18 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             }
         }
 
+        public static int FindIndex<T>(this IEnumerable<T> items, Func<T, bool> predicate)
+        {
+            var index = 0;
+            foreach (var item in items)
+            {
+                if (predicate(item))
+                    return index;
+                index++;
+            }
+            return -1;
+        }
+
         /// <summary>
         /// The value of the first key the comparer matches with the one asked for.
         /// </summary>

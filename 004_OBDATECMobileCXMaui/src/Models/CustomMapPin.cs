@@ -15,6 +15,8 @@ public partial class CustomMapPin : ObservableObject
         LocationId = location.Id;
         Position = new Microsoft.Maui.Devices.Sensors.Location(location.Latitude, location.Longitude);
         Miles = (location as UnitLocationService)?.Distance is double distance ? Math.Round(distance, 1) : null;
+        SortMiles = (location as UnitLocationService)?.Distance;
+        CanPlaceOrdersAtLocation = location.CanPlaceMobileOrderAtLocation;
     }
 
     [ObservableProperty]
@@ -25,6 +27,10 @@ public partial class CustomMapPin : ObservableObject
     public Microsoft.Maui.Devices.Sensors.Location Position { get; }
 
     public double? Miles { get; }
+
+    public double? SortMiles { get; }
+
+    public bool CanPlaceOrdersAtLocation { get; }
 
     public double Radius { get; set; }
 

@@ -1,3 +1,5 @@
+using OBDATEC.Mobile.CX.Maui.Resources;
+
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 
 public partial class CorporateContactViewModel : BaseViewModel

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
 using OBDATEC.Mobile.CX.Maui.Messages;
+using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Favorite;
 using OBDATEC.Mobile.CX.Maui.Utilities;

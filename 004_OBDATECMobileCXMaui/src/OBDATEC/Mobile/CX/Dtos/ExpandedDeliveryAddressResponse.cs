@@ -2,5 +2,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class ExpandedDeliveryAddressResponse : ExpandedDeliveryAddress
 {
-    public int Id { get; set; }
+    public long Id { get; set; }
 }

@@ -13,10 +13,10 @@ public class Location
     public int Id { get; set; }
     public string LocationName { get; set; }
     public string NickName { get; set; }
-    public string Unit { get; set; }
-    public string Region { get; set; }
-    public string Zone { get; set; }
-    public string Area { get; set; }
+    public int Unit { get; set; }
+    public int Region { get; set; }
+    public int Zone { get; set; }
+    public int Area { get; set; }
     public string Address1 { get; set; }
     public string City { get; set; }
     public string State { get; set; }

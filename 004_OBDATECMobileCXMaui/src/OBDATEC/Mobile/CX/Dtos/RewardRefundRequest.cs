@@ -2,5 +2,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class RewardRefundRequest
 {
-    public string ItemId { get; set; }
+    public int ItemId { get; set; }
 }

@@ -2,6 +2,6 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class RewardSummaryItems
 {
-    public int Points { get; set; }
+    public int? Points { get; set; }
     public List<RewardPointMenuItem> Items { get; set; }
 }

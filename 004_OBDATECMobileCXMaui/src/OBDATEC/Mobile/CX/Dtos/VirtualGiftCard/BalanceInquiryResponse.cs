@@ -2,7 +2,7 @@ namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 
 public class BalanceInquiryResponse
 {
-    public string Id { get; set; }
+    public Guid Id { get; set; }
     public decimal Balance { get; set; }
     public string QrCodeImageUrl { get; set; }
     public List<TransactionItem> Transactions { get; set; }
