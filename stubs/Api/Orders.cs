@@ -69,7 +69,8 @@ public static class OrderRoutes
         app.On("POST", "/orders/delivery/request-quote", c =>
         {
             var r = c.Body<DeliveryQuoteRequest>();
-            var site = c.S.Site(r.PickupLocationId);
+            // With no pickup location named, the first delivering site whose zips hold the drop-off delivers.
+            var site = r.PickupLocationId is int id ? c.S.Site(id) : c.S.Seed.Locations.FirstOrDefault(s => s.PickupTypes.Contains(PickupType.Delivery) && s.DeliveryZips.Contains(r.DropoffAddress?.ZipCode?.Trim())) ?? throw ApiError.Bad(ErrorCode.DeliveryNotAvailable);
             if (!site.PickupTypes.Contains(PickupType.Delivery)) throw ApiError.Bad(ErrorCode.InvalidDeliveryPickupLocation);
             if (r.DropoffAddress == null || string.IsNullOrWhiteSpace(r.DropoffAddress.Line1) || string.IsNullOrWhiteSpace(r.DropoffAddress.ZipCode)) throw ApiError.Bad(ErrorCode.IncompleteAddress);
             if (!site.DeliveryZips.Contains(r.DropoffAddress.ZipCode.Trim()) || r.OrderSubtotal > c.S.Seed.Delivery.MaxDeliveryAmount) throw ApiError.Bad(ErrorCode.DeliveryNotAvailable);

@@ -35,7 +35,7 @@ public static class RewardRoutes
             if (reward.Item == null) throw ApiError.NotFound(ErrorCode.FailedToRetrieveRewards);
             c.User.Rewards.Remove(reward);
             c.User.AddPoints(reward.Item.Points, $"Refunded {reward.Item.Name}");
-            return new { Rewards = Rewards(c.User), c.User.Points };
+            return new { Rewards = Rewards(c.User), RevisedPointsTotal = c.User.Points };
         }, auth: true);
         app.On("GET", "/rewards/exclusive", c => c.S.Seed.ExclusiveRewards);
         app.On("POST", "/rewards/exclusive/order", c =>
@@ -48,7 +48,7 @@ public static class RewardRoutes
             var points = items.Sum(i => i.Item.Points * Math.Max(1, i.Quantity));
             if (c.User.Points < points) throw ApiError.Bad(ErrorCode.InsufficientPointsToRedeem);
             c.User.AddPoints(-points, string.Join(", ", items.Select(i => i.Item.Name)));
-            return new { OrderId = c.S.NextId++, Points = points };
+            return new { OrderId = c.S.NextId++, PointsTotal = points };
         }, auth: true);
 
         app.On("GET", "/me/offers", c =>

@@ -46,5 +46,11 @@ public enum PaymentMethodType
     PayPalBraintree = 11,
 
     [FriendlyName("Paze")]
-    Paze = 12
+    Paze = 12,
+
+    [FriendlyName("Venmo")]
+    Venmo = 13,
+
+    [FriendlyName("PayPal")]
+    Paypal = 14
 }

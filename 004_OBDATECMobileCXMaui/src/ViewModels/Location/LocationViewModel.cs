@@ -5,6 +5,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Utilities;
+using DisplayInfo = OBDATEC.Mobile.CX.Maui.Utilities.DisplayInfo;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location

@@ -1,3 +1,6 @@
+using OBDATEC.Mobile.CX.Maui.Extensions;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Message;

@@ -99,7 +99,7 @@ public partial class SubmitFeedbackViewModel : BaseViewModel
     {
         try
         {
-            await SetIsBusyAsync();
+            await SetIsBusyAsync(true);
             var data = GetJsonRequest();
             byte[] bytes = null;
 

@@ -14,6 +14,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
 using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using IImage = Microsoft.Maui.Graphics.IImage;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 

@@ -47,7 +47,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
             try
             {
                 await SetIsBusyAsync(true);
-                UserOrder resultUserOrder = await UpdateOrderPickupTimeAsync(SelectedPickupTimeRangeViewModel);
+                var resultUserOrder = await UpdateOrderPickupTimeAsync(SelectedPickupTimeRangeViewModel);
                 // A null result means the pickup time was not changed, so the status is only
                 // refreshed after a real update.
                 if (resultUserOrder != null)

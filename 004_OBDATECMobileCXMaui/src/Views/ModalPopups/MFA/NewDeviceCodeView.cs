@@ -14,4 +14,17 @@ public partial class NewDeviceCodeView : PopupPage
 		InitializeComponent();
 		BindingContext = newDeviceCodeViewModel;
 	}
+
+	private void InitializeComponent()
+	{
+		var code = new Entry();
+		code.SetBinding(Entry.TextProperty, "FormatedCode.Value");
+		var signInButton = new Button { Text = Resources.AppStrings.SignInText };
+		signInButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.SignInCommand));
+		var resendButton = new Button { Text = Resources.AppStrings.ResendEmailButton };
+		resendButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.ResendEmailCommand));
+		var closeButton = new Button { Text = Resources.AppStrings.CloseButton };
+		closeButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.CloseCommand));
+		Content = new VerticalStackLayout { Children = { code, signInButton, resendButton, closeButton } };
+	}
 }

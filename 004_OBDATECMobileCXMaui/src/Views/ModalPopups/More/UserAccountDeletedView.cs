@@ -20,5 +20,17 @@ namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.More
 
 			BindingContext = viewModel;
 		}
+
+		private void InitializeComponent()
+		{
+			var title = new Label { Text = Resources.AppStrings.AccountDeletedHeaderText };
+			var email = new Label();
+			email.SetBinding(Label.TextProperty, nameof(UserAccountDeletedViewModel.AccountEmail));
+			var privacyPolicy = new Button { Text = Resources.AppStrings.PrivacyPolicy };
+			privacyPolicy.SetBinding(Button.CommandProperty, nameof(UserAccountDeletedViewModel.PrivacyPolicyCommand));
+			var closeButton = new Button { Text = Resources.AppStrings.CloseButton };
+			closeButton.SetBinding(Button.CommandProperty, nameof(UserAccountDeletedViewModel.CloseCommand));
+			Content = new VerticalStackLayout { Children = { title, email, privacyPolicy, closeButton } };
+		}
 	}
 }

@@ -378,4 +378,22 @@ public partial class ShareContactInformationView : BaseContentPage
         Application.Current?.Resources.TryGetValue(key, out value);
         return value;
     }
+
+    /// <summary>
+    /// One contact option per row: a check box and its title; a tap chooses the row's option.
+    /// </summary>
+    private static object LoadContactOptionTemplate()
+    {
+        var checkBox = new CustomCheckBoxView();
+        checkBox.SetBinding(CustomCheckBoxView.IsCheckedProperty, nameof(Models.SelectItem.IsSelected));
+        var label = new Label { VerticalOptions = LayoutOptions.Center };
+        label.SetBinding(Label.TextProperty, nameof(Models.SelectItem.Title));
+        var row = new HorizontalStackLayout { Spacing = 16, Margin = new Thickness(16, 16, 0, 16), Children = { checkBox, label } };
+        var tapGesture = new TapGestureRecognizer();
+        tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(ShareContactInformationViewModel.ChooseContactTypeCommand),
+            source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(ShareContactInformationViewModel))));
+        tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
+        row.GestureRecognizers.Add(tapGesture);
+        return row;
+    }
 }

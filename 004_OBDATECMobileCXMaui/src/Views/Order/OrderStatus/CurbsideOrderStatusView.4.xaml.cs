@@ -1,3 +1,4 @@
+using Microsoft.Maui.Controls.Internals;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
 using OBDATEC.Mobile.CX.Maui.Views.Order.Templates;

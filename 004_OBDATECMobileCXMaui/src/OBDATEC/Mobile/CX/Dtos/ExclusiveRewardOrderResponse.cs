@@ -2,4 +2,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class ExclusiveRewardOrderResponse
 {
+    public int PointsTotal { get; set; }
 }

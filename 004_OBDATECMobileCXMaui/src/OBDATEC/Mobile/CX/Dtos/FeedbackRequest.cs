@@ -9,7 +9,7 @@ public class FeedbackRequest
     public string PhoneNumber { get; set; }
     public string AccountEmail { get; set; }
     public ContactBy ContactBy { get; set; }
-    public string LocationUnitNumber { get; set; }
+    public int LocationUnitNumber { get; set; }
     public bool IsOnlineOrder { get; set; }
     public ServiceType ServiceType { get; set; }
     public TimeOfDay TimeOfDay { get; set; }

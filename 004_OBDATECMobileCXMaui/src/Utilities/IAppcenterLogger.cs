@@ -1,0 +1,7 @@
+namespace OBDATEC.Mobile.CX.Maui.Utilities
+{
+    public interface IAppcenterLogger
+    {
+        void TrackEvent(string name);
+    }
+}
