@@ -14,7 +14,7 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         /// Whether the time of day falls in the range; a range past midnight wraps, and an open end
         /// means no limit.
         /// </summary>
-        public static bool IsAvailable(TimeSpan? startTime, TimeSpan? endTime, DateTime dateTime) =>
+        public static bool IsAvailable(this TimeSpan? startTime, TimeSpan? endTime, DateTime dateTime) =>
             !startTime.HasValue || !endTime.HasValue || IsInBetweenRange(dateTime.TimeOfDay, startTime.Value, endTime.Value);
 
         public static bool IsInBetweenRange(TimeSpan time, TimeSpan startTime, TimeSpan endTime) =>
@@ -55,5 +55,26 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             var local = DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc).ToLocalTime();
             return local.TimeOfDay == TimeSpan.Zero ? local.Date.AddDays(-1) : local.Date;
         }
+
+        /// <summary>
+        /// A card expiry as shown on the card, MM/YY.
+        /// </summary>
+        public static string GetCCFormatedDate(this DateTime dateTime) => dateTime.ToString("MM/yy");
+
+        public static string GetCCFormatedDate(this DateTime? dateTime) => dateTime?.GetCCFormatedDate();
+
+        /// <summary>
+        /// The day at the given hour, e.g. 14 gives 2 PM that day.
+        /// </summary>
+        public static DateTime GetDateWithHours(this DateTime date, int hour) => date.Date.AddHours(hour);
+
+        public static string GetFormatedDate(this DateTime dateTime) => dateTime.ToString("MM/dd/yyyy");
+
+        public static string GetFormatedTime(this DateTime dateTime) => dateTime.ToString("h:mm tt");
+
+        /// <summary>
+        /// Whether the value falls between start and end, both included.
+        /// </summary>
+        public static bool WithinRange(this DateTime start, DateTime end, DateTime value) => value >= start && value <= end;
     }
 }

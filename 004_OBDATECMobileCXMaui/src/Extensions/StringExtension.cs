@@ -86,5 +86,63 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static T Deserialize<T>(this string json) => JsonConvert.DeserializeObject<T>(json);
 
         public static string Serialize<T>(this T value) => JsonConvert.SerializeObject(value);
+
+        /// <summary>
+        /// The digits of a phone number, for dialling.
+        /// </summary>
+        public static string CleanPhone(this string phoneNumber) =>
+            phoneNumber is null ? null : new string(phoneNumber.Where(char.IsDigit).ToArray());
+
+        /// <summary>
+        /// The phone number's digits put in a mask's '#' places, e.g. "###-###-####" gives 555-555-5555;
+        /// a number whose digit count differs from the mask's stays as it is.
+        /// </summary>
+        public static string FormattedPhoneNumber(this string phoneNumber, string format)
+        {
+            var digits = phoneNumber.CleanPhone();
+            if (digits is null || digits.Length != format.Count(c => c == '#'))
+                return phoneNumber;
+            var next = 0;
+            return new string(format.Select(c => c == '#' ? digits[next++] : c).ToArray());
+        }
+
+        public static string ToTitleCase(this string text) =>
+            text is null ? null : System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text.ToLower());
+
+        /// <summary>
+        /// A full name as the first name and the last name's initial, e.g. "John Smith" gives "John S.".
+        /// </summary>
+        public static string GetAbbreviatedName(this string name)
+        {
+            var parts = name.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            return parts.Length < 2 ? name.Trim() : $"{parts[0]} {parts[^1][0]}.";
+        }
+
+        /// <summary>
+        /// The last five-digit group of an address (its zip code), or null.
+        /// </summary>
+        public static string GetZipcode(this string address) =>
+            address is null ? null : Regex.Matches(address, @"\b\d{5}\b").LastOrDefault()?.Value;
+
+        public static bool IsValidBase64(this string text) =>
+            !string.IsNullOrEmpty(text) && Convert.TryFromBase64String(text, new byte[text.Length], out _);
+
+        public static string GetLast(this string text, int count) =>
+            text is null || text.Length <= count ? text : text[^count..];
+
+        /// <summary>
+        /// A card expiry as typed (MM/YY or MM/YYYY) as the last day of that month, or null.
+        /// </summary>
+        public static DateTime? ToCreditCardExpirationDate(this string expiry)
+        {
+            var parts = expiry?.Split('/');
+            if (parts?.Length != 2 || !int.TryParse(parts[0], out var month) || !int.TryParse(parts[1], out var year) || month is < 1 or > 12)
+                return null;
+            year = year < 100 ? 2000 + year : year;
+            return new DateTime(year, month, DateTime.DaysInMonth(year, month));
+        }
+
+        public static string ToFormattedString(this IEnumerable<string> lines) =>
+            lines is null ? null : string.Join(Environment.NewLine, lines);
     }
 }

@@ -688,7 +688,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
                     await this.SetIsBusyAsync(true);
                     // At most 12 favorites: with 12 already saved, the alert shows and nothing is
                     // saved.
-                    if ((await this.favoritesService.GetFavoriteMealsAsync())?.Count >= 12)
+                    if ((await this.favoritesService.GetFavoriteMealsAsync(false))?.Count >= 12)
                     {
                         await ShowAlertAsync(AppStrings.SaveFavoriteLargeOrderTitle, AppStrings.SaveFavoriteLargeOrderMessage, true, new DialogButtonItem { Title = AppStrings.OkGotItButton });
                         return;
@@ -1277,7 +1277,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
         Offer? offer = null;
         if (!string.IsNullOrEmpty(cardItem.OfferCouponCode))
         {
-            offer = this.offerCouponCodeCacheService?.GetOffer(cardItem.OfferCouponCode);
+            offer = this.offerCouponCodeCacheService?.GetOffer(cardItem.OfferCouponCode, null);
             if (offer is null)
             {
                 return null;

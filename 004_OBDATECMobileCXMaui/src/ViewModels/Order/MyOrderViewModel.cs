@@ -894,7 +894,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
             {
                 await SetIsBusyAsync(true);
 
-                var favorites = await favoritesService.GetFavoriteMealsAsync();
+                var favorites = await favoritesService.GetFavoriteMealsAsync(false);
 
                 // The limit of 12 saved favourites is checked against a fresh list. This return
                 // leaves the busy indicator to ShowAlertAsync, which clears it.
@@ -918,7 +918,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
                 var favoriteMealInfo = await favoritesService.FavoriteMealAsync(userMeal);
                 // The result is ignored; the call only refreshes the favourites list after the
                 // save.
-                await favoritesService.GetFavoriteMealsAsync();
+                await favoritesService.GetFavoriteMealsAsync(false);
 
                 // A null response returns early with the busy indicator still set and the local
                 // meal already flagged as a favourite.

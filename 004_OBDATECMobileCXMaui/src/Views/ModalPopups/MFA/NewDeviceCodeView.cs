@@ -1,4 +1,5 @@
 using Mopups.Pages;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using Mopups.Services;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.MFA;
 
@@ -19,11 +20,11 @@ public partial class NewDeviceCodeView : PopupPage
 	{
 		var code = new Entry();
 		code.SetBinding(Entry.TextProperty, "FormatedCode.Value");
-		var signInButton = new Button { Text = Resources.AppStrings.SignInText };
+		var signInButton = new Button { Text = AppStrings.SignInText };
 		signInButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.SignInCommand));
-		var resendButton = new Button { Text = Resources.AppStrings.ResendEmailButton };
+		var resendButton = new Button { Text = AppStrings.ResendEmailButton };
 		resendButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.ResendEmailCommand));
-		var closeButton = new Button { Text = Resources.AppStrings.CloseButton };
+		var closeButton = new Button { Text = AppStrings.CloseButton };
 		closeButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.CloseCommand));
 		Content = new VerticalStackLayout { Children = { code, signInButton, resendButton, closeButton } };
 	}

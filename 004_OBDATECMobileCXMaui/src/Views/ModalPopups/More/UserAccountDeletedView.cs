@@ -3,6 +3,7 @@ using Android.Runtime;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Mopups.Pages;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.More
@@ -23,12 +24,12 @@ namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.More
 
 		private void InitializeComponent()
 		{
-			var title = new Label { Text = Resources.AppStrings.AccountDeletedHeaderText };
+			var title = new Label { Text = AppStrings.AccountDeletedHeaderText };
 			var email = new Label();
 			email.SetBinding(Label.TextProperty, nameof(UserAccountDeletedViewModel.AccountEmail));
-			var privacyPolicy = new Button { Text = Resources.AppStrings.PrivacyPolicy };
+			var privacyPolicy = new Button { Text = AppStrings.PrivacyPolicy };
 			privacyPolicy.SetBinding(Button.CommandProperty, nameof(UserAccountDeletedViewModel.PrivacyPolicyCommand));
-			var closeButton = new Button { Text = Resources.AppStrings.CloseButton };
+			var closeButton = new Button { Text = AppStrings.CloseButton };
 			closeButton.SetBinding(Button.CommandProperty, nameof(UserAccountDeletedViewModel.CloseCommand));
 			Content = new VerticalStackLayout { Children = { title, email, privacyPolicy, closeButton } };
 		}

@@ -3,6 +3,7 @@ using Android.Runtime;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Mopups.Pages;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.OrderStatus;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.OrderStatus
@@ -21,17 +22,17 @@ namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.OrderStatus
 
 		private void InitializeComponent()
 		{
-			var title = new Label { Text = Resources.AppStrings.CheckInWithoutNumber };
+			var title = new Label { Text = AppStrings.CheckInWithoutNumber };
 			var vehicleTypes = new Picker();
 			vehicleTypes.SetBinding(Picker.ItemsSourceProperty, nameof(CheckInWithoutSpaceNumberViewModel.VehicleTypes));
 			vehicleTypes.SetBinding(Picker.SelectedItemProperty, nameof(CheckInWithoutSpaceNumberViewModel.SelectedVehicleType));
 			var vehicleColors = new Picker();
 			vehicleColors.SetBinding(Picker.ItemsSourceProperty, nameof(CheckInWithoutSpaceNumberViewModel.VehicleColors));
 			vehicleColors.SetBinding(Picker.SelectedItemProperty, nameof(CheckInWithoutSpaceNumberViewModel.SelectedVehicleColor));
-			var checkInButton = new Button { Text = Resources.AppStrings.CheckInButton };
+			var checkInButton = new Button { Text = AppStrings.CheckInButton };
 			checkInButton.SetBinding(Button.CommandProperty, nameof(CheckInWithoutSpaceNumberViewModel.CheckInCommand));
 			checkInButton.SetBinding(IsEnabledProperty, nameof(CheckInWithoutSpaceNumberViewModel.CanCheckIn));
-			var closeButton = new Button { Text = Resources.AppStrings.CloseButton };
+			var closeButton = new Button { Text = AppStrings.CloseButton };
 			closeButton.SetBinding(Button.CommandProperty, nameof(CheckInWithoutSpaceNumberViewModel.CloseCommand));
 			Content = new VerticalStackLayout { Children = { title, vehicleTypes, vehicleColors, checkInButton, closeButton } };
 		}

@@ -2,6 +2,6 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 public class PaymentTypeRequest
 {
-    public PaymentType PaymentType { get; set; }
+    public string PaymentType { get; set; }
     public string Token { get; set; }
 }

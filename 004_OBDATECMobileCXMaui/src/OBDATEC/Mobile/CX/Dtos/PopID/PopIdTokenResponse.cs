@@ -4,5 +4,5 @@ public class PopIdTokenResponse
 {
     public string Token { get; set; }
     public string Uri { get; set; }
-    public Dictionary<string, string> Cookies { get; set; }
+    public string Cookies { get; set; }
 }
