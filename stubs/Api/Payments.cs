@@ -124,7 +124,7 @@ public static class PaymentRoutes
             var r = c.Body<PurchaseRequest>();
             var check = Validate(c.S, JsonConvert.DeserializeObject<ValidateRequest>(c.BodyText));
             if (r.PaymentInfo == null) throw ApiError.Bad(ErrorCode.VGCInvalidPaymentmethod);
-            OrderRoutes.Pay(c.S, c.User, r.PaymentInfo, check.Total ?? r.Amount);
+            OrderRoutes.Pay(c.S, c.User, r.PaymentInfo, check.Total);
             var id = Guid.NewGuid();
             var card = new BalanceInquiryResponse
             {
@@ -203,7 +203,7 @@ public static class PaymentRoutes
         if (!System.Text.RegularExpressions.Regex.IsMatch((string)recipient["Email"] ?? "", @"^[^@\s]+@[^@\s]+\.[^@\s]+$")) throw ApiError.Bad(ErrorCode.VGCInvalidRecipientEmail);
         if (string.IsNullOrWhiteSpace(r.Sender?.Name)) throw ApiError.Bad(ErrorCode.VGCInvalidSenderName);
         if (r.SendDateTimeUtc < DateTime.UtcNow.AddMinutes(-5)) throw ApiError.Bad(ErrorCode.VGCInvalidSenderDate);
-        if (r.SendDateTimeZoneId is { } tz && s.Seed.GiftCards.TimeZones.All(z => z.Id != tz.ToString())) throw ApiError.Bad(ErrorCode.VGCInvalidTimeZone);
+        if (r.SendDateTimeZoneId is { } tz && s.Seed.GiftCards.TimeZones.All(z => z.Id != tz)) throw ApiError.Bad(ErrorCode.VGCInvalidTimeZone);
         return new ValidateResponse { Subtotal = r.Amount, Tax = 0, Total = r.Amount, Message = r.Message, Recipient = r.Recipient, Sender = r.Sender, SendDateTimeUtc = r.SendDateTimeUtc, SendDateTimeZoneId = r.SendDateTimeZoneId };
     }
 }

@@ -11,4 +11,6 @@ public enum PaymentMethodsFlowType
     OrderCheckout=3,
     ManagePayment=4,
     GiftCardCheckout=5,
+    Payment=6,
+    Purchasable=7,
 }

@@ -44,7 +44,7 @@ public abstract class BaseOrderViewModel : BaseViewModel
             : OrderTriggerType.Scheduled;
     }
 
-    protected async Task<(DialogButtonItem, List<RecipeViewModel>)> ShowRecipeUnavailableMessageAsync()
+    protected async Task<(DialogButtonItem resultHandler, List<RecipeViewModel> breakfastRecipes)> ShowRecipeUnavailableMessageAsync()
     {
         var pickupInfo = await ShoppingCart.GetOrderPickupInfoAsync();
         // If there is no pickup info, the local current time is used, so items are checked as if

@@ -366,7 +366,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
         // Customisations must be loaded before GetTitles, because the titles are built from the
         // recipe as customised.
         await recipeViewModel.LoadCustomizationsAsync(locationId, mealRecipe);
-        var titles = recipeViewModel.GetTitles();
+        (string? displayParentRecipeName, string? displaySubTitle) titles = recipeViewModel.GetTitles();
         recipeViewModel.DisplayParentRecipeName = titles.displayParentRecipeName;
         recipeViewModel.DisplaySubTitle = titles.displaySubTitle;
 

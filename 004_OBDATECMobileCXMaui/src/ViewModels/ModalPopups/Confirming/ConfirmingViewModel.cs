@@ -208,7 +208,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Confirming
                 if (pickupType == PickupType.Carside && isImmediate && isCheckInEnabled)
                 {
                     var radarData = await Radar.StartTripAsync(orderId, unit, locationId, customerName);
-                    if (radarData?.Status == DataStatus.Success)
+                    if (radarData?.Status == VelteLix.RadarStatus.Success)
                     {
                         // Zero is passed as the second argument; trip mode is started once so the
                         // user keeps being tracked when the app is in the background.

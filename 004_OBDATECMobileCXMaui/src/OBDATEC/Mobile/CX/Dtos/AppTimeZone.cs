@@ -6,7 +6,7 @@ namespace OBDATEC.Mobile.CX.Dtos;
 /// </summary>
 public class AppTimeZone
 {
-    public string Id { get; set; }
+    public int Id { get; set; }
     public string Abbreviation { get; set; }
     public string TzdbName { get; set; }
     public string Description { get; set; }

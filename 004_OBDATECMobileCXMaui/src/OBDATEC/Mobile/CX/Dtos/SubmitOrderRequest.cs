@@ -1,6 +1,6 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public class SubmitOrderRequest
+public class SubmitOrderRequest : OrderRequest
 {
     public OrderOriginPoint OriginPoint { get; set; }
     public OrderPaymentInfo PaymentInfo { get; set; }

@@ -2,8 +2,8 @@ namespace OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 
 public class AmountRangeConfiguration
 {
-    public decimal Start { get; set; }
-    public decimal End { get; set; }
+    public int Start { get; set; }
+    public int End { get; set; }
     public decimal? Default { get; set; }
-    public decimal Interval { get; set; }
+    public int Interval { get; set; }
 }
