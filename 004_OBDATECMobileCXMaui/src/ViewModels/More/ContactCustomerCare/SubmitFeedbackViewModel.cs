@@ -15,7 +15,6 @@ using Models;
 using Resources;
 using Services;
 using Services.Application;
-using Services.Logger;
 
 public partial class SubmitFeedbackViewModel : BaseViewModel
 {
@@ -100,7 +99,7 @@ public partial class SubmitFeedbackViewModel : BaseViewModel
     {
         try
         {
-            await SetIsBusyAsync();
+            await SetIsBusyAsync(true);
             var data = GetJsonRequest();
             byte[] bytes = null;
 

@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Maui.Customize.Models;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
@@ -48,7 +47,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
             try
             {
                 await SetIsBusyAsync(true);
-                UserOrder resultUserOrder = await UpdateOrderPickupTimeAsync(SelectedPickupTimeRangeViewModel);
+                var resultUserOrder = await UpdateOrderPickupTimeAsync(SelectedPickupTimeRangeViewModel);
                 // A null result means the pickup time was not changed, so the status is only
                 // refreshed after a real update.
                 if (resultUserOrder != null)
