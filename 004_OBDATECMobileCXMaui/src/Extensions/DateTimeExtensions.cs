@@ -75,15 +75,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         }
 
         /// <summary>
-        /// The time in the given kind: an unspecified kind is only marked, a local or UTC time is converted.
-        /// </summary>
-        public static DateTime EnsureKind(this DateTime dateTime, DateTimeKind kind) =>
-            dateTime.Kind == DateTimeKind.Unspecified || kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(dateTime, kind)
-            : kind == DateTimeKind.Utc ? dateTime.ToUniversalTime() : dateTime.ToLocalTime();
-
-        public static DateTime? EnsureKind(this DateTime? dateTime, DateTimeKind kind) => dateTime?.EnsureKind(kind);
-
-        /// <summary>
         /// A card expiry as shown on the card, MM/YY.
         /// </summary>
         public static string GetCCFormatedDate(this DateTime dateTime) => dateTime.ToString("MM/yy");
