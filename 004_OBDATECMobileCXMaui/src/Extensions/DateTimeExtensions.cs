@@ -70,5 +70,10 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             : kind == DateTimeKind.Utc ? dateTime.ToUniversalTime() : dateTime.ToLocalTime();
 
         public static DateTime? EnsureKind(this DateTime? dateTime, DateTimeKind kind) => dateTime?.EnsureKind(kind);
+
+        /// <summary>
+        /// Whether the time lies in the range, both ends included.
+        /// </summary>
+        public static bool Between(this DateTime dateTime, DateTime start, DateTime end) => dateTime >= start && dateTime <= end;
     }
 }

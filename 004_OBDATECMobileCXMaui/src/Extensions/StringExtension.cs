@@ -86,5 +86,11 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static T Deserialize<T>(this string json) => JsonConvert.DeserializeObject<T>(json);
 
         public static string Serialize<T>(this T value) => JsonConvert.SerializeObject(value);
+
+        /// <summary>
+        /// The lines (HTML allowed) as spans, one a line.
+        /// </summary>
+        public static FormattedString ToFormattedString(this IEnumerable<string> lines) =>
+            string.Join("<br>", lines ?? Enumerable.Empty<string>()).HtmlToFormattedString();
     }
 }

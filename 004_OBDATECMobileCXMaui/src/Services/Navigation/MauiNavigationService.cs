@@ -101,7 +101,7 @@ public class MauiNavigationService : INavigationService
     private async Task OnTabChangedAsync(ShellNavigatedEventArgs args)
     {
         var previousShellItemUri = args.Previous.Location;
-        var previousTab = previousShellItemUri.GetTab();
+        var previousTab = previousShellItemUri.ExtractTab();
         if(previousTab == NavigationTabs.Order)
         {
             var orderTabSection = GetShellSection(previousTab);

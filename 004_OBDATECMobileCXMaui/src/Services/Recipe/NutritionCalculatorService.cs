@@ -1,6 +1,7 @@
 namespace OBDATEC.Mobile.CX.Maui.Services.Recipe;
 
 using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Extensions;
 
 public class NutritionCalculatorService : INutritionCalculatorService
 {

@@ -137,7 +137,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Rewards
             // meal-builder flag. If none is found, the id is 0.
             if (ShouldSelectLocation())
             {
-                await nearbyLocationCacheService.LoadAsync(force: false, updateLocationServiceShoppingCartPickup: true);
+                await nearbyLocationCacheService.LoadAsync(cacheOnly: false, forceRefresh: false);
                 unitLocationId = nearbyLocationCacheService.NearestOrderingLocation?.Location?.Id ?? 0;
             }
             else
