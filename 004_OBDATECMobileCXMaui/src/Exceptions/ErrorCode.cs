@@ -244,6 +244,4 @@ public enum ErrorCode
     /// Fallback for a number that matches no other member.
     /// </summary>
     Unknown = 10000,
-    AccountIsLocked = 50002,
-    PasswordHasExpired = 50003,
 }

@@ -10,6 +10,18 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static string ToFormattedTimeString(this TimeSpan time) =>
             DateTime.Today.Add(time).ToString("h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
 
+        public static bool Between(this DateTime dateTime, DateTime start, DateTime end) => dateTime >= start && dateTime <= end;
+
+        /// <summary>
+        /// The time marked as the given kind: an unmarked time is taken to be in it, a marked one converted.
+        /// </summary>
+        public static DateTime EnsureKind(this DateTime dateTime, DateTimeKind kind) =>
+            dateTime.Kind == kind || kind == DateTimeKind.Unspecified ? dateTime
+            : dateTime.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(dateTime, kind)
+            : kind == DateTimeKind.Utc ? dateTime.ToUniversalTime() : dateTime.ToLocalTime();
+
+        public static DateTime? EnsureKind(this DateTime? dateTime, DateTimeKind kind) => dateTime?.EnsureKind(kind);
+
         /// <summary>
         /// The same pickup slot: equal to the minute.
         /// </summary>
@@ -61,19 +73,5 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             var local = DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc).ToLocalTime();
             return local.TimeOfDay == TimeSpan.Zero ? local.Date.AddDays(-1) : local.Date;
         }
-
-        /// <summary>
-        /// The time in the given kind: an unspecified kind is only marked, a local or UTC time is converted.
-        /// </summary>
-        public static DateTime EnsureKind(this DateTime dateTime, DateTimeKind kind) =>
-            dateTime.Kind == DateTimeKind.Unspecified || kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(dateTime, kind)
-            : kind == DateTimeKind.Utc ? dateTime.ToUniversalTime() : dateTime.ToLocalTime();
-
-        public static DateTime? EnsureKind(this DateTime? dateTime, DateTimeKind kind) => dateTime?.EnsureKind(kind);
-
-        /// <summary>
-        /// Whether the time lies in the range, both ends included.
-        /// </summary>
-        public static bool Between(this DateTime dateTime, DateTime start, DateTime end) => dateTime >= start && dateTime <= end;
     }
 }

@@ -157,7 +157,7 @@ public class AccountService : BaseService, IAccountService
                 var code = appException.ErrorCode;
                 // These codes mean the password cannot be used on this page, so they are reported
                 // as a plain false instead of an error.
-                if (code is ErrorCode.AccountIsLocked or ErrorCode.PasswordHasExpired or ErrorCode.UserNotFound)
+                if (code is ErrorCode.UserAccountLocked or ErrorCode.TemporaryPasswordExpired or ErrorCode.UserNotFound)
                 {
                     return false;
                 }
