@@ -7,7 +7,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Favorite;
 /// </summary>
 public interface IFavoritesService
 {
-    Task<List<MealInfo>> GetFavoriteMealsAsync(bool fromCache);
+    Task<List<MealInfo>> GetFavoriteMealsAsync(bool fromCache = false);
     /// <summary>
     /// This takes a long id, while the rename and unfavourite calls take the id as a string.
     /// </summary>

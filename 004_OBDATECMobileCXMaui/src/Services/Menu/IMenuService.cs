@@ -12,7 +12,7 @@ public interface IMenuService
     /// forceReload defaults to false, so a preloaded menu may be reused.
     /// </summary>
     Task<OrderMenuWithPrices> GetPreloadedOrderMenuAsync(int locationId, bool forceReload = false);
-    Task<List<OrderRecipeBasicInfo>> GetRecipesByIdAsync(int[] recipeIds, bool fromCache);
+    Task<List<OrderRecipeBasicInfo>> GetRecipesByIdAsync(int[] recipeIds, bool fromCache = false);
     Task<List<OrderModifierBasicInfo>> GetModifiersByIdAsync(int[] modifierIds);
     Task<List<OrderRecipeCategory>> GetCachedOrderRecipeCategories();
     Task<OrderMenuWithPrices> GetPreloadedOrderMenuLocalAsync(int locationId);

@@ -101,7 +101,7 @@ public partial class FaqsViewModel : BaseViewModel
     {
         var faqsViewModel = await applicationService.GetFaqsCategoryItemViewModels(fromCache);
         // fromCache tells the application service which source to read.
-        FaqsCategoryList.AddRange(faqsViewModel, notifyCollectionChangedAction: true);
+        FaqsCategoryList.AddRange(faqsViewModel, reset: true);
     }
 
     private static IEnumerable<FaqsCategoryItemViewModel> GetDefaultCategoryItems()

@@ -1,3 +1,6 @@
+using System.Collections.ObjectModel;
+using OBDATEC.Mobile.CX.Maui.Models;
+
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 
 public abstract partial class BaseLocationCardViewModel : ObservableObject {

@@ -15,6 +15,7 @@ using OBDATEC.Mobile.CX.Dtos;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
 using OBDATEC.Mobile.CX.Maui.Tracking.Traceables;
+using OBDATEC.Mobile.CX.Maui.Extensions;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
 {
