@@ -216,12 +216,4 @@ public static class PickupExtensions
 
         return false;
     }
-
-    /// <summary>
-    /// Whether the location has the amenity the pickup type needs: drive-thru, curbside and
-    /// delivery need the amenity of their name, other pickup types none.
-    /// </summary>
-    public static bool MatchesAmenities(this PickupTypeViewModel pickupType, Dtos.Location location) =>
-        pickupType.PickupType is not (PickupType.DriveThru or PickupType.Curbside or PickupType.Delivery)
-        || location?.HasAmenity(pickupType.PickupType.ToString()) == true;
 }
