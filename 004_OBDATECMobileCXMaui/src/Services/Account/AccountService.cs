@@ -1639,7 +1639,7 @@ public class AccountService : BaseService, IAccountService
         // When an existing response is passed in, it is changed in place and returned. Otherwise a
         // new one is built.
         var response = expandedDeliveryAddressResponse ?? new ExpandedDeliveryAddressResponse();
-        response.Id = (int)id;
+        response.Id = id;
         response.Line1 = expandedDeliveryAddress.Line1;
         response.Line2 = expandedDeliveryAddress.Line2;
         response.City = expandedDeliveryAddress.City;

@@ -1,6 +1,9 @@
 namespace OBDATEC.Mobile.CX.Dtos;
 
-public enum PlatformType
+/// <summary>
+/// The platform names a push registration gives.
+/// </summary>
+public static class PlatformType
 {
-    Android
+    public const string Android = "Android";
 }
