@@ -13,11 +13,6 @@ public static class StringExtensions
         return reader.ReadToEnd();
     }
 
-    /// <summary>
-    /// A phone number as dialled: its digits (and a leading +).
-    /// </summary>
-    public static string CleanPhone(this string phone) => phone == null ? null : new string(phone.Where(c => char.IsDigit(c) || c == '+').ToArray());
-
     public static string ToTitleCase(this string text) => text == null ? null : System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text.ToLower());
 
     public static bool IsValidBase64(this string text) => !string.IsNullOrEmpty(text) && Convert.TryFromBase64String(text, new byte[text.Length], out _);
