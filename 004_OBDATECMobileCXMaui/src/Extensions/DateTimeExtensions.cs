@@ -94,5 +94,10 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         /// Whether the value falls between start and end, both included.
         /// </summary>
         public static bool WithinRange(this DateTime start, DateTime end, DateTime value) => value >= start && value <= end;
+
+        /// <summary>
+        /// A time on this device's clock as UTC.
+        /// </summary>
+        public static DateTime GetUTCDateTime(this DateTime dateTime) => DateTime.SpecifyKind(dateTime, DateTimeKind.Local).ToUniversalTime();
     }
 }

@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using System;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 

@@ -42,6 +42,7 @@ using OBDATEC.Mobile.CX.Util;
 using Microsoft.Maui.Platform;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using VelteLix;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 

@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Dialog;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.Validations;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 public partial class DeliveryDetailsViewModel : BaseOrderViewModel

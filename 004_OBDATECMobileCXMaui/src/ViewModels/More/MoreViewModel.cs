@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More;
 

@@ -291,7 +291,7 @@ public partial class UserSettingsViewModel : BaseViewModel
         };
 
         List<IDialogItem> items = new () { okDialogItem, cancelDialogItem };
-        PopupAlertPage? result = await Dialog.ShowAlertAsync(items, AppStrings.UnlinkPopPayAccountTitle, AppStrings.UnlinkPopPayAccountConfirmationTitle, isCancelable: true, shouldCenterTitle: true);
+        DialogButtonItem? result = await Dialog.ShowAlertAsync(items, AppStrings.UnlinkPopPayAccountTitle, AppStrings.UnlinkPopPayAccountConfirmationTitle, isCancelable: true, shouldCenterTitle: true);
 
         // A dismissed dialog gives a null result, which counts as a cancel.
         if (result?.IsCancel ?? true)

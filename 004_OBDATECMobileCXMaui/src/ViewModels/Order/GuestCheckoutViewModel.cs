@@ -9,6 +9,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Benefits;
 using OBDATEC.Mobile.CX.Maui.Validations;
 using CustomerInfo = OBDATEC.Mobile.CX.Dtos.CustomerInfo;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 {

@@ -33,6 +33,8 @@ using OBDATEC.Mobile.CX.Util;
 using OrderTotal = OBDATEC.Mobile.CX.Dtos.Pricing.OrderTotal;
 using PickupType = OBDATEC.Mobile.CX.Dtos.PickupType;
 using RecipeType = OBDATEC.Mobile.CX.Dtos.RecipeType;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 

@@ -27,6 +27,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.Views.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 {

@@ -15,6 +15,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.Views.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 {

@@ -10,6 +10,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Common;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Templates;
 using System.Collections.ObjectModel;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 

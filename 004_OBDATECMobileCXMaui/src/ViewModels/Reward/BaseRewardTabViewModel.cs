@@ -8,6 +8,8 @@ using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Message;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Benefits;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward;
 
