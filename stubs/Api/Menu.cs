@@ -35,7 +35,7 @@ public static class MenuRoutes
             var r = JObject.Parse(c.BodyText ?? "{}");
             double V(string k) => (double?)r.SelectToken(k) ?? throw ApiError.Bad(ErrorCode.DistanceEmpty);
             var miles = Store.Miles(V("Origin.Latitude"), V("Origin.Longitude"), V("Destination.Latitude"), V("Destination.Longitude"));
-            return new DistanceMatrix { DistanceMiles = Math.Round(miles, 2), TravelDuration = Math.Round(miles / 30 * 60, 1) };
+            return new DistanceMatrix { DistanceMiles = Math.Round(miles, 2), TravelDuration = TimeSpan.FromMinutes(Math.Round(miles / 30 * 60, 1)) };
         });
         app.On("POST", "/locations/validate-address", c =>
         {

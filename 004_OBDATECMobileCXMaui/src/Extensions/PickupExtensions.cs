@@ -10,6 +10,12 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions;
 
 public static class PickupExtensions
 {
+    /// <summary>
+    /// Whether the location takes mobile orders of this pickup type.
+    /// </summary>
+    public static bool MatchesAmenities(this PickupTypeViewModel pickupType, OBDATEC.Mobile.CX.Dtos.Location location) =>
+        location?.IsPickupTypeSupported(pickupType?.PickupTypeItem) ?? false;
+
     public static PickupTypeViewModel GetPickupTypeViewModel(
         this IEnumerable<PickupTypeViewModel> locationPickupTypes,
         PickupType pickupType)

@@ -7,6 +7,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Payment;
 using OBDATEC.Mobile.CX.Maui.Utilities;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Base;
 using CommunityToolkit.Maui.Core;

@@ -3,5 +3,5 @@ namespace OBDATEC.Mobile.CX.Dtos;
 public class DistanceMatrix
 {
     public double? DistanceMiles { get; set; }
-    public double? TravelDuration { get; set; }
+    public TimeSpan TravelDuration { get; set; }
 }
