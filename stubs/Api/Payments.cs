@@ -196,7 +196,7 @@ public static class PaymentRoutes
     {
         var range = s.Seed.GiftCards.AmountRange;
         if (r.Amount < range.Start || r.Amount > range.End || (range.Interval > 0 && (r.Amount - range.Start) % range.Interval != 0)) throw ApiError.Bad(ErrorCode.VGCInvalidAmount);
-        if (r.CardImageId < 0 || r.CardImageId >= s.Seed.GiftCards.CardImages.Count) throw ApiError.Bad(ErrorCode.VGCInvalidImage);
+        if (s.Seed.GiftCards.CardImages.All(i => i.Id != r.CardImageId)) throw ApiError.Bad(ErrorCode.VGCInvalidImage);
         if (r.Message?.Length > 250) throw ApiError.Bad(ErrorCode.VGCInvalidMessage);
         var recipient = JObject.FromObject(r.Recipient ?? new object());
         if (string.IsNullOrWhiteSpace((string)recipient["Name"])) throw ApiError.Bad(ErrorCode.VGCInvalidRecipientName);

@@ -359,7 +359,7 @@ public partial class BuildYourMealViewModel : BaseMealViewModel
 
         // When editing an item whose cart offers no longer validate, only the edited recipe is
         // kept, so no other child can be chosen.
-        if (this.ForEdit && !ShoppingCart!.ValidateOffers(Context.ClientIdForEdit))
+        if (this.ForEdit && !ShoppingCart!.ValidateOffers(new[] { Context.ClientIdForEdit }))
         {
             childRecipes!.Recipes.RemoveAll(
                 cr => cr.Id != Context.RecipeId);

@@ -51,7 +51,7 @@ public class RecentOrdersCardViewModel : OrdersCardViewModel
     {
         if (IsAuthenticated)
         {
-            var recentOrders = await orderService.GetRecentOrderInfoAsync(fromCache, numberOfMeals: maxRecentOrders);
+            var recentOrders = await orderService.GetRecentOrderInfoAsync(fromCache, count: maxRecentOrders);
             // A null list gives false here, because a lifted comparison with null is false.
             IsEmptyViewNotVisible = recentOrders?.Count > 0;
             UpdateOrders(recentOrders, fromCache);
