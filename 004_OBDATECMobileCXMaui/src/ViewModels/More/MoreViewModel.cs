@@ -14,6 +14,8 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
+using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More;
 

@@ -35,6 +35,7 @@ using PickupType = OBDATEC.Mobile.CX.Dtos.PickupType;
 using RecipeType = OBDATEC.Mobile.CX.Dtos.RecipeType;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 

@@ -17,6 +17,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Templates;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
 
