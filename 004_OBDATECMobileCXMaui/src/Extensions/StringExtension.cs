@@ -88,12 +88,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static string Serialize<T>(this T value) => JsonConvert.SerializeObject(value);
 
         /// <summary>
-        /// The digits of a phone number, for dialling.
-        /// </summary>
-        public static string CleanPhone(this string phoneNumber) =>
-            phoneNumber is null ? null : new string(phoneNumber.Where(char.IsDigit).ToArray());
-
-        /// <summary>
         /// The phone number's digits put in a mask's '#' places, e.g. "###-###-####" gives 555-555-5555;
         /// a number whose digit count differs from the mask's stays as it is.
         /// </summary>
@@ -123,9 +117,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         /// </summary>
         public static string GetZipcode(this string address) =>
             address is null ? null : Regex.Matches(address, @"\b\d{5}\b").LastOrDefault()?.Value;
-
-        public static bool IsValidBase64(this string text) =>
-            !string.IsNullOrEmpty(text) && Convert.TryFromBase64String(text, new byte[text.Length], out _);
 
         public static string GetLast(this string text, int count) =>
             text is null || text.Length <= count ? text : text[^count..];

@@ -1,13 +1,12 @@
 using OBDATEC.Mobile.CX.Dtos.Pricing;
 
-namespace OBDATEC.Mobile.CX.Maui.Extensions
+namespace OBDATEC.Mobile.CX.Maui.Extensions;
+
+public static class TaxRateExtensions
 {
-    public static class TaxRateExtensions
-    {
-        /// <summary>
-        /// Of the rates already in effect, the highest; null when none is.
-        /// </summary>
-        public static EffectiveTaxRate HighestEffectiveRate(this List<EffectiveTaxRate> taxRates) =>
-            taxRates?.Where(rate => rate.EffectiveUtc <= DateTime.UtcNow).MaxBy(rate => rate.TaxRate);
-    }
+    /// <summary>
+    /// The highest of the rates already in effect, or null.
+    /// </summary>
+    public static EffectiveTaxRate HighestEffectiveRate(this IEnumerable<EffectiveTaxRate> taxRates) =>
+        taxRates?.Where(rate => rate.EffectiveUtc <= DateTime.UtcNow).MaxBy(rate => rate.TaxRate);
 }
