@@ -100,9 +100,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             return new string(format.Select(c => c == '#' ? digits[next++] : c).ToArray());
         }
 
-        public static string ToTitleCase(this string text) =>
-            text is null ? null : System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text.ToLower());
-
         /// <summary>
         /// A full name as the first name and the last name's initial, e.g. "John Smith" gives "John S.".
         /// </summary>
@@ -132,8 +129,5 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             year = year < 100 ? 2000 + year : year;
             return new DateTime(year, month, DateTime.DaysInMonth(year, month));
         }
-
-        public static string ToFormattedString(this IEnumerable<string> lines) =>
-            lines is null ? null : string.Join(Environment.NewLine, lines);
     }
 }
