@@ -88,12 +88,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static string Serialize<T>(this T value) => JsonConvert.SerializeObject(value);
 
         /// <summary>
-        /// The digits of a phone number, for dialling.
-        /// </summary>
-        public static string CleanPhone(this string phoneNumber) =>
-            phoneNumber is null ? null : new string(phoneNumber.Where(char.IsDigit).ToArray());
-
-        /// <summary>
         /// The phone number's digits put in a mask's '#' places, e.g. "###-###-####" gives 555-555-5555;
         /// a number whose digit count differs from the mask's stays as it is.
         /// </summary>
@@ -105,9 +99,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             var next = 0;
             return new string(format.Select(c => c == '#' ? digits[next++] : c).ToArray());
         }
-
-        public static string ToTitleCase(this string text) =>
-            text is null ? null : System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text.ToLower());
 
         /// <summary>
         /// A full name as the first name and the last name's initial, e.g. "John Smith" gives "John S.".
@@ -124,9 +115,6 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static string GetZipcode(this string address) =>
             address is null ? null : Regex.Matches(address, @"\b\d{5}\b").LastOrDefault()?.Value;
 
-        public static bool IsValidBase64(this string text) =>
-            !string.IsNullOrEmpty(text) && Convert.TryFromBase64String(text, new byte[text.Length], out _);
-
         public static string GetLast(this string text, int count) =>
             text is null || text.Length <= count ? text : text[^count..];
 
@@ -141,8 +129,5 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             year = year < 100 ? 2000 + year : year;
             return new DateTime(year, month, DateTime.DaysInMonth(year, month));
         }
-
-        public static string ToFormattedString(this IEnumerable<string> lines) =>
-            lines is null ? null : string.Join(Environment.NewLine, lines);
     }
 }
