@@ -14,6 +14,20 @@ public static class StringExtensions
     }
 
     /// <summary>
+    /// A phone number as dialled: its digits (and a leading +).
+    /// </summary>
+    public static string CleanPhone(this string phone) => phone == null ? null : new string(phone.Where(c => char.IsDigit(c) || c == '+').ToArray());
+
+    public static string ToTitleCase(this string text) => text == null ? null : System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text.ToLower());
+
+    public static bool IsValidBase64(this string text) => !string.IsNullOrEmpty(text) && Convert.TryFromBase64String(text, new byte[text.Length], out _);
+
+    /// <summary>
+    /// Lines of text as one text, a line each.
+    /// </summary>
+    public static string ToFormattedString(this IEnumerable<string> lines) => lines == null ? null : string.Join(Environment.NewLine, lines);
+
+    /// <summary>
     /// An image's address: as it is when absolute, else under the given base address.
     /// </summary>
     public static string GetFullImageUrl(this string imageUrl, string baseUrl) =>
