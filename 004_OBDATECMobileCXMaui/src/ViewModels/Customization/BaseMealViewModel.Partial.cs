@@ -270,9 +270,9 @@ public abstract partial class BaseMealViewModel : BaseViewModel
                     var recipe = await MenuService.GetChildRecipe(locationId, childRecipe.ChildRecipeId, false);
 
                     var recipeViewModel = new RecipeViewModel(
-                        dto: recipe.Recipe,
-                        ingredients: recipe.Ingredients,
-                        isForMealBuilder: true,
+                        recipeInfo: recipe.Recipe,
+                        allIngredients: recipe.Ingredients,
+                        isBuildWithDefaultItems: true,
                         useMealBuilder: recipe.Recipe.UseMealBuilder);
 
                     // Each bonus item carries the main meal's offer, so it is tied to the same

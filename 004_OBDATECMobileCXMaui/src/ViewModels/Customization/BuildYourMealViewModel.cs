@@ -411,7 +411,8 @@ public partial class BuildYourMealViewModel : BaseMealViewModel
         RecipeViewModel = new RecipeViewModel(
             Context.MainRecipeInfo,
             Context.ExpandedOrderRecipes,
-            false);
+            false,
+            Context.UseMealBuilder);
         RecipeViewModel.Offer = Context.Offer;
         RecipeViewModel.OfferAttached = Context.Offer != null;
 
@@ -459,7 +460,7 @@ public partial class BuildYourMealViewModel : BaseMealViewModel
 
     private void SetRecipeViewModel(bool isChangeRecipe)
     {
-        RecipeViewModel = new RecipeViewModel(Context.MainRecipeInfo, Context.ExpandedOrderRecipes, Context.RewardItemUniqueId, !isChangeRecipe);
+        RecipeViewModel = new RecipeViewModel(Context.MainRecipeInfo, Context.ExpandedOrderRecipes, Context.RewardItemUniqueId, !isChangeRecipe, Context.UseMealBuilder);
         RecipeViewModel.Offer = Context.Offer;
         if (isChangeRecipe)
         {

@@ -268,7 +268,7 @@ public partial class CustomizeViewModel : BaseMealViewModel
         }
         else
         {
-            customizeItemViewModel.IsSelectedChangedFor(customizationStepperItem.SelectedModifier, isSelected: true);
+            customizeItemViewModel.IsSelectedChangedFor(customizationStepperItem.SelectedModifier, value: true);
             customizeItemViewModel.UpdatePriceAndCalories(customizationStepperItem.SelectedModifier, selectionActionType);
 
             await TrySetSelectedChildRecipeAsync(customizationStepperItem?.SelectedModifier?.SelectedChildRecipeId);
@@ -454,8 +454,8 @@ public partial class CustomizeViewModel : BaseMealViewModel
         RecipeViewModel = new RecipeViewModel(Context.MainRecipeInfo,
             Context.ExpandedOrderRecipes,
             Context.RewardItemUniqueId,
-            showCustomizationGroups: true,
-            useEntireRecipe: false);
+            isBuildWithDefaultItems: true,
+            useMealBuilder: false);
 
         RecipeViewModel.Offer = Context.Offer;
         Context.MainRecipeViewModel = RecipeViewModel;
@@ -475,7 +475,7 @@ public partial class CustomizeViewModel : BaseMealViewModel
 
         RecipeViewModel = new RecipeViewModel(Context.MainRecipeInfo,
                                               Context.ExpandedOrderRecipes,
-                                              showCustomizationGroups: false,
+                                              isBuildWithDefaultItems: false,
                                               Context.UseMealBuilder)
         {
             Offer = Context.Offer,
@@ -529,7 +529,7 @@ public partial class CustomizeViewModel : BaseMealViewModel
 
             var linkedRecipeViewModel = new RecipeViewModel(expandedOrderRecipe.Recipe,
                                             expandedOrderRecipe.Ingredients,
-                                            isLinkedRecipe: true,
+                                            isBuildWithDefaultItems: true,
                                             linkedRecipeSettings);
 
             // Choices saved earlier on the modifier are reapplied so reopening a linked recipe
@@ -572,8 +572,8 @@ public partial class CustomizeViewModel : BaseMealViewModel
 
         var recipeViewModel = new RecipeViewModel(expandedOrderRecipe.Recipe,
                                                   expandedOrderRecipe.Ingredients,
-                                                  isLinkedRecipe: false,
-                                                  useEntireRecipe: false);
+                                                  isBuildWithDefaultItems: false,
+                                                  useMealBuilder: false);
 
         if (!fromCache)
         {

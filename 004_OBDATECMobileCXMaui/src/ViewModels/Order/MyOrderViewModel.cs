@@ -365,7 +365,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
             return mealRecipeInfo != null ?  new RecipeViewModel(mealRecipeInfo, mealRecipe.ClientId) : null;
         }
 
-        RecipeViewModel recipeViewModel = new RecipeViewModel(expandedRecipe, orderRecipes.Ingredients, useMealBuilder: mealRecipe.UseMealBuilder);
+        RecipeViewModel recipeViewModel = new RecipeViewModel(expandedRecipe, orderRecipes.Ingredients, isBuildWithDefaultItems: false, useMealBuilder: mealRecipe.UseMealBuilder);
         // Customisations must be loaded before GetTitles, because the titles are built from the
         // recipe as customised.
         await recipeViewModel.LoadCustomizationsAsync(locationId, mealRecipe);

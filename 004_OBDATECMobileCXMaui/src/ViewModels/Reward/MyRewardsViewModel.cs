@@ -298,7 +298,7 @@ public partial class MyRewardsViewModel : BaseRewardTabViewModel
             var newMainFlow = new Maui.ViewModels.Customization.Core.RecipeViewModel(mealContext.MainRecipeInfo,
                                 mealContext.ExpandedOrderRecipes,
                                 mealContext.RewardItemUniqueId,
-                                isRedeemingReward: true,
+                                isBuildWithDefaultItems: true,
                                 useMealBuilder: mealContext.UseMealBuilder);
 
             mealContext.MainRecipeViewModel = newMainFlow;

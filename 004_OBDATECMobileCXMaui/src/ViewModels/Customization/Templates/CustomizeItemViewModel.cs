@@ -161,6 +161,38 @@ public partial class CustomizeItemViewModel : BaseViewModel
     }
 
     /// <summary>
+    /// Selects or clears a single-select cell: a radio cell with its modifier, any other with its modifier group.
+    /// </summary>
+    public void UpdateNonMultiSelectItem(bool isSelected)
+    {
+        if (IsRadioButton)
+        {
+            ModifierViewModel.IsSelected = isSelected;
+        }
+        else
+        {
+            ModifierGroupViewModel.IsSelected = isSelected;
+        }
+
+        UpdateSelectionItem(isSelected);
+    }
+
+    /// <summary>
+    /// False when the multi-select group already holds MaxSelection items or the modifier would exceed the group's maximum quantity.
+    /// </summary>
+    public bool CanSelectTheItem()
+    {
+        var group = CustomizationGroupViewModel;
+        if (!IsSelected && group is not null && group.MaxSelection < group.ModifierGroupViewModels.Count
+            && group.ModifierGroupViewModels.Count(x => x.IsSelected) >= group.MaxSelection)
+        {
+            return false;
+        }
+
+        return ModifierViewModel?.CanSelectModifier ?? true;
+    }
+
+    /// <summary>
     /// Shows the cell selected or not: highlight, check arrow (single choice) or close button (multi-select).
     /// </summary>
     public void UpdateSelectionItem(bool isSelected)
