@@ -44,7 +44,7 @@ public static class PickupExtensions
     }
 
     public static int FirstSelectablePickupTimeRangeIndex(
-        this IEnumerable<PickupTimeRangeViewModel> pickupTimes, int index, bool? immediate)
+        this IEnumerable<PickupTimeRangeViewModel> pickupTimes, int index = 0, bool? immediate = null)
     {
         // Returns -1 for null, empty, or an index outside 0..Count-1, so callers never get an
         // out-of-range position.

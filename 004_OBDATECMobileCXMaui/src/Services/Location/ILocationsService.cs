@@ -13,7 +13,7 @@ public interface ILocationsService
     /// Many SearchAsync overloads share shapes; argument types choose the one called. With int
     /// miles and doubles, a misplaced argument can still compile against another overload.
     /// </summary>
-    Task<LocationListResponse> SearchAsync(string q, int miles);
+    Task<LocationListResponse> SearchAsync(string q, int miles = 25);
     Task<LocationListResponse> SearchAsync(string q, int miles, int? count);
     /// <summary>
     /// count and showClosedUnit are nullable, so null leaves the choice to the implementation.
@@ -48,8 +48,8 @@ public interface ILocationsService
     /// Pickup windows depend on the store, the order lines, the pickup type, which may be null, and
     /// whether pickup is immediate.
     /// </summary>
-    Task<List<PickupTimeRange>> GetPickupTimeRangesAsync(long locationId, OrderLineItems orderTotal, 
-        PickupType? selectedPickupType, bool isImmediate);
+    Task<List<PickupTimeRange>> GetPickupTimeRangesAsync(long locationId, OrderLineItems orderTotal = null, 
+        PickupType? selectedPickupType = null, bool isImmediate = true);
     Task<DistanceMatrix> GetDistanceMatrixAsync(DistanceMatrixRequest distanceMatrixRequest);
     Task<List<Amenity>> GetAmenitiesAsync(bool fromCache);
     Task<ExpandedOrderRecipes> GetExpandedChildRecipeByLocationAndRecipeIds(long locationId, int[] recipeIds);

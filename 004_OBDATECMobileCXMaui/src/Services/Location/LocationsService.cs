@@ -380,7 +380,7 @@ public class LocationsService : BaseService, ILocationsService
         }
     }
 
-    public Task<LocationListResponse> SearchAsync(string q, int miles)
+    public Task<LocationListResponse> SearchAsync(string q, int miles = 25)
     {
         return SearchAsync(q, miles, null);
     }
@@ -687,7 +687,7 @@ public class LocationsService : BaseService, ILocationsService
 
         return nearestLocation;
     }
-    public async Task<List<PickupTimeRange>> GetPickupTimeRangesAsync(long locationId, OrderLineItems orderTotal, PickupType? selectedPickupType, bool isImmediate)
+    public async Task<List<PickupTimeRange>> GetPickupTimeRangesAsync(long locationId, OrderLineItems orderTotal = null, PickupType? selectedPickupType = null, bool isImmediate = true)
     {
         await ThrowIfNotConnectedAsync().ConfigureAwait(false);
 

@@ -10,7 +10,7 @@ public interface IVirtualGiftCardService
     /// gives 10, 20, 30, 40, 50.
     /// </summary>
     Task<List<VirtualGiftCardItem<decimal>>> GetAmountsAsync(int start, int end, int interval);
-    Task<List<VirtualGiftCardItem<int>>> GetHoursAsync(int startHour, int endHour, int step);
+    Task<List<VirtualGiftCardItem<int>>> GetHoursAsync(int startHour = 0, int endHour = 23, int step = 1);
     Task<FeatureConfiguration> GetFeatureConfigurationAsync(bool fromCache);
     Task<PurchaseResponse> PurchaseGiftCardAsync(PurchaseRequest purchaseRequest);
     /// <summary>

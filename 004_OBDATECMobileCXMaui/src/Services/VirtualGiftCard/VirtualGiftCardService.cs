@@ -53,7 +53,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard
 			return amounts;
 		}
 
-		public async Task<List<VirtualGiftCardItem<int>>> GetHoursAsync(int startHour, int endHour, int step)
+		public async Task<List<VirtualGiftCardItem<int>>> GetHoursAsync(int startHour = 0, int endHour = 23, int step = 1)
 		{
 			var key = $"{VirtualGiftCardAmountsCacheKey}-{startHour}-{endHour}-{step}";
 

@@ -2040,8 +2040,8 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
     }
 
     /// <summary>
-    /// Without "q", the link is a plain route. Otherwise the first result of a search with
-    /// pickingUpOnDays 1 becomes the selected location.
+    /// Without "q", the link is a plain route. Otherwise the first result of a search becomes
+    /// the selected location.
     /// </summary>
     private async Task HandleLocationNavigationAsync(DeepLinkUrlInfo deepLinkUrlInfo)
     {
@@ -2053,7 +2053,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
             return;
         }
 
-        var locations = await this.locationsService.SearchAsync(queryText, pickingUpOnDays: 1);
+        var locations = await this.locationsService.SearchAsync(queryText);
 
         var selectedLocation = new UnitLocationService();
         selectedLocation.SetLocation(locations.Locations?.FirstOrDefault());

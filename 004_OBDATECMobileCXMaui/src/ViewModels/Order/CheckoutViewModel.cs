@@ -846,7 +846,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             await ShowAlertAsync(
                 AppStrings.InvalidPhoneNumber,
                 AppStrings.InvalidPhoneNumberMessage,
-                isPrimaryButtonAsOutlined: false,
+                isCloseVisible: false,
                 new DialogButtonItem { Title = AppStrings.OkThanks, IsAutoDismiss = true });
         }
 
@@ -890,7 +890,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             // ASAP times are asked for only when the cart is not limited to scheduled orders.
             var includeAsapPickupMethod = !this.ShoppingCart.ForScheduleOrderOnly;
 
-            var pickupTimeViewModels = await this.locationsService.GetPickupTimeRangesAsync(
+            var pickupTimeRanges = await this.locationsService.GetPickupTimeRangesAsync(
                                               this.unitLocation.Id,
                                               this.ShoppingCart.OrderTotal.LineItems,
                                               pickupType?.PickupType,
@@ -898,7 +898,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 
             // The time ranges are filtered against the breakfast items in the cart for this
             // location.
-            pickupTimeViewModels = pickupTimeViewModels
+            var pickupTimeViewModels = pickupTimeRanges
                 .FilterPickupTimeRageViewModelsForBreakfast(
                     this.ShoppingCart.RecipeViewModels,
                     this.unitLocation);

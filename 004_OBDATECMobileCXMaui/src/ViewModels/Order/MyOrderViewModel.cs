@@ -287,7 +287,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
         // Pickup times depend on the order's line items, so they are fetched only after the totals
         // are refreshed.
         var pickupTimeRanges =
-            await locationsService.GetPickupTimeRangesAsync(locationId, orderTotal.LineItems, canBeASAP: true);
+            await locationsService.GetPickupTimeRangesAsync(locationId, orderTotal.LineItems, isImmediate: true);
 
         // Breakfast filtering uses ShoppingCart.RecipeViewModels, which the loop above has just
         // filled.

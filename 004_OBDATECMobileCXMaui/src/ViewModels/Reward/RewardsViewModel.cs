@@ -73,7 +73,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward
             {
                 // With no requested tab, a member holding at least one reward starts on My
                 // Rewards; a null result or an empty list falls back to All Rewards.
-                var myPoints = await rewardsService.GetMyPointsRewardsItemsAsync(isMemberLite: true);
+                var myPoints = await rewardsService.GetMyPointsRewardsItemsAsync(fromCache: false);
                 if ((myPoints?.Items?.Count ?? 0) > 0)
                 {
                     await SelectTabAsync(RewardTemplate.MyRewards);
@@ -301,19 +301,19 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward
                 case RewardTemplate.MyRewards:
                     if (MyRewardsViewModel.IsInitialized)
                     {
-                        await MyRewardsViewModel.LoadRewardsDataAsync(forceGet: false);
+                        await MyRewardsViewModel.LoadRewardsDataAsync(fromCache: true);
                     }
                     break;
                 case RewardTemplate.AllRewards:
                     if (AllRewardsViewModel.IsInitialized)
                     {
-                        await AllRewardsViewModel.LoadRewardsDataAsync(forceGet: false);
+                        await AllRewardsViewModel.LoadRewardsDataAsync(fromCache: true);
                     }
                     break;
                 case RewardTemplate.Offers:
                     if (OffersViewModel.IsInitialized)
                     {
-                        await OffersViewModel.LoadRewardsDataAsync(forceGet: false);
+                        await OffersViewModel.LoadRewardsDataAsync(fromCache: true);
                     }
                     break;
                 default:

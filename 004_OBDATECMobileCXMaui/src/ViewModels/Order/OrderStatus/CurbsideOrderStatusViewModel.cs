@@ -186,7 +186,7 @@ public partial class CurbsideOrderStatusViewModel(
         {
             // An empty slot text takes the hazard-lights branch of SetSlotTextAndImage.
             PostCheckInView(string.Empty);
-            await CompleteOrCancelTripAsync(vehicle: orderFulfillmentStatus?.Vehicle);
+            await CompleteOrCancelTripAsync(vehicleColor: orderFulfillmentStatus?.Vehicle);
         }
     }
 

@@ -27,7 +27,7 @@ namespace OBDATEC.Mobile.CX.Client.Services.Order
         /// canRetain is passed through with the cancel request; its effect lies with the
         /// implementation.
         /// </summary>
-        Task CancelUserOrderAsync(long orderId, bool canRetain);
+        Task CancelUserOrderAsync(long orderId, bool canRetain = false);
         Task<OrderStatus> GetOrderStatusAsync(long orderId);
         /// <summary>
         /// The fromCache flag lets a caller choose the cached list over a fresh fetch; the overload

@@ -130,7 +130,7 @@ public class OrderService : BaseService, IOrderService
         }
     }
 
-    public async Task CancelUserOrderAsync(long orderId, bool canRetain)
+    public async Task CancelUserOrderAsync(long orderId, bool canRetain = false)
     {
         await ThrowIfNotConnectedAsync().ConfigureAwait(false);
 
