@@ -190,7 +190,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                 Label = this.isDelivery ? AppStrings.DeliveryAddressTitle : AppStrings.PickupLocationTitle,
                 Icon = "ic_location_pin_dark.png",
                 Title = this.isDelivery ? string.Empty : this.unitLocation.NickName,
-                Description = this.isDelivery ? deliveryAddress.FormatDeliveryAddress() : $"\n{this.unitLocation.GetFormattedLocationAddress()}",
+                Description = this.isDelivery ? deliveryAddress.FormatDeliveryAddress() : $"\n{this.unitLocation.Location?.GetFormatedLocationAddress()}",
                 IsDelivery = this.isDelivery,
                 DeliveryInstructions = deliveryAddress?.Instructions
             });
