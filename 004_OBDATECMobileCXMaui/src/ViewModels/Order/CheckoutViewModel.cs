@@ -190,7 +190,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                 Label = this.isDelivery ? AppStrings.DeliveryAddressTitle : AppStrings.PickupLocationTitle,
                 Icon = "ic_location_pin_dark.png",
                 Title = this.isDelivery ? string.Empty : this.unitLocation.NickName,
-                Description = this.isDelivery ? deliveryAddress.FormatDeliveryAddress() : $"\n{this.unitLocation.GetFormattedLocationAddress()}",
+                Description = this.isDelivery ? deliveryAddress.FormatDeliveryAddress() : $"\n{this.unitLocation.Location?.GetFormatedLocationAddress()}",
                 IsDelivery = this.isDelivery,
                 DeliveryInstructions = deliveryAddress?.Instructions
             });
@@ -846,7 +846,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             await ShowAlertAsync(
                 AppStrings.InvalidPhoneNumber,
                 AppStrings.InvalidPhoneNumberMessage,
-                isPrimaryButtonAsOutlined: false,
+                isCloseVisible: false,
                 new DialogButtonItem { Title = AppStrings.OkThanks, IsAutoDismiss = true });
         }
 
@@ -890,7 +890,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             // ASAP times are asked for only when the cart is not limited to scheduled orders.
             var includeAsapPickupMethod = !this.ShoppingCart.ForScheduleOrderOnly;
 
-            var pickupTimeViewModels = await this.locationsService.GetPickupTimeRangesAsync(
+            var pickupTimeRanges = await this.locationsService.GetPickupTimeRangesAsync(
                                               this.unitLocation.Id,
                                               this.ShoppingCart.OrderTotal.LineItems,
                                               pickupType?.PickupType,
@@ -898,7 +898,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 
             // The time ranges are filtered against the breakfast items in the cart for this
             // location.
-            pickupTimeViewModels = pickupTimeViewModels
+            var pickupTimeViewModels = pickupTimeRanges
                 .FilterPickupTimeRageViewModelsForBreakfast(
                     this.ShoppingCart.RecipeViewModels,
                     this.unitLocation);
