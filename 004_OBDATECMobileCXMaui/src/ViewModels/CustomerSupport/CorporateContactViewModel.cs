@@ -1,4 +1,5 @@
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 

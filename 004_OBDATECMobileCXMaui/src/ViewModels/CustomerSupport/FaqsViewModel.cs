@@ -2,6 +2,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Application;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport.Templates;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 

@@ -43,6 +43,7 @@ using Microsoft.Maui.Platform;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using VelteLix;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 

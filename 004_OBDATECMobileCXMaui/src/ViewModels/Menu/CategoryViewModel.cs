@@ -244,7 +244,7 @@ public partial class CategoryViewModel : BaseMenuViewModel, IOrdersCardItemViewC
             // Delivery settings carry over only when the cached pickup type is still the default
             // and this screen was opened for delivery; an explicit choice already in the cart is
             // kept.
-            if (pickupType?.PickupType == PickupType.Default && IsDelivery)
+            if (pickupType?.PickupType == Dtos.PickupType.None && IsDelivery)
             {
                 await ShoppingCart.SavePickupTypeAsync(MenuNavigationData.PickupType);
             }

@@ -7,6 +7,8 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Payment;
+using OBDATEC.Mobile.CX.Maui.Utilities;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 using OBDATEC.Mobile.CX.Maui.Validations;

@@ -16,6 +16,8 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More;
 

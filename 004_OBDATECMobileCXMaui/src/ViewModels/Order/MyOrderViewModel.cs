@@ -36,6 +36,7 @@ using RecipeType = OBDATEC.Mobile.CX.Dtos.RecipeType;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 

@@ -12,6 +12,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Rewards;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.Views;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward;
 

@@ -8,6 +8,7 @@ using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Templates;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
 

@@ -6,6 +6,7 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 

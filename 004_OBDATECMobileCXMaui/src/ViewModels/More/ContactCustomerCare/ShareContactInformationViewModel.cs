@@ -121,6 +121,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare
         private ImageInfo ImageInfo;
         private readonly CustomerCare customerCare;
 
+        public ShareContactInformationRequest Request { get; set; }
+
         public ShareContactInformationViewModel(CustomerCare customerCare, IPermissionProvider permissionsProvider)
         {
             this.customerCare = customerCare;
