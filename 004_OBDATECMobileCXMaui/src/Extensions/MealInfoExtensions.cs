@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
@@ -16,6 +17,18 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
     /// </summary>
     public static class MealInfoExtensions
     {
+        /// <summary>
+        /// Favorite meals as card rows, as the favorites card shows them.
+        /// </summary>
+        public static List<OrdersCardItemViewModel> GetOrdersCardItemViewModels(this IEnumerable<MealInfo> meals) =>
+            meals?.Select(f => new OrdersCardItemViewModel(MealType.Favorite)
+            {
+                Id = Convert.ToInt64(f.Id),
+                MealId = Convert.ToInt64(f.Id),
+                Title = f.Name,
+                IsFavorite = true
+            }).ToList() ?? new List<OrdersCardItemViewModel>();
+
         /// <summary>
         /// Asks before removing the favorite. Busy is set while removing; the caller clears it.
         /// </summary>

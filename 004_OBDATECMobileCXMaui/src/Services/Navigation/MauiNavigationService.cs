@@ -19,6 +19,7 @@ using OBDATEC.Mobile.CX.Maui.Views.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Navigation;
 

@@ -234,7 +234,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
             missingRecipes = await menuService.GetRecipesByIdAsync(specialRecipeIds.ToArray());
         }
 
-        var pickupTime = orderPickupInfo.PickupDateTime();
+        var pickupTime = orderPickupInfo.PickupDateTime() ?? DateTime.Now;
 
         // With more than one recipe the rows start collapsed; a single recipe is shown expanded.
         var isMultipleRecipes = userMeal.Recipes.Count > 1;
@@ -1423,7 +1423,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
     /// </summary>
     private async Task<bool> ValidateSelectedModifierGroupsAsync()
     {
-        var nowTime = orderPickupInfo.PickupDateTime();
+        var nowTime = orderPickupInfo.PickupDateTime() ?? DateTime.Now;
         ModifierGroupViewModel unavailableModifierGroupViewModel = null;
         foreach (var recipeViewModel in ShoppingCart.RecipeViewModels)
         {

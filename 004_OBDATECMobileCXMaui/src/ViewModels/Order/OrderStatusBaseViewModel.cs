@@ -23,6 +23,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Radar;
 using OBDATEC.Mobile.CX.Maui.Tracking.Traceables;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Core;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
