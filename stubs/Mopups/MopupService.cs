@@ -1,4 +1,4 @@
-// Stand-in for Mopups.Services.MopupService: one popup stack; each popup goes onto the app window's modal navigation when a window shows a page.
+// Stand-in for Mopups.Services.MopupService: one popup stack shown over the window, apart from the app's own (Shell) navigation, as Mopups' popup layer is.
 using Microsoft.Maui.Controls;
 using Mopups.Interfaces;
 using Mopups.Pages;
@@ -11,24 +11,22 @@ public class MopupService : IPopupNavigation
 
     readonly List<PopupPage> stack = new();
 
-    static INavigation AppNavigation => Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation;
-
-    public async Task PushAsync(PopupPage page, bool animate = true)
+    public Task PushAsync(PopupPage page, bool animate = true)
     {
         stack.Add(page);
-        if (AppNavigation is { } navigation)
-            await navigation.PushModalAsync(page, animate);
+        page.SendAppearing();
+        return Task.CompletedTask;
     }
 
-    public async Task PopAsync(bool animate = true)
+    public Task PopAsync(bool animate = true)
     {
         if (stack.Count == 0)
             throw new InvalidOperationException("No page in the popup stack");
 
         var page = stack[^1];
         stack.RemoveAt(stack.Count - 1);
-        if (AppNavigation is { } navigation && navigation.ModalStack.LastOrDefault() == page)
-            await navigation.PopModalAsync(animate);
+        page.SendDisappearing();
+        return Task.CompletedTask;
     }
 
     public async Task PopAllAsync(bool animate = true)
