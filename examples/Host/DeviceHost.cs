@@ -26,6 +26,9 @@ public static class DeviceHost
         {
             var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             application.OnCreate();
+            var launcher = typeof(MainApplication).Assembly.GetTypes()
+                .Single(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);
+            launcher.GetMethod("OnCreate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Activator.CreateInstance(launcher), [null]);
             var window = (Window)application.Application.CreateWindow(null);
             var platformWindow = new PlatformWindow();
             platformWindow.SetMauiContext(new MauiContext(application.Services));

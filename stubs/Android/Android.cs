@@ -29,8 +29,9 @@ namespace Android.Content
 		public virtual Context ApplicationContext => null;
 		public virtual Res.AssetManager Assets => null;
 		public virtual Res.Resources Resources => null;
-		public virtual PM.PackageManager PackageManager => null;
-		public virtual string PackageName => null;
+		// The device has one package installed: the app (see Microsoft.Maui.DevicePart).
+		public virtual PM.PackageManager PackageManager => Microsoft.Maui.DevicePart.Packages;
+		public virtual string PackageName => Microsoft.Maui.DevicePart.Packages.Name;
 		public virtual ContentResolver ContentResolver => null;
 		public virtual Java.Lang.Object GetSystemService (string name) => null;
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter) => null;
@@ -131,7 +132,8 @@ namespace Android.Content.PM
 	public class PackageInfo : Java.Lang.Object
 	{
 		public PackageInfo (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public string VersionName => null;
+		internal PackageInfo (string versionName) { VersionName = versionName; }
+		public string VersionName { get; }
 		public SigningInfo SigningInfo => null;
 		public IList<Signature> Signatures => null;
 	}

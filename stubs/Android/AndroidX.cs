@@ -78,8 +78,10 @@ namespace AndroidX.Core.App
 	public sealed class NotificationManagerCompat : Java.Lang.Object
 	{
 		internal NotificationManagerCompat (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static NotificationManagerCompat From (Context context) => null;
-		public bool AreNotificationsEnabled () => false;
+		NotificationManagerCompat () { }
+		public static NotificationManagerCompat From (Context context) => new ();
+		// Before API 33 (this device: Build.VERSION.SdkInt) notifications are on until the user turns them off.
+		public bool AreNotificationsEnabled () => true;
 	}
 
 	[Register ("androidx/core/app/NotificationCompat", DoNotGenerateAcw = true)]

@@ -27,8 +27,10 @@ namespace Java.Util
 	public sealed class Locale : Java.Lang.Object
 	{
 		internal Locale (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static Locale Default => null;
-		public string Language => null;
+		Locale (string language) { Language = language; }
+		// The device's language is this machine's.
+		public static Locale Default => new (System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
+		public string Language { get; }
 	}
 
 	[Register ("java/util/Comparator", "", "Java.Util.IComparatorInvoker")]

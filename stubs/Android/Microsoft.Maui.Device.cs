@@ -1,8 +1,8 @@
 // Stand-in for the device's part that plain net10.0 lacks: Preferences (and Android's
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
-// unset: no fix), its network from this machine's interfaces, and what it is (this machine,
-// running the app's Android build, not phone hardware).
+// unset: no fix), its network from this machine's interfaces, what it is (this machine,
+// running the app's Android build, not phone hardware) and its one installed package, the app.
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -23,6 +23,10 @@ namespace Microsoft.Maui
 
 		internal static Android.Content.ISharedPreferences SharedPreferences (string name) => new FileSharedPreferences (Preferences, name);
 
+		static InstalledPackages packages;
+
+		internal static InstalledPackages Packages => packages ??= new InstalledPackages (Android.App.Application.Context.GetType ().Assembly.GetName ());
+
 		// MAUI's platform builds supply these defaults; its SetDefault hooks are internal.
 		internal static void Install ()
 		{
@@ -35,6 +39,15 @@ namespace Microsoft.Maui
 
 		static void Set (Type type, string hook, object implementation) =>
 			type.GetMethod (hook, BindingFlags.NonPublic | BindingFlags.Static).Invoke (null, new[] { implementation });
+	}
+
+	// The app as the device installed it: its package name and version are its assembly's.
+	sealed class InstalledPackages (AssemblyName app) : Android.Content.PM.PackageManager (IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
+	{
+		public string Name { get; } = app.Name.ToLowerInvariant ();
+
+		public override Android.Content.PM.PackageInfo GetPackageInfo (string packageName, Android.Content.PM.PackageInfoFlags flags) =>
+			packageName == Name ? new (app.Version.ToString (3)) : throw new NameNotFoundException ();
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.

@@ -19,15 +19,21 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
 
         /// <summary>
         /// Runs on every appearance of the shell; the navigation events are hooked the first time
-        /// only.
+        /// only, once the shell has shown its first page (that navigation comes from no page).
         /// </summary>
         public override async Task InitializeAsync()
         {
             await base.InitializeAsync();
             if (!IsInitialized)
             {
-                await Navigation.InitializeAsync();
+                Shell.Current.Navigated += OnFirstNavigated;
             }
+        }
+
+        private async void OnFirstNavigated(object sender, ShellNavigatedEventArgs e)
+        {
+            Shell.Current.Navigated -= OnFirstNavigated;
+            await Navigation.InitializeAsync();
         }
     }
 }
