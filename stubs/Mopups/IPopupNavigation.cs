@@ -1,10 +1,12 @@
-// Stand-in for Mopups.Interfaces.IPopupNavigation: pushes and pops popup pages.
+// Stand-in for Mopups.Interfaces.IPopupNavigation: pushes and pops popup pages, and gives those shown.
 using Mopups.Pages;
 
 namespace Mopups.Interfaces;
 
 public interface IPopupNavigation
 {
+    IReadOnlyList<PopupPage> PopupStack { get; }
+
     Task PushAsync(PopupPage page, bool animate = true);
 
     Task PopAsync(bool animate = true);

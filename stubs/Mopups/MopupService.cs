@@ -11,6 +11,8 @@ public class MopupService : IPopupNavigation
 
     readonly List<PopupPage> stack = new();
 
+    public IReadOnlyList<PopupPage> PopupStack => stack.ToList();
+
     public Task PushAsync(PopupPage page, bool animate = true)
     {
         stack.Add(page);

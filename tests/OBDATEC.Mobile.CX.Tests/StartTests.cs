@@ -1,7 +1,3 @@
-extern alias api;
-using System.Collections.Concurrent;
-using System.Diagnostics;
-using api::OBDATEC.Stubs.Api;
 using Host;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Providers;
@@ -11,32 +7,16 @@ using OBDATEC.Mobile.CX.Maui.Views;
 
 namespace OBDATEC.Mobile.CX.Tests;
 
-public class StartTests
+[Collection(AppCollection.Name)]
+public class StartTests(AppFixture app)
 {
     [Fact]
     public async Task TheAppStartsOnItsPermissionPrimersSetsItsDataAndChecksItsVersionWithTheBackend()
     {
-        const int port = 5091;
-        var backendUrl = $"http://127.0.0.1:{port}/";
-        Environment.SetEnvironmentVariable("OBDATEC_BaseSvcUri", backendUrl);
-        Environment.SetEnvironmentVariable("OBDATEC_AppVersionUrl", backendUrl + "appversion");
-        Environment.SetEnvironmentVariable("OBDATEC_SignalRHubUri", backendUrl + "NotificationHub");
-        Environment.SetEnvironmentVariable("OBDATEC_RadarConfig__Endpoint", backendUrl + "radar/");
-        Environment.SetEnvironmentVariable("DEVICE_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
-
-        // The app's requests as its HTTP client reports them: the address and the answer's status.
-        var answered = new ConcurrentQueue<(string Url, object Status)>();
-        using var requests = new ActivityListener
-        {
-            ShouldListenTo = source => source.Name == "System.Net.Http",
-            Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.AllData,
-            ActivityStopped = activity => answered.Enqueue((activity.GetTagItem("url.full") as string, activity.GetTagItem("http.response.status_code")))
-        };
-        ActivitySource.AddActivityListener(requests);
-        await using var backend = await BackendServer.StartAsync(port);
-
-        var window = DeviceHost.Start();
-        var page = DeviceHost.FirstPage(window);
+        var backendUrl = app.BackendUrl;
+        var window = app.Window;
+        var page = app.FirstPage;
+        var answered = app.Requests;
 
         Assert.IsType<PermissionPrimersView>(page);
         Assert.Equal("//HomeView", ((Shell)window.Page).CurrentState.Location.OriginalString);
