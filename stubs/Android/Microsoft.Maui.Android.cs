@@ -26,7 +26,8 @@ namespace Microsoft.Maui
 		protected abstract MauiApp CreateMauiApp ();
 
 		// As on Android: the device's Essentials are in place, then the app is built, its services
-		// kept and the IApplication (the App) resolved.
+		// kept, the IApplication (the App) resolved and given its handler, whose platform
+		// application is this one.
 		public override void OnCreate ()
 		{
 			DevicePart.Install ();
@@ -34,7 +35,15 @@ namespace Microsoft.Maui
 			Services = mauiApp.Services;
 			IPlatformApplication.Current = this;
 			Application = Services.GetRequiredService<IApplication> ();
+			var handler = new ApplicationHandler (this);
+			handler.SetMauiContext (new MauiContext (Services));
+			Application.Handler = handler;
 			base.OnCreate ();
+		}
+
+		sealed class ApplicationHandler (MauiApplication platformApplication) : Handlers.ElementHandler<IApplication, MauiApplication> (new PropertyMapper<IApplication> ())
+		{
+			protected override MauiApplication CreatePlatformElement () => platformApplication;
 		}
 	}
 

@@ -35,6 +35,9 @@ namespace Microsoft.Maui
 			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
+#pragma warning disable CS0612, CS0618
+			Controls.DependencyService.Register<Controls.Internals.IFontNamedSizeService, FontNamedSizes> ();
+#pragma warning restore CS0612, CS0618
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -49,6 +52,23 @@ namespace Microsoft.Maui
 		public override Android.Content.PM.PackageInfo GetPackageInfo (string packageName, Android.Content.PM.PackageInfoFlags flags) =>
 			packageName == Name ? new (app.Version.ToString (3)) : throw new NameNotFoundException ();
 	}
+
+	// Android's font sizes for XAML's named sizes (FontSize="Medium").
+#pragma warning disable CS0612, CS0618
+	sealed class FontNamedSizes : Controls.Internals.IFontNamedSizeService
+	{
+		public double GetNamedSize (Controls.NamedSize size, Type targetElementType, bool useOldSizes) => size switch {
+			Controls.NamedSize.Micro => 10,
+			Controls.NamedSize.Medium => 17,
+			Controls.NamedSize.Large => 22,
+			Controls.NamedSize.Body or Controls.NamedSize.Subtitle => 16,
+			Controls.NamedSize.Caption => 12,
+			Controls.NamedSize.Title => 24,
+			Controls.NamedSize.Header => 96,
+			_ => 14,
+		};
+	}
+#pragma warning restore CS0612, CS0618
 
 	// Named containers of string values, saved as one JSON file after every change.
 	sealed class KeyValueFile

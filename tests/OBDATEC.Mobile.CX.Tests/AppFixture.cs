@@ -37,6 +37,7 @@ public sealed class AppFixture : IAsyncLifetime
     public BackendServer Backend { get; private set; }
     public Window Window { get; private set; }
     public Page FirstPage { get; private set; }
+    public string FirstLocation { get; private set; }
 
     /// <summary>The app's requests as its HTTP client reports them: the address and the answer's status.</summary>
     public ConcurrentQueue<(string Url, object Status)> Requests { get; } = new();
@@ -66,6 +67,7 @@ public sealed class AppFixture : IAsyncLifetime
         Backend = await BackendServer.StartAsync(port);
         Window = DeviceHost.Start();
         FirstPage = DeviceHost.FirstPage(Window);
+        FirstLocation = await OnMain(() => Shell.Current.CurrentState.Location.OriginalString);
     }
 
     public async Task DisposeAsync()
@@ -83,9 +85,21 @@ public sealed class AppFixture : IAsyncLifetime
 
     public static T Get<T>() => ServicesProvider.GetRequiredService<T>();
 
-    public static Task OnMain(Func<Task> work) => Application.Current.Dispatcher.DispatchAsync(work).WaitAsync(Timeout);
+    public static Task OnMain(Func<Task> work) => OnMain(async () => { await work(); return true; });
 
-    public static Task<T> OnMain<T>(Func<T> work) => Application.Current.Dispatcher.DispatchAsync(work).WaitAsync(Timeout);
+    public static Task<T> OnMain<T>(Func<T> work) => OnMain(() => Task.FromResult(work()));
+
+    // The test goes on off the main thread (as a test does), whichever thread finished the work.
+    static Task<T> OnMain<T>(Func<Task<T>> work)
+    {
+        var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+        Application.Current.Dispatcher.Dispatch(async () =>
+        {
+            try { done.SetResult(await work()); }
+            catch (Exception e) { done.SetException(e); }
+        });
+        return done.Task.WaitAsync(Timeout);
+    }
 
     /// <summary>Runs a command as a tap does, on the main thread, and waits for it to finish.</summary>
     public static Task Run(ICommand command, object parameter = null) => OnMain(async () =>

@@ -1,8 +1,12 @@
 using Host;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.ViewModels;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.Views;
 
 namespace OBDATEC.Mobile.CX.Tests;
@@ -14,12 +18,11 @@ public class StartTests(AppFixture app)
     public async Task TheAppStartsOnItsPermissionPrimersSetsItsDataAndChecksItsVersionWithTheBackend()
     {
         var backendUrl = app.BackendUrl;
-        var window = app.Window;
         var page = app.FirstPage;
         var answered = app.Requests;
 
         Assert.IsType<PermissionPrimersView>(page);
-        Assert.Equal("//HomeView", ((Shell)window.Page).CurrentState.Location.OriginalString);
+        Assert.Equal("//HomeView", app.FirstLocation);
         var texts = DeviceHost.Texts(page);
         Assert.Contains(AppStrings.GetYourFoodText, texts);
 
@@ -31,5 +34,20 @@ public class StartTests(AppFixture app)
         for (var waited = 0; waited < 100 && !answered.Any(a => a.Url?.StartsWith(backendUrl + "appversion/") == true); waited++)
             await Task.Delay(100);
         Assert.Contains(answered, a => a.Url?.StartsWith(backendUrl + "appversion/") == true && a.Status != null);
+    }
+
+    [Fact]
+    public async Task Job01_ThePrimersAskForTheLocationAndLeadToTheHomeTab()
+    {
+        var primers = (PermissionPrimersViewModel)app.FirstPage.BindingContext;
+        // The carousel shows its first item.
+        await AppFixture.OnMain(() => primers.CurrentPermissionPrimerItemViewModel = primers.PermissionPrimerItems[0]);
+        Assert.Equal(PermissionPrimer.Location, primers.CurrentPermissionPrimerItemViewModel.PermissionPrimer);
+
+        await AppFixture.Run(primers.EnablePermissionCommand);
+
+        Assert.Equal(PermissionStatus.Granted, await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>());
+        await AppFixture.Run(primers.ContinueAsGuestButtonCommand);
+        await AppFixture.Showing<HomeViewModel>();
     }
 }
