@@ -11,7 +11,7 @@ public static class AccountRoutes
         app.On("POST", "/accounts/exists", c =>
         {
             var request = c.Body<UserExistsRequest>();
-            if (!string.IsNullOrEmpty(request.LoginType) && !request.LoginType.Equals("Email", StringComparison.OrdinalIgnoreCase)) throw Refused();
+            if (!string.IsNullOrEmpty(request.LoginType) && !request.LoginType.Equals("Local", StringComparison.OrdinalIgnoreCase)) throw Refused();
             return new UserExistsResponse { Exists = c.S.Accounts.ContainsKey(request.AccessTokenOrEmail ?? "") };
         });
         app.On("POST", "/accounts/validate_customerInfo", c =>
@@ -41,7 +41,7 @@ public static class AccountRoutes
                 User = new User
                 {
                     FirstName = r.FirstName.Trim(), LastName = r.LastName.Trim(), Email = r.Email.Trim(), PhoneNumber = r.PhoneNumber, ZipCode = r.ZipCode,
-                    IsEmailSubscriptionOn = r.HasSubcribedToEmail, MainAccountType = "Email", LoyaltyCardId = Store.Digits(12),
+                    IsEmailSubscriptionOn = r.HasSubcribedToEmail, MainAccountType = "Local", LoyaltyCardId = Store.Digits(12),
                     EditablePropertyNames = new() { "FirstName", "LastName", "PhoneNumber", "ZipCode", "DateOfBirth", "Address1", "Address2", "City", "State" }
                 }
             };

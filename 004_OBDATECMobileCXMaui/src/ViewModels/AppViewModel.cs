@@ -5,7 +5,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 namespace OBDATEC.Mobile.CX.Maui.ViewModels
 {
     /// <summary>
-    /// The app's start: the data a launch restores (consent settings, the cart, the signed-in user)
+    /// The app's start: the data a launch restores (consent settings, Radar, the cart, the signed-in user)
     /// and, through the base, the version check.
     /// </summary>
     public partial class AppViewModel : BaseViewModel
@@ -27,6 +27,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
             try
             {
                 oneTrustService.InitSDK(AppSettings.OneTrustConfig);
+                Radar.Initialize(DeviceInfo.GetAppVersion());
                 await ShoppingCart.LoadShoppingCartAtAppStartAsync();
                 await SetupSignInUserAsync(accountService);
             }
