@@ -1,8 +1,14 @@
+using System.Windows.Input;
+using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.MFA;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.TNC;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
@@ -16,14 +22,6 @@ public class AccountJobTests(AppFixture app)
     const string Password = "Secret#123";
 
     static string SignedInEmail => Get<ISecurityContextProvider>().User?.Email;
-
-    static AccountJobTests() { System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("/tmp/jacct_trace.txt")); System.Diagnostics.Trace.AutoFlush = true; }
-
-    async Task Dump()
-    {
-        await Task.Delay(1000);
-        File.WriteAllText("/tmp/jacct_dbg.txt", string.Join("\n", (await OnMain(() => Shown().Select(p => p.GetType().Name + " " + p.BindingContext?.GetType().Name + " " + (p is OBDATEC.Mobile.CX.Maui.Controls.CustomDialogView d ? d.FindByName<Label>("titleLabel").Text + " / " + d.FindByName<Label>("messageLabel").Text : "")).ToList())).Concat(app.Requests.Select(r => r.Url + " " + r.Status))));
-    }
 
     [Fact]
     public async Task Job02_SignUpAgreesToTheTermsCreatesTheAccountAndSignsIn()
@@ -48,10 +46,172 @@ public class AccountJobTests(AppFixture app)
         await OnMain(() => terms.IsAccepted = true);
         await Run(terms.CheckedChangedCommand);
         await Run(terms.AgreeCommand);
-        try { await creating; } catch { await Dump(); throw; }
+        await creating;
 
         Assert.Equal(email, SignedInEmail);
         Assert.Equal("Grace", app.Backend.Store.Accounts[email].User.FirstName);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is SignUpViewModel);
+    }
+
+    [Fact]
+    public async Task Job02_SignUpShowsTheMessageOfAnEmptyNameAndTellsOfAnEmailInUse()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var signUp = await Open<SignUpViewModel>();
+        await OnMain(() => signUp.Email.Value = email);
+        await Run(signUp.ValidateFirstNameTextCommand);
+        Assert.Equal([AppStrings.EnterFirstNameText], signUp.FirstName.Errors);
+        Assert.True(signUp.IsButtonDisabled);
+
+        var (creating, texts) = await Asked(signUp.CreateAccountNowCommand);
+        Assert.Contains(AppStrings.EmailAlreadyInUseHeading, texts);
+        await creating;
+        Assert.Null(SignedInEmail);
+        await Run(signUp.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job03_SignInWithEmailAndPasswordSignsTheUserIn()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var logIn = await Open<LogInViewModel>();
+        await Fill(logIn, "", Password);
+        Assert.Equal(AppStrings.PleaseEnterYourEmailAddress, logIn.Email.Errors.First());
+        Assert.True(logIn.IsButtonDisabled);
+
+        await Fill(logIn, email, Password);
+        await Run(logIn.LogInNowCommand);
+
+        Assert.Equal(email, SignedInEmail);
+        Assert.DoesNotContain(Shown(), p => p.BindingContext == logIn);
+    }
+
+    [Fact]
+    public async Task Job03_SignInOnANewDeviceTakesTheMailedCodeOnlyAndSignsIn()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var account = app.Backend.Store.Accounts[email];
+        lock (app.Backend.Store) { account.Devices.Clear(); account.Devices.Add("another-phone"); }
+        var logIn = await Open<LogInViewModel>();
+        await Fill(logIn, email, Password);
+
+        var (signingIn, texts) = await Asked(logIn.LogInNowCommand, AppStrings.SendCodeButton);
+        Assert.Contains(AppStrings.NewDeviceHeading, texts);
+        var popup = await Showing<NewDeviceCodeViewModel>();
+        var code = (await Until(() => app.Backend.Outbox.LastOrDefault(m => m.To == email), "code mail")).Body;
+
+        await EnterCode(popup, code == "000000" ? "111-111" : "000-000");
+        Assert.Equal([AppStrings.CodeErrorMessage], popup.FormatedCode.Errors);
+        Assert.Null(SignedInEmail);
+
+        await EnterCode(popup, code[..3] + "-" + code[3..]);
+        await signingIn;
+        Assert.Equal(email, SignedInEmail);
+        Assert.Contains("another-phone", account.Devices);
+        Assert.DoesNotContain(Shown(), p => p.BindingContext == popup || p.BindingContext == logIn);
+    }
+
+    [Fact]
+    public async Task Job03_AForgottenPasswordIsResetWithTheMailedTemporaryOne()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var logIn = await Open<LogInViewModel>();
+        await OnMain(() => logIn.Email.Value = email);
+
+        await (await Asked(logIn.ForgotPasswordCommand, AppStrings.SendEmailText)).Run;
+        var reset = await Showing<TemporaryPasswordViewModel>();
+        var temporary = (await Until(() => app.Backend.Outbox.LastOrDefault(m => m.To == email), "password mail")).Body;
+        await OnMain(() =>
+        {
+            reset.TempPassword.Value = temporary;
+            reset.NewPassword.Value = reset.ConfirmPassword.Value = "Brand#New456";
+            return 0;
+        });
+        await Run(reset.ValidateTempPasswordTextCommand);
+        await Run(reset.ValidateNewPasswordTextCommand);
+        await Run(reset.ValidateConfirmPasswordTextCommand);
+
+        var (resetting, texts) = await Asked(reset.ResetPasswordCommand);
+        Assert.Contains(AppStrings.PasswordSuccessfullyResetHeading, texts);
+        await resetting;
+        Assert.Equal("Brand#New456", app.Backend.Store.Accounts[email].Password);
+        Assert.Equal(email, SignedInEmail);
+        await Until(() => Shown().Any(p => p.BindingContext == logIn || p.BindingContext == reset) ? null : "", "sign-in pages closed");
+    }
+
+    [Fact]
+    public async Task Job04_OutsideSignInIsRefusedAndTheUserIsToldSignInFailed()
+    {
+        await Get<IAccountService>().LogoutAsync();
+        var logIn = await Open<LogInViewModel>();
+
+        var (signingIn, texts) = await Asked(logIn.SocialCommand, parameter: SocialType.Google);
+        Assert.Contains(AppStrings.SystemErrorHeading, texts);
+        await signingIn;
+
+        Assert.Null(SignedInEmail);
+        Assert.Contains(Shown(), p => p.BindingContext == logIn);
+        await Run(logIn.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job05_SignOutFromMoreEndsTheSessionAndEmptiesTheCart()
+    {
+        await SignedInAsync();
+        var cart = Get<IShoppingCartService>();
+        await cart.InsertUserMealIntoCacheAsync(new UserMeal { Recipes = [new MealRecipe { Quantity = 2 }] });
+        var more = await MoreTab();
+        var signOut = await Until(() => more.MoreItemViewModels.SelectMany(g => g).FirstOrDefault(i => i.NavigateTo == NavigateTo.ReturnToHomescreen), "sign-out item");
+
+        var (signingOut, texts) = await Asked(more.TapMoreMenuItemCommand, AppStrings.YesSignOutText, signOut);
+        Assert.Contains(AppStrings.SignoutMessageText, texts);
+        await signingOut;
+
+        Assert.Null(SignedInEmail);
+        Assert.Equal(0, await cart.GetUserMealRecipeCountAsync());
+        Assert.EndsWith("/Home", await OnMain(() => Shell.Current.CurrentState.Location.OriginalString));
+    }
+
+    /// <summary>
+    /// Taps a command that asks with a dialog, waits for that dialog (not one left open before, as the
+    /// start's update notice), taps <paramref name="tap"/> and gives the command's run and the dialog's texts.
+    /// </summary>
+    static async Task<(Task Run, List<string> Texts)> Asked(ICommand command, string tap = null, object parameter = null)
+    {
+        var before = await OnMain(() => Shown().OfType<CustomDialogView>().ToList());
+        var run = Tap(command, parameter);
+        await Until(() => Shown().OfType<CustomDialogView>().Except(before).LastOrDefault(), "dialog");
+        return (run, await Dialog(tap));
+    }
+
+    /// <summary>The More tab as the user taps it; the platform builds its page on the first visit and shows it.</summary>
+    static async Task<MoreViewModel> MoreTab()
+    {
+        await OnMain(() => Shell.Current.GoToAsync("//More"));
+        return await OnMain(() =>
+        {
+            var page = (Page)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+            page.SendAppearing();
+            return (MoreViewModel)page.BindingContext;
+        });
+    }
+
+    static async Task Fill(LogInViewModel logIn, string email, string password)
+    {
+        await OnMain(() => logIn.Email.Value = email);
+        await OnMain(() => logIn.Password.Value = password);
+        await Run(logIn.ValidatePasswordTextCommand);
+        await Run(logIn.ValidateEmailTextCommand);
+    }
+
+    static async Task EnterCode(NewDeviceCodeViewModel popup, string code)
+    {
+        await OnMain(() => popup.FormatedCode.Value = code);
+        await Run(popup.ValidateFormatedCodeCommand);
+        await Run(popup.SignInCommand);
     }
 }

@@ -8,7 +8,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Providers.Dialog;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.ExternalAuthentication;
 
-public class AppleAuthenticationService : IExternalAuthenticationService
+public class AppleAuthenticationService : BaseExternalAuthenticationService
 {
     public AppleAuthenticationService()
     {
@@ -18,19 +18,16 @@ public class AppleAuthenticationService : IExternalAuthenticationService
     {
     }
 
-    public Func<bool, Task> IsBusyAsync { get; set; }
-
-    public Func<Task<bool>> ShowTermAndConditionAsync { get; set; }
-
     /// <summary>
-    /// The provider refuses: no account comes back, so the session is left as it was.
+    /// The provider refuses: no account comes back, the session is left as it was and the sign-in
+    /// screen tells the user that sign-in failed.
     /// </summary>
-    public Task OnAuthenticateAsync() => Task.CompletedTask;
+    public override Task OnAuthenticateAsync() => Task.FromException(Refused("Apple"));
 
     /// <summary>
     /// Nobody is signed in with Apple, so there is no one to sign out.
     /// </summary>
-    public void SignOutUser()
+    public override void SignOutUser()
     {
     }
 }
