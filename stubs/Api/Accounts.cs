@@ -18,6 +18,7 @@ public static class AccountRoutes
         {
             var p = c.Body<List<Property>>().ToDictionary(x => x.Name, x => x.Value, StringComparer.OrdinalIgnoreCase);
             Validate(c.S, p.GetValueOrDefault("FirstName"), p.GetValueOrDefault("LastName"), p.GetValueOrDefault("Email"), p.GetValueOrDefault("ZipCode"), p.GetValueOrDefault("Password"), p.GetValueOrDefault("DateOfBirth"));
+            Referrer(c.S, p.GetValueOrDefault("ReferralCode"));
             return null;
         });
         app.On("POST", "/accounts/signup/validate_request", c =>
@@ -61,7 +62,7 @@ public static class AccountRoutes
             // LoginIntent has no member for a plain sign-in yet, so the intent counts only while a temporary password is out.
             if (r.Intent == LoginIntent.ForgotPassword && account?.TemporaryPassword != null && account.Password != r.Password)
             {
-                if (account.TemporaryPassword != r.Password) throw ApiError.Bad(ErrorCode.TemporaryPasswordInvalid);
+                if (account.TemporaryPassword != r.Password) throw new ApiError(401, (int)ErrorCode.IncorrectUsernameOrPassword);
                 if (DateTime.UtcNow - account.TemporaryPasswordUtc > TimeSpan.FromHours(24)) throw ApiError.Bad(ErrorCode.TemporaryPasswordExpired);
             }
             else if (account == null || account.Password != r.Password) throw new ApiError(401, (int)ErrorCode.IncorrectUsernameOrPassword);
@@ -102,7 +103,7 @@ public static class AccountRoutes
         });
         app.On("POST", "/accounts/reset_password", c =>
         {
-            var account = c.S.Accounts.GetValueOrDefault(c.Body<EmailRequest>().Email ?? "") ?? throw ApiError.NotFound(ErrorCode.ForgotPasswordUserNotFound);
+            var account = c.S.Accounts.GetValueOrDefault(c.Body<EmailRequest>().Email ?? "") ?? throw ApiError.NotFound(ErrorCode.UserNotFound);
             account.TemporaryPassword = "Tmp" + Store.Digits(6) + "a";
             account.TemporaryPasswordUtc = DateTime.UtcNow;
             c.S.Outbox.Add(new Mail(account.User.Email, "Your temporary password", account.TemporaryPassword));

@@ -72,6 +72,28 @@ public class AccountJobTests(AppFixture app)
     }
 
     [Fact]
+    public async Task Job02_AnUnknownReferralCodeIsRefusedBeforeTheTermsAreShown()
+    {
+        var signUp = await Open<SignUpViewModel>();
+        await OnMain(() =>
+        {
+            signUp.FirstName.Value = "Ada";
+            signUp.LastName.Value = "Byron";
+            signUp.Email.Value = NewEmail();
+            signUp.Password.Value = signUp.ConfirmPassword.Value = Password;
+            signUp.ReferralCode.Value = "NO-SUCH-CODE";
+            return 0;
+        });
+
+        var (creating, texts) = await Asked(signUp.CreateAccountNowCommand);
+        Assert.Contains(AppStrings.InvalidReferralCodeErrorDialogTitle, texts);
+        await creating;
+        Assert.DoesNotContain(Shown(), p => p.BindingContext is TermAndConditionViewModel);
+        Assert.False(app.Backend.Store.Accounts.ContainsKey(signUp.Email.Value));
+        await Run(signUp.CloseCommand);
+    }
+
+    [Fact]
     public async Task Job03_SignInWithEmailAndPasswordSignsTheUserIn()
     {
         var email = await SignedInAsync();
@@ -117,23 +139,8 @@ public class AccountJobTests(AppFixture app)
     [Fact]
     public async Task Job03_AForgottenPasswordIsResetWithTheMailedTemporaryOne()
     {
-        var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
-        var logIn = await Open<LogInViewModel>();
-        await OnMain(() => logIn.Email.Value = email);
-
-        await (await Asked(logIn.ForgotPasswordCommand, AppStrings.SendEmailText)).Run;
-        var reset = await Showing<TemporaryPasswordViewModel>();
-        var temporary = (await Until(() => app.Backend.Outbox.LastOrDefault(m => m.To == email), "password mail")).Body;
-        await OnMain(() =>
-        {
-            reset.TempPassword.Value = temporary;
-            reset.NewPassword.Value = reset.ConfirmPassword.Value = "Brand#New456";
-            return 0;
-        });
-        await Run(reset.ValidateTempPasswordTextCommand);
-        await Run(reset.ValidateNewPasswordTextCommand);
-        await Run(reset.ValidateConfirmPasswordTextCommand);
+        var (email, logIn, reset, temporary) = await ForgottenPassword();
+        await EnterTemporary(reset, temporary);
 
         var (resetting, texts) = await Asked(reset.ResetPasswordCommand);
         Assert.Contains(AppStrings.PasswordSuccessfullyResetHeading, texts);
@@ -141,6 +148,62 @@ public class AccountJobTests(AppFixture app)
         Assert.Equal("Brand#New456", app.Backend.Store.Accounts[email].Password);
         Assert.Equal(email, SignedInEmail);
         await Until(() => Shown().Any(p => p.BindingContext == logIn || p.BindingContext == reset) ? null : "", "sign-in pages closed");
+    }
+
+    [Fact]
+    public async Task Job03_AWrongTemporaryPasswordOffersToMailANewOne()
+    {
+        var (email, logIn, reset, temporary) = await ForgottenPassword();
+        await EnterTemporary(reset, "Wrong#1234");
+
+        var before = await Dialogs();
+        var resetting = Tap(reset.ResetPasswordCommand);
+        Assert.Contains(AppStrings.TemporaryPasswordInvalidHeading, await Answer(before, AppStrings.ResendPasswordButton));
+        Assert.Contains(AppStrings.EmailSuccessfullyResentText, await Answer(before));
+        await resetting;
+
+        Assert.Null(SignedInEmail);
+        var mails = app.Backend.Outbox.Where(m => m.To == email).ToList();
+        Assert.Equal(2, mails.Count);
+        Assert.Equal(app.Backend.Store.Accounts[email].TemporaryPassword, mails[1].Body);
+        await Run(reset.CloseCommand);
+        await Run(logIn.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job03_AnUnknownEmailIsToldAndTryingAgainWithTheRightOneMailsTheTemporaryPassword()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var logIn = await Open<LogInViewModel>();
+        await OnMain(() => logIn.Email.Value = "nobody." + email);
+
+        var before = await Dialogs();
+        var asking = Tap(logIn.ForgotPasswordCommand);
+        await Answer(before, AppStrings.SendEmailText);
+        Assert.Contains(AppStrings.EmailNotFoundText, await Answer(before, AppStrings.TryAgainButton));
+        await Answer(before, AppStrings.SendEmailText, dialog => dialog.GetVisualTreeDescendants().OfType<Entry>().Single().Text = email);
+        await asking;
+
+        var reset = await Showing<TemporaryPasswordViewModel>();
+        Assert.Single(app.Backend.Outbox, m => m.To == email);
+        await Run(reset.CloseCommand);
+        await Run(logIn.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job03_AWrongPasswordIsToldAndNobodyIsSignedIn()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var logIn = await Open<LogInViewModel>();
+        await Fill(logIn, email, "Wrong#1234");
+
+        var (signingIn, texts) = await Asked(logIn.LogInNowCommand, AppStrings.CancelButton);
+        Assert.Contains(AppStrings.InvalidUsernameOrPasswordHeading, texts);
+        await signingIn;
+        Assert.Null(SignedInEmail);
+        await Run(logIn.CloseCommand);
     }
 
     [Fact]
@@ -182,10 +245,47 @@ public class AccountJobTests(AppFixture app)
     /// </summary>
     static async Task<(Task Run, List<string> Texts)> Asked(ICommand command, string tap = null, object parameter = null)
     {
-        var before = await OnMain(() => Shown().OfType<CustomDialogView>().ToList());
+        var before = await Dialogs();
         var run = Tap(command, parameter);
-        await Until(() => Shown().OfType<CustomDialogView>().Except(before).LastOrDefault(), "dialog");
-        return (run, await Dialog(tap));
+        return (run, await Answer(before, tap));
+    }
+
+    static Task<List<CustomDialogView>> Dialogs() => OnMain(() => Shown().OfType<CustomDialogView>().ToList());
+
+    /// <summary>Waits for a dialog not in <paramref name="seen"/> (and adds it), lets <paramref name="type"/> fill its boxes, taps <paramref name="tap"/> and gives its texts.</summary>
+    static async Task<List<string>> Answer(List<CustomDialogView> seen, string tap = null, Action<CustomDialogView> type = null)
+    {
+        var dialog = await Until(() => Shown().OfType<CustomDialogView>().Except(seen).LastOrDefault(), "dialog");
+        seen.Add(dialog);
+        if (type != null)
+            await OnMain(() => { type(dialog); return 0; });
+        return await Dialog(tap);
+    }
+
+    /// <summary>A signed-out account's forgotten password: the sign-in page, the temporary password page and the mailed password.</summary>
+    async Task<(string, LogInViewModel, TemporaryPasswordViewModel, string)> ForgottenPassword()
+    {
+        var email = await SignedInAsync();
+        await Get<IAccountService>().LogoutAsync();
+        var logIn = await Open<LogInViewModel>();
+        await OnMain(() => logIn.Email.Value = email);
+        await (await Asked(logIn.ForgotPasswordCommand, AppStrings.SendEmailText)).Run;
+        var reset = await Showing<TemporaryPasswordViewModel>();
+        var mail = await Until(() => app.Backend.Outbox.LastOrDefault(m => m.To == email), "password mail");
+        return (email, logIn, reset, mail.Body);
+    }
+
+    static async Task EnterTemporary(TemporaryPasswordViewModel reset, string temporary)
+    {
+        await OnMain(() =>
+        {
+            reset.TempPassword.Value = temporary;
+            reset.NewPassword.Value = reset.ConfirmPassword.Value = "Brand#New456";
+            return 0;
+        });
+        await Run(reset.ValidateTempPasswordTextCommand);
+        await Run(reset.ValidateNewPasswordTextCommand);
+        await Run(reset.ValidateConfirmPasswordTextCommand);
     }
 
     /// <summary>The More tab as the user taps it; the platform builds its page on the first visit and shows it.</summary>
