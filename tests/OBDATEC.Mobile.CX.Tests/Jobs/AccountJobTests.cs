@@ -17,9 +17,21 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 /// <summary>Jobs 2-5: sign up, sign in (new-device code, temporary password), outside sign-in, sign out.</summary>
 [Collection(AppCollection.Name)]
-public class AccountJobTests(AppFixture app)
+public class AccountJobTests(AppFixture app) : IAsyncLifetime
 {
     const string Password = "Secret#123";
+
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>
+    /// Each test leaves the app on the page it starts on (the start test reads it), and goes on off the
+    /// app's main thread, where the next test must not run.
+    /// </summary>
+    public async Task DisposeAsync()
+    {
+        await OnMain(() => Shell.Current.CurrentState.Location.OriginalString == "//HomeView" ? Task.CompletedTask : Shell.Current.GoToAsync("//HomeView"));
+        await Task.Yield();
+    }
 
     static string SignedInEmail => Get<ISecurityContextProvider>().User?.Email;
 
@@ -57,7 +69,7 @@ public class AccountJobTests(AppFixture app)
     public async Task Job02_SignUpShowsTheMessageOfAnEmptyNameAndTellsOfAnEmailInUse()
     {
         var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var signUp = await Open<SignUpViewModel>();
         await OnMain(() => signUp.Email.Value = email);
         await Run(signUp.ValidateFirstNameTextCommand);
@@ -97,7 +109,7 @@ public class AccountJobTests(AppFixture app)
     public async Task Job03_SignInWithEmailAndPasswordSignsTheUserIn()
     {
         var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var logIn = await Open<LogInViewModel>();
         await Fill(logIn, "", Password);
         Assert.Equal(AppStrings.PleaseEnterYourEmailAddress, logIn.Email.Errors.First());
@@ -114,7 +126,7 @@ public class AccountJobTests(AppFixture app)
     public async Task Job03_SignInOnANewDeviceTakesTheMailedCodeOnlyAndSignsIn()
     {
         var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var account = app.Backend.Store.Accounts[email];
         lock (app.Backend.Store) { account.Devices.Clear(); account.Devices.Add("another-phone"); }
         var logIn = await Open<LogInViewModel>();
@@ -174,7 +186,7 @@ public class AccountJobTests(AppFixture app)
     public async Task Job03_AnUnknownEmailIsToldAndTryingAgainWithTheRightOneMailsTheTemporaryPassword()
     {
         var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var logIn = await Open<LogInViewModel>();
         await OnMain(() => logIn.Email.Value = "nobody." + email);
 
@@ -195,7 +207,7 @@ public class AccountJobTests(AppFixture app)
     public async Task Job03_AWrongPasswordIsToldAndNobodyIsSignedIn()
     {
         var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var logIn = await Open<LogInViewModel>();
         await Fill(logIn, email, "Wrong#1234");
 
@@ -209,7 +221,7 @@ public class AccountJobTests(AppFixture app)
     [Fact]
     public async Task Job04_OutsideSignInIsRefusedAndTheUserIsToldSignInFailed()
     {
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var logIn = await Open<LogInViewModel>();
 
         var (signingIn, texts) = await Asked(logIn.SocialCommand, parameter: SocialType.Google);
@@ -266,7 +278,7 @@ public class AccountJobTests(AppFixture app)
     async Task<(string, LogInViewModel, TemporaryPasswordViewModel, string)> ForgottenPassword()
     {
         var email = await SignedInAsync();
-        await Get<IAccountService>().LogoutAsync();
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
         var logIn = await Open<LogInViewModel>();
         await OnMain(() => logIn.Email.Value = email);
         await (await Asked(logIn.ForgotPasswordCommand, AppStrings.SendEmailText)).Run;
