@@ -2,7 +2,8 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware) and its one installed package, the app.
+// running the app's Android build, not phone hardware) and its one installed package, the app
+// (also as MAUI's AppInfo).
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -38,6 +39,7 @@ namespace Microsoft.Maui
 #pragma warning disable CS0612, CS0618
 			Controls.DependencyService.Register<Controls.Internals.IFontNamedSizeService, FontNamedSizes> ();
 #pragma warning restore CS0612, CS0618
+			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledApp ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -69,6 +71,19 @@ namespace Microsoft.Maui
 		};
 	}
 #pragma warning restore CS0612, CS0618
+	// The running app as Android reports it: its installed package; its settings page has no screen here.
+	sealed class InstalledApp : ApplicationModel.IAppInfo
+	{
+		public string PackageName => DevicePart.Packages.Name;
+		public string Name => PackageName;
+		public string VersionString => DevicePart.Packages.GetPackageInfo (PackageName, 0).VersionName;
+		public Version Version => Version.Parse (VersionString);
+		public string BuildString => VersionString;
+		public void ShowSettingsUI () { }
+		public ApplicationModel.AppTheme RequestedTheme => ApplicationModel.AppTheme.Light;
+		public ApplicationModel.AppPackagingModel PackagingModel => ApplicationModel.AppPackagingModel.Packaged;
+		public ApplicationModel.LayoutDirection RequestedLayoutDirection => ApplicationModel.LayoutDirection.LeftToRight;
+	}
 
 	// Named containers of string values, saved as one JSON file after every change.
 	sealed class KeyValueFile
