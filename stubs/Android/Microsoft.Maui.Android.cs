@@ -26,7 +26,7 @@ namespace Microsoft.Maui
 		protected abstract MauiApp CreateMauiApp ();
 
 		// As on Android: the device's Essentials are in place, then the app is built, its services
-		// kept and the IApplication (the App) resolved.
+		// kept, the IApplication (the App) resolved and given its handler, which holds the app's context.
 		public override void OnCreate ()
 		{
 			DevicePart.Install ();
@@ -34,7 +34,15 @@ namespace Microsoft.Maui
 			Services = mauiApp.Services;
 			IPlatformApplication.Current = this;
 			Application = Services.GetRequiredService<IApplication> ();
+			var handler = new ApplicationPart ();
+			handler.SetMauiContext (new MauiContext (Services));
+			Application.Handler = handler;
 			base.OnCreate ();
+		}
+
+		sealed class ApplicationPart () : Handlers.ElementHandler<IApplication, Android.App.Application> (new PropertyMapper<IApplication> ())
+		{
+			protected override Android.App.Application CreatePlatformElement () => Current;
 		}
 	}
 

@@ -2,11 +2,13 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware) and its one installed package, the app.
+// running the app's Android build, not phone hardware), its one installed package, the app, and
+// the apps Android hands links to (DeviceLauncher).
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text.Json;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Networking;
@@ -35,6 +37,8 @@ namespace Microsoft.Maui
 			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
+			Set (typeof (Launcher), "SetDefault", new DeviceLauncher ());
+			Set (typeof (AppInfo), "SetCurrent", new InstalledAppInfo ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -48,6 +52,20 @@ namespace Microsoft.Maui
 
 		public override Android.Content.PM.PackageInfo GetPackageInfo (string packageName, Android.Content.PM.PackageInfoFlags flags) =>
 			packageName == Name ? new (app.Version.ToString (3)) : throw new NameNotFoundException ();
+	}
+
+	// The app as AppInfo tells of it: its installed package; its settings page is the device's to show.
+	sealed class InstalledAppInfo : IAppInfo
+	{
+		public string PackageName => DevicePart.Packages.Name;
+		public string Name => PackageName;
+		public string VersionString => Version.ToString (3);
+		public Version Version => Android.App.Application.Context.GetType ().Assembly.GetName ().Version;
+		public string BuildString => Version.Build.ToString (CultureInfo.InvariantCulture);
+		public void ShowSettingsUI () { }
+		public AppTheme RequestedTheme => AppTheme.Light;
+		public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
+		public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.
@@ -223,5 +241,31 @@ namespace Microsoft.Maui
 		public DevicePlatform Platform => DevicePlatform.Android;
 		public DeviceIdiom Idiom => DeviceIdiom.Phone;
 		public DeviceType DeviceType => DeviceType.Virtual;
+	}
+
+	// The browser, dialer, mail and maps apps Android hands a link to by its scheme: the device
+	// opens it (nothing here fetches it) and keeps the addresses it opened.
+	public sealed class DeviceLauncher : ILauncher
+	{
+		static readonly string [] schemes = { "http", "https", "tel", "mailto", "sms", "geo" };
+		readonly List<Uri> opened = new ();
+
+		public IReadOnlyList<Uri> Opened { get { lock (opened) return opened.ToList (); } }
+
+		public Task<bool> CanOpenAsync (Uri uri) => Task.FromResult (schemes.Contains (uri.Scheme));
+
+		// Android throws when no app takes the link.
+		public async Task<bool> OpenAsync (Uri uri) => await TryOpenAsync (uri) ? true : throw new InvalidOperationException ($"No app opens {uri}");
+
+		public Task<bool> OpenAsync (OpenFileRequest request) => Task.FromResult (false);
+
+		public async Task<bool> TryOpenAsync (Uri uri)
+		{
+			if (!await CanOpenAsync (uri))
+				return false;
+			lock (opened)
+				opened.Add (uri);
+			return true;
+		}
 	}
 }

@@ -41,7 +41,7 @@ public static class AccountRoutes
                 User = new User
                 {
                     FirstName = r.FirstName.Trim(), LastName = r.LastName.Trim(), Email = r.Email.Trim(), PhoneNumber = r.PhoneNumber, ZipCode = r.ZipCode,
-                    IsEmailSubscriptionOn = r.HasSubcribedToEmail, MainAccountType = "Email", LoyaltyCardId = Store.Digits(12),
+                    IsEmailSubscriptionOn = r.HasSubcribedToEmail, MainAccountType = "Local", LoyaltyCardId = Store.Digits(12),
                     EditablePropertyNames = new() { "FirstName", "LastName", "PhoneNumber", "ZipCode", "DateOfBirth", "Address1", "Address2", "City", "State" }
                 }
             };
@@ -150,7 +150,7 @@ public static class AccountRoutes
                     case nameof(User.LastName): u.LastName = Required(p.Value, ErrorCode.LastNameNotAccepted); break;
                     case nameof(User.PhoneNumber): u.PhoneNumber = p.Value; break;
                     case nameof(User.ZipCode): u.ZipCode = Regex.IsMatch(p.Value ?? "", @"^\d{5}$") ? p.Value : throw ApiError.Bad(ErrorCode.InvalidZipcode); break;
-                    case nameof(User.DateOfBirth): u.DateOfBirth = DateTime.TryParse(p.Value, out var d) ? d : throw ApiError.Bad(ErrorCode.InvalidDOBFormat); break;
+                    case nameof(User.DateOfBirth): u.DateOfBirth = p.Value == null ? null : DateTime.TryParse(p.Value, out var d) ? d : throw ApiError.Bad(ErrorCode.InvalidDOBFormat); break;
                     case nameof(User.Address1): u.Address1 = p.Value; break;
                     case nameof(User.Address2): u.Address2 = p.Value; break;
                     case nameof(User.City): u.City = p.Value; break;

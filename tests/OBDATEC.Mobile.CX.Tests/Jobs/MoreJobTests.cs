@@ -1,0 +1,178 @@
+using System.Windows.Input;
+using Microsoft.Maui;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
+using static OBDATEC.Mobile.CX.Tests.AppFixture;
+
+namespace OBDATEC.Mobile.CX.Tests.Jobs;
+
+/// <summary>The More tab's jobs: profile and settings, account history, customer care, outside links.</summary>
+[Collection(AppCollection.Name)]
+public class MoreJobTests(AppFixture app)
+{
+    /// <summary>Taps a More menu entry as the user does and gives the page's view model shown next.</summary>
+    static async Task<T> FromMore<T>(NavigateTo entry) where T : class
+    {
+        var more = Get<MoreViewModel>();
+        await Run(more.TapMoreMenuItemCommand, more.MoreItemViewModels.SelectMany(g => g).First(i => i.NavigateTo == entry));
+        return await Showing<T>();
+    }
+
+    /// <summary>
+    /// Taps a command that asks with a dialog, waits for that dialog (not one left open before it), lets
+    /// <paramref name="type"/> fill its boxes, taps the button titled <paramref name="tap"/> and gives the dialog's texts.
+    /// </summary>
+    static async Task<List<string>> Answer(ICommand command, string tap, Action<CustomDialogView> type = null)
+    {
+        var before = await OnMain(() => Shown().OfType<CustomDialogView>().ToList());
+        var run = Run(command);
+        var dialog = await Until(() => Shown().OfType<CustomDialogView>().Except(before).LastOrDefault(), "dialog");
+        if (type != null)
+            await OnMain(() => { type(dialog); return true; });
+        var texts = await Dialog(tap);
+        await run;
+        return texts;
+    }
+
+    [Fact]
+    public async Task Job26_EditProfileSavesTheNewNameAndAnEmptyFirstNameShowsItsMessage()
+    {
+        var email = await SignedInAsync();
+        var profile = await FromMore<EditProfileViewModel>(NavigateTo.EditProfile);
+        await Until(() => profile.FirstName.Value, "profile");
+
+        await OnMain(() => profile.FirstName.Value = "");
+        await Run(profile.ValidateFirstNameTextCommand);
+        Assert.Equal([AppStrings.EnterFirstNameText], profile.FirstName.Errors);
+        Assert.True(profile.IsConfirmButtonDisabled);
+
+        await OnMain(() => profile.FirstName.Value = "Grace");
+        await Run(profile.ValidateFirstNameTextCommand);
+        await Run(profile.SaveUserCommand);
+        Assert.Equal("Grace", app.Backend.Store.Accounts[email].User.FirstName);
+        await Until(() => Shown().Any(p => p.BindingContext == profile) ? null : "", "the profile page closed");
+    }
+
+    [Fact]
+    public async Task Job26_ChangePasswordRefusesAWrongCurrentPasswordThenChangesIt()
+    {
+        var email = await SignedInAsync();
+        var settings = await FromMore<UserSettingsViewModel>(NavigateTo.UserSettings);
+        var changeItem = await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingButtonItem>().FirstOrDefault(i => i.Setting == UserSetting.ChangePassword), "change password entry");
+        await Run(settings.TapUserSettingsButtonCommand, changeItem);
+        var change = await Showing<ChangePasswordViewModel>();
+
+        async Task<List<string>> Change(string current)
+        {
+            await OnMain(() => (change.CurrentPassword.Value, change.NewPassword.Value, change.ConfirmPassword.Value) = (current, "Brand#new42", "Brand#new42"));
+            await Run(change.ValidateCurrentPasswordTextCommand);
+            await Run(change.ValidateNewPasswordTextCommand);
+            await Run(change.ValidateConfirmPasswordTextCommand);
+            return await Answer(change.ChangePasswordCommand, AppStrings.OkGotIt);
+        }
+
+        Assert.Contains("Invalid Password", await Change("Wrong#123"));
+        Assert.Equal("Secret#123", app.Backend.Store.Accounts[email].Password);
+        Assert.Contains("Password Successfully Reset", await Change("Secret#123"));
+        Assert.Equal("Brand#new42", app.Backend.Store.Accounts[email].Password);
+    }
+
+    [Fact]
+    public async Task Job26_TheEmailSwitchSubscribesTheAccount()
+    {
+        var email = await SignedInAsync();
+        var settings = await FromMore<UserSettingsViewModel>(NavigateTo.UserSettings);
+        var emails = await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingSwitchItem>().FirstOrDefault(i => i.Setting == UserSetting.SubscribeToEmails), "email switch");
+        Assert.False(emails.IsToggled);
+
+        await OnMain(() => emails.IsToggled = true);
+        await Run(settings.SwitchSettingToggledCommand, emails);
+        Assert.True(app.Backend.Store.Accounts[email].User.IsEmailSubscriptionOn);
+    }
+
+    [Fact]
+    public async Task Job26_DeletingTheAccountAfterTypingDeleteRemovesItAndShowsTheDeletedPopup()
+    {
+        var email = await SignedInAsync();
+        var delete = await Open<DeleteUserAccountViewModel>();
+        await OnMain(() => delete.IsAccepted = true);
+        await Run(delete.CheckedChangedCommand);
+        Assert.False(delete.IsContinueButtonDisabled);
+
+        Assert.Contains(AppStrings.DeleteAccountPermanentHeaderText, await Answer(delete.ContinueCommand, AppStrings.DeleteAccountDialogButtonText,
+            dialog => Tree(dialog).Select(e => e.BindingContext).OfType<DialogTextBoxItem>().First().Text.Value = "Delete"));
+
+        var deleted = await Showing<UserAccountDeletedViewModel>();
+        Assert.Equal(email, deleted.AccountEmail);
+        Assert.False(app.Backend.Store.Accounts.ContainsKey(email));
+        await Run(deleted.CloseCommand);
+        Assert.DoesNotContain(Shown(), p => p.BindingContext is UserAccountDeletedViewModel);
+    }
+
+    static IEnumerable<Element> Tree(Element element) =>
+        new[] { element }.Concat(((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Tree));
+
+    [Fact]
+    public async Task Job27_AccountHistoryShowsTheSignUpPoints()
+    {
+        await SignedInAsync();
+        var history = await FromMore<AccountHistoryViewModel>(NavigateTo.AccountHistory);
+        var item = await Until(() => history.AccountHistoryGroupItems.SelectMany(g => g).FirstOrDefault(), "history entry");
+        Assert.Equal("Welcome bonus", item.Title);
+        Assert.StartsWith("+", item.SecondaryTitle);
+    }
+
+    [Fact]
+    public async Task Job28_FeedbackGoesFromTopicToThankYouAndTheBackendRecordsIt()
+    {
+        var email = await SignedInAsync();
+        var faqs = await FromMore<FaqsViewModel>(NavigateTo.ContactCustomerCare);
+        await Until(() => faqs.FaqsCategoryList.FirstOrDefault(c => c.CategoryTitle != "Loading......"), "FAQ categories");
+
+        await Run(faqs.ContactUsOnlineCommand);
+        var topic = await Showing<SelectYourTopicViewModel>();
+        await Run(topic.SelectTopicCommand, topic.RadioButtonLabels[1]);
+        await Run(topic.ContinueCommand);
+
+        var restaurant = await Showing<SelectYourRestaurantViewModel>();
+        await Run(restaurant.LocationStateChangedCommand, restaurant.LocationOptions.Single(o => o.Title == "No"));
+        await Run(restaurant.ContinueCommand);
+
+        var experience = await Showing<YourExperienceViewModel>();
+        await Run(experience.ContinueCommand);
+        Assert.Equal([AppStrings.EmptyFiledErrorMessage], experience.ExperienceText.Errors);
+        await OnMain(() => experience.ExperienceText.Value = "The points did not arrive.");
+        await Run(experience.ContinueCommand);
+
+        var contact = await Showing<ShareContactInformationViewModel>();
+        await Run(contact.ChooseContactTypeCommand, contact.ContactOptions.Single(o => (ContactBy)o.Value == ContactBy.Email));
+        await Run(contact.ContinueCommand);
+
+        var submit = await Showing<SubmitFeedbackViewModel>();
+        Assert.Equal($"Ada Lovelace\n{email}", submit.ContactInfoText);
+        await Run(submit.ContinueCommand);
+
+        var thanks = await Showing<ThankYouFeedbackViewModel>();
+        Assert.Contains(email, thanks.FeedbackText);
+        var sent = app.Backend.Store.Feedbacks.Last();
+        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email), (sent.TopicType.ToString(), sent.Comments, sent.Email));
+        await Run(thanks.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDevice()
+    {
+        var more = Get<MoreViewModel>();
+        await Run(more.TapMoreMenuItemCommand, more.MoreItemViewModels.SelectMany(g => g).First(i => i.NavigateTo == NavigateTo.PrivacyPolicy));
+        Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), ((DeviceLauncher)Launcher.Default).Opened.Last());
+    }
+}
