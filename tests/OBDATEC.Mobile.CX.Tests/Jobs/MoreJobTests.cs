@@ -17,8 +17,17 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 /// <summary>The More tab's jobs: profile and settings, account history, customer care, outside links.</summary>
 [Collection(AppCollection.Name)]
-public class MoreJobTests(AppFixture app)
+public class MoreJobTests(AppFixture app) : IAsyncLifetime
 {
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Back on the page the app starts on, as the other tests find the app, once that page has settled.</summary>
+    public async Task DisposeAsync()
+    {
+        await OnMain(() => Shell.Current.GoToAsync("//HomeView", false));
+        await Task.Delay(1000);
+    }
+
     /// <summary>Taps a More menu entry as the user does and gives the page's view model shown next.</summary>
     static async Task<T> FromMore<T>(NavigateTo entry) where T : class
     {
@@ -47,8 +56,9 @@ public class MoreJobTests(AppFixture app)
     public async Task Job26_EditProfileSavesTheNewNameAndAnEmptyFirstNameShowsItsMessage()
     {
         var email = await SignedInAsync();
+        app.Backend.Store.Accounts[email].User.LastName = "Byron"; // changed on another device since signing in
         var profile = await FromMore<EditProfileViewModel>(NavigateTo.EditProfile);
-        await Until(() => profile.FirstName.Value, "profile");
+        await Until(() => profile.LastName.Value == "Byron" ? "" : null, "the backend's profile");
 
         await OnMain(() => profile.FirstName.Value = "");
         await Run(profile.ValidateFirstNameTextCommand);
@@ -116,6 +126,19 @@ public class MoreJobTests(AppFixture app)
         Assert.False(app.Backend.Store.Accounts.ContainsKey(email));
         await Run(deleted.CloseCommand);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is UserAccountDeletedViewModel);
+    }
+
+    [Fact]
+    public async Task Job26_AnAccountWithFundsOnItsCardGoesToCustomerCareInsteadOfBeingDeleted()
+    {
+        var email = await SignedInAsync();
+        app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 7.5m; // funds loaded earlier
+        var delete = await Open<DeleteUserAccountViewModel>();
+        await OnMain(() => delete.IsAccepted = true);
+        await Run(delete.CheckedChangedCommand);
+
+        Assert.Contains(AppStrings.DeleteAccountHaveFundsHeaderText, await Answer(delete.ContinueCommand, AppStrings.NevermindCancelText));
+        Assert.True(app.Backend.Store.Accounts.ContainsKey(email));
     }
 
     static IEnumerable<Element> Tree(Element element) =>
