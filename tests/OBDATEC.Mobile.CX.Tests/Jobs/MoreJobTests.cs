@@ -72,6 +72,17 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         await Until(() => Shown().Any(p => p.BindingContext == profile) ? null : "", "the profile page closed");
     }
 
+    [Theory]
+    [InlineData(0, null)]                                   // the thirteenth birthday is today
+    [InlineData(1, "You must be 13 years old or older.")]  // it is tomorrow
+    public async Task Job26_AProfileBirthDateMustBeThirteenYearsAgo(int daysLater, string message)
+    {
+        var profile = Get<EditProfileViewModel>();
+        await OnMain(() => profile.DateOfBirth = DateTime.Today.AddYears(-13).AddDays(daysLater));
+        await Run(profile.ValidateBirthDateCommand);
+        Assert.Equal(message, profile.InvalidBirthDateErrorMessage);
+    }
+
     [Fact]
     public async Task Job26_ChangePasswordRefusesAWrongCurrentPasswordThenChangesIt()
     {
