@@ -28,11 +28,17 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         await Task.Delay(1000);
     }
 
-    /// <summary>Taps a More menu entry as the user does and gives the page's view model shown next.</summary>
-    static async Task<T> FromMore<T>(NavigateTo entry) where T : class
+    /// <summary>Taps a More menu entry as the user does.</summary>
+    static Task TapMore(NavigateTo entry)
     {
         var more = Get<MoreViewModel>();
-        await Run(more.TapMoreMenuItemCommand, more.MoreItemViewModels.SelectMany(g => g).First(i => i.NavigateTo == entry));
+        return Run(more.TapMoreMenuItemCommand, more.MoreItemViewModels.SelectMany(g => g).First(i => i.NavigateTo == entry));
+    }
+
+    /// <summary>Taps a More menu entry and gives the page's view model shown next.</summary>
+    static async Task<T> FromMore<T>(NavigateTo entry) where T : class
+    {
+        await TapMore(entry);
         return await Showing<T>();
     }
 
@@ -205,8 +211,7 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDevice()
     {
-        var more = Get<MoreViewModel>();
-        await Run(more.TapMoreMenuItemCommand, more.MoreItemViewModels.SelectMany(g => g).First(i => i.NavigateTo == NavigateTo.PrivacyPolicy));
+        await TapMore(NavigateTo.PrivacyPolicy);
         Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), ((DeviceLauncher)Launcher.Default).Opened.Last());
     }
 }
