@@ -46,10 +46,10 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     /// Taps a command that asks with a dialog, waits for that dialog (not one left open before it), lets
     /// <paramref name="type"/> fill its boxes, taps the button titled <paramref name="tap"/> and gives the dialog's texts.
     /// </summary>
-    static async Task<List<string>> Answer(ICommand command, string tap, Action<CustomDialogView> type = null)
+    static async Task<List<string>> Answer(ICommand command, string tap, Action<CustomDialogView> type = null, object parameter = null)
     {
         var before = await OnMain(() => Shown().OfType<CustomDialogView>().ToList());
-        var run = Run(command);
+        var run = Run(command, parameter);
         var dialog = await Until(() => Shown().OfType<CustomDialogView>().Except(before).LastOrDefault(), "dialog");
         if (type != null)
             await OnMain(() => { type(dialog); return true; });
@@ -206,6 +206,26 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         var sent = app.Backend.Store.Feedbacks.Last();
         Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email), (sent.TopicType.ToString(), sent.Comments, sent.Email));
         await Run(thanks.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job28_PickingAnotherTopicAfterContinuingAsksFirstAndCancelKeepsTheFirstTopic()
+    {
+        var topic = await Open<SelectYourTopicViewModel>();
+        try
+        {
+            await Run(topic.SelectTopicCommand, topic.RadioButtonLabels[0]);
+            await Run(topic.ContinueCommand);
+            await Showing<SelectYourRestaurantViewModel>();
+
+            Assert.Contains(AppStrings.SelectingDifferentTopic, await Answer(topic.SelectTopicCommand, AppStrings.CancelButton, parameter: topic.RadioButtonLabels[2]));
+            Assert.Same(topic.RadioButtonLabels[0], topic.SelectedTopicOption);
+            Assert.Equal([topic.RadioButtonLabels[0]], topic.RadioButtonLabels.Where(t => t.IsSelected));
+        }
+        finally
+        {
+            Get<CustomerCare>().Clear();
+        }
     }
 
     [Fact]

@@ -148,6 +148,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare
             // only while each Index equals its position, for example Index 2 at
             // RadioButtonLabels[2].
             var index = customerCare.SelectedTopicIndex;
+            SelectedTopicOption.IsSelected = false;
             RadioButtonLabels[index].IsSelected = true;
             SelectedTopicOption = RadioButtonLabels.FirstOrDefault(r => r.Index == index);          
         }
