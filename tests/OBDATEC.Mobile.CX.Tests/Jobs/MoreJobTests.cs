@@ -6,6 +6,7 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
@@ -143,6 +144,7 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.False(app.Backend.Store.Accounts.ContainsKey(email));
         await Run(deleted.CloseCommand);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is UserAccountDeletedViewModel);
+        Assert.False(Get<ISecurityContextProvider>().IsSessionValid);
     }
 
     [Fact]
