@@ -2,12 +2,13 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware) and its one installed package, the app
-// (also as MAUI's AppInfo).
+// running the app's Android build, not phone hardware), its one installed package, the app, and
+// the apps Android hands links to (DeviceLauncher).
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text.Json;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Networking;
@@ -40,6 +41,7 @@ namespace Microsoft.Maui
 			Controls.DependencyService.Register<Controls.Internals.IFontNamedSizeService, FontNamedSizes> ();
 #pragma warning restore CS0612, CS0618
 			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledApp ());
+			Set (typeof (Launcher), "SetDefault", new DeviceLauncher ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -258,5 +260,31 @@ namespace Microsoft.Maui
 		public DevicePlatform Platform => DevicePlatform.Android;
 		public DeviceIdiom Idiom => DeviceIdiom.Phone;
 		public DeviceType DeviceType => DeviceType.Virtual;
+	}
+
+	// The browser, dialer, mail and maps apps Android hands a link to by its scheme: the device
+	// opens it (nothing here fetches it) and keeps the addresses it opened.
+	public sealed class DeviceLauncher : ILauncher
+	{
+		static readonly string [] schemes = { "http", "https", "tel", "mailto", "sms", "geo" };
+		readonly List<Uri> opened = new ();
+
+		public IReadOnlyList<Uri> Opened { get { lock (opened) return opened.ToList (); } }
+
+		public Task<bool> CanOpenAsync (Uri uri) => Task.FromResult (schemes.Contains (uri.Scheme));
+
+		// Android throws when no app takes the link.
+		public async Task<bool> OpenAsync (Uri uri) => await TryOpenAsync (uri) ? true : throw new InvalidOperationException ($"No app opens {uri}");
+
+		public Task<bool> OpenAsync (OpenFileRequest request) => Task.FromResult (false);
+
+		public async Task<bool> TryOpenAsync (Uri uri)
+		{
+			if (!await CanOpenAsync (uri))
+				return false;
+			lock (opened)
+				opened.Add (uri);
+			return true;
+		}
 	}
 }

@@ -151,7 +151,7 @@ public static class AccountRoutes
                     case nameof(User.LastName): u.LastName = Required(p.Value, ErrorCode.LastNameNotAccepted); break;
                     case nameof(User.PhoneNumber): u.PhoneNumber = p.Value; break;
                     case nameof(User.ZipCode): u.ZipCode = Regex.IsMatch(p.Value ?? "", @"^\d{5}$") ? p.Value : throw ApiError.Bad(ErrorCode.InvalidZipcode); break;
-                    case nameof(User.DateOfBirth): u.DateOfBirth = DateTime.TryParse(p.Value, out var d) ? d : throw ApiError.Bad(ErrorCode.InvalidDOBFormat); break;
+                    case nameof(User.DateOfBirth): u.DateOfBirth = p.Value == null ? null : DateTime.TryParse(p.Value, out var d) ? d : throw ApiError.Bad(ErrorCode.InvalidDOBFormat); break;
                     case nameof(User.Address1): u.Address1 = p.Value; break;
                     case nameof(User.Address2): u.Address2 = p.Value; break;
                     case nameof(User.City): u.City = p.Value; break;

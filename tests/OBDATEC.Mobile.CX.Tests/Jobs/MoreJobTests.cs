@@ -1,0 +1,239 @@
+using System.Windows.Input;
+using Microsoft.Maui;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
+using static OBDATEC.Mobile.CX.Tests.AppFixture;
+
+namespace OBDATEC.Mobile.CX.Tests.Jobs;
+
+/// <summary>The More tab's jobs: profile and settings, account history, customer care, outside links.</summary>
+[Collection(AppCollection.Name)]
+public class MoreJobTests(AppFixture app) : IAsyncLifetime
+{
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Back on the page the app starts on, as the other tests find the app, once that page has settled.</summary>
+    public async Task DisposeAsync()
+    {
+        await OnMain(() => Shell.Current.GoToAsync("//HomeView", false));
+        await Task.Delay(1000);
+    }
+
+    /// <summary>Taps a More menu entry as the user does.</summary>
+    static Task TapMore(NavigateTo entry)
+    {
+        var more = Get<MoreViewModel>();
+        return Run(more.TapMoreMenuItemCommand, more.MoreItemViewModels.SelectMany(g => g).First(i => i.NavigateTo == entry));
+    }
+
+    /// <summary>Taps a More menu entry and gives the page's view model shown next.</summary>
+    static async Task<T> FromMore<T>(NavigateTo entry) where T : class
+    {
+        await TapMore(entry);
+        return await Showing<T>();
+    }
+
+    /// <summary>
+    /// Taps a command that asks with a dialog, waits for that dialog (not one left open before it), lets
+    /// <paramref name="type"/> fill its boxes, taps the button titled <paramref name="tap"/> and gives the dialog's texts.
+    /// </summary>
+    static async Task<List<string>> Answer(ICommand command, string tap, Action<CustomDialogView> type = null, object parameter = null)
+    {
+        var before = await OnMain(() => Shown().OfType<CustomDialogView>().ToList());
+        var run = Run(command, parameter);
+        var dialog = await Until(() => Shown().OfType<CustomDialogView>().Except(before).LastOrDefault(), "dialog");
+        if (type != null)
+            await OnMain(() => { type(dialog); return true; });
+        var texts = await Dialog(tap);
+        await run;
+        return texts;
+    }
+
+    [Fact]
+    public async Task Job26_EditProfileSavesTheNewNameAndAnEmptyFirstNameShowsItsMessage()
+    {
+        var email = await SignedInAsync();
+        app.Backend.Store.Accounts[email].User.LastName = "Byron"; // changed on another device since signing in
+        var profile = await FromMore<EditProfileViewModel>(NavigateTo.EditProfile);
+        await Until(() => profile.LastName.Value == "Byron" ? "" : null, "the backend's profile");
+
+        await OnMain(() => profile.FirstName.Value = "");
+        await Run(profile.ValidateFirstNameTextCommand);
+        Assert.Equal([AppStrings.EnterFirstNameText], profile.FirstName.Errors);
+        Assert.True(profile.IsConfirmButtonDisabled);
+
+        await OnMain(() => profile.FirstName.Value = "Grace");
+        await Run(profile.ValidateFirstNameTextCommand);
+        await Run(profile.SaveUserCommand);
+        Assert.Equal("Grace", app.Backend.Store.Accounts[email].User.FirstName);
+        await Until(() => Shown().Any(p => p.BindingContext == profile) ? null : "", "the profile page closed");
+    }
+
+    [Theory]
+    [InlineData(0, null)]                                   // the thirteenth birthday is today
+    [InlineData(1, "You must be 13 years old or older.")]  // it is tomorrow
+    public async Task Job26_AProfileBirthDateMustBeThirteenYearsAgo(int daysLater, string message)
+    {
+        var profile = Get<EditProfileViewModel>();
+        await OnMain(() => profile.DateOfBirth = DateTime.Today.AddYears(-13).AddDays(daysLater));
+        await Run(profile.ValidateBirthDateCommand);
+        Assert.Equal(message, profile.InvalidBirthDateErrorMessage);
+    }
+
+    [Fact]
+    public async Task Job26_ChangePasswordRefusesAWrongCurrentPasswordThenChangesIt()
+    {
+        var email = await SignedInAsync();
+        var settings = await FromMore<UserSettingsViewModel>(NavigateTo.UserSettings);
+        var changeItem = await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingButtonItem>().FirstOrDefault(i => i.Setting == UserSetting.ChangePassword), "change password entry");
+        await Run(settings.TapUserSettingsButtonCommand, changeItem);
+        var change = await Showing<ChangePasswordViewModel>();
+
+        async Task<List<string>> Change(string current)
+        {
+            await OnMain(() => (change.CurrentPassword.Value, change.NewPassword.Value, change.ConfirmPassword.Value) = (current, "Brand#new42", "Brand#new42"));
+            await Run(change.ValidateCurrentPasswordTextCommand);
+            await Run(change.ValidateNewPasswordTextCommand);
+            await Run(change.ValidateConfirmPasswordTextCommand);
+            return await Answer(change.ChangePasswordCommand, AppStrings.OkGotIt);
+        }
+
+        Assert.Contains("Invalid Password", await Change("Wrong#123"));
+        Assert.Equal("Secret#123", app.Backend.Store.Accounts[email].Password);
+        Assert.Contains("Password Successfully Reset", await Change("Secret#123"));
+        Assert.Equal("Brand#new42", app.Backend.Store.Accounts[email].Password);
+    }
+
+    [Fact]
+    public async Task Job26_TheEmailSwitchSubscribesTheAccount()
+    {
+        var email = await SignedInAsync();
+        var settings = await FromMore<UserSettingsViewModel>(NavigateTo.UserSettings);
+        var emails = await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingSwitchItem>().FirstOrDefault(i => i.Setting == UserSetting.SubscribeToEmails), "email switch");
+        Assert.False(emails.IsToggled);
+
+        await OnMain(() => emails.IsToggled = true);
+        await Run(settings.SwitchSettingToggledCommand, emails);
+        Assert.True(app.Backend.Store.Accounts[email].User.IsEmailSubscriptionOn);
+    }
+
+    [Fact]
+    public async Task Job26_DeletingTheAccountAfterTypingDeleteRemovesItAndShowsTheDeletedPopup()
+    {
+        var email = await SignedInAsync();
+        var delete = await Open<DeleteUserAccountViewModel>();
+        await OnMain(() => delete.IsAccepted = true);
+        await Run(delete.CheckedChangedCommand);
+        Assert.False(delete.IsContinueButtonDisabled);
+
+        Assert.Contains(AppStrings.DeleteAccountPermanentHeaderText, await Answer(delete.ContinueCommand, AppStrings.DeleteAccountDialogButtonText,
+            dialog => Tree(dialog).Select(e => e.BindingContext).OfType<DialogTextBoxItem>().First().Text.Value = "Delete"));
+
+        var deleted = await Showing<UserAccountDeletedViewModel>();
+        Assert.Equal(email, deleted.AccountEmail);
+        Assert.False(app.Backend.Store.Accounts.ContainsKey(email));
+        await Run(deleted.CloseCommand);
+        Assert.DoesNotContain(Shown(), p => p.BindingContext is UserAccountDeletedViewModel);
+        Assert.False(Get<ISecurityContextProvider>().IsSessionValid);
+    }
+
+    [Fact]
+    public async Task Job26_AnAccountWithFundsOnItsCardGoesToCustomerCareInsteadOfBeingDeleted()
+    {
+        var email = await SignedInAsync();
+        app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 7.5m; // funds loaded earlier
+        var delete = await Open<DeleteUserAccountViewModel>();
+        await OnMain(() => delete.IsAccepted = true);
+        await Run(delete.CheckedChangedCommand);
+
+        Assert.Contains(AppStrings.DeleteAccountHaveFundsHeaderText, await Answer(delete.ContinueCommand, AppStrings.NevermindCancelText));
+        Assert.True(app.Backend.Store.Accounts.ContainsKey(email));
+    }
+
+    static IEnumerable<Element> Tree(Element element) =>
+        new[] { element }.Concat(((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Tree));
+
+    [Fact]
+    public async Task Job27_AccountHistoryShowsTheSignUpPoints()
+    {
+        await SignedInAsync();
+        var history = await FromMore<AccountHistoryViewModel>(NavigateTo.AccountHistory);
+        var item = await Until(() => history.AccountHistoryGroupItems.SelectMany(g => g).FirstOrDefault(), "history entry");
+        Assert.Equal("Welcome bonus", item.Title);
+        Assert.StartsWith("+", item.SecondaryTitle);
+    }
+
+    [Fact]
+    public async Task Job28_FeedbackGoesFromTopicToThankYouAndTheBackendRecordsIt()
+    {
+        var email = await SignedInAsync();
+        var faqs = await FromMore<FaqsViewModel>(NavigateTo.ContactCustomerCare);
+        await Until(() => faqs.FaqsCategoryList.FirstOrDefault(c => c.CategoryTitle != "Loading......"), "FAQ categories");
+
+        await Run(faqs.ContactUsOnlineCommand);
+        var topic = await Showing<SelectYourTopicViewModel>();
+        await Run(topic.SelectTopicCommand, topic.RadioButtonLabels[1]);
+        await Run(topic.ContinueCommand);
+
+        var restaurant = await Showing<SelectYourRestaurantViewModel>();
+        await Run(restaurant.LocationStateChangedCommand, restaurant.LocationOptions.Single(o => o.Title == "No"));
+        await Run(restaurant.ContinueCommand);
+
+        var experience = await Showing<YourExperienceViewModel>();
+        await Run(experience.ContinueCommand);
+        Assert.Equal([AppStrings.EmptyFiledErrorMessage], experience.ExperienceText.Errors);
+        await OnMain(() => experience.ExperienceText.Value = "The points did not arrive.");
+        await Run(experience.ContinueCommand);
+
+        var contact = await Showing<ShareContactInformationViewModel>();
+        await Run(contact.ChooseContactTypeCommand, contact.ContactOptions.Single(o => (ContactBy)o.Value == ContactBy.Email));
+        await Run(contact.ContinueCommand);
+
+        var submit = await Showing<SubmitFeedbackViewModel>();
+        Assert.Equal($"Ada Lovelace\n{email}", submit.ContactInfoText);
+        await Run(submit.ContinueCommand);
+
+        var thanks = await Showing<ThankYouFeedbackViewModel>();
+        Assert.Contains(email, thanks.FeedbackText);
+        var sent = app.Backend.Store.Feedbacks.Last();
+        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email), (sent.TopicType.ToString(), sent.Comments, sent.Email));
+        await Run(thanks.CloseCommand);
+    }
+
+    [Fact]
+    public async Task Job28_PickingAnotherTopicAfterContinuingAsksFirstAndCancelKeepsTheFirstTopic()
+    {
+        var topic = await Open<SelectYourTopicViewModel>();
+        try
+        {
+            await Run(topic.SelectTopicCommand, topic.RadioButtonLabels[0]);
+            await Run(topic.ContinueCommand);
+            await Showing<SelectYourRestaurantViewModel>();
+
+            Assert.Contains(AppStrings.SelectingDifferentTopic, await Answer(topic.SelectTopicCommand, AppStrings.CancelButton, parameter: topic.RadioButtonLabels[2]));
+            Assert.Same(topic.RadioButtonLabels[0], topic.SelectedTopicOption);
+            Assert.Equal([topic.RadioButtonLabels[0]], topic.RadioButtonLabels.Where(t => t.IsSelected));
+        }
+        finally
+        {
+            Get<CustomerCare>().Clear();
+        }
+    }
+
+    [Fact]
+    public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDevice()
+    {
+        await TapMore(NavigateTo.PrivacyPolicy);
+        Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), ((DeviceLauncher)Launcher.Default).Opened.Last());
+    }
+}
