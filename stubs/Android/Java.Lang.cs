@@ -101,7 +101,7 @@ namespace Java.Lang
 	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
 	public sealed class Boolean : Object
 	{
-		public static Boolean True => null;
+		public static Boolean True { get; } = new (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

@@ -35,6 +35,7 @@ namespace Microsoft.Maui
 			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
+			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledAppInfo ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -223,5 +224,19 @@ namespace Microsoft.Maui
 		public DevicePlatform Platform => DevicePlatform.Android;
 		public DeviceIdiom Idiom => DeviceIdiom.Phone;
 		public DeviceType DeviceType => DeviceType.Virtual;
+	}
+
+	// The app's own package, as AppInfo reads it on the device.
+	sealed class InstalledAppInfo : ApplicationModel.IAppInfo
+	{
+		public string PackageName => DevicePart.Packages.Name;
+		public string Name => PackageName;
+		public Version Version => new (VersionString);
+		public string VersionString => DevicePart.Packages.GetPackageInfo (PackageName, 0).VersionName;
+		public string BuildString => VersionString;
+		public void ShowSettingsUI () { }
+		public ApplicationModel.AppTheme RequestedTheme => ApplicationModel.AppTheme.Light;
+		public ApplicationModel.AppPackagingModel PackagingModel => ApplicationModel.AppPackagingModel.Packaged;
+		public ApplicationModel.LayoutDirection RequestedLayoutDirection => ApplicationModel.LayoutDirection.LeftToRight;
 	}
 }

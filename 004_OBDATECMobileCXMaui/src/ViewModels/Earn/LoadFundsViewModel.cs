@@ -339,7 +339,7 @@ public partial class LoadFundsViewModel : BaseViewModel
                 PaymentMethodViewModel paymentMethodViewModel;
                 if (paymentMethodDto.CardInfo is not null)
                 {
-                    paymentMethodViewModel = new PaymentMethodViewModel(paymentMethodDto.CardInfo);
+                    paymentMethodViewModel = new PaymentMethodViewModel(paymentMethodDto.CardInfo, true);
                 }
                 else
                 {

@@ -1,0 +1,67 @@
+extern alias api;
+using api::OBDATEC.Stubs.Api;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More;
+using static OBDATEC.Mobile.CX.Tests.AppFixture;
+using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
+using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
+
+namespace OBDATEC.Mobile.CX.Tests.Jobs;
+
+/// <summary>Jobs 21-25: the stored-value card, payment methods and gift cards.</summary>
+[Collection(AppCollection.Name)]
+public class PaymentJobTests(AppFixture app)
+{
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task Job21_LoadingFundsWithASavedCardAddsToTheBalanceOrShowsTheDecline(bool approved)
+    {
+        var email = await SignedInAsync();
+        SaveCard(email);
+        app.Backend.ApprovePayments = approved;
+        try
+        {
+            var settings = await Open<PaymentSettingsViewModel>();
+            await Run(settings.LoadFundsToAccountCommand);
+            var load = await Showing<LoadFundsViewModel>();
+            await Until(() => load.AvailablePaymentMethods?.FirstOrDefault(m => m.IsSelected), "the saved card chosen");
+
+            var loading = Run(load.LoadFundsCommand);
+            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$25"), AppStrings.LoadFunds);
+            await DialogWith(approved ? AppStrings.YourAccountHasBeenLoaded : AppStrings.CardDeclinedHeading);
+            await loading;
+
+            Assert.Equal(approved ? 25m : 0m, load.GiftCardBalance);
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+    }
+
+    /// <summary>Waits for the app's dialog that shows <paramref name="text"/> on top (the start's version notice may lie under it) and taps it.</summary>
+    static async Task DialogWith(string text, string tap = null)
+    {
+        await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Texts(d).Contains(text) ? d : null, text);
+        await Dialog(tap);
+    }
+
+    static IEnumerable<string> Texts(Element e) => ((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Texts)
+        .Prepend(e switch { Label l => l.Text, Button b => b.Text, _ => null });
+
+    /// <summary>A card the user saved earlier, as the backend keeps it (saving one through the app needs Chase's script).</summary>
+    string SaveCard(string email, bool isDefault = true, string last4 = "1111")
+    {
+        lock (app.Backend.Store)
+        {
+            var card = new Card { Id = Store.NewToken(), Brand = "Visa", Number = last4, ExpirationMonth = "12", ExpirationYear = "2035" };
+            app.Backend.Store.Accounts[email].PaymentMethods.Add(new Method { PaymentMethodType = api::OBDATEC.Mobile.CX.Dtos.PaymentType.Card, CardInfo = card, IsDefault = isDefault });
+            return card.Id;
+        }
+    }
+}
