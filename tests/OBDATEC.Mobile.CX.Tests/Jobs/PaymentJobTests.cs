@@ -1,11 +1,14 @@
 extern alias api;
 using api::OBDATEC.Stubs.Api;
+using System.Reflection;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
@@ -44,6 +47,50 @@ public class PaymentJobTests(AppFixture app)
         }
     }
 
+    [Fact]
+    public async Task Job22_ChoosingAnotherDefaultAndDeletingACardChangeTheWallet()
+    {
+        var email = await SignedInAsync();
+        var first = SaveCard(email);
+        var second = SaveCard(email, isDefault: false, last4: "2222");
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.MyPaymentMethodsCommand);
+        var methods = await Showing<MyPaymentMethodsViewModel>();
+        await Loaded(methods);
+        var item = methods.MyPaymentMethodsGroupItems[0].First(i => i.PaymentMethod?.Id == second);
+
+        // The radio button checks itself, then tells the list.
+        await OnMain(() => item.IsSelected = true);
+        await Run(methods.SelectedPaymentMethodItemCommand, item);
+        await Until(() => item.IsDefault ? item : null, "the second card shown as the default");
+        Assert.Equal(second, Wallet(email).Single(m => m.IsDefault).CardInfo.Id);
+
+        await Run(methods.EditPaymentMethodCommand, methods.MyPaymentMethodsGroupItems[0].First(i => i.PaymentMethod?.Id == first));
+        var edit = await Showing<AddPaymentMethodViewModel>();
+        var deleting = Run(edit.DeleteCardCommand);
+        await DialogWith(AppStrings.DeleteCardTitle, AppStrings.DeleteCardYesButton);
+        await deleting;
+        Assert.Equal([second], Wallet(email).Select(m => m.CardInfo.Id));
+        await Showing<MyPaymentMethodsViewModel>();
+    }
+
+    [Fact]
+    public async Task Job22_AddingACardWithoutTheNameOnItSaysSoAndKeepsSaveOff()
+    {
+        await SignedInAsync();
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.MyPaymentMethodsCommand);
+        var methods = await Showing<MyPaymentMethodsViewModel>();
+        var add = await Until(() => methods.MyPaymentMethodsGroupItems.LastOrDefault()?.FirstOrDefault(i => !i.ShowRadioButton), "the add card entry");
+        await OnMain(() => methods.SelectedItem = add);
+        var card = await Showing<AddPaymentMethodViewModel>();
+
+        await OnMain(() => (card.CardNumber.Value, card.ExpirationDate.Value, card.Cvv.Value, card.ZipCode.Value) = ("4111111111111111", "12/35", "123", "10001"));
+        await Run(card.ValidateNameOnCardTextCommand);
+        Assert.Equal([AppStrings.CCNameOnCardText], card.NameOnCard.Errors);
+        Assert.True(card.IsButtonDisabled);
+    }
+
     /// <summary>Waits for the app's dialog that shows <paramref name="text"/> on top (the start's version notice may lie under it) and taps it.</summary>
     static async Task DialogWith(string text, string tap = null)
     {
@@ -53,6 +100,15 @@ public class PaymentJobTests(AppFixture app)
 
     static IEnumerable<string> Texts(Element e) => ((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Texts)
         .Prepend(e switch { Label l => l.Text, Button b => b.Text, _ => null });
+
+    /// <summary>Waits until the screen's background load from the backend (after the cached list) is done.</summary>
+    static Task Loaded(object viewModel) => Until(() => viewModel.GetType().GetField("cacheStateService", BindingFlags.NonPublic | BindingFlags.Instance)
+        .GetValue(viewModel) is ICacheStateService { RemoteLoaded: true } ? viewModel : null, "the screen loaded");
+
+    List<Method> Wallet(string email)
+    {
+        lock (app.Backend.Store) return app.Backend.Store.Accounts[email].PaymentMethods.ToList();
+    }
 
     /// <summary>A card the user saved earlier, as the backend keeps it (saving one through the app needs Chase's script).</summary>
     string SaveCard(string email, bool isDefault = true, string last4 = "1111")

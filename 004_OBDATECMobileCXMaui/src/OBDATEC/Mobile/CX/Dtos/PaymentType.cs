@@ -14,5 +14,5 @@ public enum PaymentType
     Device,
     Custom,
     PazeCard,
-    TOKENSALE
+    TOKENSALE = CreditCard
 }
