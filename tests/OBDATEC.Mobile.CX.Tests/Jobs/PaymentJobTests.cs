@@ -91,6 +91,47 @@ public class PaymentJobTests(AppFixture app)
         Assert.True(card.IsButtonDisabled);
     }
 
+    [Theory]
+    [InlineData(15)]
+    [InlineData(0)]
+    public async Task Job23_TransferringAGiftCardMovesItsBalanceOrSaysItIsEmpty(int balance)
+    {
+        var email = await SignedInAsync();
+        var number = "60064977" + Random.Shared.NextInt64(10_000_000, 99_999_999);
+        lock (app.Backend.Store) app.Backend.Store.Cards[number] = new StoredValueCard { Number = number, SecurityCode = "4321", Balance = balance };
+        var transfer = await TransferForm();
+        await OnMain(() => (transfer.GiftCardNumber.Value, transfer.GiftCardPin.Value) = (number, "4321"));
+        await Run(transfer.ValidateGiftCardTextCommand);
+        await Run(transfer.ValidateGiftCardPinTextCommand);
+        await Run(transfer.LoadFundsCommand);
+
+        var confirm = await Showing<ConfirmTransferGiftCardBalanceViewModel>();
+        Assert.Equal((balance, number[^4..]), (confirm.TransferGiftCardBalance, confirm.GiftCardLast4));
+        var moving = Run(confirm.TransferFundsCommand);
+        await DialogWith(balance > 0 ? "You’ve Successfully transferred\nyour gift card balance" : "Insufficient Funds");
+        await moving;
+        lock (app.Backend.Store) Assert.Equal(balance, app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance);
+    }
+
+    [Fact]
+    public async Task Job23_AShortPinIsRefusedBeforeAnyLookUp()
+    {
+        await SignedInAsync();
+        var transfer = await TransferForm();
+        await OnMain(() => (transfer.GiftCardNumber.Value, transfer.GiftCardPin.Value) = ("6006490000000011", "11"));
+        await Run(transfer.ValidateGiftCardTextCommand);
+        await Run(transfer.ValidateGiftCardPinTextCommand);
+        Assert.Equal([ErrorMessages.IncorrectGiftCardPin], transfer.GiftCardPin.Errors);
+        Assert.True(transfer.IsConfirmButtonDisabled);
+    }
+
+    static async Task<TransferGiftCardBalanceViewModel> TransferForm()
+    {
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.TransferGiftCardBalanceCommand);
+        return await Showing<TransferGiftCardBalanceViewModel>();
+    }
+
     /// <summary>Waits for the app's dialog that shows <paramref name="text"/> on top (the start's version notice may lie under it) and taps it.</summary>
     static async Task DialogWith(string text, string tap = null)
     {
