@@ -9,6 +9,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
+using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
@@ -123,6 +124,64 @@ public class PaymentJobTests(AppFixture app)
         await Run(transfer.ValidateGiftCardPinTextCommand);
         Assert.Equal([ErrorMessages.IncorrectGiftCardPin], transfer.GiftCardPin.Errors);
         Assert.True(transfer.IsConfirmButtonDisabled);
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task Job24_SendingAGiftCardChargesTheSavedCardAndMailsTheRecipientOrShowsTheDecline(bool approved)
+    {
+        var email = await SignedInAsync();
+        SaveCard(email);
+        app.Backend.ApprovePayments = approved;
+        try
+        {
+            var details = await GiftDetails();
+            var recipient = NewEmail();
+            await OnMain(() => (details.RecipientName.Value, details.RecipientEmail.Value, details.RecipientConfirmEmail.Value, details.Message) = ("Grace", recipient, recipient, "Enjoy"));
+            await Run(details.ContinueCommand);
+
+            var schedule = await Showing<GiftCardScheduleViewModel>();
+            await Run(schedule.DeliveryTimeOptionCommand, schedule.DeliveryTimeOptions[0]);
+            await Run(schedule.ContinueCommand);
+            var checkout = await Showing<GiftCardCheckoutViewModel>();
+            Assert.Equal((25m, true), (checkout.Total, checkout.IsButtonEnabled));
+            var sending = Run(checkout.SendOnlineGiftCardCommand);
+            if (!approved)
+                await DialogWith(AppStrings.CardDeclinedHeading);
+            await sending;
+
+            if (approved)
+                await Showing<GiftCardContactUsViewModel>();
+            Assert.Equal(!approved, checkout.IsButtonEnabled);
+            Assert.Equal(approved, app.Backend.Outbox.Any(m => m.To == recipient && m.Subject.StartsWith("Ada")));
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+    }
+
+    [Fact]
+    public async Task Job24_AGiftWithoutTheRecipientsNameSaysSoAndStaysOnTheDetails()
+    {
+        await SignedInAsync();
+        var details = await GiftDetails();
+        await OnMain(() => details.RecipientName.Value = "");
+        await Run(details.ContinueCommand);
+        Assert.Equal([AppStrings.EmptyFiledErrorMessage], details.RecipientName.Errors);
+        Assert.Same(details, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+    }
+
+    /// <summary>Payment settings, purchase a gift card, the second design: its details form.</summary>
+    static async Task<GiftCardDetailsViewModel> GiftDetails()
+    {
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.PurchaseAGiftCardCommand);
+        var send = await Showing<SendGiftCardViewModel>();
+        var design = await Until(() => send.SendGiftCardItemViewModels.ElementAtOrDefault(1), "the card designs");
+        await OnMain(() => send.SelectedItem = design);
+        return await Showing<GiftCardDetailsViewModel>();
     }
 
     static async Task<TransferGiftCardBalanceViewModel> TransferForm()

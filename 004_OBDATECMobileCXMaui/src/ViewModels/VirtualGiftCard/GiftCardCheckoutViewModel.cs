@@ -59,7 +59,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
     private bool isGooglePayPaymentMethod;
 
     [ObservableProperty]
-    private bool isButtonEnabled;
+    private bool isButtonEnabled = true;
 
     ///<inheritdoc/>
     public GiftCardCheckoutViewModel(IPaymentService paymentService, IDevicePaymentService devicePaymentService,
@@ -548,6 +548,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
                 return;
             }
 
+            IsButtonEnabled = true;
             await ExceptionHandler.HandleExceptionAsync(aex, ScreenName);
         }
         catch (Exception ex)
