@@ -4,6 +4,7 @@ using System.Reflection;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
@@ -13,6 +14,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
+using VGC = api::OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
@@ -171,6 +173,31 @@ public class PaymentJobTests(AppFixture app)
         await Run(details.ContinueCommand);
         Assert.Equal([AppStrings.EmptyFiledErrorMessage], details.RecipientName.Errors);
         Assert.Same(details, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+    }
+
+    [Theory]
+    [InlineData(30)]
+    [InlineData(0)]
+    public async Task Job25_AReceivedGiftCardShowsItsBalanceAndMovesItIntoTheAccountOrSaysItIsEmpty(int balance)
+    {
+        var email = await SignedInAsync();
+        var id = Guid.NewGuid();
+        var sent = new VGC.TransactionItem { TransactionId = "1", Type = VGC.TransactionType.LoadAdjustment, Amount = balance, TransactionDateTimeUtc = DateTime.UtcNow };
+        lock (app.Backend.Store)
+            app.Backend.Store.VirtualGiftCards[id] = (new VGC.BalanceInquiryResponse { Id = id, Balance = balance, QrCodeImageUrl = $"gift-cards/{id}/qr", Transactions = [sent] }, null, new VGC.PurchaseRequest { Amount = balance });
+
+        // The link in the recipient's mail opens it as MoreViewModel does.
+        var card = await Open<OnlineGiftCardBalanceViewModel>(new VirtualGiftCardBalanceData { CardGuidString = id.ToString() });
+        await Until(() => card.OnlineGiftCardTransactionItemViewModels.SingleOrDefault(), "the card's history");
+        Assert.Equal(balance, card.GiftCardBalance);
+        var moving = Run(card.TransferFundsCommand);
+        await DialogWith(balance > 0 ? AppStrings.GiftCardTransferAlertTitle : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);
+        await moving;
+
+        if (balance > 0)
+            await Until(() => Shown().Select(p => p.BindingContext).OfType<PaymentSettingsViewModel>().FirstOrDefault(s => s.GiftCardBalance == balance), "the balance in payment settings");
+        lock (app.Backend.Store)
+            Assert.Equal((0m, (decimal)balance), (app.Backend.Store.VirtualGiftCards[id].Card.Balance, app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance));
     }
 
     /// <summary>Payment settings, purchase a gift card, the second design: its details form.</summary>
