@@ -20,8 +20,17 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 /// <summary>Jobs 21-25: the stored-value card, payment methods and gift cards.</summary>
 [Collection(AppCollection.Name)]
-public class PaymentJobTests(AppFixture app)
+public class PaymentJobTests(AppFixture app) : IAsyncLifetime
 {
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Back to the shell's first page, as the start left it.</summary>
+    public async Task DisposeAsync()
+    {
+        await OnMain(() => Shell.Current.Navigation.PopToRootAsync(false));
+        await Task.Yield(); // off the app's main thread, where OnMain's await may have left this
+    }
+
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
