@@ -41,10 +41,8 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         app.Backend.ApprovePayments = approved;
         try
         {
-            var settings = await Open<PaymentSettingsViewModel>();
-            await Run(settings.LoadFundsToAccountCommand);
-            var load = await Showing<LoadFundsViewModel>();
-            await Until(() => load.AvailablePaymentMethods?.FirstOrDefault(m => m.IsSelected), "the saved card chosen");
+            var load = await LoadFundsScreen();
+            Assert.True(load.AvailablePaymentMethods.Single().IsSelected);
 
             var loading = Run(load.LoadFundsCommand);
             await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$25"), AppStrings.LoadFunds);
@@ -57,6 +55,45 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         {
             app.Backend.ApprovePayments = false;
         }
+    }
+
+    [Fact]
+    public async Task Job21_AnOtherAmountIsOfferedOnlyUpToTheCardsLimitAndLoadsAsPicked()
+    {
+        var email = await SignedInAsync();
+        SaveCard(email);
+        lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 180;
+        app.Backend.ApprovePayments = true;
+        try
+        {
+            var load = await LoadFundsScreen();
+            Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], load.OtherLoadAmounts);
+            await Run(load.AmountPickerSelectionChangedCommand, "$40");
+            Assert.Equal("Other", load.DefaultLoadAmounts.Single(a => a.IsSelected).Amount);
+
+            var loading = Run(load.LoadFundsCommand);
+            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$40"), AppStrings.LoadFunds);
+            await DialogWith(AppStrings.YourAccountHasBeenLoaded);
+            await loading;
+            Assert.Equal(220m, load.GiftCardBalance);
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+    }
+
+    [Fact]
+    public async Task Job21_WithThreeCardsSavedAFourthCannotBeAdded()
+    {
+        var email = await SignedInAsync();
+        foreach (var last4 in new[] { "1111", "2222", "3333" })
+            SaveCard(email, last4 == "1111", last4);
+        var load = await LoadFundsScreen();
+        var adding = Run(load.AddPaymentMethodCommand);
+        await DialogWith(AppStrings.UnableToSavePaymentMethodHeading);
+        await adding;
+        Assert.Same(load, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
     }
 
     [Fact]
@@ -207,6 +244,16 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
             await Until(() => Shown().Select(p => p.BindingContext).OfType<PaymentSettingsViewModel>().FirstOrDefault(s => s.GiftCardBalance == balance), "the balance in payment settings");
         lock (app.Backend.Store)
             Assert.Equal((0m, (decimal)balance), (app.Backend.Store.VirtualGiftCards[id].Card.Balance, app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance));
+    }
+
+    /// <summary>Payment settings, load funds: the screen once its payment methods came from the backend.</summary>
+    static async Task<LoadFundsViewModel> LoadFundsScreen()
+    {
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.LoadFundsToAccountCommand);
+        var load = await Showing<LoadFundsViewModel>();
+        await Loaded(load);
+        return load;
     }
 
     /// <summary>Payment settings, purchase a gift card, the second design: its details form.</summary>
