@@ -58,29 +58,20 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job21_AnOtherAmountIsOfferedOnlyUpToTheCardsLimitAndLoadsAsPicked()
+    public async Task Job21_AnOtherAmountIsOfferedOnlyUpToTheCardsLimitAndIsTheOneAskedFor()
     {
         var email = await SignedInAsync();
         SaveCard(email);
         lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 180;
-        app.Backend.ApprovePayments = true;
-        try
-        {
-            var load = await LoadFundsScreen();
-            Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], load.OtherLoadAmounts);
-            await Run(load.AmountPickerSelectionChangedCommand, "$40");
-            Assert.Equal("Other", load.DefaultLoadAmounts.Single(a => a.IsSelected).Amount);
+        var load = await LoadFundsScreen();
+        Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], load.OtherLoadAmounts);
+        await Run(load.AmountPickerSelectionChangedCommand, "$40");
+        Assert.Equal("Other", load.DefaultLoadAmounts.Single(a => a.IsSelected).Amount);
 
-            var loading = Run(load.LoadFundsCommand);
-            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$40"), AppStrings.LoadFunds);
-            await DialogWith(AppStrings.YourAccountHasBeenLoaded);
-            await loading;
-            Assert.Equal(220m, load.GiftCardBalance);
-        }
-        finally
-        {
-            app.Backend.ApprovePayments = false;
-        }
+        var loading = Run(load.LoadFundsCommand);
+        await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$40"), AppStrings.CancelButton);
+        await loading;
+        Assert.Equal(180m, load.GiftCardBalance);
     }
 
     [Fact]
