@@ -154,7 +154,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job23_AShortPinIsRefusedBeforeAnyLookUp()
+    public async Task Job23_AShortPinIsRefusedBeforeAnyLookUpAndAWrongOneByTheBackend()
     {
         await SignedInAsync();
         var transfer = await TransferForm();
@@ -163,6 +163,13 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         await Run(transfer.ValidateGiftCardPinTextCommand);
         Assert.Equal([ErrorMessages.IncorrectGiftCardPin], transfer.GiftCardPin.Errors);
         Assert.True(transfer.IsConfirmButtonDisabled);
+
+        await OnMain(() => transfer.GiftCardPin.Value = "9999");
+        await Run(transfer.ValidateGiftCardPinTextCommand);
+        var looking = Run(transfer.LoadFundsCommand);
+        await DialogWith(AppStrings.InvalidGiftCardAndPINCombinationHeading, AppStrings.TryAgainButton);
+        await looking;
+        Assert.Same(transfer, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
     }
 
     [Theory]
