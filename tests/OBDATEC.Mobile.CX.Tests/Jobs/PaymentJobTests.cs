@@ -1,0 +1,304 @@
+extern alias api;
+using api::OBDATEC.Stubs.Api;
+using System.Reflection;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Cache;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.More;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
+using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
+using static OBDATEC.Mobile.CX.Tests.AppFixture;
+using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
+using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
+using VGC = api::OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
+
+namespace OBDATEC.Mobile.CX.Tests.Jobs;
+
+/// <summary>Jobs 21-25: the stored-value card, payment methods and gift cards.</summary>
+[Collection(AppCollection.Name)]
+public class PaymentJobTests(AppFixture app) : IAsyncLifetime
+{
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Back to the shell's first page, as the start left it.</summary>
+    public async Task DisposeAsync()
+    {
+        await OnMain(() => Shell.Current.Navigation.PopToRootAsync(false));
+        await Task.Yield(); // off the app's main thread, where OnMain's await may have left this
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task Job21_LoadingFundsWithASavedCardAddsToTheBalanceOrShowsTheDecline(bool approved)
+    {
+        var email = await SignedInAsync();
+        SaveCard(email);
+        app.Backend.ApprovePayments = approved;
+        try
+        {
+            var load = await LoadFundsScreen();
+            Assert.True(load.AvailablePaymentMethods.Single().IsSelected);
+
+            var loading = Run(load.LoadFundsCommand);
+            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$25"), AppStrings.LoadFunds);
+            await DialogWith(approved ? AppStrings.YourAccountHasBeenLoaded : AppStrings.CardDeclinedHeading);
+            await loading;
+
+            Assert.Equal(approved ? 25m : 0m, load.GiftCardBalance);
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+    }
+
+    [Fact]
+    public async Task Job21_AnOtherAmountIsOfferedOnlyUpToTheCardsLimitAndIsTheOneAskedFor()
+    {
+        var email = await SignedInAsync();
+        SaveCard(email);
+        lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 180;
+        var load = await LoadFundsScreen();
+        Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], load.OtherLoadAmounts);
+        await Run(load.AmountPickerSelectionChangedCommand, "$40");
+        Assert.Equal("Other", load.DefaultLoadAmounts.Single(a => a.IsSelected).Amount);
+
+        var loading = Run(load.LoadFundsCommand);
+        await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$40"), AppStrings.CancelButton);
+        await loading;
+        Assert.Equal(180m, load.GiftCardBalance);
+    }
+
+    [Fact]
+    public async Task Job21_WithThreeCardsSavedAFourthCannotBeAdded()
+    {
+        var email = await SignedInAsync();
+        foreach (var last4 in new[] { "1111", "2222", "3333" })
+            SaveCard(email, last4 == "1111", last4);
+        var load = await LoadFundsScreen();
+        var adding = Run(load.AddPaymentMethodCommand);
+        await DialogWith(AppStrings.UnableToSavePaymentMethodHeading);
+        await adding;
+        Assert.Same(load, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+    }
+
+    [Fact]
+    public async Task Job22_ChoosingAnotherDefaultAndDeletingACardChangeTheWallet()
+    {
+        var email = await SignedInAsync();
+        var first = SaveCard(email);
+        var second = SaveCard(email, isDefault: false, last4: "2222");
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.MyPaymentMethodsCommand);
+        var methods = await Showing<MyPaymentMethodsViewModel>();
+        await Loaded(methods);
+        var item = methods.MyPaymentMethodsGroupItems[0].First(i => i.PaymentMethod?.Id == second);
+
+        // The radio button checks itself, then tells the list.
+        await OnMain(() => item.IsSelected = true);
+        await Run(methods.SelectedPaymentMethodItemCommand, item);
+        await Until(() => item.IsDefault ? item : null, "the second card shown as the default");
+        Assert.Equal(second, Wallet(email).Single(m => m.IsDefault).CardInfo.Id);
+
+        await Run(methods.EditPaymentMethodCommand, methods.MyPaymentMethodsGroupItems[0].First(i => i.PaymentMethod?.Id == first));
+        var edit = await Showing<AddPaymentMethodViewModel>();
+        var deleting = Run(edit.DeleteCardCommand);
+        await DialogWith(AppStrings.DeleteCardTitle, AppStrings.DeleteCardYesButton);
+        await deleting;
+        Assert.Equal([second], Wallet(email).Select(m => m.CardInfo.Id));
+        await Showing<MyPaymentMethodsViewModel>();
+    }
+
+    [Fact]
+    public async Task Job22_AddingACardWithoutTheNameOnItSaysSoAndKeepsSaveOff()
+    {
+        await SignedInAsync();
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.MyPaymentMethodsCommand);
+        var methods = await Showing<MyPaymentMethodsViewModel>();
+        var add = await Until(() => methods.MyPaymentMethodsGroupItems.LastOrDefault()?.FirstOrDefault(i => !i.ShowRadioButton), "the add card entry");
+        await OnMain(() => methods.SelectedItem = add);
+        var card = await Showing<AddPaymentMethodViewModel>();
+
+        await OnMain(() => (card.CardNumber.Value, card.ExpirationDate.Value, card.Cvv.Value, card.ZipCode.Value) = ("4111111111111111", "12/35", "123", "10001"));
+        await Run(card.ValidateNameOnCardTextCommand);
+        Assert.Equal([AppStrings.CCNameOnCardText], card.NameOnCard.Errors);
+        Assert.True(card.IsButtonDisabled);
+    }
+
+    [Theory]
+    [InlineData(15)]
+    [InlineData(0)]
+    public async Task Job23_TransferringAGiftCardMovesItsBalanceOrSaysItIsEmpty(int balance)
+    {
+        var email = await SignedInAsync();
+        var number = "60064977" + Random.Shared.NextInt64(10_000_000, 99_999_999);
+        lock (app.Backend.Store) app.Backend.Store.Cards[number] = new StoredValueCard { Number = number, SecurityCode = "4321", Balance = balance };
+        var transfer = await TransferForm();
+        await OnMain(() => (transfer.GiftCardNumber.Value, transfer.GiftCardPin.Value) = (number, "4321"));
+        await Run(transfer.ValidateGiftCardTextCommand);
+        await Run(transfer.ValidateGiftCardPinTextCommand);
+        await Run(transfer.LoadFundsCommand);
+
+        var confirm = await Showing<ConfirmTransferGiftCardBalanceViewModel>();
+        Assert.Equal((balance, number[^4..]), (confirm.TransferGiftCardBalance, confirm.GiftCardLast4));
+        var moving = Run(confirm.TransferFundsCommand);
+        await DialogWith(balance > 0 ? "You’ve Successfully transferred\nyour gift card balance" : "Insufficient Funds");
+        await moving;
+        lock (app.Backend.Store) Assert.Equal(balance, app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance);
+    }
+
+    [Fact]
+    public async Task Job23_AShortPinIsRefusedBeforeAnyLookUpAndAWrongOneByTheBackend()
+    {
+        await SignedInAsync();
+        var transfer = await TransferForm();
+        await OnMain(() => (transfer.GiftCardNumber.Value, transfer.GiftCardPin.Value) = ("6006490000000011", "11"));
+        await Run(transfer.ValidateGiftCardTextCommand);
+        await Run(transfer.ValidateGiftCardPinTextCommand);
+        Assert.Equal([ErrorMessages.IncorrectGiftCardPin], transfer.GiftCardPin.Errors);
+        Assert.True(transfer.IsConfirmButtonDisabled);
+
+        await OnMain(() => transfer.GiftCardPin.Value = "9999");
+        await Run(transfer.ValidateGiftCardPinTextCommand);
+        var looking = Run(transfer.LoadFundsCommand);
+        await DialogWith(AppStrings.InvalidGiftCardAndPINCombinationHeading, AppStrings.TryAgainButton);
+        await looking;
+        Assert.Same(transfer, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task Job24_SendingAGiftCardChargesTheSavedCardAndMailsTheRecipientOrShowsTheDecline(bool approved)
+    {
+        var email = await SignedInAsync();
+        SaveCard(email);
+        app.Backend.ApprovePayments = approved;
+        try
+        {
+            var details = await GiftDetails();
+            var recipient = NewEmail();
+            await OnMain(() => (details.RecipientName.Value, details.RecipientEmail.Value, details.RecipientConfirmEmail.Value, details.Message) = ("Grace", recipient, recipient, "Enjoy"));
+            await Run(details.ContinueCommand);
+
+            var schedule = await Showing<GiftCardScheduleViewModel>();
+            await Run(schedule.DeliveryTimeOptionCommand, schedule.DeliveryTimeOptions[0]);
+            await Run(schedule.ContinueCommand);
+            var checkout = await Showing<GiftCardCheckoutViewModel>();
+            Assert.Equal((25m, true), (checkout.Total, checkout.IsButtonEnabled));
+            var sending = Run(checkout.SendOnlineGiftCardCommand);
+            if (!approved)
+                await DialogWith(AppStrings.CardDeclinedHeading);
+            await sending;
+
+            if (approved)
+                await Showing<GiftCardContactUsViewModel>();
+            Assert.Equal(!approved, checkout.IsButtonEnabled);
+            Assert.Equal(approved, app.Backend.Outbox.Any(m => m.To == recipient && m.Subject.StartsWith("Ada")));
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+    }
+
+    [Fact]
+    public async Task Job24_AGiftWithoutTheRecipientsNameSaysSoAndStaysOnTheDetails()
+    {
+        await SignedInAsync();
+        var details = await GiftDetails();
+        await OnMain(() => details.RecipientName.Value = "");
+        await Run(details.ContinueCommand);
+        Assert.Equal([AppStrings.EmptyFiledErrorMessage], details.RecipientName.Errors);
+        Assert.Same(details, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+    }
+
+    [Theory]
+    [InlineData(30)]
+    [InlineData(0)]
+    public async Task Job25_AReceivedGiftCardShowsItsBalanceAndMovesItIntoTheAccountOrSaysItIsEmpty(int balance)
+    {
+        var email = await SignedInAsync();
+        var id = Guid.NewGuid();
+        var sent = new VGC.TransactionItem { TransactionId = "1", Type = VGC.TransactionType.LoadAdjustment, Amount = balance, TransactionDateTimeUtc = DateTime.UtcNow };
+        lock (app.Backend.Store)
+            app.Backend.Store.VirtualGiftCards[id] = (new VGC.BalanceInquiryResponse { Id = id, Balance = balance, QrCodeImageUrl = $"gift-cards/{id}/qr", Transactions = [sent] }, null, new VGC.PurchaseRequest { Amount = balance });
+
+        // The link in the recipient's mail opens it as MoreViewModel does.
+        var card = await Open<OnlineGiftCardBalanceViewModel>(new VirtualGiftCardBalanceData { CardGuidString = id.ToString() });
+        await Until(() => card.OnlineGiftCardTransactionItemViewModels.SingleOrDefault(), "the card's history");
+        Assert.Equal(balance, card.GiftCardBalance);
+        var moving = Run(card.TransferFundsCommand);
+        await DialogWith(balance > 0 ? AppStrings.GiftCardTransferAlertTitle : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);
+        await moving;
+
+        if (balance > 0)
+            await Until(() => Shown().Select(p => p.BindingContext).OfType<PaymentSettingsViewModel>().FirstOrDefault(s => s.GiftCardBalance == balance), "the balance in payment settings");
+        lock (app.Backend.Store)
+            Assert.Equal((0m, (decimal)balance), (app.Backend.Store.VirtualGiftCards[id].Card.Balance, app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance));
+    }
+
+    /// <summary>Payment settings, load funds: the screen once its payment methods came from the backend.</summary>
+    static async Task<LoadFundsViewModel> LoadFundsScreen()
+    {
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.LoadFundsToAccountCommand);
+        var load = await Showing<LoadFundsViewModel>();
+        await Loaded(load);
+        return load;
+    }
+
+    /// <summary>Payment settings, purchase a gift card, the second design: its details form.</summary>
+    static async Task<GiftCardDetailsViewModel> GiftDetails()
+    {
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.PurchaseAGiftCardCommand);
+        var send = await Showing<SendGiftCardViewModel>();
+        var design = await Until(() => send.SendGiftCardItemViewModels.ElementAtOrDefault(1), "the card designs");
+        await OnMain(() => send.SelectedItem = design);
+        return await Showing<GiftCardDetailsViewModel>();
+    }
+
+    static async Task<TransferGiftCardBalanceViewModel> TransferForm()
+    {
+        var settings = await Open<PaymentSettingsViewModel>();
+        await Run(settings.TransferGiftCardBalanceCommand);
+        return await Showing<TransferGiftCardBalanceViewModel>();
+    }
+
+    /// <summary>Waits for the app's dialog that shows <paramref name="text"/> on top (the start's version notice may lie under it) and taps it.</summary>
+    static async Task DialogWith(string text, string tap = null)
+    {
+        await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Texts(d).Contains(text) ? d : null, text);
+        await Dialog(tap);
+    }
+
+    static IEnumerable<string> Texts(Element e) => ((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Texts)
+        .Prepend(e switch { Label l => l.Text, Button b => b.Text, _ => null });
+
+    /// <summary>Waits until the screen's background load from the backend (after the cached list) is done.</summary>
+    static Task Loaded(object viewModel) => Until(() => viewModel.GetType().GetField("cacheStateService", BindingFlags.NonPublic | BindingFlags.Instance)
+        .GetValue(viewModel) is ICacheStateService { RemoteLoaded: true } ? viewModel : null, "the screen loaded");
+
+    List<Method> Wallet(string email)
+    {
+        lock (app.Backend.Store) return app.Backend.Store.Accounts[email].PaymentMethods.ToList();
+    }
+
+    /// <summary>A card the user saved earlier, as the backend keeps it (saving one through the app needs Chase's script).</summary>
+    string SaveCard(string email, bool isDefault = true, string last4 = "1111")
+    {
+        lock (app.Backend.Store)
+        {
+            var card = new Card { Id = Store.NewToken(), Brand = "Visa", Number = last4, ExpirationMonth = "12", ExpirationYear = "2035" };
+            app.Backend.Store.Accounts[email].PaymentMethods.Add(new Method { PaymentMethodType = api::OBDATEC.Mobile.CX.Dtos.PaymentType.Card, CardInfo = card, IsDefault = isDefault });
+            return card.Id;
+        }
+    }
+}
