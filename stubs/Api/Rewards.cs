@@ -112,7 +112,7 @@ public static class RewardRoutes
     }
 
     private static List<object> Rewards(Account user) => user.Rewards.Where(r => r.Reward.ExpirationDateUtc > DateTime.UtcNow)
-        .Select(r => (object)Http.With(r.Reward, new { ItemId = r.Item.Id, r.Item.Name, r.Item.Points, r.Item.ParentRecipeId, r.Item.ChildRecipeIds, r.Item.CategoryId })).ToList();
+        .Select(r => (object)Http.With(r.Reward, new { r.Item.Id, r.Item.Name, r.Item.Points, r.Item.ParentRecipeId, r.Item.ChildRecipeIds, r.Item.CategoryId })).ToList();
 
     private static UserMealInfo Favorite(Call c) => c.User.Favorites.FirstOrDefault(f => f.Id == c.Route("id")) ?? throw ApiError.NotFound(ErrorCode.FavoriteDoesNotExist);
 

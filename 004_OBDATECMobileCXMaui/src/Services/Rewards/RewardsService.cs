@@ -173,7 +173,7 @@ public class RewardsService : BaseService, IRewardsService
       {
         // Writes to the same key that GetMyPointsRewardsItemsLocalAsync reads, so a refund
         // refreshes that view without another fetch.
-        await LocalCache.InsertObjectAsync("CachePointRewardItems", refundResponse.Rewards).ConfigureAwait(false);
+        await LocalCache.InsertObjectAsync("CachePointRewardItems", new RewardSummaryItems { Points = refundResponse.RevisedPointsTotal, Items = refundResponse.Rewards }).ConfigureAwait(false);
       }
 
       return refundResponse;
