@@ -253,6 +253,7 @@ public static class MauiProgram
         services.AddTransient<DineInOrderStatusViewModel>();
         services.AddTransient<DiscountCodeConfirmationViewModel>();
         services.AddTransient<DriveThruOrderStatusViewModel>();
+        services.AddTransient<EarnFreePointsViewModel>();
         services.AddTransient<EditProfileViewModel>();
         services.AddTransient<FaqsViewModel>();
         services.AddTransient<FoodLockerOrderStatusViewModel>();
@@ -333,6 +334,7 @@ public static class MauiProgram
         services.AddTransient<DineInOrderStatusView>();
         services.AddTransient<DiscountCodeConfirmationView>();
         services.AddTransient<DriveThruOrderStatusView>();
+        services.AddTransient<EarnPointsView>();
         services.AddTransient<EditProfileView>();
         services.AddTransient<FaqsView>();
         services.AddTransient<FoodLockerOrderStatusView>();
@@ -406,6 +408,7 @@ public static class MauiProgram
         Routing.RegisterRoute(nameof(DineInOrderStatusViewModel), typeof(DineInOrderStatusView));
         Routing.RegisterRoute(nameof(DiscountCodeConfirmationViewModel), typeof(DiscountCodeConfirmationView));
         Routing.RegisterRoute(nameof(DriveThruOrderStatusViewModel), typeof(DriveThruOrderStatusView));
+        Routing.RegisterRoute(nameof(EarnFreePointsViewModel), typeof(EarnPointsView));
         Routing.RegisterRoute(nameof(EditProfileViewModel), typeof(EditProfileView));
         Routing.RegisterRoute(nameof(FaqsViewModel), typeof(FaqsView));
         Routing.RegisterRoute(nameof(FoodLockerOrderStatusViewModel), typeof(FoodLockerOrderStatusView));

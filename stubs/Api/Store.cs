@@ -129,6 +129,7 @@ public class Account
     public HashSet<string> Devices { get; } = new();
     public int TncVersion { get; set; }
     public string ReferralCode { get; set; }
+    public int Referrals { get; set; }
     public int Points { get; set; }
     public string CardNumber { get; set; }
     public List<Tag> Tags { get; } = new();

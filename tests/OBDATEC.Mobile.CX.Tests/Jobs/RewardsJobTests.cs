@@ -2,9 +2,17 @@ extern alias api;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.Services.Rewards;
+using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.AddVisit;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Reward;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Reward.Templates;
+using ZXing.Net.Maui;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -18,16 +26,25 @@ public class RewardsJobTests(AppFixture app)
 
     void AddPoints(string email, int points) { lock (app.Backend.Store) app.Backend.Store.Accounts[email].AddPoints(points, "Test visit"); }
 
-    /// <summary>Switches to a tab as its tab button does; the first time, its page is made and appears as the platform does it.</summary>
+    /// <summary>
+    /// Opens a tab at its root as the member does after signing in; the first time, its page is made and
+    /// appears as the platform does it. On the tab already shown, the closed sign-in page over it uncovers it.
+    /// </summary>
     static async Task<T> Tab<T>(string tab) where T : class
     {
+        var shown = await OnMain(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/" + tab));
         await OnMain(() => Get<INavigationService>().NavigateToAsync("//" + tab));
-        await OnMain(() =>
+        await OnMain(async () =>
         {
             var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
             if (content.Page == null)
                 content.GetOrCreateContent().SendAppearing();
-            return content;
+            else if (shown && Shell.Current.Navigation.NavigationStack.Count == 1)
+            {
+                content.Page.SendDisappearing();
+                content.Page.SendAppearing();
+            }
+            await Shell.Current.Navigation.PopToRootAsync(false);
         });
         return await Showing<T>();
     }
@@ -52,6 +69,8 @@ public class RewardsJobTests(AppFixture app)
         AddPoints(email, 300);
         var rewards = await Tab<RewardsViewModel>("Rewards");
         var all = rewards.AllRewardsViewModel;
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Run(all.RefreshTabDataCommand);
         var fries = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardMenuItem>()
             .FirstOrDefault(r => r.ItemName == "Medium Fries" && r.IsAvailable), "available fries reward");
 
@@ -70,5 +89,105 @@ public class RewardsJobTests(AppFixture app)
         Assert.Equal(400, Points(email));
         Assert.Equal(400, mine.RewardsPoints);
         Assert.False(mine.HasRedeemedRewardsInAccount);
+    }
+
+    static Task<ScanBarcodeItemViewModel> Footer(ScanBarcodeViewModel earn, ItemType type) =>
+        Until(() => earn.LayoutItems?.FirstOrDefault(i => i.ItemType == type), $"{type} item");
+
+    [Fact]
+    public async Task Job17_AScannedPaperCouponAddsItsOfferToTheMembersOffers()
+    {
+        await SignedInAsync();
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Run(earn.FooterItemTappedCommand, await Footer(earn, ItemType.AddCoupon));
+        var scan = await Showing<ScanOfferCouponViewModel>();
+        Assert.True(scan.IsDetecting);
+
+        var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = "400012345678" });
+        Assert.Contains("Your coupon has been added", await Answer(AppStrings.OkGotIt));
+        await read;
+
+        Assert.Same(rewards, await Showing<RewardsViewModel>());
+        await Until(() => rewards.IsViewingOffers ? rewards : null, "offers tab");
+        await Run(rewards.OffersViewModel.RefreshTabDataCommand);
+        await Until(() => rewards.OffersViewModel.Offers?.FirstOrDefault(o => o.Offer.CouponCode == "BURGER1"), "the coupon's offer");
+
+        // Coming back later opens the tab the member's rewards call for, not the coupon's Offers again.
+        await Tab<RewardsViewModel>("Rewards");
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+    }
+
+    [Fact]
+    public async Task Job18_TheEarnTabShowsTheMembersCardPointsRewardsAndBalance()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
+        string card;
+        lock (app.Backend.Store)
+        {
+            var account = app.Backend.Store.Accounts[email];
+            app.Backend.Store.Cards[account.CardNumber].Balance = 12.50m;
+            card = account.User.LoyaltyCardId;
+        }
+
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Until(() => earn.RewardPoints == 200 && earn.GiftCardBalance == 12.50m ? earn : null, "points and balance");
+        Assert.Equal(1, earn.RewardCount);
+        Assert.Equal(card, earn.BarcodeNumber);
+        // No Google wallet on this device: no pass item.
+        Assert.Equal([ItemType.EarnFreePoints, ItemType.LoadFunds, ItemType.AddPastVisit, ItemType.AddCoupon], earn.LayoutItems.Select(i => i.ItemType));
+    }
+
+    [Fact]
+    public async Task Job19_APastVisitNeedsItsOrderNumberAndEarnsPointsForItsTotal()
+    {
+        var email = await SignedInAsync();
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Run(earn.FooterItemTappedCommand, await Footer(earn, ItemType.AddPastVisit));
+        var pickup = (await Showing<LocationViewModel>()).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+
+        var visit = await Showing<AddVisitViewModel>();
+        await OnMain(() => visit.OrderTotalText.Value = "12.50");
+        await Run(visit.ValidateOrderTotalCommand);
+        await Run(visit.ValidateOrderNumberCommand);
+        Assert.Equal([AppStrings.EmptyFiledErrorMessage], visit.OrderNumberText.Errors);
+        Assert.True(visit.IsConfirmButtonDisabled);
+
+        await OnMain(() => visit.OrderNumberText.Value = "4521");
+        await Run(visit.ValidateOrderNumberCommand);
+        await Run(visit.SubmitDetailsCommand);
+        var added = await Showing<AddedVisitViewModel>();
+        Assert.Equal(email, added.ContactEmail);
+        Assert.Equal(100 + 125, Points(email));
+
+        await Run(added.CloseCommand);
+        Assert.Same(earn, await Showing<ScanBarcodeViewModel>());
+    }
+
+    [Fact]
+    public async Task Job20_AFriendWhoSignsUpWithTheMembersCodeEarnsTheMemberPoints()
+    {
+        var email = await SignedInAsync();
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Run(earn.FooterItemTappedCommand, await Footer(earn, ItemType.EarnFreePoints));
+        var programs = await Showing<EarnFreePointsViewModel>();
+        await Run(programs.TapEarnFreePointsItemCommand, programs.EarnPointsDataItems.Single().Single());
+        var refer = await Showing<ReferAFriendViewModel>();
+        string code;
+        lock (app.Backend.Store) code = app.Backend.Store.Accounts[email].ReferralCode;
+        await Until(() => refer.ReferralCode == code ? refer : null, "the member's code");
+        Assert.Equal(0, refer.TotalReferrals);
+
+        await Get<IAccountService>().CreateAccountAsync(new SignupRequest
+        {
+            FirstName = "Grace", LastName = "Hopper", Email = NewEmail(), Password = "Secret#123", ZipCode = "10001", ReferralCode = refer.ReferralCode
+        });
+        Assert.Equal(200, Points(email));
+        lock (app.Backend.Store) Assert.Equal(1, app.Backend.Store.Accounts[email].Referrals);
     }
 }

@@ -68,6 +68,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward
                     await RefreshTabData(initialTab.Value);
                 else
                     await SelectTabAsync(initialTab.Value);
+                initialTab = null;
             }
             else
             {
