@@ -103,7 +103,12 @@ public static class DeviceHost
 
         public MainThread()
         {
-            thread = new Thread(() => { foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true, Name = "main" };
+            thread = new Thread(() =>
+            {
+                // As on Android's main thread: what an await there goes on with runs there again.
+                SynchronizationContext.SetSynchronizationContext(new Looper(this));
+                foreach (var action in queue.GetConsumingEnumerable()) action();
+            }) { IsBackground = true, Name = "main" };
             thread.Start();
         }
 
@@ -135,6 +140,13 @@ public static class DeviceHost
         public IDispatcherTimer CreateTimer() => new HostTimer(this);
 
         public IDispatcher GetForCurrentThread() => this;
+    }
+
+    sealed class Looper(MainThread main) : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state) => main.Dispatch(() => d(state));
+
+        public override SynchronizationContext CreateCopy() => this;
     }
 
     sealed class HostTimer(IDispatcher dispatcher) : IDispatcherTimer

@@ -1,9 +1,10 @@
 extern alias api;
+using System.Text;
 using Microsoft.Maui.Controls;
+using Newtonsoft.Json;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Dtos;
-using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.Services.Rewards;
 using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
@@ -19,8 +20,25 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 /// <summary>Jobs 16-20: rewards, offers and coupons, scan in store, a past visit, refer a friend.</summary>
 [Collection(AppCollection.Name)]
-public class RewardsJobTests(AppFixture app)
+public class RewardsJobTests(AppFixture app) : IAsyncLifetime
 {
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>
+    /// Each test leaves the app, its loads done, on its first page (the shell's "HomeView") where the start
+    /// left it, from the Home tab, whose page these tests never open.
+    /// </summary>
+    public async Task DisposeAsync()
+    {
+        for (int count = -1; count != app.Requests.Count; await Task.Delay(500))
+            count = app.Requests.Count;
+        await OnMain(async () =>
+        {
+            await Shell.Current.GoToAsync("//Home");
+            await Shell.Current.GoToAsync("//HomeView");
+        });
+    }
+
     /// <summary>The points the backend holds for the account.</summary>
     int Points(string email) { lock (app.Backend.Store) return app.Backend.Store.Accounts[email].Points; }
 
@@ -183,10 +201,13 @@ public class RewardsJobTests(AppFixture app)
         await Until(() => refer.ReferralCode == code ? refer : null, "the member's code");
         Assert.Equal(0, refer.TotalReferrals);
 
-        await Get<IAccountService>().CreateAccountAsync(new SignupRequest
+        // The friend signs up on their own phone.
+        using var friend = new HttpClient();
+        var signup = JsonConvert.SerializeObject(new SignupRequest
         {
             FirstName = "Grace", LastName = "Hopper", Email = NewEmail(), Password = "Secret#123", ZipCode = "10001", ReferralCode = refer.ReferralCode
         });
+        (await friend.PostAsync(app.BackendUrl + "accounts/signup", new StringContent(signup, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
         Assert.Equal(200, Points(email));
         lock (app.Backend.Store) Assert.Equal(1, app.Backend.Store.Accounts[email].Referrals);
     }
