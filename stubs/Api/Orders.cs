@@ -96,7 +96,10 @@ public static class OrderRoutes
             if (string.IsNullOrWhiteSpace(r.OrderNumber) || !r.OrderNumber.All(char.IsDigit)) throw ApiError.Bad(ErrorCode.InvalidOrderNumber);
             if (r.OrderDate > DateTime.Now.AddDays(1) || r.OrderDate < DateTime.Now.AddDays(-30)) throw ApiError.Bad(ErrorCode.VisitClaimNotAllowedForSpecifiedDate);
             if (long.TryParse(r.OrderNumber, out var n) && c.S.Orders.ContainsKey(n)) throw ApiError.Bad(ErrorCode.ClaimVisitForMobileOrderIsNotAllowed);
-            if (!c.User.ClaimedVisits.Add($"{r.LocationId}/{r.OrderNumber}")) throw ApiError.Bad(ErrorCode.VisitClaimIsAlreadyExist);
+            if (c.User.ClaimedVisits.Contains($"{r.LocationId}/{r.OrderNumber}")) throw ApiError.Bad(ErrorCode.VisitClaimIsAlreadyExist);
+            if (c.User.VisitClaimedOn == DateTime.Today) throw ApiError.Bad(ErrorCode.VisitClaimedAlreadyForSameDate);
+            c.User.ClaimedVisits.Add($"{r.LocationId}/{r.OrderNumber}");
+            c.User.VisitClaimedOn = DateTime.Today;
             c.User.AddPoints((int)Math.Floor(r.OrderTotal * c.S.Seed.OrderConfig.OrderTotalToPointsMultiplier), $"Visit {r.OrderNumber}");
             return (long)c.S.NextId++;
         }, auth: true);

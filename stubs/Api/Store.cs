@@ -145,6 +145,8 @@ public class Account
     public List<(RewardPointMenuItem Reward, PointMenuItem Item)> Rewards { get; } = new();
     public List<object> History { get; } = new();
     public HashSet<string> ClaimedVisits { get; } = new();
+    /// <summary>The day the member last claimed a visit: one claim a day.</summary>
+    public DateTime VisitClaimedOn { get; set; }
 
     public void AddPoints(int points, string description)
     {

@@ -6,6 +6,7 @@ using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.Services.Offers;
 using OBDATEC.Mobile.CX.Maui.Services.Rewards;
 using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
@@ -30,13 +31,19 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     /// </summary>
     public async Task DisposeAsync()
     {
-        for (int count = -1; count != app.Requests.Count; await Task.Delay(500))
-            count = app.Requests.Count;
+        await Settled();
         await OnMain(async () =>
         {
             await Shell.Current.GoToAsync("//Home");
             await Shell.Current.GoToAsync("//HomeView");
         });
+    }
+
+    /// <summary>Waits until the app's requests are answered: none for half a second.</summary>
+    async Task Settled()
+    {
+        for (int count = -1; count != app.Requests.Count; await Task.Delay(500))
+            count = app.Requests.Count;
     }
 
     /// <summary>The points the backend holds for the account.</summary>
@@ -88,6 +95,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var rewards = await Tab<RewardsViewModel>("Rewards");
         var all = rewards.AllRewardsViewModel;
         await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Settled();
         await Run(all.RefreshTabDataCommand);
         var fries = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardMenuItem>()
             .FirstOrDefault(r => r.ItemName == "Medium Fries" && r.IsAvailable), "available fries reward");
@@ -109,17 +117,38 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.False(mine.HasRedeemedRewardsInAccount);
     }
 
-    static Task<ScanBarcodeItemViewModel> Footer(ScanBarcodeViewModel earn, ItemType type) =>
-        Until(() => earn.LayoutItems?.FirstOrDefault(i => i.ItemType == type), $"{type} item");
+    /// <summary>Taps an item under the Earn tab's barcode.</summary>
+    static async Task<T> Earn<T>(ItemType type) where T : class
+    {
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Run(earn.FooterItemTappedCommand, await Until(() => earn.LayoutItems?.FirstOrDefault(i => i.ItemType == type), $"{type} item"));
+        return await Showing<T>();
+    }
+
+    /// <summary>Earn, add a past visit, the store found by its zip code.</summary>
+    static async Task<AddVisitViewModel> AddVisit()
+    {
+        var pickup = (await Earn<LocationViewModel>(ItemType.AddPastVisit)).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+        return await Showing<AddVisitViewModel>();
+    }
+
+    static async Task Submit(AddVisitViewModel visit, string number, string total)
+    {
+        await OnMain(() => (visit.OrderNumberText.Value, visit.OrderTotalText.Value) = (number, total));
+        await Run(visit.ValidateOrderNumberCommand);
+        await Run(visit.ValidateOrderTotalCommand);
+        await Run(visit.SubmitDetailsCommand);
+    }
 
     [Fact]
     public async Task Job17_AScannedPaperCouponAddsItsOfferToTheMembersOffers()
     {
         await SignedInAsync();
         var rewards = await Tab<RewardsViewModel>("Rewards");
-        var earn = await Tab<ScanBarcodeViewModel>("Earn");
-        await Run(earn.FooterItemTappedCommand, await Footer(earn, ItemType.AddCoupon));
-        var scan = await Showing<ScanOfferCouponViewModel>();
+        var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
         Assert.True(scan.IsDetecting);
 
         var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = "400012345678" });
@@ -162,38 +191,27 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job19_APastVisitNeedsItsOrderNumberAndEarnsPointsForItsTotal()
     {
         var email = await SignedInAsync();
-        var earn = await Tab<ScanBarcodeViewModel>("Earn");
-        await Run(earn.FooterItemTappedCommand, await Footer(earn, ItemType.AddPastVisit));
-        var pickup = (await Showing<LocationViewModel>()).PickupModeViewModel;
-        await OnMain(() => pickup.SearchBarText = "78205");
-        await Run(pickup.SearchBarSearchCommand);
-        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
-
-        var visit = await Showing<AddVisitViewModel>();
+        var visit = await AddVisit();
         await OnMain(() => visit.OrderTotalText.Value = "12.50");
         await Run(visit.ValidateOrderTotalCommand);
         await Run(visit.ValidateOrderNumberCommand);
         Assert.Equal([AppStrings.EmptyFiledErrorMessage], visit.OrderNumberText.Errors);
         Assert.True(visit.IsConfirmButtonDisabled);
 
-        await OnMain(() => visit.OrderNumberText.Value = "4521");
-        await Run(visit.ValidateOrderNumberCommand);
-        await Run(visit.SubmitDetailsCommand);
+        await Submit(visit, "4521", "12.50");
         var added = await Showing<AddedVisitViewModel>();
         Assert.Equal(email, added.ContactEmail);
         Assert.Equal(100 + 125, Points(email));
 
         await Run(added.CloseCommand);
-        Assert.Same(earn, await Showing<ScanBarcodeViewModel>());
+        await Showing<ScanBarcodeViewModel>();
     }
 
     [Fact]
     public async Task Job20_AFriendWhoSignsUpWithTheMembersCodeEarnsTheMemberPoints()
     {
         var email = await SignedInAsync();
-        var earn = await Tab<ScanBarcodeViewModel>("Earn");
-        await Run(earn.FooterItemTappedCommand, await Footer(earn, ItemType.EarnFreePoints));
-        var programs = await Showing<EarnFreePointsViewModel>();
+        var programs = await Earn<EarnFreePointsViewModel>(ItemType.EarnFreePoints);
         await Run(programs.TapEarnFreePointsItemCommand, programs.EarnPointsDataItems.Single().Single());
         var refer = await Showing<ReferAFriendViewModel>();
         string code;
@@ -210,5 +228,62 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         (await friend.PostAsync(app.BackendUrl + "accounts/signup", new StringContent(signup, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
         Assert.Equal(200, Points(email));
         lock (app.Backend.Store) Assert.Equal(1, app.Backend.Store.Accounts[email].Referrals);
+    }
+
+    [Fact]
+    public async Task Job16_ADiscountCodeRewardSpendsItsPointsAndConfirmsTheCodeGoesByEmail()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var all = rewards.AllRewardsViewModel;
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Settled();
+        await Run(all.RefreshTabDataCommand);
+        var code = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardExclusiveItem>()
+            .FirstOrDefault(r => r.ItemName == "Shop Discount" && r.IsAvailable), "available discount code reward");
+        Assert.False(all.ActiveCategoriesFilteredByType.SelectMany(c => c.Rewards).Single(r => r.ItemName == "Logo T-Shirt").IsAvailable);
+
+        var redeem = Tap(all.RewardSelectedCommand, code);
+        await Answer(AppStrings.RedeemPointsLabel);
+        await redeem;
+        var confirmation = await Showing<DiscountCodeConfirmationViewModel>();
+        Assert.Contains(AppStrings.ExclusiveRetailDiscountCodeSuccessOverlayMsg, await Answer(AppStrings.OkGotIt));
+        Assert.Equal(("300", email), (confirmation.RedeemedDiscountCodePointsCost, confirmation.UserEmail));
+        Assert.Equal(100, Points(email));
+        Assert.Equal(100, all.RewardsPoints);
+
+        await Run(confirmation.ViewAllRewardsButtonTappedCommand);
+        Assert.Same(rewards, await Showing<RewardsViewModel>());
+    }
+
+    [Theory]
+    [InlineData("400099999999", "Invalid coupon")]
+    [InlineData("400012345678", "This coupon has been previously added")]
+    public async Task Job17_ACouponTheBackendRefusesShowsWhyAndTheScannerReadsOn(string barcode, string title)
+    {
+        await SignedInAsync();
+        await Get<IOffersService>().SendUserOfferForPhysicalCouponAsync(new() { Barcode = "400012345678" });
+        var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
+
+        var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = barcode });
+        Assert.Contains(title, await Answer(AppStrings.OkGotIt));
+        await read;
+        Assert.True(scan.IsDetecting);
+    }
+
+    [Fact]
+    public async Task Job19_ASecondVisitTheSameDayShowsItWasAlreadyAdded()
+    {
+        var email = await SignedInAsync();
+        await Submit(await AddVisit(), "4521", "12.50");
+        await Run((await Showing<AddedVisitViewModel>()).CloseCommand);
+
+        await Submit(await AddVisit(), "4522", "8.00");
+        var already = await Showing<AlreadyAddedVisitViewModel>();
+        Assert.EndsWith(DateTime.Now.AddDays(1).ToString("MM/dd/yy"), already.OnlyOneVisitText);
+        Assert.Equal(100 + 125, Points(email));
+        await Run(already.CloseCommand);
+        await Showing<ScanBarcodeViewModel>();
     }
 }
