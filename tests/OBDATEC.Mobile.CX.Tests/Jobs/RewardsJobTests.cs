@@ -1,4 +1,3 @@
-extern alias api;
 using System.Text;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json;
@@ -49,7 +48,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     /// <summary>The points the backend holds for the account.</summary>
     int Points(string email) { lock (app.Backend.Store) return app.Backend.Store.Accounts[email].Points; }
 
-    void AddPoints(string email, int points) { lock (app.Backend.Store) app.Backend.Store.Accounts[email].AddPoints(points, "Test visit"); }
+    void AddPoints(string email, int points) { lock (app.Backend.Store) app.Backend.Store.Accounts[email].AddPoints(points, "Granted by the test"); }
 
     /// <summary>
     /// Opens a tab at its root as the member does after signing in; the first time, its page is made and
@@ -87,6 +86,32 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     static IEnumerable<string> Buttons(Element e) =>
         (e is Button b ? [b.Text] : Enumerable.Empty<string>()).Concat(((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Buttons));
 
+    /// <summary>Taps an item under the Earn tab's barcode.</summary>
+    static async Task<T> Earn<T>(ItemType type) where T : class
+    {
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Run(earn.FooterItemTappedCommand, await Until(() => earn.LayoutItems?.FirstOrDefault(i => i.ItemType == type), $"{type} item"));
+        return await Showing<T>();
+    }
+
+    /// <summary>Earn, add a past visit, the store found by its zip code.</summary>
+    static async Task<AddVisitViewModel> AddVisit()
+    {
+        var pickup = (await Earn<LocationViewModel>(ItemType.AddPastVisit)).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+        return await Showing<AddVisitViewModel>();
+    }
+
+    static async Task Submit(AddVisitViewModel visit, string number, string total)
+    {
+        await OnMain(() => (visit.OrderNumberText.Value, visit.OrderTotalText.Value) = (number, total));
+        await Run(visit.ValidateOrderNumberCommand);
+        await Run(visit.ValidateOrderTotalCommand);
+        await Run(visit.SubmitDetailsCommand);
+    }
+
     [Fact]
     public async Task Job16_RedeemingARewardSpendsItsPointsAndARefundGivesThemBack()
     {
@@ -117,30 +142,31 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.False(mine.HasRedeemedRewardsInAccount);
     }
 
-    /// <summary>Taps an item under the Earn tab's barcode.</summary>
-    static async Task<T> Earn<T>(ItemType type) where T : class
+    [Fact]
+    public async Task Job16_ADiscountCodeRewardSpendsItsPointsAndConfirmsTheCodeGoesByEmail()
     {
-        var earn = await Tab<ScanBarcodeViewModel>("Earn");
-        await Run(earn.FooterItemTappedCommand, await Until(() => earn.LayoutItems?.FirstOrDefault(i => i.ItemType == type), $"{type} item"));
-        return await Showing<T>();
-    }
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var all = rewards.AllRewardsViewModel;
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Settled();
+        await Run(all.RefreshTabDataCommand);
+        var code = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardExclusiveItem>()
+            .FirstOrDefault(r => r.ItemName == "Shop Discount" && r.IsAvailable), "available discount code reward");
+        Assert.False(all.ActiveCategoriesFilteredByType.SelectMany(c => c.Rewards).Single(r => r.ItemName == "Logo T-Shirt").IsAvailable);
 
-    /// <summary>Earn, add a past visit, the store found by its zip code.</summary>
-    static async Task<AddVisitViewModel> AddVisit()
-    {
-        var pickup = (await Earn<LocationViewModel>(ItemType.AddPastVisit)).PickupModeViewModel;
-        await OnMain(() => pickup.SearchBarText = "78205");
-        await Run(pickup.SearchBarSearchCommand);
-        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
-        return await Showing<AddVisitViewModel>();
-    }
+        var redeem = Tap(all.RewardSelectedCommand, code);
+        await Answer(AppStrings.RedeemPointsLabel);
+        await redeem;
+        var confirmation = await Showing<DiscountCodeConfirmationViewModel>();
+        Assert.Contains(AppStrings.ExclusiveRetailDiscountCodeSuccessOverlayMsg, await Answer(AppStrings.OkGotIt));
+        Assert.Equal(("300", email), (confirmation.RedeemedDiscountCodePointsCost, confirmation.UserEmail));
+        Assert.Equal(100, Points(email));
+        Assert.Equal(100, all.RewardsPoints);
 
-    static async Task Submit(AddVisitViewModel visit, string number, string total)
-    {
-        await OnMain(() => (visit.OrderNumberText.Value, visit.OrderTotalText.Value) = (number, total));
-        await Run(visit.ValidateOrderNumberCommand);
-        await Run(visit.ValidateOrderTotalCommand);
-        await Run(visit.SubmitDetailsCommand);
+        await Run(confirmation.ViewAllRewardsButtonTappedCommand);
+        Assert.Same(rewards, await Showing<RewardsViewModel>());
     }
 
     [Fact]
@@ -163,6 +189,21 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         // Coming back later opens the tab the member's rewards call for, not the coupon's Offers again.
         await Tab<RewardsViewModel>("Rewards");
         await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+    }
+
+    [Theory]
+    [InlineData("400099999999", "Invalid coupon")]
+    [InlineData("400012345678", "This coupon has been previously added")]
+    public async Task Job17_ACouponTheBackendRefusesShowsWhyAndTheScannerReadsOn(string barcode, string title)
+    {
+        await SignedInAsync();
+        await Get<IOffersService>().SendUserOfferForPhysicalCouponAsync(new() { Barcode = "400012345678" });
+        var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
+
+        var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = barcode });
+        Assert.Contains(title, await Answer(AppStrings.OkGotIt));
+        await read;
+        Assert.True(scan.IsDetecting);
     }
 
     [Fact]
@@ -208,6 +249,21 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
+    public async Task Job19_ASecondVisitTheSameDayShowsItWasAlreadyAdded()
+    {
+        var email = await SignedInAsync();
+        await Submit(await AddVisit(), "4521", "12.50");
+        await Run((await Showing<AddedVisitViewModel>()).CloseCommand);
+
+        await Submit(await AddVisit(), "4522", "8.00");
+        var already = await Showing<AlreadyAddedVisitViewModel>();
+        Assert.EndsWith(DateTime.Now.AddDays(1).ToString("MM/dd/yy"), already.OnlyOneVisitText);
+        Assert.Equal(100 + 125, Points(email));
+        await Run(already.CloseCommand);
+        await Showing<ScanBarcodeViewModel>();
+    }
+
+    [Fact]
     public async Task Job20_AFriendWhoSignsUpWithTheMembersCodeEarnsTheMemberPoints()
     {
         var email = await SignedInAsync();
@@ -227,63 +283,11 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         });
         (await friend.PostAsync(app.BackendUrl + "accounts/signup", new StringContent(signup, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
         Assert.Equal(200, Points(email));
-        lock (app.Backend.Store) Assert.Equal(1, app.Backend.Store.Accounts[email].Referrals);
-    }
 
-    [Fact]
-    public async Task Job16_ADiscountCodeRewardSpendsItsPointsAndConfirmsTheCodeGoesByEmail()
-    {
-        var email = await SignedInAsync();
-        AddPoints(email, 300);
-        var rewards = await Tab<RewardsViewModel>("Rewards");
-        var all = rewards.AllRewardsViewModel;
-        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
-        await Settled();
-        await Run(all.RefreshTabDataCommand);
-        var code = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardExclusiveItem>()
-            .FirstOrDefault(r => r.ItemName == "Shop Discount" && r.IsAvailable), "available discount code reward");
-        Assert.False(all.ActiveCategoriesFilteredByType.SelectMany(c => c.Rewards).Single(r => r.ItemName == "Logo T-Shirt").IsAvailable);
-
-        var redeem = Tap(all.RewardSelectedCommand, code);
-        await Answer(AppStrings.RedeemPointsLabel);
-        await redeem;
-        var confirmation = await Showing<DiscountCodeConfirmationViewModel>();
-        Assert.Contains(AppStrings.ExclusiveRetailDiscountCodeSuccessOverlayMsg, await Answer(AppStrings.OkGotIt));
-        Assert.Equal(("300", email), (confirmation.RedeemedDiscountCodePointsCost, confirmation.UserEmail));
-        Assert.Equal(100, Points(email));
-        Assert.Equal(100, all.RewardsPoints);
-
-        await Run(confirmation.ViewAllRewardsButtonTappedCommand);
-        Assert.Same(rewards, await Showing<RewardsViewModel>());
-    }
-
-    [Theory]
-    [InlineData("400099999999", "Invalid coupon")]
-    [InlineData("400012345678", "This coupon has been previously added")]
-    public async Task Job17_ACouponTheBackendRefusesShowsWhyAndTheScannerReadsOn(string barcode, string title)
-    {
-        await SignedInAsync();
-        await Get<IOffersService>().SendUserOfferForPhysicalCouponAsync(new() { Barcode = "400012345678" });
-        var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
-
-        var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = barcode });
-        Assert.Contains(title, await Answer(AppStrings.OkGotIt));
-        await read;
-        Assert.True(scan.IsDetecting);
-    }
-
-    [Fact]
-    public async Task Job19_ASecondVisitTheSameDayShowsItWasAlreadyAdded()
-    {
-        var email = await SignedInAsync();
-        await Submit(await AddVisit(), "4521", "12.50");
-        await Run((await Showing<AddedVisitViewModel>()).CloseCommand);
-
-        await Submit(await AddVisit(), "4522", "8.00");
-        var already = await Showing<AlreadyAddedVisitViewModel>();
-        Assert.EndsWith(DateTime.Now.AddDays(1).ToString("MM/dd/yy"), already.OnlyOneVisitText);
-        Assert.Equal(100 + 125, Points(email));
-        await Run(already.CloseCommand);
-        await Showing<ScanBarcodeViewModel>();
+        await OnMain(() => Get<INavigationService>().PopAsync());
+        await Run(programs.TapEarnFreePointsItemCommand, programs.EarnPointsDataItems.Single().Single());
+        var again = await Showing<ReferAFriendViewModel>();
+        Assert.NotSame(refer, again);
+        await Until(() => again.TotalReferrals == 1 ? again : null, "one referral");
     }
 }
