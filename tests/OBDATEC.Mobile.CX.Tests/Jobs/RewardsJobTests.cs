@@ -2,6 +2,7 @@ using System.Text;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json;
 using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
@@ -85,6 +86,15 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
 
     static IEnumerable<string> Buttons(Element e) =>
         (e is Button b ? [b.Text] : Enumerable.Empty<string>()).Concat(((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Buttons));
+
+    /// <summary>Taps a tab of the Rewards page's toggle as its ToggleView does.</summary>
+    static async Task Toggle(RewardsViewModel rewards, RewardTemplate tab)
+    {
+        var option = rewards.RewardsToggleOptions.Single(o => (RewardTemplate)o.TabValue == tab);
+        await OnMain(() => rewards.RewardsToggleOptions.Select(o => o.IsSelected = o == option).ToList());
+        await Run(rewards.RewardOptionSelectedCommand, option);
+        await OnMain(() => 0);
+    }
 
     /// <summary>Taps an item under the Earn tab's barcode.</summary>
     static async Task<T> Earn<T>(ItemType type) where T : class
@@ -170,6 +180,27 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
+    public async Task Job16_MyRewardsShownAgainAfterARefundKeepsTheOtherRewardAndTheRevisedPoints()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 500);
+        foreach (var _ in "12")
+            await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var mine = rewards.MyRewardsViewModel;
+        await Until(() => rewards.IsViewingMyRewards ? rewards : null, "my rewards");
+        await Settled();
+        await Run(mine.RefreshTabDataCommand);
+        var refund = Tap(mine.RefundPointsForRewardCommand, await Until(() => mine.RedeemedRewards?.Count == 2 ? mine.RedeemedRewards[0] : null, "two rewards"));
+        await Answer(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
+        await refund;
+
+        await Toggle(rewards, RewardTemplate.AllRewards);
+        await Toggle(rewards, RewardTemplate.MyRewards);
+        Assert.Equal((1, 400), (mine.RedeemedRewards.Count, mine.RewardsPoints));
+    }
+
+    [Fact]
     public async Task Job17_AScannedPaperCouponAddsItsOfferToTheMembersOffers()
     {
         await SignedInAsync();
@@ -184,7 +215,12 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.Same(rewards, await Showing<RewardsViewModel>());
         await Until(() => rewards.IsViewingOffers ? rewards : null, "offers tab");
         await Run(rewards.OffersViewModel.RefreshTabDataCommand);
-        await Until(() => rewards.OffersViewModel.Offers?.FirstOrDefault(o => o.Offer.CouponCode == "BURGER1"), "the coupon's offer");
+        var offer = await Until(() => rewards.OffersViewModel.Offers?.FirstOrDefault(o => o.Offer.CouponCode == "BURGER1"), "the coupon's offer");
+        await Run(rewards.OffersViewModel.ViewOfferTermsCommand, offer);
+        var terms = await Showing<OfferTermsPopupViewModel>();
+        Assert.Same(offer, terms.OfferItem);
+        await Run(terms.OkGotItButtonTappedCommand);
+        Assert.DoesNotContain(Shown(), p => p.BindingContext == terms);
 
         // Coming back later opens the tab the member's rewards call for, not the coupon's Offers again.
         await Tab<RewardsViewModel>("Rewards");
@@ -261,6 +297,20 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(100 + 125, Points(email));
         await Run(already.CloseCommand);
         await Showing<ScanBarcodeViewModel>();
+    }
+
+    [Theory]
+    [InlineData("0", "0.00", true)]
+    [InlineData("9999.99", "9999.99", true)]
+    [InlineData("10000", "10000", false)]
+    [InlineData("12.345", "12.345", false)]
+    public async Task Job19_AVisitsTotalTakesUpToFourDigitsAndTwoDecimals(string typed, string shown, bool valid)
+    {
+        var visit = await OnMain(() => Get<AddVisitViewModel>());
+        await OnMain(() => visit.OrderTotalText.Value = typed);
+        await Run(visit.ValidateOrderTotalCommand);
+        Assert.Equal(shown, visit.OrderTotalText.Value);
+        Assert.Equal(valid ? [] : [AppStrings.EnterValidOrderTotal], visit.OrderTotalText.Errors);
     }
 
     [Fact]
