@@ -36,6 +36,7 @@ namespace Microsoft.Maui
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
 			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledAppInfo ());
+			Set (typeof (ApplicationModel.DataTransfer.Share), "SetDefault", new ShareSheet ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -63,6 +64,20 @@ namespace Microsoft.Maui
 		public ApplicationModel.AppTheme RequestedTheme => ApplicationModel.AppTheme.Light;
 		public ApplicationModel.AppPackagingModel PackagingModel => ApplicationModel.AppPackagingModel.Packaged;
 		public ApplicationModel.LayoutDirection RequestedLayoutDirection => ApplicationModel.LayoutDirection.LeftToRight;
+	}
+
+	// Android's share sheet, with no app on the device to share to: it keeps what the app hands it.
+	public sealed class ShareSheet : ApplicationModel.DataTransfer.IShare
+	{
+		static readonly List<ApplicationModel.DataTransfer.ShareRequestBase> shared = new ();
+
+		public static IReadOnlyList<ApplicationModel.DataTransfer.ShareRequestBase> Shared { get { lock (shared) return shared.ToList (); } }
+
+		static Task Keep (ApplicationModel.DataTransfer.ShareRequestBase request) { lock (shared) shared.Add (request); return Task.CompletedTask; }
+
+		public Task RequestAsync (ApplicationModel.DataTransfer.ShareTextRequest request) => Keep (request);
+		public Task RequestAsync (ApplicationModel.DataTransfer.ShareFileRequest request) => Keep (request);
+		public Task RequestAsync (ApplicationModel.DataTransfer.ShareMultipleFilesRequest request) => Keep (request);
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.

@@ -176,7 +176,8 @@ public static class AccountRoutes
         app.On("POST", "/me/quicklinks", c => { c.User.QuickLinks = c.Body<List<Newtonsoft.Json.Linq.JObject>>(); return null; }, auth: true);
         app.On("GET", "/me/summary", c => new AccountSummary { Points = c.User.Points }, auth: true);
         app.On("GET", "/me/history", c => new { Activities = c.User.History.AsEnumerable().Reverse().ToList(), Summary = new AccountSummary { Points = c.User.Points } }, auth: true);
-        app.On("GET", "/me/referral-code", c => new { Code = c.User.ReferralCode, Url = $"https://obleno.example/r/{c.User.ReferralCode}", CanRefer = true, NumberOfReferralsProcessed = c.User.Referrals }, auth: true);
+        app.On("GET", "/me/referral-code", c => new { Code = c.User.ReferralCode, Url = $"https://obleno.example/r/{c.User.ReferralCode}", CanRefer = true, NumberOfReferralsProcessed = c.User.Referrals,
+            ShareMessageContent = "Join me at Obleno with my code {0}: {1}" }, auth: true);
         app.On("DELETE", "/me/account", c =>
         {
             c.S.Revoke(c.User);

@@ -1,4 +1,6 @@
 using System.Text;
+using Microsoft.Maui;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
 using Newtonsoft.Json;
 using OBDATEC.Mobile.CX.Maui.Controls;
@@ -322,8 +324,10 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var refer = await Showing<ReferAFriendViewModel>();
         string code;
         lock (app.Backend.Store) code = app.Backend.Store.Accounts[email].ReferralCode;
-        await Until(() => refer.ReferralCode == code ? refer : null, "the member's code");
+        await Until(() => refer.IsInitialized && refer.ReferralCode == code ? refer : null, "the member's code");
         Assert.Equal(0, refer.TotalReferrals);
+        await Run(refer.ShareYourCodeCommand);
+        Assert.Contains(ShareSheet.Shared, s => s is ShareTextRequest { Text: var text } && text == $"Join me at Obleno with my code {code}: https://obleno.example/r/{code}");
 
         // The friend signs up on their own phone.
         using var friend = new HttpClient();
