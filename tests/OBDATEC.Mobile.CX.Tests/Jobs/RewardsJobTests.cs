@@ -277,6 +277,12 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal([AppStrings.EmptyFiledErrorMessage], visit.OrderNumberText.Errors);
         Assert.True(visit.IsConfirmButtonDisabled);
 
+        // Where is the order number? The receipt tutorial, then back to the form.
+        await Run(visit.WhereAreLabelTapCommand);
+        await Showing<AddVisitTutorialViewModel>();
+        await OnMain(() => Get<INavigationService>().PopAsync());
+        Assert.Same(visit, await Showing<AddVisitViewModel>());
+
         await Submit(visit, "4521", "12.50");
         var added = await Showing<AddedVisitViewModel>();
         Assert.Equal(email, added.ContactEmail);
