@@ -1,0 +1,353 @@
+using System.Text;
+using Microsoft.Maui;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Controls;
+using Newtonsoft.Json;
+using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.Services.Offers;
+using OBDATEC.Mobile.CX.Maui.Services.Rewards;
+using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.AddVisit;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Reward;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Reward.Templates;
+using ZXing.Net.Maui;
+using static OBDATEC.Mobile.CX.Tests.AppFixture;
+
+namespace OBDATEC.Mobile.CX.Tests.Jobs;
+
+/// <summary>Jobs 16-20: rewards, offers and coupons, scan in store, a past visit, refer a friend.</summary>
+[Collection(AppCollection.Name)]
+public class RewardsJobTests(AppFixture app) : IAsyncLifetime
+{
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>
+    /// Each test leaves the app, its loads done, on its first page (the shell's "HomeView") where the start
+    /// left it, from the Home tab, whose page these tests never open.
+    /// </summary>
+    public async Task DisposeAsync()
+    {
+        await Settled();
+        await OnMain(async () =>
+        {
+            await Shell.Current.GoToAsync("//Home");
+            await Shell.Current.GoToAsync("//HomeView");
+        });
+    }
+
+    /// <summary>Waits until the app's requests are answered: none for half a second.</summary>
+    async Task Settled()
+    {
+        for (int count = -1; count != app.Requests.Count; await Task.Delay(500))
+            count = app.Requests.Count;
+    }
+
+    /// <summary>The points the backend holds for the account.</summary>
+    int Points(string email) { lock (app.Backend.Store) return app.Backend.Store.Accounts[email].Points; }
+
+    void AddPoints(string email, int points) { lock (app.Backend.Store) app.Backend.Store.Accounts[email].AddPoints(points, "Granted by the test"); }
+
+    /// <summary>
+    /// Opens a tab at its root as the member does after signing in; the first time, its page is made and
+    /// appears as the platform does it. On the tab already shown, the closed sign-in page over it uncovers it.
+    /// </summary>
+    static async Task<T> Tab<T>(string tab) where T : class
+    {
+        var shown = await OnMain(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/" + tab));
+        await OnMain(() => Get<INavigationService>().NavigateToAsync("//" + tab));
+        await OnMain(async () =>
+        {
+            var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
+            if (content.Page == null)
+                content.GetOrCreateContent().SendAppearing();
+            else if (shown && Shell.Current.Navigation.NavigationStack.Count == 1)
+            {
+                content.Page.SendDisappearing();
+                content.Page.SendAppearing();
+            }
+            await Shell.Current.Navigation.PopToRootAsync(false);
+        });
+        return await Showing<T>();
+    }
+
+    /// <summary>
+    /// Taps the button of the dialog the step brings up: the start's version dialog stays open under it
+    /// (its only button does not close it), so the fixture's Dialog waits for this one on top first.
+    /// </summary>
+    static async Task<List<string>> Answer(string tap)
+    {
+        await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Buttons(d).Contains(tap) ? d : null, $"dialog with {tap}");
+        return await Dialog(tap);
+    }
+
+    static IEnumerable<string> Buttons(Element e) =>
+        (e is Button b ? [b.Text] : Enumerable.Empty<string>()).Concat(((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Buttons));
+
+    /// <summary>Taps a tab of the Rewards page's toggle as its ToggleView does.</summary>
+    static async Task Toggle(RewardsViewModel rewards, RewardTemplate tab)
+    {
+        var option = rewards.RewardsToggleOptions.Single(o => (RewardTemplate)o.TabValue == tab);
+        await OnMain(() => rewards.RewardsToggleOptions.Select(o => o.IsSelected = o == option).ToList());
+        await Run(rewards.RewardOptionSelectedCommand, option);
+        await OnMain(() => 0);
+    }
+
+    /// <summary>Taps an item under the Earn tab's barcode.</summary>
+    static async Task<T> Earn<T>(ItemType type) where T : class
+    {
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Run(earn.FooterItemTappedCommand, await Until(() => earn.LayoutItems?.FirstOrDefault(i => i.ItemType == type), $"{type} item"));
+        return await Showing<T>();
+    }
+
+    /// <summary>Earn, add a past visit, the store found by its zip code.</summary>
+    static async Task<AddVisitViewModel> AddVisit()
+    {
+        var pickup = (await Earn<LocationViewModel>(ItemType.AddPastVisit)).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+        return await Showing<AddVisitViewModel>();
+    }
+
+    static async Task Submit(AddVisitViewModel visit, string number, string total)
+    {
+        await OnMain(() => (visit.OrderNumberText.Value, visit.OrderTotalText.Value) = (number, total));
+        await Run(visit.ValidateOrderNumberCommand);
+        await Run(visit.ValidateOrderTotalCommand);
+        await Run(visit.SubmitDetailsCommand);
+    }
+
+    [Fact]
+    public async Task Job16_RedeemingARewardSpendsItsPointsAndARefundGivesThemBack()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var all = rewards.AllRewardsViewModel;
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Settled();
+        await Run(all.RefreshTabDataCommand);
+        var fries = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardMenuItem>()
+            .FirstOrDefault(r => r.ItemName == "Medium Fries" && r.IsAvailable), "available fries reward");
+
+        var redeem = Tap(all.RewardSelectedCommand, fries);
+        Assert.Contains("Medium Fries", await Answer(AppStrings.AllRewardsRedeemRewardCTAText));
+        await redeem;
+
+        Assert.Equal(200, Points(email));
+        var mine = rewards.MyRewardsViewModel;
+        var reward = await Until(() => rewards.IsViewingMyRewards ? mine.RedeemedRewards?.FirstOrDefault(r => r.IsAvailable) : null, "my redeemed reward");
+        Assert.Equal("Medium Fries", reward.ItemName);
+
+        var refund = Tap(mine.RefundPointsForRewardCommand, reward);
+        await Answer(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
+        await refund;
+        Assert.Equal(400, Points(email));
+        Assert.Equal(400, mine.RewardsPoints);
+        Assert.False(mine.HasRedeemedRewardsInAccount);
+    }
+
+    [Fact]
+    public async Task Job16_ADiscountCodeRewardSpendsItsPointsAndConfirmsTheCodeGoesByEmail()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var all = rewards.AllRewardsViewModel;
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Settled();
+        await Run(all.RefreshTabDataCommand);
+        var code = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardExclusiveItem>()
+            .FirstOrDefault(r => r.ItemName == "Shop Discount" && r.IsAvailable), "available discount code reward");
+        Assert.False(all.ActiveCategoriesFilteredByType.SelectMany(c => c.Rewards).Single(r => r.ItemName == "Logo T-Shirt").IsAvailable);
+
+        var redeem = Tap(all.RewardSelectedCommand, code);
+        await Answer(AppStrings.RedeemPointsLabel);
+        await redeem;
+        var confirmation = await Showing<DiscountCodeConfirmationViewModel>();
+        Assert.Contains(AppStrings.ExclusiveRetailDiscountCodeSuccessOverlayMsg, await Answer(AppStrings.OkGotIt));
+        Assert.Equal(("300", email), (confirmation.RedeemedDiscountCodePointsCost, confirmation.UserEmail));
+        Assert.Equal(100, Points(email));
+        Assert.Equal(100, all.RewardsPoints);
+
+        await Run(confirmation.ViewAllRewardsButtonTappedCommand);
+        Assert.Same(rewards, await Showing<RewardsViewModel>());
+    }
+
+    [Fact]
+    public async Task Job16_MyRewardsShownAgainAfterARefundKeepsTheOtherRewardAndTheRevisedPoints()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 500);
+        foreach (var _ in "12")
+            await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var mine = rewards.MyRewardsViewModel;
+        await Until(() => rewards.IsViewingMyRewards ? rewards : null, "my rewards");
+        await Settled();
+        await Run(mine.RefreshTabDataCommand);
+        var refund = Tap(mine.RefundPointsForRewardCommand, await Until(() => mine.RedeemedRewards?.Count == 2 ? mine.RedeemedRewards[0] : null, "two rewards"));
+        await Answer(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
+        await refund;
+
+        await Toggle(rewards, RewardTemplate.AllRewards);
+        await Toggle(rewards, RewardTemplate.MyRewards);
+        Assert.Equal((1, 400), (mine.RedeemedRewards.Count, mine.RewardsPoints));
+    }
+
+    [Fact]
+    public async Task Job17_AScannedPaperCouponAddsItsOfferToTheMembersOffers()
+    {
+        await SignedInAsync();
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
+        Assert.True(scan.IsDetecting);
+
+        var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = "400012345678" });
+        Assert.Contains("Your coupon has been added", await Answer(AppStrings.OkGotIt));
+        await read;
+
+        Assert.Same(rewards, await Showing<RewardsViewModel>());
+        await Until(() => rewards.IsViewingOffers ? rewards : null, "offers tab");
+        await Run(rewards.OffersViewModel.RefreshTabDataCommand);
+        var offer = await Until(() => rewards.OffersViewModel.Offers?.FirstOrDefault(o => o.Offer.CouponCode == "BURGER1"), "the coupon's offer");
+        await Run(rewards.OffersViewModel.ViewOfferTermsCommand, offer);
+        var terms = await Showing<OfferTermsPopupViewModel>();
+        Assert.Same(offer, terms.OfferItem);
+        await Run(terms.OkGotItButtonTappedCommand);
+        Assert.DoesNotContain(Shown(), p => p.BindingContext == terms);
+
+        // Coming back later opens the tab the member's rewards call for, not the coupon's Offers again.
+        await Tab<RewardsViewModel>("Rewards");
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+    }
+
+    [Theory]
+    [InlineData("400099999999", "Invalid coupon")]
+    [InlineData("400012345678", "This coupon has been previously added")]
+    public async Task Job17_ACouponTheBackendRefusesShowsWhyAndTheScannerReadsOn(string barcode, string title)
+    {
+        await SignedInAsync();
+        await Get<IOffersService>().SendUserOfferForPhysicalCouponAsync(new() { Barcode = "400012345678" });
+        var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
+
+        var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = barcode });
+        Assert.Contains(title, await Answer(AppStrings.OkGotIt));
+        await read;
+        Assert.True(scan.IsDetecting);
+    }
+
+    [Fact]
+    public async Task Job18_TheEarnTabShowsTheMembersCardPointsRewardsAndBalance()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
+        string card;
+        lock (app.Backend.Store)
+        {
+            var account = app.Backend.Store.Accounts[email];
+            app.Backend.Store.Cards[account.CardNumber].Balance = 12.50m;
+            card = account.User.LoyaltyCardId;
+        }
+
+        var earn = await Tab<ScanBarcodeViewModel>("Earn");
+        await Until(() => earn.RewardPoints == 200 && earn.GiftCardBalance == 12.50m ? earn : null, "points and balance");
+        Assert.Equal(1, earn.RewardCount);
+        Assert.Equal(card, earn.BarcodeNumber);
+        // No Google wallet on this device: no pass item.
+        Assert.Equal([ItemType.EarnFreePoints, ItemType.LoadFunds, ItemType.AddPastVisit, ItemType.AddCoupon], earn.LayoutItems.Select(i => i.ItemType));
+    }
+
+    [Fact]
+    public async Task Job19_APastVisitNeedsItsOrderNumberAndEarnsPointsForItsTotal()
+    {
+        var email = await SignedInAsync();
+        var visit = await AddVisit();
+        await OnMain(() => visit.OrderTotalText.Value = "12.50");
+        await Run(visit.ValidateOrderTotalCommand);
+        await Run(visit.ValidateOrderNumberCommand);
+        Assert.Equal([AppStrings.EmptyFiledErrorMessage], visit.OrderNumberText.Errors);
+        Assert.True(visit.IsConfirmButtonDisabled);
+
+        // Where is the order number? The receipt tutorial, then back to the form.
+        await Run(visit.WhereAreLabelTapCommand);
+        await Showing<AddVisitTutorialViewModel>();
+        await OnMain(() => Get<INavigationService>().PopAsync());
+        Assert.Same(visit, await Showing<AddVisitViewModel>());
+
+        await Submit(visit, "4521", "12.50");
+        var added = await Showing<AddedVisitViewModel>();
+        Assert.Equal(email, added.ContactEmail);
+        Assert.Equal(100 + 125, Points(email));
+
+        await Run(added.CloseCommand);
+        await Showing<ScanBarcodeViewModel>();
+    }
+
+    [Fact]
+    public async Task Job19_ASecondVisitTheSameDayShowsItWasAlreadyAdded()
+    {
+        var email = await SignedInAsync();
+        await Submit(await AddVisit(), "4521", "12.50");
+        await Run((await Showing<AddedVisitViewModel>()).CloseCommand);
+
+        await Submit(await AddVisit(), "4522", "8.00");
+        var already = await Showing<AlreadyAddedVisitViewModel>();
+        Assert.EndsWith(DateTime.Now.AddDays(1).ToString("MM/dd/yy"), already.OnlyOneVisitText);
+        Assert.Equal(100 + 125, Points(email));
+        await Run(already.CloseCommand);
+        await Showing<ScanBarcodeViewModel>();
+    }
+
+    [Theory]
+    [InlineData("0", "0.00", true)]
+    [InlineData("9999.99", "9999.99", true)]
+    [InlineData("10000", "10000", false)]
+    [InlineData("12.345", "12.345", false)]
+    public async Task Job19_AVisitsTotalTakesUpToFourDigitsAndTwoDecimals(string typed, string shown, bool valid)
+    {
+        var visit = await OnMain(() => Get<AddVisitViewModel>());
+        await OnMain(() => visit.OrderTotalText.Value = typed);
+        await Run(visit.ValidateOrderTotalCommand);
+        Assert.Equal(shown, visit.OrderTotalText.Value);
+        Assert.Equal(valid ? [] : [AppStrings.EnterValidOrderTotal], visit.OrderTotalText.Errors);
+    }
+
+    [Fact]
+    public async Task Job20_AFriendWhoSignsUpWithTheMembersCodeEarnsTheMemberPoints()
+    {
+        var email = await SignedInAsync();
+        var programs = await Earn<EarnFreePointsViewModel>(ItemType.EarnFreePoints);
+        await Run(programs.TapEarnFreePointsItemCommand, programs.EarnPointsDataItems.Single().Single());
+        var refer = await Showing<ReferAFriendViewModel>();
+        string code;
+        lock (app.Backend.Store) code = app.Backend.Store.Accounts[email].ReferralCode;
+        await Until(() => refer.IsInitialized && refer.ReferralCode == code ? refer : null, "the member's code");
+        Assert.Equal(0, refer.TotalReferrals);
+        await Run(refer.ShareYourCodeCommand);
+        Assert.Contains(ShareSheet.Shared, s => s is ShareTextRequest { Text: var text } && text == $"Join me at Obleno with my code {code}: https://obleno.example/r/{code}");
+
+        // The friend signs up on their own phone.
+        using var friend = new HttpClient();
+        var signup = JsonConvert.SerializeObject(new SignupRequest
+        {
+            FirstName = "Grace", LastName = "Hopper", Email = NewEmail(), Password = "Secret#123", ZipCode = "10001", ReferralCode = refer.ReferralCode
+        });
+        (await friend.PostAsync(app.BackendUrl + "accounts/signup", new StringContent(signup, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
+        Assert.Equal(200, Points(email));
+
+        await OnMain(() => Get<INavigationService>().PopAsync());
+        await Run(programs.TapEarnFreePointsItemCommand, programs.EarnPointsDataItems.Single().Single());
+        var again = await Showing<ReferAFriendViewModel>();
+        Assert.NotSame(refer, again);
+        await Until(() => again.TotalReferrals == 1 ? again : null, "one referral");
+    }
+}
