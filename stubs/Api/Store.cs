@@ -199,6 +199,9 @@ public class Store
         var seed = JsonConvert.DeserializeObject<Seed>(new StreamReader(stream).ReadToEnd());
         var store = new Store { Seed = seed };
         foreach (var card in seed.StoredValueCards) store.Cards[card.Number] = card;
+        // The menu shows its names where the seed gives no display text.
+        foreach (var g in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers.Cast<PresentableObject>().Prepend(m)).Prepend(g)))
+            g.DisplayText ??= g.Name;
         return store;
     }
 

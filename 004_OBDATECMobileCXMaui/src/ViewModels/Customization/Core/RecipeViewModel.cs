@@ -1106,9 +1106,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core
         }
 
         /// <summary>
-        /// Offer must be non-null when this is called.
+        /// No offer gives no alert.
         /// </summary>
-        public OfferAlert GetOfferAlert() => Offer.GetOfferAlert(GetOfferValidationFilter());
+        public OfferAlert GetOfferAlert() => Offer?.GetOfferAlert(GetOfferValidationFilter());
 
         public bool ValidateOffer()
         {
