@@ -76,7 +76,7 @@ public static class RewardRoutes
             Id = f.Id, MealId = f.Id, Name = f.FavoriteName, IsFavorite = true, ItemCount = f.Recipes.Sum(r => Math.Max(1, r.Quantity)),
             LocationName = f.Location?.NickName, LocationTimeZone = f.Location?.TimeZone, PickupType = f.PickupType
         }, new { f.LocationId, f.ConcurrencyStamp })).ToList(), auth: true);
-        app.On("POST", "/me/favorites/meals", c => Save(c, new UserMealInfo { Id = Guid.NewGuid().ToString() }, c.Body<UserMeal>()), auth: true);
+        app.On("POST", "/me/favorites/meals", c => Save(c, new UserMealInfo { Id = (c.S.NextId++).ToString() }, c.Body<UserMeal>()), auth: true);
         app.On("PUT", "/me/favorites/meals/sort", c =>
         {
             var ids = c.Body<string[]>().ToList();
@@ -100,7 +100,7 @@ public static class RewardRoutes
             if (order?.Owner != c.User) throw ApiError.NotFound(ErrorCode.OrderDoesNotExist);
             var meal = JsonConvert.DeserializeObject<UserMeal>(JsonConvert.SerializeObject(order.Info));
             meal.FavoriteName = c.BodyString();
-            Save(c, new UserMealInfo { Id = Guid.NewGuid().ToString() }, meal).ConcurrencyStamp = order.Info.ConcurrencyStamp;
+            Save(c, new UserMealInfo { Id = (c.S.NextId++).ToString() }, meal).ConcurrencyStamp = order.Info.ConcurrencyStamp;
             return null;
         }, auth: true);
         app.On("GET", "/meals/favorites/shared/{guid}", c => c.S.Accounts.Values.SelectMany(a => a.Favorites).FirstOrDefault(f => f.Id == c.Route("guid"))

@@ -1,9 +1,12 @@
-using OBDATEC.Mobile.CX.Maui.Extensions;
-using OBDATEC.Mobile.CX.Maui.Services.Location;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
-using OBDATEC.Mobile.CX.Maui.Models;
+using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Extensions;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
@@ -22,11 +25,9 @@ public class MenuJobTests(AppFixture app)
         await Run(menu.SearchCommandCommand, "burg");
         Assert.Equal(["Classic Burger", "Double Burger"], menu.Suggestions.Select(s => s.Title));
 
-        await OnMain(() => menu.SelectedItem = menu.Items.First(i => i.ItemTitleText == "Chicken"));
-        await Run(menu.MenuItemSelectedCommand);
-        var category = await Showing<CategoryViewModel>();
-        await Until(() => category.Items.Any(i => i.ItemTitleText == "Chicken Strips") ? category : null, "dishes");
+        var category = await OpenCategory("Chicken");
         Assert.Equal("Chicken", category.ViewTitle);
+        Assert.Equal(["Chicken Strips"], category.Items.Select(i => i.ItemTitleText));
     }
 
     [Fact]
@@ -34,12 +35,7 @@ public class MenuJobTests(AppFixture app)
     {
         var cart = Get<IShoppingCartService>();
         await OnMain(cart.ClearCacheAsync);
-        var category = await OpenCategory("Burgers");
-        await OnMain(() => category.SelectedItem = category.Items.First(i => i.ItemTitleText == "Classic Burger"));
-        await Run(category.MenuItemSelectedCommand);
-        var customize = await Showing<CustomizeViewModel>();
-        var cheese = await Until(() => customize.CustomizeRows.GetCustomizeItemViewModels().FirstOrDefault(c => c.Title == "Cheese"), "toppings");
-        await Run(customize.CustomizeSelectionCommand, cheese);
+        var customize = await BurgerWithCheese();
         Assert.Equal($"ADD TO ORDER | {6.09m:C2}", customize.CustomizeButtonTitle);
 
         await Run(customize.SaveSelectionCommand);
@@ -48,14 +44,54 @@ public class MenuJobTests(AppFixture app)
         Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
     }
 
-    static async Task<CategoryViewModel> OpenCategory(string name)
+    [Fact]
+    public async Task Job15_AFavoritedOrderIsListedAndReorderPutsItInTheCart()
+    {
+        await SignedInAsync();
+        var cart = Get<IShoppingCartService>();
+        await OnMain(cart.ClearCacheAsync);
+        await Run((await BurgerWithCheese()).SaveSelectionCommand);
+        var order = await Showing<MyOrderViewModel>();
+
+        await OnMain(() => { order.FavoriteThisOrderCommand.Execute(null); return true; }); // goes on while the dialog waits
+        var dialog = await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "name dialog");
+        await OnMain(() => ((DialogTextBoxItem)dialog.GetVisualTreeDescendants().OfType<CustomEntryView>().Single().BindingContext).Value = "Lunch");
+        await Dialog(AppStrings.SaveToFavoriteButtonTitle);
+        await Until(() => order.IsFavorite ? order : null, "favorite");
+
+        await OnMain(cart.ClearCacheAsync);
+        var favorites = await OpenCategory(AppStrings.ViewYourFavoriteOrdersTitleText, c => c.Favorites.Any());
+        var lunch = Assert.Single(favorites.Favorites);
+        Assert.Equal("Lunch", lunch.Title);
+
+        await Run(favorites.ReorderCommand, lunch);
+        await Showing<MyOrderViewModel>();
+        var line = Assert.Single(cart.RecipeViewModels);
+        Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
+    }
+
+    /// <summary>A Classic Burger opened from the menu, with its cheese tapped on.</summary>
+    static async Task<CustomizeViewModel> BurgerWithCheese()
+    {
+        var category = await OpenCategory("Burgers");
+        await OnMain(() => category.SelectedItem = category.Items.First(i => i.ItemTitleText == "Classic Burger"));
+        await Run(category.MenuItemSelectedCommand);
+        var customize = await Showing<CustomizeViewModel>();
+        var cheese = await Until(() => customize.CustomizeRows.GetCustomizeItemViewModels().FirstOrDefault(c => c.Title == "Cheese"), "toppings");
+        await Run(customize.CustomizeSelectionCommand, cheese);
+        return customize;
+    }
+
+    /// <summary>The store's menu, then the named entry tapped, until its page shows what it lists.</summary>
+    static async Task<CategoryViewModel> OpenCategory(string name, Func<CategoryViewModel, bool> ready = null)
     {
         var menu = await StoreMenu();
-        await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == name), "categories");
-        await OnMain(() => menu.SelectedItem = menu.Items.First(i => i.ItemTitleText == name));
+        var entry = await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == name), name);
+        await OnMain(() => menu.SelectedItem = entry);
         await Run(menu.MenuItemSelectedCommand);
         var category = await Showing<CategoryViewModel>();
-        return await Until(() => category.Items.Any(i => i.ItemType == MenuLandingItemType.RecipeItem) ? category : null, "dishes");
+        ready ??= c => c.Items.Any(i => i.ItemType == MenuLandingItemType.RecipeItem);
+        return await Until(() => ready(category) ? category : null, "its list");
     }
 
     /// <summary>The menu of the first store near 78205, opened as the store picker opens it.</summary>
