@@ -86,12 +86,12 @@ public static class MenuRoutes
                 var sibling = item.Parent.Recipes.FirstOrDefault(r => r.RecipeTypeId == type) ?? throw ApiError.NotFound(ErrorCode.OneOrMoreRecipeIsNotAvailableAtLocation);
                 item = (item.Category, item.Parent, sibling);
             }
-            return new { Recipe = Child(c.S, item), Ingredients = new List<ExpandedIngredient>() };
+            return new { Recipe = Child(c.S, item), Ingredients = c.S.Seed.Menu.Ingredients };
         });
         app.On("GET", "/locations/{locationId}/menu/child-recipes", c =>
         {
             c.S.Site(c.Id("locationId"));
-            return new { Recipes = c.QueryIds("ids").Select(id => Child(c.S, Find(c.S, id))).ToList(), Ingredients = new List<ExpandedIngredient>() };
+            return new { Recipes = c.QueryIds("ids").Select(id => Child(c.S, Find(c.S, id))).ToList(), Ingredients = c.S.Seed.Menu.Ingredients };
         });
         app.On("GET", "/locations/{locationId}/menu/prices", c =>
         {
@@ -167,7 +167,7 @@ public static class MenuRoutes
         {
             Id = x.Child.Id, Name = x.Child.Name, RecipeTypeId = x.Child.RecipeTypeId, ParentRecipeId = x.Parent.Id, CategoryId = x.Category.Id,
             CategoryName = x.Category.Name, CategorySlugName = x.Category.Slug, IsDefaultChild = x.Child.IsDefaultChild,
-            CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList(), GroupIncompatibilities = new()
+            CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList(), GroupIncompatibilities = new(), Ingredients = x.Child.Ingredients
         };
         info.RecipeBasicInfo = new OrderRecipeBasicInfo { RecipeId = x.Child.Id, Name = x.Child.Name, ParentRecipeName = x.Parent.Name, Price = x.Child.Price };
         return Http.With(info, new { x.Child.Price, x.Child.Calories });

@@ -65,6 +65,7 @@ public class MenuSeed
     public List<CategorySeed> Categories { get; set; }
     public List<ExpandedCustomizationGroup> CustomizationGroups { get; set; }
     public List<ExpandedSpecialInstruction> SpecialInstructions { get; set; }
+    public List<ExpandedIngredient> Ingredients { get; set; }
 }
 
 public class CategorySeed
@@ -91,6 +92,7 @@ public class ChildSeed
     public bool IsDefaultChild { get; set; }
     public int Calories { get; set; }
     public List<int> CustomizationGroupIds { get; set; }
+    public List<IngredientMultiplier> Ingredients { get; set; }
 }
 
 public class PointCategory

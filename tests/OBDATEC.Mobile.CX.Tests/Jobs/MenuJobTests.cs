@@ -7,6 +7,7 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
@@ -40,8 +41,20 @@ public class MenuJobTests(AppFixture app)
 
         await Run(customize.SaveSelectionCommand);
         await Showing<MyOrderViewModel>();
-        var line = Assert.Single(cart.RecipeViewModels);
+        var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
         Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
+    }
+
+    [Fact]
+    public async Task Job10_TheNutritionPageAddsTheToppingRoundedToTheNearestStep()
+    {
+        var customize = await BurgerWithCheese();
+        await Run(customize.NutritionInfoTappedCommand);
+        var nutrition = await Showing<NutritionAndAllergenViewModel>();
+        // patty 250 kcal, 19 g fat, 370 mg sodium + cheese 42 kcal, 3.2 g, 137 mg, rounded to the nearest 5 kcal, 0.5 g, 5 mg
+        Assert.Equal(("290", "22", "505"), (nutrition.TotalCalories, nutrition.TotalFats, nutrition.SodiumValue));
+        Assert.Equal(["Soy", "Milk"], nutrition.AllergenItems.Select(a => a.Name));
+        await Run(nutrition.CloseCommand);
     }
 
     [Fact]
@@ -66,7 +79,7 @@ public class MenuJobTests(AppFixture app)
 
         await Run(favorites.ReorderCommand, lunch);
         await Showing<MyOrderViewModel>();
-        var line = Assert.Single(cart.RecipeViewModels);
+        var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
         Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
     }
 

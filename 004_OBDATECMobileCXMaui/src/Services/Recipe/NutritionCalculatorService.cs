@@ -201,7 +201,7 @@ public class NutritionCalculatorService : INutritionCalculatorService
         // Math.Round on a decimal rounds halves to even (2.5 becomes 2). The cast to int throws
         // OverflowException for values outside the int range.
         var roundedNumber = (int)Math.Round(numberToRound);
-        if (roundedNumber % roundTo >= roundTo / 2)
+        if (roundedNumber % roundTo * 2 >= roundTo)
             return roundedNumber - roundedNumber % roundTo + roundTo;
 
         return roundedNumber - roundedNumber % roundTo;
