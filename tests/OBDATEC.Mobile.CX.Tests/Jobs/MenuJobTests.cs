@@ -68,7 +68,13 @@ public class MenuJobTests(AppFixture app)
 
         await OnMain(() => { order.FavoriteThisOrderCommand.Execute(null); return true; }); // goes on while the dialog waits
         var dialog = await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "name dialog");
-        await OnMain(() => ((DialogTextBoxItem)dialog.GetVisualTreeDescendants().OfType<CustomEntryView>().Single().BindingContext).Value = "Lunch");
+        var (name, save) = await OnMain(() => (
+            (DialogTextBoxItem)dialog.GetVisualTreeDescendants().OfType<CustomEntryView>().Single().BindingContext,
+            dialog.GetVisualTreeDescendants().OfType<Button>().Select(b => b.CommandParameter).OfType<DialogButtonItem>().Single()));
+        Assert.Equal([AppStrings.EnterValidFavoriteName], name.Text.Errors); // no name yet: the app's message, Save off
+        Assert.True(save.IsDisabled);
+        await OnMain(() => name.Value = "Lunch");
+        Assert.False(save.IsDisabled);
         await Dialog(AppStrings.SaveToFavoriteButtonTitle);
         await Until(() => order.IsFavorite ? order : null, "favorite");
 
