@@ -167,7 +167,7 @@ public static class MenuRoutes
         {
             Id = x.Child.Id, Name = x.Child.Name, RecipeTypeId = x.Child.RecipeTypeId, ParentRecipeId = x.Parent.Id, CategoryId = x.Category.Id,
             CategoryName = x.Category.Name, CategorySlugName = x.Category.Slug, IsDefaultChild = x.Child.IsDefaultChild,
-            CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList(), GroupIncompatibilities = new(), Ingredients = x.Child.Ingredients
+            CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList(), GroupIncompatibilities = new(), Ingredients = x.Child.Ingredients ?? []
         };
         info.RecipeBasicInfo = new OrderRecipeBasicInfo { RecipeId = x.Child.Id, Name = x.Child.Name, ParentRecipeName = x.Parent.Name, Price = x.Child.Price };
         return Http.With(info, new { x.Child.Price, x.Child.Calories });

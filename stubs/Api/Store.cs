@@ -201,9 +201,10 @@ public class Store
         var seed = JsonConvert.DeserializeObject<Seed>(new StreamReader(stream).ReadToEnd());
         var store = new Store { Seed = seed };
         foreach (var card in seed.StoredValueCards) store.Cards[card.Number] = card;
-        // The menu shows its names where the seed gives no display text.
-        foreach (var g in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers.Cast<PresentableObject>().Prepend(m)).Prepend(g)))
+        // The menu shows its names where the seed gives no display text; ingredient lists are never left out.
+        foreach (var g in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers.SelectMany(x => (x.SpecialInstructions ?? []).Cast<PresentableObject>().Prepend(x)).Prepend(m)).Prepend(g)))
             g.DisplayText ??= g.Name;
+        foreach (var m in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers))) m.Ingredients ??= [];
         return store;
     }
 

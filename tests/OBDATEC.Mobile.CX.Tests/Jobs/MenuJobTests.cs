@@ -58,6 +58,25 @@ public class MenuJobTests(AppFixture app)
     }
 
     [Fact]
+    public async Task Job10_ASpecialInstructionGoesWithTheItemToTheCart()
+    {
+        await OnMain(Get<IShoppingCartService>().ClearCacheAsync);
+        var customize = await BurgerWithCheese();
+        var veggies = customize.CustomizeRows.GetCustomizeItemViewModels().First(c => c.Title == "Veggies");
+        await OnMain(() => { customize.ShowCustomizePopupCommand.Execute(veggies); return true; }); // goes on while the popup is open
+        var instructions = await Showing<SpecialInstructionsViewModel>();
+        Assert.Equal(["Extra", "Light"], instructions.SpecialInstructionItems.Select(i => i.Title));
+        await OnMain(() => instructions.SpecialInstructionItems[0].IsActive = true);
+        await Run(instructions.CloseCommand);
+        await Until(() => customize.ShowCustomizePopupCommand.IsRunning ? null : customize, "the popup closed");
+
+        await Run(customize.SaveSelectionCommand);
+        var order = await Showing<MyOrderViewModel>();
+        var line = await Until(() => order.CartItemViewModels.SingleOrDefault(c => c.Includes?.EndsWith("(Extra)") == true), "the line with its instruction");
+        Assert.Equal("Cheese (American Cheese), Veggies (Lettuce) (Extra)", line.Includes);
+    }
+
+    [Fact]
     public async Task Job15_AFavoritedOrderIsListedAndReorderPutsItInTheCart()
     {
         await SignedInAsync();
