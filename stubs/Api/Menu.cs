@@ -158,7 +158,7 @@ public static class MenuRoutes
         s.Seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers.Select(x => (g, m, x))));
 
     private static JObject Parent(CategorySeed category, ParentSeed p) =>
-        Http.With(new ParentRecipeInfo { Id = p.Id, Name = p.Name, Recipes = p.Recipes.Select(r => new OrderRecipe { Id = r.Id, IsDefaultChild = r.IsDefaultChild }).ToList() },
+        Http.With(new ParentRecipeInfo { Id = p.Id, Name = p.Name, UseMealBuilder = p.UseMealBuilder, Recipes = p.Recipes.Select(r => new OrderRecipe { Id = r.Id, IsDefaultChild = r.IsDefaultChild }).ToList() },
             new { CategoryId = category.Id, Price = (p.Recipes.FirstOrDefault(r => r.IsDefaultChild) ?? p.Recipes[0]).Price });
 
     private static JObject Child(Store s, (CategorySeed Category, ParentSeed Parent, ChildSeed Child) x)
@@ -167,6 +167,7 @@ public static class MenuRoutes
         {
             Id = x.Child.Id, Name = x.Child.Name, RecipeTypeId = x.Child.RecipeTypeId, ParentRecipeId = x.Parent.Id, CategoryId = x.Category.Id,
             CategoryName = x.Category.Name, CategorySlugName = x.Category.Slug, IsDefaultChild = x.Child.IsDefaultChild,
+            UseMealBuilder = x.Parent.UseMealBuilder, MealBuilderGroups = x.Child.MealBuilderGroups,
             CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList(), GroupIncompatibilities = new(), Ingredients = x.Child.Ingredients ?? []
         };
         info.RecipeBasicInfo = new OrderRecipeBasicInfo { RecipeId = x.Child.Id, Name = x.Child.Name, ParentRecipeName = x.Parent.Name, Price = x.Child.Price };

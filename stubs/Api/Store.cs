@@ -80,6 +80,7 @@ public class ParentSeed
 {
     public int Id { get; set; }
     public string Name { get; set; }
+    public bool UseMealBuilder { get; set; }
     public List<ChildSeed> Recipes { get; set; }
 }
 
@@ -93,6 +94,7 @@ public class ChildSeed
     public int Calories { get; set; }
     public List<int> CustomizationGroupIds { get; set; }
     public List<IngredientMultiplier> Ingredients { get; set; }
+    public List<MealBuilderGroup> MealBuilderGroups { get; set; }
 }
 
 public class PointCategory

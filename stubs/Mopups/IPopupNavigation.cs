@@ -1,4 +1,4 @@
-// Stand-in for Mopups.Interfaces.IPopupNavigation: pushes and pops popup pages, and gives those shown.
+// Stand-in for Mopups.Interfaces.IPopupNavigation: pushes, pops and removes popup pages, and gives those shown.
 using Mopups.Pages;
 
 namespace Mopups.Interfaces;
@@ -12,4 +12,6 @@ public interface IPopupNavigation
     Task PopAsync(bool animate = true);
 
     Task PopAllAsync(bool animate = true);
+
+    Task RemovePageAsync(PopupPage page, bool animate = true);
 }

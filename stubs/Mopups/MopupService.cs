@@ -31,6 +31,15 @@ public class MopupService : IPopupNavigation
         return Task.CompletedTask;
     }
 
+    public Task RemovePageAsync(PopupPage page, bool animate = true)
+    {
+        if (!stack.Remove(page))
+            throw new InvalidOperationException("The page is not in the popup stack");
+
+        page.SendDisappearing();
+        return Task.CompletedTask;
+    }
+
     public async Task PopAllAsync(bool animate = true)
     {
         while (stack.Count > 0)

@@ -46,6 +46,31 @@ public class MenuJobTests(AppFixture app)
     }
 
     [Fact]
+    public async Task Job10_AMealBuiltWithAnotherDrinkLandsInTheCartWithItsPrice()
+    {
+        var cart = Get<IShoppingCartService>();
+        await OnMain(cart.ClearCacheAsync);
+        var category = await OpenCategory("Chicken");
+        await OnMain(() => category.SelectedItem = category.Items.First(i => i.ItemTitleText == "Chicken Strips")); // the list runs the tap's command
+        var meal = await Showing<BuildYourMealViewModel>();
+        await Until(() => meal.IsMealOptionAvailable ? meal : null, "the meal option");
+        await Run(meal.MealOptionsCommand, meal.MealOptions.First(o => o.MealOptionType == MealOptionType.Meal));
+        var drink = await Until(() => meal.MealGroupItems.SelectMany(g => g.MealItems).FirstOrDefault(i => i.Name == "Drink"), "the meal's drink");
+
+        await Run(meal.MealItemSelectedCommand, drink);
+        var drinks = await Showing<CustomizeViewModel>();
+        var lemonade = await Until(() => drinks.CustomizeRows.GetCustomizeItemViewModels().FirstOrDefault(c => c.Title == "Lemonade"), "the drinks");
+        await Run(drinks.CustomizeSelectionCommand, lemonade);
+        await Run(drinks.SaveSelectionCommand);
+        Assert.Equal(("Drink - Lemonade", $"{0.40m:C2} Extra, 0 Cal"), (drink.Title, drink.SubTitle));
+
+        await Run(meal.AddToMyOrderCommand);
+        await Showing<MyOrderViewModel>();
+        var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
+        Assert.Equal(("3 Chicken Strips Meal", 8.89m), (line.Name, line.Price));
+    }
+
+    [Fact]
     public async Task Job10_TheNutritionPageAddsTheToppingRoundedToTheNearestStep()
     {
         var customize = await BurgerWithCheese();
@@ -113,7 +138,6 @@ public class MenuJobTests(AppFixture app)
     {
         var category = await OpenCategory("Burgers");
         await OnMain(() => category.SelectedItem = category.Items.First(i => i.ItemTitleText == "Classic Burger"));
-        await Run(category.MenuItemSelectedCommand);
         var customize = await Showing<CustomizeViewModel>();
         var cheese = await Until(() => customize.CustomizeRows.GetCustomizeItemViewModels().FirstOrDefault(c => c.Title == "Cheese"), "toppings");
         await Run(customize.CustomizeSelectionCommand, cheese);
@@ -126,7 +150,6 @@ public class MenuJobTests(AppFixture app)
         var menu = await StoreMenu();
         var entry = await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == name), name);
         await OnMain(() => menu.SelectedItem = entry);
-        await Run(menu.MenuItemSelectedCommand);
         var category = await Showing<CategoryViewModel>();
         ready ??= c => c.Items.Any(i => i.ItemType == MenuLandingItemType.RecipeItem);
         return await Until(() => ready(category) ? category : null, "its list");
