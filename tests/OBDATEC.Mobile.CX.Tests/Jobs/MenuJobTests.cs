@@ -14,8 +14,17 @@ using static OBDATEC.Mobile.CX.Tests.AppFixture;
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 [Collection(AppCollection.Name)]
-public class MenuJobTests(AppFixture app)
+public class MenuJobTests(AppFixture app) : IAsyncLifetime
 {
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Back to the page the app starts on, as the next test expects to find it.</summary>
+    public async Task DisposeAsync()
+    {
+        await OnMain(() => Shell.Current.GoToAsync("//HomeView"));
+        await Task.Yield(); // off the app's main thread, where OnMain's await may have left this
+    }
+
     [Fact]
     public async Task Job09_TheStoresMenuListsItsCategoriesFindsDishesAndOpensACategory()
     {
