@@ -5,6 +5,7 @@ using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
+using OBDATEC.Mobile.CX.Maui.Services.Offers;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization;
@@ -38,6 +39,22 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         var category = await OpenCategory("Chicken");
         Assert.Equal("Chicken", category.ViewTitle);
         Assert.Equal(["Chicken Strips"], category.Items.Select(i => i.ItemTitleText));
+    }
+
+    [Fact]
+    public async Task Job09_AnOffersMenuListsItsDishAndTheDishTakesItsDiscount()
+    {
+        var store = await Store();
+        var offer = await Get<IOffersService>().GetOfferAsync("BURGER1", false);
+        var menu = await Open<CategoriesViewModel>(new Dictionary<string, object> { { "UnitLocationService", store }, { "MealContext", new MealContext { Location = store, Offer = offer } } });
+        var burger = await Until(() => menu.Items.FirstOrDefault(i => i.ItemType == MenuLandingItemType.RecipeItem), "the offer's dishes");
+        Assert.Equal("$1 off a burger", menu.PageTitle);
+        Assert.Equal(["Classic Burger"], await OnMain(() => menu.Items.Select(i => i.ItemTitleText).ToList()));
+
+        await OnMain(() => menu.SelectedItem = burger);
+        var customize = await Showing<CustomizeViewModel>();
+        await Until(() => customize.CustomizeRows.GetCustomizeItemViewModels().Any() ? customize : null, "the burger");
+        Assert.Equal($"ADD TO ORDER | {4.49m:C2}", customize.CustomizeButtonTitle);
     }
 
     [Fact]
@@ -164,11 +181,10 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         return await Until(() => ready(category) ? category : null, "its list");
     }
 
-    /// <summary>The menu of the first store near 78205, opened as the store picker opens it.</summary>
-    static async Task<CategoriesViewModel> StoreMenu()
-    {
-        var found = await Get<ILocationsService>().SearchAsync("78205");
-        var store = found.Locations[0].GetUnitLocationService();
-        return await Open<CategoriesViewModel>(new Dictionary<string, object> { { "UnitLocationService", store } });
-    }
+    /// <summary>The store's menu, opened as the store picker opens it.</summary>
+    static async Task<CategoriesViewModel> StoreMenu() =>
+        await Open<CategoriesViewModel>(new Dictionary<string, object> { { "UnitLocationService", await Store() } });
+
+    /// <summary>The first store near 78205.</summary>
+    static async Task<IUnitLocationService> Store() => (await Get<ILocationsService>().SearchAsync("78205")).Locations[0].GetUnitLocationService();
 }
