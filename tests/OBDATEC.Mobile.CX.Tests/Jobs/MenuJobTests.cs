@@ -35,10 +35,24 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
 
         await Run(menu.SearchCommandCommand, "burg");
         Assert.Equal(["Classic Burger", "Double Burger"], menu.Suggestions.Select(s => s.Title));
+        await OnMain(() => menu.SelectedRecipeItem = menu.Suggestions[1]);
+        var dish = await Showing<CustomizeViewModel>();
+        Assert.Equal("Double Burger", (await Until(() => dish.RecipeViewModel, "the dish")).Name);
 
         var category = await OpenCategory("Chicken");
         Assert.Equal("Chicken", category.ViewTitle);
         Assert.Equal(["Chicken Strips"], category.Items.Select(i => i.ItemTitleText));
+    }
+
+    [Theory]
+    [InlineData("bu", "")]                         // under three letters nothing is searched
+    [InlineData("STRIPS chick", "Chicken Strips")] // every word, in any order and case
+    [InlineData("burger fries", "(none)")]         // no dish has both words: one row that can't be picked
+    public async Task Job09_SearchNeedsThreeLettersAndEveryWord(string text, string shown)
+    {
+        var menu = await StoreMenu();
+        await Run(menu.SearchCommandCommand, text);
+        Assert.Equal(shown, string.Join(",", menu.Suggestions.Select(s => s.CanSelectItem ? s.Title : "(none)")));
     }
 
     [Fact]
