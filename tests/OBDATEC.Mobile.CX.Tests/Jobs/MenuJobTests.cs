@@ -4,6 +4,8 @@ using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Services.Favorite;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Offers;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
@@ -171,6 +173,23 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await Showing<MyOrderViewModel>();
         var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
         Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
+    }
+
+    [Fact]
+    public async Task Job15_RemovingTheLastFavoriteAsksFirstThenShowsTheEmptyList()
+    {
+        var email = await SignedInAsync();
+        await Get<IFavoritesService>().FavoriteMealAsync(new UserMeal
+        {
+            FavoriteName = "Dinner", LocationId = 101, Recipes = [new MealRecipe { ClientId = "1", CategoryId = 1, RecipeId = 1001, Quantity = 1 }]
+        });
+        var favorites = await OpenCategory(AppStrings.ViewYourFavoriteOrdersTitleText, c => c.Favorites.Any());
+
+        await OnMain(() => { favorites.FavoriteCommand.Execute(favorites.Favorites[0]); return true; }); // goes on while the dialog waits
+        Assert.Contains(AppStrings.DeleteFavoriteOrderMessage, await Dialog(AppStrings.DeleteFavoriteButton));
+        await Until(() => favorites.IsEmptyFavoriteView ? favorites : null, "the empty list");
+        lock (app.Backend.Store)
+            Assert.Empty(app.Backend.Store.Accounts[email].Favorites);
     }
 
     /// <summary>A Classic Burger opened from the menu, with its cheese tapped on.</summary>
