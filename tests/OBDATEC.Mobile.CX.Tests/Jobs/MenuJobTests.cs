@@ -1,10 +1,10 @@
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
-using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Services.Favorite;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Offers;
