@@ -80,6 +80,7 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await OnMain(cart.ClearCacheAsync);
         var customize = await BurgerWithCheese();
         Assert.Equal($"ADD TO ORDER | {6.09m:C2}", customize.CustomizeButtonTitle);
+        Assert.False(customize.CustomizeButtonDisabled);
 
         await Run(customize.SaveSelectionCommand);
         await Showing<MyOrderViewModel>();
@@ -106,6 +107,7 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await Run(drinks.SaveSelectionCommand);
         Assert.Equal(("Drink - Lemonade", $"{0.40m:C2} Extra, 0 Cal"), (drink.Title, drink.SubTitle));
 
+        Assert.False(meal.IsAddOrderButtonDisabled);
         await Run(meal.AddToMyOrderCommand);
         await Showing<MyOrderViewModel>();
         var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
