@@ -181,17 +181,42 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job15_RemovingTheLastFavoriteAsksFirstThenShowsTheEmptyList()
     {
         var email = await SignedInAsync();
-        await Get<IFavoritesService>().FavoriteMealAsync(new UserMeal
-        {
-            FavoriteName = "Dinner", LocationId = 101, Recipes = [new MealRecipe { ClientId = "1", CategoryId = 1, RecipeId = 1001, Quantity = 1 }]
-        });
-        var favorites = await OpenCategory(AppStrings.ViewYourFavoriteOrdersTitleText, c => c.Favorites.Any());
+        var favorites = await FavoritesWithDinner();
 
         await OnMain(() => { favorites.FavoriteCommand.Execute(favorites.Favorites[0]); return true; }); // goes on while the dialog waits
         Assert.Contains(AppStrings.DeleteFavoriteOrderMessage, await Dialog(AppStrings.DeleteFavoriteButton));
         await Until(() => favorites.IsEmptyFavoriteView ? favorites : null, "the empty list");
         lock (app.Backend.Store)
             Assert.Empty(app.Backend.Store.Accounts[email].Favorites);
+    }
+
+    [Fact]
+    public async Task Job15_AFavoriteReorderedIntoAFilledCartJoinsItAsNoLongerTheFavorite()
+    {
+        await SignedInAsync();
+        var cart = Get<IShoppingCartService>();
+        await OnMain(async () =>
+        {
+            await cart.ClearCacheAsync();
+            await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "fries", CategoryId = 3, RecipeId = 3001, Quantity = 1, Customizations = [] }] }, 101);
+        });
+        var favorites = await FavoritesWithDinner();
+
+        await Run(favorites.ReorderCommand, favorites.Favorites[0]);
+        var order = await Showing<MyOrderViewModel>();
+        await Until(() => cart.RecipeViewModels.Count == 2 ? order : null, "both lines");
+        Assert.False(order.IsFavorite);
+        Assert.Equal(["Medium Fries", "Classic Burger"], cart.RecipeViewModels.Select(r => r.Name));
+    }
+
+    /// <summary>The favorites page listing the member's one favorite, a Classic Burger named Dinner.</summary>
+    static async Task<CategoryViewModel> FavoritesWithDinner()
+    {
+        await Get<IFavoritesService>().FavoriteMealAsync(new UserMeal
+        {
+            FavoriteName = "Dinner", LocationId = 101, Recipes = [new MealRecipe { ClientId = "1", CategoryId = 1, RecipeId = 1001, Quantity = 1, Customizations = [] }]
+        });
+        return await OpenCategory(AppStrings.ViewYourFavoriteOrdersTitleText, c => c.Favorites.Any());
     }
 
     /// <summary>A Classic Burger opened from the menu, with its cheese tapped on.</summary>
