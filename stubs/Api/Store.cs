@@ -65,6 +65,7 @@ public class MenuSeed
     public List<CategorySeed> Categories { get; set; }
     public List<ExpandedCustomizationGroup> CustomizationGroups { get; set; }
     public List<ExpandedSpecialInstruction> SpecialInstructions { get; set; }
+    public List<ExpandedIngredient> Ingredients { get; set; }
 }
 
 public class CategorySeed
@@ -79,6 +80,7 @@ public class ParentSeed
 {
     public int Id { get; set; }
     public string Name { get; set; }
+    public bool UseMealBuilder { get; set; }
     public List<ChildSeed> Recipes { get; set; }
 }
 
@@ -91,6 +93,8 @@ public class ChildSeed
     public bool IsDefaultChild { get; set; }
     public int Calories { get; set; }
     public List<int> CustomizationGroupIds { get; set; }
+    public List<IngredientMultiplier> Ingredients { get; set; }
+    public List<MealBuilderGroup> MealBuilderGroups { get; set; }
 }
 
 public class PointCategory
@@ -202,6 +206,10 @@ public class Store
         var seed = JsonConvert.DeserializeObject<Seed>(new StreamReader(stream).ReadToEnd());
         var store = new Store { Seed = seed };
         foreach (var card in seed.StoredValueCards) store.Cards[card.Number] = card;
+        // The menu shows its names where the seed gives no display text; ingredient lists are never left out.
+        foreach (var g in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers.SelectMany(x => (x.SpecialInstructions ?? []).Cast<PresentableObject>().Prepend(x)).Prepend(m)).Prepend(g)))
+            g.DisplayText ??= g.Name;
+        foreach (var m in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers))) m.Ingredients ??= [];
         return store;
     }
 
