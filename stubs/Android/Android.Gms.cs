@@ -71,7 +71,8 @@ namespace Android.Gms.Wallet
 	{
 		internal WalletClass (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public static PaymentsClient GetPaymentsClient (Context context, WalletOptions options) => null;
+		// Google Play services on a device where Google Pay is not set up: it answers not ready.
+		public static PaymentsClient GetPaymentsClient (Context context, WalletOptions options) => new (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 
 		[Register ("com/google/android/gms/wallet/Wallet$WalletOptions", DoNotGenerateAcw = true)]
 		public sealed class WalletOptions : Java.Lang.Object
@@ -82,7 +83,7 @@ namespace Android.Gms.Wallet
 			public sealed class Builder : Java.Lang.Object
 			{
 				public Builder () { }
-				public Builder SetEnvironment (int environment) => null;
+				public Builder SetEnvironment (int environment) => this;
 				public WalletOptions Build () => null;
 			}
 		}

@@ -2,7 +2,8 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware) and its one installed package, the app.
+// running the app's Android build, not phone hardware) and its one installed package, the app
+// (also as MAUI's AppInfo).
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -35,6 +36,7 @@ namespace Microsoft.Maui
 			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
+			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledApp ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -48,6 +50,20 @@ namespace Microsoft.Maui
 
 		public override Android.Content.PM.PackageInfo GetPackageInfo (string packageName, Android.Content.PM.PackageInfoFlags flags) =>
 			packageName == Name ? new (app.Version.ToString (3)) : throw new NameNotFoundException ();
+	}
+
+	// The running app as Android reports it: its installed package; its settings page has no screen here.
+	sealed class InstalledApp : ApplicationModel.IAppInfo
+	{
+		public string PackageName => DevicePart.Packages.Name;
+		public string Name => PackageName;
+		public string VersionString => DevicePart.Packages.GetPackageInfo (PackageName, 0).VersionName;
+		public Version Version => Version.Parse (VersionString);
+		public string BuildString => VersionString;
+		public void ShowSettingsUI () { }
+		public ApplicationModel.AppTheme RequestedTheme => ApplicationModel.AppTheme.Light;
+		public ApplicationModel.AppPackagingModel PackagingModel => ApplicationModel.AppPackagingModel.Packaged;
+		public ApplicationModel.LayoutDirection RequestedLayoutDirection => ApplicationModel.LayoutDirection.LeftToRight;
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.

@@ -166,19 +166,19 @@ public static class MenuRoutes
         var info = new ExpandedOrderRecipeInfo
         {
             Id = x.Child.Id, Name = x.Child.Name, RecipeTypeId = x.Child.RecipeTypeId, ParentRecipeId = x.Parent.Id, CategoryId = x.Category.Id,
-            CategoryName = x.Category.Name, CategorySlugName = x.Category.Slug, IsDefaultChild = x.Child.IsDefaultChild,
-            CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList()
+            CategoryName = x.Category.Name, CategorySlugName = x.Category.Slug, IsDefaultChild = x.Child.IsDefaultChild, Availability = new Availability { Effective = new DateTime(2020, 1, 1) },
+            CustomizationGroups = s.Seed.Menu.CustomizationGroups.Where(g => x.Child.CustomizationGroupIds.Contains(g.Id)).ToList(), GroupIncompatibilities = new()
         };
         info.RecipeBasicInfo = new OrderRecipeBasicInfo { RecipeId = x.Child.Id, Name = x.Child.Name, ParentRecipeName = x.Parent.Name, Price = x.Child.Price };
         return Http.With(info, new { x.Child.Price, x.Child.Calories });
     }
 
-    /// <summary>A place the search text names: a location's zip, city or name, else a known address.</summary>
+    /// <summary>A place the search text names: a location's unit number, zip, city or name, else a known address.</summary>
     private static GeoCoordinate? Geocode(Store s, string q)
     {
         if (string.IsNullOrWhiteSpace(q)) return null;
         q = q.Trim();
-        var site = s.Seed.Locations.FirstOrDefault(x => x.Location.Zip == q || q.Contains(x.Location.City, StringComparison.OrdinalIgnoreCase)
+        var site = s.Seed.Locations.FirstOrDefault(x => x.Location.Unit.ToString() == q || x.Location.Zip == q || q.Contains(x.Location.City, StringComparison.OrdinalIgnoreCase)
             || x.Location.NickName.Contains(q, StringComparison.OrdinalIgnoreCase) || x.Location.LocationName.Contains(q, StringComparison.OrdinalIgnoreCase));
         if (site != null) return new GeoCoordinate { Latitude = site.Location.Latitude, Longitude = site.Location.Longitude };
         var place = s.Seed.RadarAddresses.FirstOrDefault(a => a.PostalCode == q || a.FormattedAddress.Contains(q, StringComparison.OrdinalIgnoreCase));
