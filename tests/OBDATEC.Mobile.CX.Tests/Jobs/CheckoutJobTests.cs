@@ -6,13 +6,23 @@ using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 [Collection(AppCollection.Name)]
-public class CheckoutJobTests(AppFixture app)
+public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 {
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Leaves the tabs as signing out does (the order tab back on its store page, the cart empty), so no order of this test's user is shown to the next.</summary>
+    public Task DisposeAsync() => OnMain(async () =>
+    {
+        await Get<IShoppingCartService>().ClearCacheAsync();
+        await Get<INavigationService>().ResetTabViewsAsync();
+    });
+
     [Fact]
     public async Task Job11_TheCartTotalsItsItemsAndCheckoutOffersTheStoresPickupMethods()
     {
@@ -26,16 +36,18 @@ public class CheckoutJobTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Job12_ASignedInUserPaysWithTheStoredValueCardAndTheOrderIsPlaced()
+    public async Task Job12_ASignedInUserPaysWithTheStoredValueCardAndSeesTheOrdersStatus()
     {
         var email = await SignedInAsync();
         var card = OnBackend(s => s.Cards[s.Accounts[email].CardNumber]);
         OnBackend(s => card.Balance = 20m);
-        var checkout = await CheckoutAsync(PickupType.FrontCounter, 1001);
+        var checkout = await CheckoutAsync(PickupType.Curbside, 1001);
         Assert.Equal(5.94m, await OnMain(() => checkout.Total));
         await Run(checkout.PlaceOrderCommand);
-        var order = await Until(() => app.Backend.Store.Orders.Values.LastOrDefault(o => o.Owner?.User.Email == email), "order");
-        Assert.Equal(20m - 5.94m, card.Balance);
+        var status = await Showing<CurbsideOrderStatusViewModel>();
+        var order = OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email));
+        Assert.Equal(order.Info.OrderNumber, status.UserOrderInfo.OrderNumber);
+        Assert.Equal(20m - 5.94m, OnBackend(s => card.Balance));
     }
 
     /// <summary>The cart with the recipes at the store, then through checkout's pickup time (ASAP) to the checkout page.</summary>
