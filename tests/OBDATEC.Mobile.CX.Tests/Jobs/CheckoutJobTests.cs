@@ -3,6 +3,7 @@ using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Extensions;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
@@ -14,11 +15,19 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 [Collection(AppCollection.Name)]
 public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 {
-    public Task InitializeAsync() => Task.CompletedTask;
+    readonly TimeSpan statusStep = app.Backend.StatusStep;
+
+    /// <summary>Orders move on only when a test moves them.</summary>
+    public Task InitializeAsync()
+    {
+        app.Backend.StatusStep = TimeSpan.FromHours(1);
+        return Task.CompletedTask;
+    }
 
     /// <summary>Leaves the tabs as signing out does (the order tab back on its store page, the cart empty), so no order of this test's user is shown to the next.</summary>
     public Task DisposeAsync() => OnMain(async () =>
     {
+        app.Backend.StatusStep = statusStep;
         await Get<IShoppingCartService>().ClearCacheAsync();
         await Get<INavigationService>().ResetTabViewsAsync();
     });
@@ -38,17 +47,55 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job12_ASignedInUserPaysWithTheStoredValueCardAndSeesTheOrdersStatus()
     {
-        var email = await SignedInAsync();
-        var card = OnBackend(s => s.Cards[s.Accounts[email].CardNumber]);
-        OnBackend(s => card.Balance = 20m);
-        var checkout = await CheckoutAsync(PickupType.Curbside, 1001);
-        Assert.Equal(5.94m, await OnMain(() => checkout.Total));
-        await Run(checkout.PlaceOrderCommand);
-        var status = await Showing<CurbsideOrderStatusViewModel>();
-        var order = OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email));
+        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1001);
         Assert.Equal(order.Info.OrderNumber, status.UserOrderInfo.OrderNumber);
-        Assert.Equal(20m - 5.94m, OnBackend(s => card.Balance));
+        Assert.Equal(5.94m, order.Total.Total);
+        Assert.Equal(20m - 5.94m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
     }
+
+    [Fact]
+    public async Task Job13_TheStatusPushedOverTheHubOffersCancelAndCancellingRefundsTheCard()
+    {
+        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1101);
+        Assert.DoesNotContain(await Footer(status), i => i.ItemType == OrderStatusFooterItemType.Cancel);
+        app.Backend.AdvanceOrder(order.Info.OrderNumber);
+        await Until(() => status.UserOrderInfo.Status == OrderStatus.QueuedForPreparation ? status : null, "pushed status");
+        var cancel = (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.Cancel);
+        await Start(status.FooterItemTappedCommand, cancel);
+        await Dialog(AppStrings.CancelOrder);
+        await Until(() => OnBackend(s => order.Info.Status == api::OBDATEC.Mobile.CX.Dtos.OrderStatus.CancelledByUser ? order : null), "cancelled order");
+        Assert.Equal(20m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
+    }
+
+    [Fact]
+    public async Task Job13_ACurbsideOrderChecksInAtTheChosenParkingSpace()
+    {
+        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 2001);
+        Assert.Equal(["1", "2", "3", "4"], await OnMain(() => status.AvailableSlots.ToList()));
+        await OnMain(() => status.SelectedAvailableSlot = "2");
+        await Run(status.AvailableSlotPickerDoneCommand, "2");
+        Assert.Equal("2", OnBackend(s => order.Info.CheckInInfo.CheckInIndicator));
+        Assert.True(await OnMain(() => status.IsCheckedIn && status.SlotText == "2"));
+    }
+
+    /// <summary>
+    /// A new user's ASAP order of one recipe, paid from a stored-value card holding $20, and its status page.
+    /// The tests order different recipes: the app asks before placing an order of the same total as one placed minutes ago.
+    /// </summary>
+    async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> PlacedAsync<T>(PickupType pickupType, int recipeId) where T : class
+    {
+        var email = await SignedInAsync();
+        OnBackend(s => s.Cards[s.Accounts[email].CardNumber].Balance = 20m);
+        var checkout = await CheckoutAsync(pickupType, recipeId);
+        await Run(checkout.PlaceOrderCommand);
+        var status = await Settled<T>();
+        return (status, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)));
+    }
+
+    static Task<List<OrderStatusFooterItemViewModel>> Footer(OrderStatusBaseViewModel status) => OnMain(() => status.OrderStatusFooterItems.ToList());
+
+    /// <summary>Taps a command that waits on the user (a dialog) and goes on without waiting for it.</summary>
+    static Task Start(System.Windows.Input.ICommand command, object parameter = null) => OnMain(() => { command.Execute(parameter); return true; });
 
     /// <summary>The cart with the recipes at the store, then through checkout's pickup time (ASAP) to the checkout page.</summary>
     async Task<CheckoutViewModel> CheckoutAsync(PickupType pickupType, params int[] recipeIds)
