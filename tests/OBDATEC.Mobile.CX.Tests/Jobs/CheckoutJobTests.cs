@@ -78,6 +78,18 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.True(await OnMain(() => status.IsCheckedIn && status.SlotText == "2"));
     }
 
+    [Fact]
+    public async Task Job14_TheReceiptListsTheOrderedItemsAndTotals()
+    {
+        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3101);
+        await Run(status.FooterItemTappedCommand, (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
+        var receipt = await Settled<ReceiptViewModel>();
+        await Until(() => receipt.OrderLineItems.Any() ? receipt : null, "receipt totals");
+        Assert.Equal(["Medium Soft Drink"], await OnMain(() => receipt.OrderItems.Select(i => i.Text).ToList()));
+        Assert.Equal([("Items Subtotal", 1.99m), ("Tax", 0.16m), ("Total", 2.15m)], await OnMain(() => receipt.OrderLineItems.Select(i => (i.Description, i.Amount)).ToList()));
+        Assert.Equal(string.Format(AppStrings.OrderNumberText, order.Info.OrderNumber), receipt.OrderNumber);
+    }
+
     /// <summary>
     /// A new user's ASAP order of one recipe, paid from a stored-value card holding $20, and its status page.
     /// The tests order different recipes: the app asks before placing an order of the same total as one placed minutes ago.
