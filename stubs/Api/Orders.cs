@@ -15,7 +15,8 @@ public static class OrderRoutes
             var (site, total, lines, _, _) = Price(c.S, c.User, r.Meal, JObject.Parse(c.BodyText)["DeliveryInfo"]?.ToObject<DeliveryInfo>(), r.PickupDateTimeUtc, r.TriggerType);
             return new { IsValid = true, total.SubTotal, total.Tax, total.Total, LineItems = total.LineItems, ItemCount = lines.Sum(l => l.Recipe.Quantity), LocationId = site.Location.Id };
         });
-        app.On("POST", "/meals/orders/submit", c => Info(Submit(c, c.User)), auth: true);
+        // The app submits every order here, a guest's (no bearer token) too.
+        app.On("POST", "/meals/orders/submit", c => Info(Submit(c, c.User)));
         app.On("POST", "/me/meals/orders/submit", c => Submit(c, c.User).Info.OrderNumber, auth: true);
         app.On("POST", "/me/meals/orders/submit_validation", c =>
         {

@@ -1,5 +1,5 @@
 // Stand-in for the app's backend: the stored-value card (balance, load, transfer), payment methods
-// and wallet, Paze sessions (IPaymentApi) and sent gift cards (IVirtualGiftCardApi). Stored-value
+// and wallet, Paze sessions (IPaymentApi), Chase's card encryption scripts and sent gift cards (IVirtualGiftCardApi). Stored-value
 // balances are the backend's own; every card, PayPal, Google Pay or Paze payment goes through
 // Store.Charge, which declines unless a test sets ApprovePayments.
 using Newtonsoft.Json.Linq;
@@ -116,6 +116,37 @@ public static class PaymentRoutes
             return session;
         });
         app.On("GET", "/payment/paze-session/{sessionId}", c => c.S.PazeSessions.GetValueOrDefault(c.Route("sessionId")) ?? throw ApiError.NotFound(ErrorCode.NoData));
+
+        // Chase's card encryption scripts (PIE) as the app runs them in its JavaScript engine: getkey.js leaves the key in
+        // PIE (key_id, phase); encryption.js checks a card number (Luhn) and protects it (all but its first six and last four
+        // digits) and the CVV digit by digit with the key's digits, with a check value over both; null for a failing number.
+        var keyId = Store.Digits(12);
+        app.MapGet("/chase/pie/v1/{subscriber}/getkey.js", (string subscriber) => Results.Text($"var PIE = {{ key_id: '{keyId}', phase: '0' }};", "text/javascript"));
+        app.MapGet("/chase/pie/v1/encryption.js", () => Results.Text("""
+            function ValidatePANChecksum(pan) {
+              pan = String(pan); var sum = 0;
+              for (var i = 0; i < pan.length; i++) {
+                var d = pan.charCodeAt(pan.length - 1 - i) - 48;
+                if (d < 0 || d > 9) return false;
+                if (i % 2) { d *= 2; if (d > 9) d -= 9; }
+                sum += d;
+              }
+              return pan.length >= 12 && sum % 10 == 0;
+            }
+            function protect(digits) {
+              var key = String(PIE.key_id), out = '';
+              for (var i = 0; i < digits.length; i++) out += (digits.charCodeAt(i) + key.charCodeAt(i % key.length) - 96) % 10;
+              return out;
+            }
+            function ProtectPANandCVV(pan, cvv, split) {
+              pan = String(pan); cvv = String(cvv);
+              if (!ValidatePANChecksum(pan)) return null;
+              var number = pan.substring(0, 6) + protect(pan.substring(6, pan.length - 4)) + pan.substring(pan.length - 4);
+              var code = protect(cvv), text = number + code, h = 2166136261;
+              for (var i = 0; i < text.length; i++) { h ^= text.charCodeAt(i); h = Math.imul(h, 16777619) >>> 0; }
+              return [number, code, h.toString(16)];
+            }
+            """, "text/javascript"));
 
         app.On("GET", "/gift-cards/configuration", c => c.S.Seed.GiftCards);
         app.On("POST", "/gift-cards/validate", c => Validate(c.S, c.Body<ValidateRequest>()), auth: true);

@@ -1,13 +1,18 @@
 extern alias api;
+using Microsoft.Extensions.Configuration;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
+using OBDATEC.Mobile.CX.Maui.Validations;
+using OBDATEC.Mobile.CX.Maui.Models;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -16,6 +21,7 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 {
     readonly TimeSpan statusStep = app.Backend.StatusStep;
+    readonly string chaseUrl = Get<IConfiguration>()["ChaseEncryptionUrl"];
 
     /// <summary>Orders move on only when a test moves them.</summary>
     public Task InitializeAsync()
@@ -28,6 +34,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     public Task DisposeAsync() => OnMain(async () =>
     {
         app.Backend.StatusStep = statusStep;
+        Get<IConfiguration>()["ChaseEncryptionUrl"] = chaseUrl;
         await Get<IShoppingCartService>().ClearCacheAsync();
         await Get<INavigationService>().ResetTabViewsAsync();
     });
@@ -51,6 +58,43 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(order.Info.OrderNumber, status.UserOrderInfo.OrderNumber);
         Assert.Equal(5.94m, order.Total.Total);
         Assert.Equal(20m - 5.94m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
+    }
+
+    [Fact]
+    public async Task Job12_AGuestsCardIsTokenisedAndTheBillingStandInDeclinesIt()
+    {
+        await Get<IAccountService>().LogoutAsync();
+        // The Chase encryption scripts come from the backend replacement, as the other outside services do.
+        Get<IConfiguration>()["ChaseEncryptionUrl"] = app.BackendUrl + "chase";
+        var cart = await CartAsync(PickupType.Curbside, 1101, 3101);
+        await Run(cart.CheckOutCommand);
+        var guest = await Settled<GuestCheckoutViewModel>();
+        await Type(guest.FirstName, "", guest.ValidateFirstNameTextCommand);
+        Assert.Equal([AppStrings.EnterFirstNameText], guest.FirstName.Errors);
+        Assert.True(guest.IsButtonDisabled);
+        await Type(guest.FirstName, "Grace", guest.ValidateFirstNameTextCommand);
+        await Type(guest.LastName, "Hopper", guest.ValidateLastNameTextCommand);
+        await Type(guest.Email, "grace@example.com", guest.ValidateEmailTextCommand);
+        Assert.False(guest.IsButtonDisabled);
+        await Run(guest.AddPaymentMethodCommand);
+
+        var payment = await Settled<AddGuestPaymentMethodViewModel>();
+        await Run(payment.SelectedPaymentMethodItemCommand, payment.MyPaymentMethodsItems.First(i => i.PaymentMethod?.Type == PaymentMethodType.GenericCreditDebitCard));
+        await Type(payment.NameOnCard, "Grace Hopper", payment.ValidateNameOnCardTextCommand);
+        await Type(payment.CardNumber, "4111111111111111", payment.ValidateCardNumberTextCommand);
+        await Type(payment.ExpirationDate, "12/30", payment.ValidateExpirationDateTextCommand);
+        await Type(payment.Cvv, "123", payment.ValidateCvvTextCommand);
+        await Type(payment.ZipCode, "78205", payment.ValidateZipCodeTextCommand);
+        await Run(payment.ContinueCommand);
+
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        var checkout = await Settled<CheckoutViewModel>();
+        var dialogs = await OnMain(() => Shown().OfType<CustomDialogView>().Count());
+        await Run(checkout.PlaceOrderCommand);
+        await Until(() => Shown().OfType<CustomDialogView>().Count() > dialogs ? checkout : null, "declined dialog");
+        Assert.Equal([AppStrings.CardDeclinedHeading, AppStrings.CardDeclinedMessage], (await Dialog()).Take(2));
+        Assert.DoesNotContain(OnBackend(s => s.Orders.Values.ToList()), o => o.Info.CustomerInfo?.Email == "grace@example.com");
     }
 
     [Fact]
@@ -104,6 +148,14 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         return (status, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)));
     }
 
+    /// <summary>Types a field's text and leaves it, as the page's entry does (its text-changed command validates it).</summary>
+    static Task Type(ValidatableObject<string> field, string text, System.Windows.Input.ICommand validate) => OnMain(() =>
+    {
+        field.Value = text;
+        validate.Execute(null);
+        return true;
+    });
+
     static Task<List<OrderStatusFooterItemViewModel>> Footer(OrderStatusBaseViewModel status) => OnMain(() => status.OrderStatusFooterItems.ToList());
 
     /// <summary>Taps a command that waits on the user (a dialog) and goes on without waiting for it.</summary>
@@ -148,7 +200,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     {
         T shown;
         try { shown = await Showing<T>(); }
-        catch (TimeoutException) { throw new Exception("DBG " + await OnMain(() => string.Join(", ", Shown().Select(p => p.GetType().Name)))); }
+        catch (TimeoutException) { throw new Exception("Not shown: " + typeof(T).Name + "; shown: " + await OnMain(() => string.Join(", ", Shown().Select(p => p.GetType().Name)))); }
         for (var count = -1; count != app.Requests.Count; await Task.Delay(300))
             count = app.Requests.Count;
         return shown;
