@@ -239,6 +239,7 @@ public class Store
         l.TaxRates = new List<OBDATEC.Mobile.CX.Dtos.Pricing.EffectiveTaxRate> { new() { EffectiveUtc = new DateTime(2020, 1, 1), TaxRate = site.TaxRate, TaxRoundingType = TaxRoundingType.Currency } };
         l.IsFavorite = user?.FavoriteLocations.Contains(l.Id) ?? false;
         l.PickupTypes = site.PickupTypes;
+        if (site.PickupTypes.Contains(PickupType.Delivery)) l.DefaultDSPConfig = new DeliveryServiceProviderConfig { MaxDeliveryAmount = Seed.Delivery.MaxDeliveryAmount };
         // The site's hours every day for each service area its pickup types use (closing at or before opening runs past midnight).
         var days = Enum.GetValues<DayOfWeek>().Select(d => new DaySchedule { DayOfWeek = d, OpenTime = site.Opens, CloseTime = TimeSpan.FromTicks(site.Closes.Ticks % TimeSpan.TicksPerDay) }).ToList();
         l.ServiceAreaSchedules = new PickupTypeItems().Where(p => site.PickupTypes.Contains(p.PickupType)).SelectMany(p => p.ServiceAreas).Distinct().Select(a => new ServiceAreaSchedule { ServiceArea = a, Days = days }).ToList();

@@ -1,5 +1,6 @@
 extern alias api;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
@@ -8,6 +9,7 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
@@ -20,6 +22,7 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 [Collection(AppCollection.Name)]
 public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 {
+    ExpandedDeliveryAddressResponse deliverTo;
     readonly TimeSpan statusStep = app.Backend.StatusStep;
     readonly string chaseUrl = Get<IConfiguration>()["ChaseEncryptionUrl"];
 
@@ -49,6 +52,24 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Run(cart.CheckOutCommand);
         var method = await Settled<PickupMethodViewModel>();
         Assert.Equal(["Front Counter", "Drive-Thru", "Curbside", "Dine-In"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
+    }
+
+    [Fact]
+    public async Task Job11_ADeliveryAsksForATipAndCheckoutAddsItToTheQuotedFees()
+    {
+        await SignedInAsync();
+        deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
+        var cart = await CartAsync(PickupType.Delivery, 1001);
+        await Run(cart.CheckOutCommand);
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        var tip = await Settled<AddTipViewModel>();
+        Assert.Equal(5m, tip.Tip);
+        await Run(tip.SelectTipCommand, tip.TabOptions.First(o => o.Title == "$3"));
+        await Run(tip.AddTipCommand);
+        var checkout = await Settled<CheckoutViewModel>();
+        Assert.Contains(("Tip", 3m), await OnMain(() => checkout.TotalItemViewModels.Select(i => (i.Description, i.Amount)).ToList()));
+        Assert.Equal(5.49m + 3.99m + 0.78m + 3m, checkout.Total); // the delivery fee is taxed, the tip not
     }
 
     [Fact]
@@ -107,7 +128,8 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var cancel = (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.Cancel);
         await Start(status.FooterItemTappedCommand, cancel);
         await Dialog(AppStrings.CancelOrder);
-        await Until(() => OnBackend(s => order.Info.Status == api::OBDATEC.Mobile.CX.Dtos.OrderStatus.CancelledByUser ? order : null), "cancelled order");
+        await Until(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/Home") ? status : null, "home tab");
+        Assert.Equal(api::OBDATEC.Mobile.CX.Dtos.OrderStatus.CancelledByUser, OnBackend(s => order.Info.Status));
         Assert.Equal(20m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
     }
 
@@ -185,12 +207,14 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
             await cart.ClearCacheAsync();
             var store = location.GetUnitLocationService();
             await cart.SaveLocationAsync(store);
+            if (deliverTo != null)
+                await cart.SaveDeliveryAddressAsync(deliverTo);
             if (pickupType != null)
                 await cart.SavePickupTypeAsync(store.MobileOrderingPickupTypes.First(p => p.PickupType == pickupType));
             await cart.SaveUserMealAsync(meal, location.Id);
             await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
         });
-        var shown = await Until(() => Shown().Select(p => p.BindingContext).OfType<MyOrderViewModel>()
+        await Until(() => Shown().Select(p => p.BindingContext).OfType<MyOrderViewModel>()
             .FirstOrDefault(c => c.CartItemViewModels.Select(i => i.ClientId).SequenceEqual(meal.Recipes.Select(r => r.ClientId))), "cart items");
         return await Settled<MyOrderViewModel>();
     }
