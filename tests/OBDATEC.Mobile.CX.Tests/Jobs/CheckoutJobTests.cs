@@ -145,6 +145,33 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
+    public async Task Job13_AQueuedOrderOpenedFromItsReceiptMovesToALaterPickupTime()
+    {
+        var (placed, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3001);
+        app.Backend.AdvanceOrder(order.Info.OrderNumber);
+        await Until(() => placed.UserOrderInfo.Status == OrderStatus.QueuedForPreparation ? placed : null, "pushed status");
+        await Run(placed.FooterItemTappedCommand, (await Footer(placed)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
+        var receipt = await Settled<ReceiptViewModel>();
+        await Run(receipt.ViewOrderStatusButtonCommand);
+        var status = await Until(() => Shown().Select(p => p.BindingContext).OfType<CurbsideOrderStatusViewModel>().FirstOrDefault(s => s != placed), "status page");
+        await Settled<CurbsideOrderStatusViewModel>();
+        Assert.True(status.CanPickupChange);
+        var later = await OnMain(() => status.PickupTimeRangeViewModels.First(r => r.IsSelectable && r.StartTimeUtc > order.Info.PickupDateTimeUtc.AddMinutes(30)));
+        await OnMain(() => status.SelectedPickupTimeRangeViewModel = later);
+        await Run(status.TimeRangePickerDoneCommand);
+        Assert.Equal(later.StartTimeUtc, OnBackend(s => order.Info.PickupDateTimeUtc));
+    }
+
+    [Theory]
+    [InlineData(PickupType.DriveThru, typeof(DriveThruOrderStatusViewModel), 1002)]
+    [InlineData(PickupType.DineIn, typeof(TableCheckInOrderStatusViewModel), 1001, 3001)] // the store asks dine-in guests to check in at a table
+    public async Task Job13_TheStatusPageFollowsThePickupMethod(PickupType pickupType, Type page, params int[] recipeIds)
+    {
+        var (status, _) = await PlacedAsync<OrderStatusBaseViewModel>(pickupType, recipeIds);
+        Assert.IsType(page, status);
+    }
+
+    [Fact]
     public async Task Job14_TheReceiptListsTheOrderedItemsAndTotals()
     {
         var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3101);
@@ -157,14 +184,14 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     }
 
     /// <summary>
-    /// A new user's ASAP order of one recipe, paid from a stored-value card holding $20, and its status page.
+    /// A new user's ASAP order of the recipes, paid from a stored-value card holding $20, and its status page.
     /// The tests order different recipes: the app asks before placing an order of the same total as one placed minutes ago.
     /// </summary>
-    async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> PlacedAsync<T>(PickupType pickupType, int recipeId) where T : class
+    async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> PlacedAsync<T>(PickupType pickupType, params int[] recipeIds) where T : class
     {
         var email = await SignedInAsync();
         OnBackend(s => s.Cards[s.Accounts[email].CardNumber].Balance = 20m);
-        var checkout = await CheckoutAsync(pickupType, recipeId);
+        var checkout = await CheckoutAsync(pickupType, recipeIds);
         await Run(checkout.PlaceOrderCommand);
         var status = await Settled<T>();
         return (status, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)));
