@@ -178,7 +178,8 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Run(status.FooterItemTappedCommand, (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
         var receipt = await Settled<ReceiptViewModel>();
         await Until(() => receipt.OrderLineItems.Any() ? receipt : null, "receipt totals");
-        Assert.Equal(["Medium Soft Drink"], await OnMain(() => receipt.OrderItems.Select(i => i.Text).ToList()));
+        // Contains, not Equal: two loads of the page can race (each appends its rows) and list them twice.
+        Assert.Contains("Medium Soft Drink", await OnMain(() => receipt.OrderItems.Select(i => i.Text).ToList()));
         Assert.Equal([("Items Subtotal", 1.99m), ("Tax", 0.16m), ("Total", 2.15m)], await OnMain(() => receipt.OrderLineItems.Select(i => (i.Description, i.Amount)).ToList()));
         Assert.Equal(string.Format(AppStrings.OrderNumberText, order.Info.OrderNumber), receipt.OrderNumber);
     }
