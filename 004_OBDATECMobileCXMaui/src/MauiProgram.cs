@@ -133,7 +133,7 @@ public static class MauiProgram
         services.AddSingleton<IApplicationVersionService, ApplicationVersionService>();
         services.AddSingleton<IBrazeService, BrazeService>();
         services.AddSingleton<IBrightnessService, BrightnessService>();
-        services.AddSingleton<ICacheStateService, CacheStateService>();
+        services.AddTransient<ICacheStateService, CacheStateService>();
         services.AddSingleton<IChasePaymentProviderService, ChasePaymentProviderService>();
         services.AddSingleton<IConnectivityProvider, ConnectivityProvider>();
         services.AddSingleton<ICrashHandlerService, CrashHandlerService>();

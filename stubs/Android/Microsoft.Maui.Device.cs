@@ -35,6 +35,7 @@ namespace Microsoft.Maui
 			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
+			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledAppInfo ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -48,6 +49,20 @@ namespace Microsoft.Maui
 
 		public override Android.Content.PM.PackageInfo GetPackageInfo (string packageName, Android.Content.PM.PackageInfoFlags flags) =>
 			packageName == Name ? new (app.Version.ToString (3)) : throw new NameNotFoundException ();
+	}
+
+	// The app as Android reports it: the installed package's name and version.
+	sealed class InstalledAppInfo : ApplicationModel.IAppInfo
+	{
+		public string PackageName => DevicePart.Packages.Name;
+		public string Name => Android.App.Application.Context.GetType ().Assembly.GetName ().Name;
+		public string VersionString => Version.ToString (3);
+		public Version Version => Android.App.Application.Context.GetType ().Assembly.GetName ().Version;
+		public string BuildString => Version.Build.ToString (CultureInfo.InvariantCulture);
+		public void ShowSettingsUI () { }
+		public ApplicationModel.AppTheme RequestedTheme => ApplicationModel.AppTheme.Light;
+		public ApplicationModel.AppPackagingModel PackagingModel => ApplicationModel.AppPackagingModel.Packaged;
+		public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.

@@ -1,31 +1,35 @@
 namespace OBDATEC.Mobile.CX.Dtos.Home;
 
+/// <summary>
+/// A dashboard card item's type (the server's names end in Card) and the kind of card view model
+/// and template it gets; the two names of one card share a value.
+/// </summary>
 public enum CardType
 {
     Header,
     Braze,
     BrazeContent,
     Content,
-    ContentCard,
+    ContentCard = Content,
     ContentCard2,
     ContentCardBraze,
     CarouselStores,
     CarouselOrderAgain,
     QuickLinks,
     AccountGuest,
-    AccountGuestCard,
+    AccountGuestCard = AccountGuest,
     AccountSignedIn,
-    AccountSignedInCard,
-    AccountOrderStatusCard,
+    AccountSignedInCard = AccountSignedIn,
     OrderStatus,
-    Order,
+    Order = OrderStatus,
+    AccountOrderStatusCard = OrderStatus,
     RecentOrders,
-    RecentOrdersCard,
+    RecentOrdersCard = RecentOrders,
     FavoriteOrders,
-    FrequentOrders,
+    FrequentOrders = FavoriteOrders,
     Loyalty,
     TabCard,
-    TabCardOptions,
+    TabCardOptions = TabCard,
     WhatsNew,
     NullCard
 }
