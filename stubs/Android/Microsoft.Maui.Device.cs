@@ -36,6 +36,7 @@ namespace Microsoft.Maui
 			Set (typeof (Connectivity), "SetCurrent", new MachineConnectivity ());
 			Set (typeof (DeviceInfo), "SetCurrent", new MachineDeviceInfo ());
 			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledAppInfo ());
+			Set (typeof (ApplicationModel.Launcher), "SetDefault", new DeviceApps ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -63,6 +64,31 @@ namespace Microsoft.Maui
 		public ApplicationModel.AppTheme RequestedTheme => ApplicationModel.AppTheme.Light;
 		public ApplicationModel.AppPackagingModel PackagingModel => ApplicationModel.AppPackagingModel.Packaged;
 		public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
+	}
+
+	// The device's other apps as Android starts them for a link (ACTION_VIEW): a browser, the
+	// dialer, mail, messages and the maps app; a link no installed app takes opens nothing.
+	// Started lists what was opened, oldest first.
+	public sealed class DeviceApps : ApplicationModel.ILauncher
+	{
+		static readonly string [] schemes = { "http", "https", "tel", "mailto", "sms", "geo" };
+		static readonly List<Uri> started = new ();
+
+		public static IReadOnlyList<Uri> Started { get { lock (started) return started.ToList (); } }
+
+		public Task<bool> CanOpenAsync (Uri uri) => Task.FromResult (schemes.Contains (uri.Scheme.ToLowerInvariant ()));
+
+		public async Task<bool> OpenAsync (Uri uri)
+		{
+			if (!await CanOpenAsync (uri))
+				throw new InvalidOperationException ($"No app on the device opens {uri}");
+			lock (started) started.Add (uri);
+			return true;
+		}
+
+		public Task<bool> OpenAsync (ApplicationModel.OpenFileRequest request) => OpenAsync (new Uri (request.File.FullPath));
+
+		public async Task<bool> TryOpenAsync (Uri uri) => await CanOpenAsync (uri) && await OpenAsync (uri);
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.

@@ -238,7 +238,9 @@ public static class AppRoutes
         // Radar's REST API: address autocomplete from the seed's addresses, nearest first; trips keep their metadata.
         app.On("GET", "/radar/search/autocomplete", c =>
         {
+            // The app form-encodes the text and escapes it again before its client escapes the query: undo each layer.
             var query = c.Query("query") ?? "";
+            for (var last = ""; last != query;) query = Uri.UnescapeDataString(last = query).Replace('+', ' ');
             var near = (c.Query("near") ?? "").Split(',').Select(s => double.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : (double?)null).ToList();
             var found = c.S.Seed.RadarAddresses.Where(a => a.FormattedAddress.Contains(query, StringComparison.OrdinalIgnoreCase));
             if (near.Count == 2 && near[0].HasValue && near[1].HasValue)
