@@ -190,7 +190,7 @@ public static class MauiProgram
         services.AddSingleton<ISignalRService, SignalRService>();
         services.AddSingleton<IStatusBarService, StatusBarService>();
         services.AddSingleton<ITokenInfoProvider, TokenInfoProvider>();
-        services.AddSingleton<IUnitLocationService, UnitLocationService>();
+        services.AddTransient<IUnitLocationService, UnitLocationService>();
         services.AddSingleton<IUserTagsCacheService, UserTagsCacheService>();
         services.AddSingleton<IVirtualGiftCardService, VirtualGiftCardService>();
         services.AddSingleton<IZalvefenFraudDataCollector, ZalvefenFraudDataCollector>();

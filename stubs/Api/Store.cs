@@ -239,6 +239,9 @@ public class Store
         l.TaxRates = new List<OBDATEC.Mobile.CX.Dtos.Pricing.EffectiveTaxRate> { new() { EffectiveUtc = new DateTime(2020, 1, 1), TaxRate = site.TaxRate, TaxRoundingType = TaxRoundingType.Currency } };
         l.IsFavorite = user?.FavoriteLocations.Contains(l.Id) ?? false;
         l.PickupTypes = site.PickupTypes;
+        // Every service area of its pickup types keeps the store's hours each day (a close at or before the open runs past midnight).
+        l.ServiceAreaSchedules = new PickupTypeItems().Where(p => site.PickupTypes.Contains(p.PickupType)).SelectMany(p => p.ServiceAreas).Distinct()
+            .Select(a => new ServiceAreaSchedule { ServiceArea = a, Days = Enum.GetValues<DayOfWeek>().Select(d => new DaySchedule { DayOfWeek = d, OpenTime = site.Opens, CloseTime = TimeSpan.FromTicks(site.Closes.Ticks % TimeSpan.TicksPerDay) }).ToList() }).ToList();
         return l;
     }
 

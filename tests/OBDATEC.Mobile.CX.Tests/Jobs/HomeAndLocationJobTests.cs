@@ -1,8 +1,13 @@
+using Microsoft.Maui;
 using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
@@ -29,53 +34,70 @@ public class HomeAndLocationJobTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Explore_Location()
+    public async Task Job07_SearchingAPlaceListsItsStoresWhoseDetailsGiveDirectionsAndTheMenu()
     {
-        await OnMain(() => Get<INavigationService>().NavigateToAsync("//Order", null));
-        var loc = await Showing<LocationViewModel>();
-        var pickup = loc.PickupModeViewModel;
-        await Until(() => pickup.ActiveLocations.Count > 0 ? "" : null, "nearby");
-        Console.WriteLine("nearby " + string.Join(",", await OnMain(() => pickup.ActiveLocations.Select(l => l.Title + "|" + l.LocationAddressString + "|" + l.Distance + "|" + l.CanPlaceMobileOrderAtLocation).ToList())));
-        await OnMain(() => pickup.SearchBarText = "Austin");
+        var pickup = (await OrderTab()).PickupModeViewModel;
+        // A place with no store near it leaves the list empty.
+        await OnMain(() => pickup.SearchBarText = "Houston");
         await Run(pickup.SearchBarSearchCommand);
-        Console.WriteLine("search " + string.Join(",", await OnMain(() => pickup.ActiveLocations.Select(l => l.Title).ToList())));
-        var card = pickup.ActiveLocations[0];
+        Assert.False(pickup.HasLocationsOfCurrentType);
+
+        await OnMain(() => pickup.SearchBarText = "Southtown");
+        await Run(pickup.SearchBarSearchCommand);
+        var card = await OnMain(() => pickup.ActiveLocations.First());
+        Assert.Equal("Southtown #103", card.Title);
+        Assert.True(card.CanPlaceMobileOrderAtLocation);
+        Assert.DoesNotContain(pickup.ActiveLocations, c => c.LocationAddressString.Contains("Austin"));
+
         await Run(pickup.LocationDetailsTappedCommand, card);
         var details = await Showing<LocationDetailsViewModel>();
-        Console.WriteLine("details " + details.SelectedLocation?.Title + " " + details.HasScheduleForToday);
+        Assert.True(details.HasScheduleForToday);
         await Run(details.ShowMapsCommand);
-        Console.WriteLine("maps " + string.Join(",", Microsoft.Maui.DeviceApps.Started));
+        Assert.Equal("http://maps.google.com/maps?daddr=29.409,-98.493", DeviceApps.Started.Last().OriginalString);
+
         await Run(details.OrderNowButtonTappedCommand);
-        Console.WriteLine(string.Join("\n", await OnMain(() => Shown().Select(p => p.GetType().Name + " " + p.BindingContext?.GetType().Name + " " + Shell.Current.CurrentState.Location).ToList())));
+        var menu = await Showing<CategoriesViewModel>();
+        Assert.Equal("1100 S Alamo St", await Until(() => menu.Address, "menu's store"));
+        await LeaveOrderTab();
     }
 
     [Fact]
-    public async Task Explore_Delivery()
+    public async Task Job08_ADeliveryAddressFromTheAutocompleteGetsAQuoteFromTheStoreThatDeliversThere()
     {
         await SignedInAsync();
-        await OnMain(() => Get<INavigationService>().NavigateToAsync("//Order", null));
-        var loc = await Showing<LocationViewModel>();
-        var option = loc.LocationModeOptions[1];
-        await OnMain(() => { loc.LocationModeOptions[0].IsSelected = false; option.IsSelected = true; return 0; });
-        await Run(loc.LocationModeToggledCommand, option);
-        var delivery = loc.DeliveryModeViewModel;
-        await Run(delivery.SearchCommandCommand, "500 E Commerce");
-        Console.WriteLine("sugg " + string.Join(",", await OnMain(() => delivery.Suggestions.Select(x => x.DisplayAddress + "|" + x.CanSelectItem).ToList())));
-        Console.WriteLine(string.Join("\n", app.Requests.Where(r => r.Url.Contains("radar")).Select(r => r.Url + " " + r.Status)));
-        await OnMain(() => delivery.SelectedAddressItem = delivery.Suggestions[0]);
-        await Run(delivery.SelectionChangedCommand);
-        var details = await Showing<DeliveryDetailsViewModel>();
-        Console.WriteLine("details " + details.DeliverAddress + " " + details.IsButtonDisabled);
-        await OnMain(() => { details.Address.Value = "Apt 4"; details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = ""; return 0; });
+        var details = await DeliveryDetails("500 E Commerce");
+        Assert.StartsWith("500 E Commerce St\nSan Antonio, TX 78205", details.DeliverAddress);
+
+        // The instructions are required.
+        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = ""; return 0; });
         await Run(details.ValidatePhoneNumberTextCommand);
         await Run(details.ValidateAdditionalInstructionsTextCommand);
-        Console.WriteLine("errs " + string.Join(",", details.AdditionalInstructions.Errors ?? []) + " " + details.IsButtonDisabled);
+        Assert.Equal([AppStrings.DeliveryInstructionsValidationMsg], details.AdditionalInstructions.Errors);
+        Assert.True(details.IsButtonDisabled);
+
         await OnMain(() => details.AdditionalInstructions.Value = "Ring the bell");
         await Run(details.ValidateAdditionalInstructionsTextCommand);
-        await Tap(details.ContinueCommand);
-        await Task.Delay(2000);
-        Console.WriteLine(string.Join("\n", await OnMain(() => Shown().Select(p => p.GetType().Name + " " + p.BindingContext?.GetType().Name + " " + Shell.Current.CurrentState.Location).ToList())));
-        Console.WriteLine(string.Join("\n", app.Requests.Select(r => r.Url + " " + r.Status)));
+        Assert.False(details.IsButtonDisabled);
+        await Run(details.ContinueCommand);
+
+        var menu = await Showing<CategoriesViewModel>();
+        Assert.Equal("500 E Commerce St", await Until(() => menu.Address, "menu's delivery address"));
+        Assert.True(menu.IsDelivery);
+        Assert.Equal(101, Get<IShoppingCartService>().OrderDeliveryInfo.DeliveryQuoteResponse.Location.Id);
+        var recent = Assert.Single(await Get<IAccountService>().GetRecentDeliveryAddressesAsync(), a => a.Line1 == "500 E Commerce St");
+        Assert.Equal("2105550199", recent.PhoneNumber);
+        await LeaveOrderTab();
+    }
+
+    [Fact]
+    public async Task Job08_AnAddressNoStoreDeliversToIsTurnedDown()
+    {
+        var details = await DeliveryDetails("600 Congress");
+        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Front desk"; return 0; });
+        var texts = await NewDialog(details.ContinueCommand);
+        Assert.Contains("Delivery Not Available", texts);
+        Assert.IsType<DeliveryDetailsViewModel>(await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+        await LeaveOrderTab();
     }
 
     /// <summary>The Home tab as the user opens it (the platform creates its page), past the first-run tutorial.</summary>
@@ -88,4 +110,47 @@ public class HomeAndLocationJobTests(AppFixture app)
             await Run(tutorial.CloseCommand);
         return home;
     }
+
+    /// <summary>The Order tab's store selection, back at its first page.</summary>
+    static async Task<LocationViewModel> OrderTab()
+    {
+        await OnMain(async () => { await Get<INavigationService>().NavigateToAsync("//Order", null); Get<INavigationService>().ResetCurrentTab(); });
+        var location = await Showing<LocationViewModel>();
+        await Until(() => location.PickupModeViewModel.LocationTabs, "pickup stores");
+        return location;
+    }
+
+    /// <summary>Delivery chosen on the Order tab, the address typed and its first suggestion picked.</summary>
+    static async Task<DeliveryDetailsViewModel> DeliveryDetails(string typed)
+    {
+        var location = await OrderTab();
+        await Toggle(location, 1);
+        var delivery = location.DeliveryModeViewModel;
+        await Run(delivery.SearchCommandCommand, typed);
+        await OnMain(() => delivery.SelectedAddressItem = delivery.Suggestions.First(s => s.CanSelectItem));
+        await Run(delivery.SelectionChangedCommand);
+        var details = await Showing<DeliveryDetailsViewModel>();
+        await Until(() => details.DeliverAddress, "address shown");
+        return details;
+    }
+
+    /// <summary>Taps an option of the pickup/delivery toggle.</summary>
+    static async Task Toggle(LocationViewModel location, int index)
+    {
+        await OnMain(() => { for (var i = 0; i < location.LocationModeOptions.Count; i++) location.LocationModeOptions[i].IsSelected = i == index; return 0; });
+        await Run(location.LocationModeToggledCommand, location.LocationModeOptions[index]);
+    }
+
+    /// <summary>Taps a command that shows a dialog (the start's version dialog may be up already) and taps the dialog's first button.</summary>
+    static async Task<List<string>> NewDialog(System.Windows.Input.ICommand command)
+    {
+        Func<int> count = () => Shown().OfType<OBDATEC.Mobile.CX.Maui.Controls.CustomDialogView>().Count();
+        var before = await OnMain(count);
+        _ = Run(command);
+        await Until(() => count() > before ? "" : null, "new dialog");
+        return await Dialog();
+    }
+
+    /// <summary>Leaves the Order tab as it was found: its first page, in pickup mode.</summary>
+    static async Task LeaveOrderTab() => await Toggle(await OrderTab(), 0);
 }
