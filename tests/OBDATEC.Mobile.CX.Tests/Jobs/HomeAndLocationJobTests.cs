@@ -116,7 +116,7 @@ public class HomeAndLocationJobTests(AppFixture app)
     {
         await OnMain(async () => { await Get<INavigationService>().NavigateToAsync("//Order", null); Get<INavigationService>().ResetCurrentTab(); });
         var location = await Showing<LocationViewModel>();
-        await Until(() => location.PickupModeViewModel.LocationTabs, "pickup stores");
+        await Until(() => location.InitializeAsyncCommand.IsRunning ? null : "", "store selection shown");
         return location;
     }
 
