@@ -1,6 +1,8 @@
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Dtos.Home;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
@@ -31,6 +33,25 @@ public class HomeAndLocationJobTests(AppFixture app)
         // Card rules (CardRulesScript.js): the new member's tag shows one card, an offer the member lacks hides another.
         Assert.Equal(["Welcome to rewards", "Breakfast all day"], cards.OfType<ContentCardViewModel>().Select(c => c.Title));
         Assert.Contains(app.Requests, r => r.Url.Contains("/me/tags"));
+        // The device gives no location: the banner asks for it.
+        Assert.Equal(AppStrings.LocationBannerTurnOnYourLocationNowText, home.LocationBannerSubHeading);
+    }
+
+    [Theory]
+    [InlineData(CardAudience.LoyaltyMember, 0, 0, true)]
+    [InlineData(CardAudience.Guest, 0, 0, false)]
+    [InlineData(CardAudience.Everyone, -2, -1, false)]
+    [InlineData(CardAudience.Everyone, 1, 2, false)]
+    [InlineData(CardAudience.Everyone, -1, 1, true)]
+    public async Task Job06_ACardShowsToItsAudienceBetweenItsDates(CardAudience audience, int startDays, int endDays, bool shown)
+    {
+        await SignedInAsync();
+        var card = new CardItem
+        {
+            CardType = CardType.ContentCard, Audience = audience,
+            StartDateUtc = startDays == 0 ? null : DateTime.UtcNow.AddDays(startDays), EndDateUtc = endDays == 0 ? null : DateTime.UtcNow.AddDays(endDays)
+        };
+        Assert.Equal(shown, Get<HomeViewModel>().IsCardAvailable(card));
     }
 
     [Fact]
