@@ -147,6 +147,7 @@ public class HomeAndLocationJobTests(AppFixture app)
         var location = await OrderTab();
         await Toggle(location, 1);
         var delivery = location.DeliveryModeViewModel;
+        await Task.Delay(1000); // the app searches at most once a second
         await Run(delivery.SearchCommandCommand, typed);
         await OnMain(() => delivery.SelectedAddressItem = delivery.Suggestions.First(s => s.CanSelectItem));
         await Run(delivery.SelectionChangedCommand);
