@@ -83,6 +83,23 @@ public class HomeAndLocationJobTests(AppFixture app)
     }
 
     [Fact]
+    public async Task Job07_AFavoriteStoreIsKeptForTheMemberAndListedUnderFavorites()
+    {
+        var email = await SignedInAsync();
+        var pickup = (await OrderTab()).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "Southtown");
+        await Run(pickup.SearchBarSearchCommand);
+        var card = await OnMain(() => pickup.ActiveLocations.First());
+
+        await Run(pickup.LocationCardFavoriteIconTappedCommand, card);
+        Assert.True(card.IsFavorite);
+        Assert.Contains(103, app.Backend.Store.Accounts[email].FavoriteLocations);
+        await Run(pickup.LocationTabChangedCommand, pickup.LocationTabs[1]);
+        Assert.Equal(["Southtown #103"], pickup.ActiveLocations.Select(c => c.Title));
+        await Run(pickup.LocationTabChangedCommand, pickup.LocationTabs[0]);
+    }
+
+    [Fact]
     public async Task Job08_ADeliveryAddressFromTheAutocompleteGetsAQuoteFromTheStoreThatDeliversThere()
     {
         await SignedInAsync();
