@@ -3,6 +3,7 @@ using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
+using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
@@ -128,6 +129,22 @@ public class HomeAndLocationJobTests(AppFixture app)
     }
 
     [Fact]
+    public async Task Job08_AFavoriteDeliveryAddressIsSavedUnderItsNameForTheMember()
+    {
+        var email = await SignedInAsync();
+        var details = await DeliveryDetails("1000 S St Marys");
+        await NewDialog(details.FavoriteThisAddressCommand, "Grandma's", AppStrings.SaveFavoriteLocationText);
+        Assert.True(details.IsFavorite);
+        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Side door"; return 0; });
+        await Run(details.ContinueCommand);
+
+        await Showing<CategoriesViewModel>();
+        var saved = Assert.Single(app.Backend.Store.Accounts[email].Addresses);
+        Assert.Equal(("Grandma's", "1000 S St Marys St", "Side door"), (saved.Title, saved.Line1, saved.Instructions));
+        await LeaveOrderTab();
+    }
+
+    [Fact]
     public async Task Job08_AnAddressNoStoreDeliversToIsTurnedDown()
     {
         var details = await DeliveryDetails("600 Congress");
@@ -180,14 +197,17 @@ public class HomeAndLocationJobTests(AppFixture app)
         await Run(location.LocationModeToggledCommand, location.LocationModeOptions[index]);
     }
 
-    /// <summary>Taps a command that shows a dialog (the start's version dialog may be up already) and taps the dialog's first button.</summary>
-    static async Task<List<string>> NewDialog(System.Windows.Input.ICommand command)
+    /// <summary>Taps a command that shows a dialog (the start's version dialog may be up already), types into its text box and taps a button (the first when null).</summary>
+    static async Task<List<string>> NewDialog(System.Windows.Input.ICommand command, string typed = null, string tap = null)
     {
         Func<int> count = () => Shown().OfType<OBDATEC.Mobile.CX.Maui.Controls.CustomDialogView>().Count();
         var before = await OnMain(count);
         _ = Run(command);
         await Until(() => count() > before ? "" : null, "new dialog");
-        return await Dialog();
+        if (typed != null)
+            await OnMain(() => ((IVisualTreeElement)Shown().Last()).GetVisualTreeDescendants().OfType<BindableObject>()
+                .Select(e => e.BindingContext).OfType<DialogTextBoxItem>().First().Value = typed);
+        return await Dialog(tap);
     }
 
     /// <summary>Leaves the Order tab as it was found: its first page, in pickup mode.</summary>
