@@ -2,7 +2,8 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware) and its one installed package, the app.
+// running the app's Android build, not phone hardware), its one installed package, the app,
+// and the other apps it opens links with.
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
