@@ -2,8 +2,8 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware), its one installed package, the app, and
-// the apps Android hands links to (DeviceLauncher).
+// running the app's Android build, not phone hardware), its one installed package, the app,
+// and the other apps it opens links with.
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -41,7 +41,7 @@ namespace Microsoft.Maui
 			Controls.DependencyService.Register<Controls.Internals.IFontNamedSizeService, FontNamedSizes> ();
 #pragma warning restore CS0612, CS0618
 			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledApp ());
-			Set (typeof (Launcher), "SetDefault", new DeviceLauncher ());
+			Set (typeof (Launcher), "SetDefault", new DeviceApps ());
 			Set (typeof (ApplicationModel.DataTransfer.Share), "SetDefault", new ShareSheet ());
 		}
 
@@ -100,6 +100,31 @@ namespace Microsoft.Maui
 		public Task RequestAsync (ApplicationModel.DataTransfer.ShareTextRequest request) => Keep (request);
 		public Task RequestAsync (ApplicationModel.DataTransfer.ShareFileRequest request) => Keep (request);
 		public Task RequestAsync (ApplicationModel.DataTransfer.ShareMultipleFilesRequest request) => Keep (request);
+	}
+
+	// The device's other apps as Android starts them for a link (ACTION_VIEW): a browser, the
+	// dialer, mail, messages and the maps app; a link no installed app takes opens nothing.
+	// Started lists what was opened, oldest first.
+	public sealed class DeviceApps : ApplicationModel.ILauncher
+	{
+		static readonly string [] schemes = { "http", "https", "tel", "mailto", "sms", "geo" };
+		static readonly List<Uri> started = new ();
+
+		public static IReadOnlyList<Uri> Started { get { lock (started) return started.ToList (); } }
+
+		public Task<bool> CanOpenAsync (Uri uri) => Task.FromResult (schemes.Contains (uri.Scheme.ToLowerInvariant ()));
+
+		public async Task<bool> OpenAsync (Uri uri)
+		{
+			if (!await CanOpenAsync (uri))
+				throw new InvalidOperationException ($"No app on the device opens {uri}");
+			lock (started) started.Add (uri);
+			return true;
+		}
+
+		public Task<bool> OpenAsync (ApplicationModel.OpenFileRequest request) => OpenAsync (new Uri (request.File.FullPath));
+
+		public async Task<bool> TryOpenAsync (Uri uri) => await CanOpenAsync (uri) && await OpenAsync (uri);
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.
@@ -277,29 +302,4 @@ namespace Microsoft.Maui
 		public DeviceType DeviceType => DeviceType.Virtual;
 	}
 
-	// The browser, dialer, mail and maps apps Android hands a link to by its scheme: the device
-	// opens it (nothing here fetches it) and keeps the addresses it opened.
-	public sealed class DeviceLauncher : ILauncher
-	{
-		static readonly string [] schemes = { "http", "https", "tel", "mailto", "sms", "geo" };
-		readonly List<Uri> opened = new ();
-
-		public IReadOnlyList<Uri> Opened { get { lock (opened) return opened.ToList (); } }
-
-		public Task<bool> CanOpenAsync (Uri uri) => Task.FromResult (schemes.Contains (uri.Scheme));
-
-		// Android throws when no app takes the link.
-		public async Task<bool> OpenAsync (Uri uri) => await TryOpenAsync (uri) ? true : throw new InvalidOperationException ($"No app opens {uri}");
-
-		public Task<bool> OpenAsync (OpenFileRequest request) => Task.FromResult (false);
-
-		public async Task<bool> TryOpenAsync (Uri uri)
-		{
-			if (!await CanOpenAsync (uri))
-				return false;
-			lock (opened)
-				opened.Add (uri);
-			return true;
-		}
-	}
 }

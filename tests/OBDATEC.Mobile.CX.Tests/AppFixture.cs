@@ -63,6 +63,7 @@ public sealed class AppFixture : IAsyncLifetime
         Environment.SetEnvironmentVariable("OBDATEC_AppVersionUrl", BackendUrl + "appversion");
         Environment.SetEnvironmentVariable("OBDATEC_SignalRHubUri", BackendUrl.TrimEnd('/'));
         Environment.SetEnvironmentVariable("OBDATEC_RadarConfig__Endpoint", BackendUrl + "radar/");
+        Environment.SetEnvironmentVariable("OBDATEC_ChaseEncryptionUrl", BackendUrl + "chase");
         Environment.SetEnvironmentVariable("DEVICE_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
         Backend = await BackendServer.StartAsync(port);
         Window = DeviceHost.Start();

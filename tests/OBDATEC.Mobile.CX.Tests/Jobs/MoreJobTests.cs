@@ -234,6 +234,6 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDevice()
     {
         await TapMore(NavigateTo.PrivacyPolicy);
-        Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), ((DeviceLauncher)Launcher.Default).Opened.Last());
+        Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), DeviceApps.Started.Last());
     }
 }

@@ -1,0 +1,215 @@
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Dtos.Home;
+using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using static OBDATEC.Mobile.CX.Tests.AppFixture;
+
+namespace OBDATEC.Mobile.CX.Tests.Jobs;
+
+[Collection(AppCollection.Name)]
+public class HomeAndLocationJobTests(AppFixture app)
+{
+    [Fact]
+    public async Task Job06_TheHomeDashboardGreetsTheMemberAndShowsTheCardsItsRulesAllow()
+    {
+        await SignedInAsync();
+        var home = await Home();
+        await Run(home.RefreshCommand);
+
+        var cards = await OnMain(() => home.CardItems.ToList());
+        var signedIn = Assert.Single(cards.OfType<AccountSignedInCardViewModel>());
+        Assert.Contains("Ada", await Until(() => signedIn.GreetingMessage, "greeting"));
+        Assert.EndsWith("Points", signedIn.PointsText);
+        Assert.DoesNotContain(cards, c => c is AccountGuestCardViewModel);
+        // Card rules (CardRulesScript.js): the new member's tag shows one card, an offer the member lacks hides another.
+        Assert.Equal(["Welcome to rewards", "Breakfast all day"], cards.OfType<ContentCardViewModel>().Select(c => c.Title));
+        Assert.Contains(app.Requests, r => r.Url.Contains("/me/tags"));
+        // The device gives no location: the banner asks for it.
+        Assert.Equal(AppStrings.LocationBannerTurnOnYourLocationNowText, home.LocationBannerSubHeading);
+    }
+
+    [Theory]
+    [InlineData(CardAudience.LoyaltyMember, 0, 0, true)]
+    [InlineData(CardAudience.Guest, 0, 0, false)]
+    [InlineData(CardAudience.Everyone, -2, -1, false)]
+    [InlineData(CardAudience.Everyone, 1, 2, false)]
+    [InlineData(CardAudience.Everyone, -1, 1, true)]
+    public async Task Job06_ACardShowsToItsAudienceBetweenItsDates(CardAudience audience, int startDays, int endDays, bool shown)
+    {
+        await SignedInAsync();
+        var card = new CardItem
+        {
+            CardType = CardType.ContentCard, Audience = audience,
+            StartDateUtc = startDays == 0 ? null : DateTime.UtcNow.AddDays(startDays), EndDateUtc = endDays == 0 ? null : DateTime.UtcNow.AddDays(endDays)
+        };
+        Assert.Equal(shown, Get<HomeViewModel>().IsCardAvailable(card));
+    }
+
+    [Fact]
+    public async Task Job07_SearchingAPlaceListsItsStoresWhoseDetailsGiveDirectionsAndTheMenu()
+    {
+        var pickup = (await OrderTab()).PickupModeViewModel;
+        // A place with no store near it leaves the list empty.
+        await OnMain(() => pickup.SearchBarText = "Houston");
+        await Run(pickup.SearchBarSearchCommand);
+        Assert.False(pickup.HasLocationsOfCurrentType);
+
+        await OnMain(() => pickup.SearchBarText = "Southtown");
+        await Run(pickup.SearchBarSearchCommand);
+        var card = await OnMain(() => pickup.ActiveLocations.First());
+        Assert.Equal("Southtown #103", card.Title);
+        Assert.True(card.CanPlaceMobileOrderAtLocation);
+        Assert.DoesNotContain(pickup.ActiveLocations, c => c.LocationAddressString.Contains("Austin"));
+
+        await Run(pickup.LocationDetailsTappedCommand, card);
+        var details = await Showing<LocationDetailsViewModel>();
+        Assert.True(details.HasScheduleForToday);
+        await Run(details.ShowMapsCommand);
+        Assert.Equal("http://maps.google.com/maps?daddr=29.409,-98.493", DeviceApps.Started.Last().OriginalString);
+
+        await Run(details.OrderNowButtonTappedCommand);
+        var menu = await Showing<CategoriesViewModel>();
+        Assert.Equal("1100 S Alamo St", await Until(() => menu.Address, "menu's store"));
+        await LeaveOrderTab();
+    }
+
+    [Fact]
+    public async Task Job07_AFavoriteStoreIsKeptForTheMemberAndListedUnderFavorites()
+    {
+        var email = await SignedInAsync();
+        var pickup = (await OrderTab()).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "Southtown");
+        await Run(pickup.SearchBarSearchCommand);
+        var card = await OnMain(() => pickup.ActiveLocations.First());
+
+        await Run(pickup.LocationCardFavoriteIconTappedCommand, card);
+        Assert.True(card.IsFavorite);
+        Assert.Contains(103, app.Backend.Store.Accounts[email].FavoriteLocations);
+        await Run(pickup.LocationTabChangedCommand, pickup.LocationTabs[1]);
+        Assert.Equal(["Southtown #103"], pickup.ActiveLocations.Select(c => c.Title));
+        await Run(pickup.LocationTabChangedCommand, pickup.LocationTabs[0]);
+    }
+
+    [Fact]
+    public async Task Job08_ADeliveryAddressFromTheAutocompleteGetsAQuoteFromTheStoreThatDeliversThere()
+    {
+        await SignedInAsync();
+        var details = await DeliveryDetails("500 E Commerce");
+        Assert.StartsWith("500 E Commerce St\nSan Antonio, TX 78205", details.DeliverAddress);
+
+        // The instructions are required.
+        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = ""; return 0; });
+        await Run(details.ValidatePhoneNumberTextCommand);
+        await Run(details.ValidateAdditionalInstructionsTextCommand);
+        Assert.Equal([AppStrings.DeliveryInstructionsValidationMsg], details.AdditionalInstructions.Errors);
+        Assert.True(details.IsButtonDisabled);
+
+        await OnMain(() => details.AdditionalInstructions.Value = "Ring the bell");
+        await Run(details.ValidateAdditionalInstructionsTextCommand);
+        Assert.False(details.IsButtonDisabled);
+        await Run(details.ContinueCommand);
+
+        var menu = await Showing<CategoriesViewModel>();
+        Assert.Equal("500 E Commerce St", await Until(() => menu.Address, "menu's delivery address"));
+        Assert.True(menu.IsDelivery);
+        Assert.Equal(101, Get<IShoppingCartService>().OrderDeliveryInfo.DeliveryQuoteResponse.Location.Id);
+        var recent = Assert.Single(await Get<IAccountService>().GetRecentDeliveryAddressesAsync(), a => a.Line1 == "500 E Commerce St");
+        Assert.Equal("2105550199", recent.PhoneNumber);
+        await LeaveOrderTab();
+    }
+
+    [Fact]
+    public async Task Job08_AFavoriteDeliveryAddressIsSavedUnderItsNameForTheMember()
+    {
+        var email = await SignedInAsync();
+        var details = await DeliveryDetails("1000 S St Marys");
+        await NewDialog(details.FavoriteThisAddressCommand, "Grandma's", AppStrings.SaveFavoriteLocationText);
+        Assert.True(details.IsFavorite);
+        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Side door"; return 0; });
+        await Run(details.ContinueCommand);
+
+        await Showing<CategoriesViewModel>();
+        var saved = Assert.Single(app.Backend.Store.Accounts[email].Addresses);
+        Assert.Equal(("Grandma's", "1000 S St Marys St", "Side door"), (saved.Title, saved.Line1, saved.Instructions));
+        await LeaveOrderTab();
+    }
+
+    [Fact]
+    public async Task Job08_AnAddressNoStoreDeliversToIsTurnedDown()
+    {
+        var details = await DeliveryDetails("600 Congress");
+        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Front desk"; return 0; });
+        var texts = await NewDialog(details.ContinueCommand);
+        Assert.Contains("Delivery Not Available", texts);
+        Assert.IsType<DeliveryDetailsViewModel>(await OnMain(() => Shell.Current.CurrentPage.BindingContext));
+        await LeaveOrderTab();
+    }
+
+    /// <summary>The Home tab as the user opens it (the platform creates its page), past the first-run tutorial.</summary>
+    static async Task<HomeViewModel> Home()
+    {
+        await OnMain(() => Get<INavigationService>().NavigateToAsync("//Home", null));
+        var home = await Until(() => ((Page)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent()).BindingContext as HomeViewModel, "home page");
+        await Task.Delay(500);
+        if (await OnMain(() => Shown().Select(p => p.BindingContext).OfType<TutorialViewModel>().FirstOrDefault()) is { } tutorial)
+            await Run(tutorial.CloseCommand);
+        return home;
+    }
+
+    /// <summary>The Order tab's store selection, back at its first page.</summary>
+    static async Task<LocationViewModel> OrderTab()
+    {
+        await OnMain(async () => { await Get<INavigationService>().NavigateToAsync("//Order", null); Get<INavigationService>().ResetCurrentTab(); });
+        var location = await Showing<LocationViewModel>();
+        await Until(() => location.InitializeAsyncCommand.IsRunning ? null : "", "store selection shown");
+        return location;
+    }
+
+    /// <summary>Delivery chosen on the Order tab, the address typed and its first suggestion picked.</summary>
+    static async Task<DeliveryDetailsViewModel> DeliveryDetails(string typed)
+    {
+        var location = await OrderTab();
+        await Toggle(location, 1);
+        var delivery = location.DeliveryModeViewModel;
+        await Task.Delay(1000); // the app searches at most once a second
+        await Run(delivery.SearchCommandCommand, typed);
+        await OnMain(() => delivery.SelectedAddressItem = delivery.Suggestions.First(s => s.CanSelectItem));
+        await Run(delivery.SelectionChangedCommand);
+        var details = await Showing<DeliveryDetailsViewModel>();
+        await Until(() => details.DeliverAddress, "address shown");
+        return details;
+    }
+
+    /// <summary>Taps an option of the pickup/delivery toggle.</summary>
+    static async Task Toggle(LocationViewModel location, int index)
+    {
+        await OnMain(() => { for (var i = 0; i < location.LocationModeOptions.Count; i++) location.LocationModeOptions[i].IsSelected = i == index; return 0; });
+        await Run(location.LocationModeToggledCommand, location.LocationModeOptions[index]);
+    }
+
+    /// <summary>Taps a command that shows a dialog (the start's version dialog may be up already), types into its text box and taps a button (the first when null).</summary>
+    static async Task<List<string>> NewDialog(System.Windows.Input.ICommand command, string typed = null, string tap = null)
+    {
+        Func<int> count = () => Shown().OfType<OBDATEC.Mobile.CX.Maui.Controls.CustomDialogView>().Count();
+        var before = await OnMain(count);
+        _ = Run(command);
+        await Until(() => count() > before ? "" : null, "new dialog");
+        if (typed != null)
+            await OnMain(() => ((IVisualTreeElement)Shown().Last()).GetVisualTreeDescendants().OfType<BindableObject>()
+                .Select(e => e.BindingContext).OfType<DialogTextBoxItem>().First().Value = typed);
+        return await Dialog(tap);
+    }
+
+    /// <summary>Leaves the Order tab as it was found: its first page, in pickup mode.</summary>
+    static async Task LeaveOrderTab() => await Toggle(await OrderTab(), 0);
+}
