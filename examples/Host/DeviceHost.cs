@@ -37,28 +37,17 @@ public static class DeviceHost
             ((IWindow)window).Activated();
             ((IWindow)window).Resumed();
             window.Page.SendAppearing();
-            window.Page.PropertyChanged += (_, e) =>
-            {
-                if (e.PropertyName == nameof(Shell.CurrentState))
-                    main.Dispatch(() => Show((Shell)window.Page));
-            };
             return window;
         });
     }
 
-    public static Page FirstPage(Window window) => main.Run(() => Show((Shell)window.Page));
-
-    // As the platform's shell renderer does: the page of the shell content that comes into view is
-    // created and appears.
-    static Page Show(Shell shell)
+    public static Page FirstPage(Window window) => main.Run(() =>
     {
-        var content = (IShellContentController)shell.CurrentItem?.CurrentItem?.CurrentItem;
-        if (content == null || content.Page != null)
-            return content?.Page;
-        var page = (Page)content.GetOrCreateContent();
+        var shell = (Shell)window.Page;
+        var page = (Page)((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
         page.SendAppearing();
         return page;
-    }
+    });
 
     /// <summary>The page's texts once the screen has settled (its data may still be on the way): unchanged for a second, within ten.</summary>
     public static IReadOnlyList<string> Texts(Page page)

@@ -210,6 +210,8 @@ public class Store
         foreach (var g in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers.SelectMany(x => (x.SpecialInstructions ?? []).Cast<PresentableObject>().Prepend(x)).Prepend(m)).Prepend(g)))
             g.DisplayText ??= g.Name;
         foreach (var m in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups.SelectMany(m => m.Modifiers))) m.Ingredients ??= [];
+        // Modifier groups are served from the menu's start on, as its recipes are.
+        foreach (var m in seed.Menu.CustomizationGroups.SelectMany(g => g.ModifierGroups)) m.Availability ??= new Availability { Effective = new DateTime(2020, 1, 1) };
         return store;
     }
 

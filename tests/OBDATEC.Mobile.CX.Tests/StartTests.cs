@@ -6,7 +6,6 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Cache;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.ViewModels;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.Views;
 
 namespace OBDATEC.Mobile.CX.Tests;
@@ -48,6 +47,6 @@ public class StartTests(AppFixture app)
 
         Assert.Equal(PermissionStatus.Granted, await Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>());
         await AppFixture.Run(primers.ContinueAsGuestButtonCommand);
-        await AppFixture.Showing<HomeViewModel>();
+        Assert.Equal("//AppShell/Home", await AppFixture.OnMain(() => Shell.Current.CurrentState.Location.OriginalString));
     }
 }

@@ -45,7 +45,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job11_TheCartTotalsItsItemsAndCheckoutOffersTheStoresPickupMethods()
     {
-        await SignedInAsync();
+        await FundedAsync();
         var cart = await CartAsync(null, 1001, 3001);
         Assert.Equal(["Classic Burger", "Fries"], await OnMain(() => cart.CartItemViewModels.Select(i => i.Title).ToList()));
         Assert.Equal(8.75m, await OnMain(() => cart.Total)); // 5.49 + 2.59, 8.25 % tax
@@ -57,7 +57,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job11_ADeliveryAsksForATipAndCheckoutAddsItToTheQuotedFees()
     {
-        await SignedInAsync();
+        await FundedAsync();
         deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
         var cart = await CartAsync(PickupType.Delivery, 1001);
         await Run(cart.CheckOutCommand);
@@ -184,14 +184,21 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(string.Format(AppStrings.OrderNumberText, order.Info.OrderNumber), receipt.OrderNumber);
     }
 
+    /// <summary>A new user whose stored-value card holds $20: on a device without Google Pay it is the one way to pay.</summary>
+    async Task<string> FundedAsync()
+    {
+        var email = await SignedInAsync();
+        OnBackend(s => s.Cards[s.Accounts[email].CardNumber].Balance = 20m);
+        return email;
+    }
+
     /// <summary>
     /// A new user's ASAP order of the recipes, paid from a stored-value card holding $20, and its status page.
     /// The tests order different recipes: the app asks before placing an order of the same total as one placed minutes ago.
     /// </summary>
     async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> PlacedAsync<T>(PickupType pickupType, params int[] recipeIds) where T : class
     {
-        var email = await SignedInAsync();
-        OnBackend(s => s.Cards[s.Accounts[email].CardNumber].Balance = 20m);
+        var email = await FundedAsync();
         var checkout = await CheckoutAsync(pickupType, recipeIds);
         await Run(checkout.PlaceOrderCommand);
         var status = await Settled<T>();
