@@ -111,7 +111,7 @@ public sealed class AppFixture : IAsyncLifetime
             command.Execute(parameter);
     });
 
-    /// <summary>Taps a command that waits on the user (a dialog, a popup) and goes on without waiting for it.</summary>
+    /// <summary>Taps a command that waits on the user (a dialog, a popup): the test answers it, then awaits the task.</summary>
     public static Task Tap(ICommand command, object parameter = null) => Run(command, parameter);
 
     public static async Task<T> Until<T>(Func<T> value, string what) where T : class
