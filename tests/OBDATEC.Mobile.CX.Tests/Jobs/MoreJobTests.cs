@@ -190,6 +190,8 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         await Run(restaurant.ContinueCommand);
 
         var experience = await Showing<YourExperienceViewModel>();
+        // The page fills its fields from the flow once it has appeared; the user types after that.
+        await Until(() => experience.IsInitialized ? experience : null, "the experience page filled");
         await Run(experience.ContinueCommand);
         Assert.Equal([AppStrings.EmptyFiledErrorMessage], experience.ExperienceText.Errors);
         await OnMain(() => experience.ExperienceText.Value = "The points did not arrive.");
