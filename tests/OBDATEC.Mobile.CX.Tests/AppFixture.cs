@@ -144,16 +144,18 @@ public sealed class AppFixture : IAsyncLifetime
         return await Showing<T>();
     }
 
-    /// <summary>Waits for the app's dialog, taps the button titled <paramref name="tap"/> (the first when null) and gives the dialog's texts.</summary>
+    /// <summary>Waits for the app's dialog on top offering <paramref name="tap"/> (any when null), taps that button (the first when null) and gives the dialog's texts.</summary>
     public static async Task<List<string>> Dialog(string tap = null)
     {
-        var dialog = await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "dialog");
+        Func<Button, bool> offered = b => b.CommandParameter is DialogButtonItem item && (tap == null || item.Title == tap);
+        var dialog = await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Tree(d).OfType<Button>().Any(offered) ? d : null,
+            tap == null ? "dialog" : $"dialog with {tap}");
         return await OnMain(() =>
         {
             var all = Tree(dialog).ToList();
             var texts = all.Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null })
                 .Where(t => !string.IsNullOrWhiteSpace(t)).ToList();
-            var button = all.OfType<Button>().First(b => b.CommandParameter is DialogButtonItem item && (tap == null || item.Title == tap));
+            var button = all.OfType<Button>().First(offered);
             ((IButtonController)button).SendClicked();
             return texts;
         });

@@ -252,8 +252,8 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
     }
 
     /// <summary>
-    /// Taps a command that asks with a dialog, waits for that dialog (not one left open before, as the
-    /// start's update notice), taps <paramref name="tap"/> and gives the command's run and the dialog's texts.
+    /// Taps a command that asks with a dialog, waits for that dialog (not one left open before it),
+    /// taps <paramref name="tap"/> and gives the command's run and the dialog's texts.
     /// </summary>
     static async Task<(Task Run, List<string> Texts)> Asked(ICommand command, string tap = null, object parameter = null)
     {

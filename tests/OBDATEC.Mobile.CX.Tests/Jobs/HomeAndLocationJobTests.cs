@@ -197,7 +197,7 @@ public class HomeAndLocationJobTests(AppFixture app)
         await Run(location.LocationModeToggledCommand, location.LocationModeOptions[index]);
     }
 
-    /// <summary>Taps a command that shows a dialog (the start's version dialog may be up already), types into its text box and taps a button (the first when null).</summary>
+    /// <summary>Taps a command that shows a new dialog (not one left open before it), types into its text box and taps a button (the first when null).</summary>
     static async Task<List<string>> NewDialog(System.Windows.Input.ICommand command, string typed = null, string tap = null)
     {
         Func<int> count = () => Shown().OfType<OBDATEC.Mobile.CX.Maui.Controls.CustomDialogView>().Count();

@@ -272,7 +272,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         return await Showing<TransferGiftCardBalanceViewModel>();
     }
 
-    /// <summary>Waits for the app's dialog that shows <paramref name="text"/> on top (the start's version notice may lie under it) and taps it.</summary>
+    /// <summary>Waits for the app's dialog that shows <paramref name="text"/> on top and taps it.</summary>
     static async Task DialogWith(string text, string tap = null)
     {
         await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Texts(d).Contains(text) ? d : null, text);

@@ -76,19 +76,6 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         return await Showing<T>();
     }
 
-    /// <summary>
-    /// Taps the button of the dialog the step brings up: the start's version dialog stays open under it
-    /// (its only button does not close it), so the fixture's Dialog waits for this one on top first.
-    /// </summary>
-    static async Task<List<string>> Answer(string tap)
-    {
-        await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Buttons(d).Contains(tap) ? d : null, $"dialog with {tap}");
-        return await Dialog(tap);
-    }
-
-    static IEnumerable<string> Buttons(Element e) =>
-        (e is Button b ? [b.Text] : Enumerable.Empty<string>()).Concat(((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Buttons));
-
     /// <summary>Taps a tab of the Rewards page's toggle as its ToggleView does.</summary>
     static async Task Toggle(RewardsViewModel rewards, RewardTemplate tab)
     {
@@ -138,7 +125,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
             .FirstOrDefault(r => r.ItemName == "Medium Fries" && r.IsAvailable), "available fries reward");
 
         var redeem = Tap(all.RewardSelectedCommand, fries);
-        Assert.Contains("Medium Fries", await Answer(AppStrings.AllRewardsRedeemRewardCTAText));
+        Assert.Contains("Medium Fries", await Dialog(AppStrings.AllRewardsRedeemRewardCTAText));
         await redeem;
 
         Assert.Equal(200, Points(email));
@@ -147,7 +134,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal("Medium Fries", reward.ItemName);
 
         var refund = Tap(mine.RefundPointsForRewardCommand, reward);
-        await Answer(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
+        await Dialog(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
         await refund;
         Assert.Equal(400, Points(email));
         Assert.Equal(400, mine.RewardsPoints);
@@ -169,10 +156,10 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.False(all.ActiveCategoriesFilteredByType.SelectMany(c => c.Rewards).Single(r => r.ItemName == "Logo T-Shirt").IsAvailable);
 
         var redeem = Tap(all.RewardSelectedCommand, code);
-        await Answer(AppStrings.RedeemPointsLabel);
+        await Dialog(AppStrings.RedeemPointsLabel);
         await redeem;
         var confirmation = await Showing<DiscountCodeConfirmationViewModel>();
-        Assert.Contains(AppStrings.ExclusiveRetailDiscountCodeSuccessOverlayMsg, await Answer(AppStrings.OkGotIt));
+        Assert.Contains(AppStrings.ExclusiveRetailDiscountCodeSuccessOverlayMsg, await Dialog(AppStrings.OkGotIt));
         Assert.Equal(("300", email), (confirmation.RedeemedDiscountCodePointsCost, confirmation.UserEmail));
         Assert.Equal(100, Points(email));
         Assert.Equal(100, all.RewardsPoints);
@@ -194,7 +181,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         await Settled();
         await Run(mine.RefreshTabDataCommand);
         var refund = Tap(mine.RefundPointsForRewardCommand, await Until(() => mine.RedeemedRewards?.Count == 2 ? mine.RedeemedRewards[0] : null, "two rewards"));
-        await Answer(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
+        await Dialog(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
         await refund;
 
         await Toggle(rewards, RewardTemplate.AllRewards);
@@ -211,7 +198,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.True(scan.IsDetecting);
 
         var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = "400012345678" });
-        Assert.Contains("Your coupon has been added", await Answer(AppStrings.OkGotIt));
+        Assert.Contains("Your coupon has been added", await Dialog(AppStrings.OkGotIt));
         await read;
 
         Assert.Same(rewards, await Showing<RewardsViewModel>());
@@ -239,7 +226,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var scan = await Earn<ScanOfferCouponViewModel>(ItemType.AddCoupon);
 
         var read = Tap(scan.ScanResultCommand, new BarcodeResult { Value = barcode });
-        Assert.Contains(title, await Answer(AppStrings.OkGotIt));
+        Assert.Contains(title, await Dialog(AppStrings.OkGotIt));
         await read;
         Assert.True(scan.IsDetecting);
     }
