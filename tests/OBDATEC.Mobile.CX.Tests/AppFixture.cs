@@ -161,7 +161,8 @@ public sealed class AppFixture : IAsyncLifetime
         });
     }
 
-    static IEnumerable<Element> Tree(Element element) =>
+    /// <summary>The element and all the views under it.</summary>
+    public static IEnumerable<Element> Tree(Element element) =>
         new[] { element }.Concat(((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Tree));
 
     public static string NewEmail() => $"user{Interlocked.Increment(ref users)}.{Guid.NewGuid():N}@example.com";

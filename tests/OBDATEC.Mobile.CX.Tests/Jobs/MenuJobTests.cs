@@ -123,7 +123,13 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         // patty 250 kcal, 19 g fat, 370 mg sodium + cheese 42 kcal, 3.2 g, 137 mg, rounded to the nearest 5 kcal, 0.5 g, 5 mg
         Assert.Equal(("290", "22", "505"), (nutrition.TotalCalories, nutrition.TotalFats, nutrition.SodiumValue));
         Assert.Equal(["Soy", "Milk"], nutrition.AllergenItems.Select(a => a.Name));
-        await Run(nutrition.CloseCommand);
+        // the page shows them, and its close button takes it away
+        var page = await OnMain(() => Shown().Last(p => p.BindingContext == nutrition));
+        var labels = await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList());
+        Assert.Contains("290", labels);
+        Assert.Contains("505", labels);
+        await OnMain(() => { ((IButtonController)Tree(page).OfType<Button>().First()).SendClicked(); return true; });
+        await Until(() => Shown().Contains(page) ? null : page, "the nutrition page closed");
     }
 
     [Fact]

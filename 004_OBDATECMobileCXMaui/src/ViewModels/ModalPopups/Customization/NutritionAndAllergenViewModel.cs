@@ -197,5 +197,11 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization
         /// same.
         /// </summary>
         public RangeObservableCollection<AllergenItemViewModel> AllergenItems { get; set; } = new RangeObservableCollection<AllergenItemViewModel>();
+
+        /// <summary>
+        /// The view gives a double tap on each value this command. Nothing in the app says what
+        /// editing a nutrition value does, so none is set and the double tap does nothing.
+        /// </summary>
+        public IRelayCommand EditInteractionFormFieldsCommand { get; }
     }
 }

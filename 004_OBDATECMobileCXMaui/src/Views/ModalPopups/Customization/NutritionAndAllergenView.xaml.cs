@@ -5,11 +5,9 @@ namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.Customization;
 
 public partial class NutritionAndAllergenView : BaseContentPage
 {
-    public NutritionAndAllergenView(NutritionAndAllergenViewModel viewModel)
+    public NutritionAndAllergenView(NutritionAndAllergenViewModel viewModel) : this()
     {
-        InitializeComponent();
-
-        // The markup's bindings resolve against the view model supplied by the caller.
+        // The bindings made by this() resolve against the view model supplied by the caller.
         BindingContext = viewModel;
     }
 }
