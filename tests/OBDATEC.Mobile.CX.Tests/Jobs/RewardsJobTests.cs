@@ -7,6 +7,7 @@ using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.Services.Offers;
 using OBDATEC.Mobile.CX.Maui.Services.Rewards;
@@ -139,6 +140,17 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(400, Points(email));
         Assert.Equal(400, mine.RewardsPoints);
         Assert.False(mine.HasRedeemedRewardsInAccount);
+    }
+
+    [Fact]
+    public async Task Job16_AGuestOnTheRewardsTabSeesAllRewardsWithoutAskingForAMembersRewards()
+    {
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
+        var before = app.Requests.Count;
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        await Until(() => rewards.IsGuestUser && rewards.IsViewingAllRewards ? rewards : null, "all rewards for a guest");
+        await Settled();
+        Assert.DoesNotContain(app.Requests.Skip(before), r => r.Url.Contains("/me/"));
     }
 
     [Fact]

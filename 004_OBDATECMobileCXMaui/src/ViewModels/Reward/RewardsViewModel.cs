@@ -73,8 +73,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Reward
             else
             {
                 // With no requested tab, a member holding at least one reward starts on My
-                // Rewards; a null result or an empty list falls back to All Rewards.
-                var myPoints = await rewardsService.GetMyPointsRewardsItemsAsync(fromCache: false);
+                // Rewards; a guest, a null result or an empty list falls back to All Rewards.
+                var myPoints = IsGuestUser ? null : await rewardsService.GetMyPointsRewardsItemsAsync(fromCache: false);
                 if ((myPoints?.Items?.Count ?? 0) > 0)
                 {
                     await SelectTabAsync(RewardTemplate.MyRewards);
