@@ -137,6 +137,29 @@ public sealed class AppFixture : IAsyncLifetime
     public static Task<T> Showing<T>() where T : class =>
         Until(() => Shown().Select(p => p.BindingContext).OfType<T>().LastOrDefault(), typeof(T).Name);
 
+    /// <summary>
+    /// Opens a tab at its root as the user taps it; the first time, its page is made and
+    /// appears as the platform does it. On the tab already shown, the closed sign-in page over it uncovers it.
+    /// </summary>
+    public static async Task<T> Tab<T>(string tab) where T : class
+    {
+        var shown = await OnMain(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/" + tab));
+        await OnMain(() => Get<INavigationService>().NavigateToAsync("//" + tab));
+        await OnMain(async () =>
+        {
+            var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
+            if (content.Page == null)
+                content.GetOrCreateContent().SendAppearing();
+            else if (shown && Shell.Current.Navigation.NavigationStack.Count == 1)
+            {
+                content.Page.SendDisappearing();
+                content.Page.SendAppearing();
+            }
+            await Shell.Current.Navigation.PopToRootAsync(false);
+        });
+        return await Showing<T>();
+    }
+
     /// <summary>Navigates as the app does (MauiNavigationService) and gives the page's view model.</summary>
     public static async Task<T> Open<T>(object parameters = null) where T : class
     {

@@ -239,7 +239,7 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         await SignedInAsync();
         var cart = Get<IShoppingCartService>();
         await cart.InsertUserMealIntoCacheAsync(new UserMeal { Recipes = [new MealRecipe { Quantity = 2 }] });
-        var more = await MoreTab();
+        var more = await Tab<MoreViewModel>("More");
         var signOut = await Until(() => more.MoreItemViewModels.SelectMany(g => g).FirstOrDefault(i => i.NavigateTo == NavigateTo.ReturnToHomescreen), "sign-out item");
 
         var (signingOut, texts) = await Asked(more.TapMoreMenuItemCommand, AppStrings.YesSignOutText, signOut);
@@ -298,18 +298,6 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         await Run(reset.ValidateTempPasswordTextCommand);
         await Run(reset.ValidateNewPasswordTextCommand);
         await Run(reset.ValidateConfirmPasswordTextCommand);
-    }
-
-    /// <summary>The More tab as the user taps it; the platform builds its page on the first visit and shows it.</summary>
-    static async Task<MoreViewModel> MoreTab()
-    {
-        await OnMain(() => Shell.Current.GoToAsync("//More"));
-        return await OnMain(() =>
-        {
-            var page = (Page)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
-            page.SendAppearing();
-            return (MoreViewModel)page.BindingContext;
-        });
     }
 
     static async Task Fill(LogInViewModel logIn, string email, string password)

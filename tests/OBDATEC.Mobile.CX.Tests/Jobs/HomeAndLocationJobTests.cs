@@ -155,11 +155,10 @@ public class HomeAndLocationJobTests(AppFixture app)
         await LeaveOrderTab();
     }
 
-    /// <summary>The Home tab as the user opens it (the platform creates its page), past the first-run tutorial.</summary>
+    /// <summary>The Home tab as the user opens it, past the first-run tutorial.</summary>
     static async Task<HomeViewModel> Home()
     {
-        await OnMain(() => Get<INavigationService>().NavigateToAsync("//Home", null));
-        var home = await Until(() => ((Page)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent()).BindingContext as HomeViewModel, "home page");
+        var home = await Tab<HomeViewModel>("Home");
         await Task.Delay(500);
         if (await OnMain(() => Shown().Select(p => p.BindingContext).OfType<TutorialViewModel>().FirstOrDefault()) is { } tutorial)
             await Run(tutorial.CloseCommand);

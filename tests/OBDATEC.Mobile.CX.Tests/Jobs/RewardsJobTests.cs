@@ -54,29 +54,6 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
 
     void AddPoints(string email, int points) { lock (app.Backend.Store) app.Backend.Store.Accounts[email].AddPoints(points, "Granted by the test"); }
 
-    /// <summary>
-    /// Opens a tab at its root as the member does after signing in; the first time, its page is made and
-    /// appears as the platform does it. On the tab already shown, the closed sign-in page over it uncovers it.
-    /// </summary>
-    static async Task<T> Tab<T>(string tab) where T : class
-    {
-        var shown = await OnMain(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/" + tab));
-        await OnMain(() => Get<INavigationService>().NavigateToAsync("//" + tab));
-        await OnMain(async () =>
-        {
-            var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
-            if (content.Page == null)
-                content.GetOrCreateContent().SendAppearing();
-            else if (shown && Shell.Current.Navigation.NavigationStack.Count == 1)
-            {
-                content.Page.SendDisappearing();
-                content.Page.SendAppearing();
-            }
-            await Shell.Current.Navigation.PopToRootAsync(false);
-        });
-        return await Showing<T>();
-    }
-
     /// <summary>Taps a tab of the Rewards page's toggle as its ToggleView does.</summary>
     static async Task Toggle(RewardsViewModel rewards, RewardTemplate tab)
     {
