@@ -54,6 +54,18 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
 
     void AddPoints(string email, int points) { lock (app.Backend.Store) app.Backend.Store.Accounts[email].AddPoints(points, "Granted by the test"); }
 
+    /// <summary>A new member given 300 points, on the Rewards tab's All Rewards, its list loaded afresh.</summary>
+    async Task<(string Email, RewardsViewModel Rewards)> MemberWith300PointsOnAllRewards()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
+        await Settled();
+        await Run(rewards.AllRewardsViewModel.RefreshTabDataCommand);
+        return (email, rewards);
+    }
+
     /// <summary>Taps a tab of the Rewards page's toggle as its ToggleView does.</summary>
     static async Task Toggle(RewardsViewModel rewards, RewardTemplate tab)
     {
@@ -92,13 +104,8 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job16_RedeemingARewardSpendsItsPointsAndARefundGivesThemBack()
     {
-        var email = await SignedInAsync();
-        AddPoints(email, 300);
-        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var (email, rewards) = await MemberWith300PointsOnAllRewards();
         var all = rewards.AllRewardsViewModel;
-        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
-        await Settled();
-        await Run(all.RefreshTabDataCommand);
         var fries = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardMenuItem>()
             .FirstOrDefault(r => r.ItemName == "Medium Fries" && r.IsAvailable), "available fries reward");
 
@@ -133,13 +140,8 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job16_ADiscountCodeRewardSpendsItsPointsAndConfirmsTheCodeGoesByEmail()
     {
-        var email = await SignedInAsync();
-        AddPoints(email, 300);
-        var rewards = await Tab<RewardsViewModel>("Rewards");
+        var (email, rewards) = await MemberWith300PointsOnAllRewards();
         var all = rewards.AllRewardsViewModel;
-        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
-        await Settled();
-        await Run(all.RefreshTabDataCommand);
         var code = await Until(() => all.ActiveCategoriesFilteredByType?.SelectMany(c => c.Rewards).OfType<RewardExclusiveItem>()
             .FirstOrDefault(r => r.ItemName == "Shop Discount" && r.IsAvailable), "available discount code reward");
         Assert.False(all.ActiveCategoriesFilteredByType.SelectMany(c => c.Rewards).Single(r => r.ItemName == "Logo T-Shirt").IsAvailable);
