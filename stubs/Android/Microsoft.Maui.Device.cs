@@ -2,8 +2,9 @@
 // SharedPreferences) and SecureStorage kept in files (folder: DEVICE_DATA_DIR, default
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
-// running the app's Android build, not phone hardware), its one installed package, the app,
-// and the other apps it opens links with.
+// running the app's Android build, not phone hardware), its locale (DEVICE_LOCALE, default
+// en-US) as the app's culture, its one installed package, the app, and the other apps it
+// opens links with.
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -32,6 +33,9 @@ namespace Microsoft.Maui
 		// MAUI's platform builds supply these defaults; its SetDefault hooks are internal.
 		internal static void Install ()
 		{
+			// Android starts the app in the device's locale.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture =
+				new CultureInfo (Environment.GetEnvironmentVariable ("DEVICE_LOCALE") ?? "en-US");
 			Set (typeof (Storage.Preferences), "SetDefault", new FilePreferences (Preferences));
 			Set (typeof (SecureStorage), "SetDefault", new FileSecureStorage (new KeyValueFile (Path.Combine (dir, "securestorage.json"))));
 			Set (typeof (Geolocation), "SetDefault", new SettingGeolocation (Environment.GetEnvironmentVariable ("DEVICE_LOCATION")));

@@ -137,6 +137,10 @@ public sealed class AppFixture : IAsyncLifetime
     public static Task<T> Showing<T>() where T : class =>
         Until(() => Shown().Select(p => p.BindingContext).OfType<T>().LastOrDefault(), typeof(T).Name);
 
+    /// <summary>The page on screen whose view model is <paramref name="viewModel"/>.</summary>
+    public static Task<Page> PageOf(object viewModel) =>
+        Until(() => Shown().LastOrDefault(p => p.BindingContext == viewModel), viewModel.GetType().Name + "'s page");
+
     /// <summary>
     /// Opens a tab at its root as the user taps it; the first time, its page is made and
     /// appears as the platform does it. On the tab already shown, the closed sign-in page over it uncovers it.
@@ -183,6 +187,72 @@ public sealed class AppFixture : IAsyncLifetime
             return texts;
         });
     }
+
+    /// <summary>
+    /// Types into the field under <paramref name="root"/> whose placeholder, automation id or title is
+    /// <paramref name="field"/>, as the user does: it takes the focus, clears, gets the text one
+    /// character at a time (its mask applies) and loses the focus. Gives the text the field shows.
+    /// </summary>
+    public static Task<string> Type(Element root, string field, string text) => OnMain(() =>
+    {
+        var input = Tree(root).OfType<InputView>().First(i => i.IsVisible && Names(i).Contains(field));
+        ((IView)input).IsFocused = true;
+        input.Text = "";
+        foreach (var c in text)
+            input.Text += c;
+        ((IView)input).IsFocused = false;
+        return input.Text;
+    });
+
+    static IEnumerable<string> Names(InputView input) =>
+        new[] { input.Placeholder, input.AutomationId }.Concat(Ancestors(input).OfType<CustomBaseInputView>().SelectMany(v => new[] { v.TitleText, v.PlaceholderText, v.AutomationId }));
+
+    static IEnumerable<Element> Ancestors(Element element)
+    {
+        for (var e = element.Parent; e != null; e = e.Parent)
+            yield return e;
+    }
+
+    /// <summary>The visible button under <paramref name="root"/> showing <paramref name="text"/>.</summary>
+    public static Task<Button> ButtonOf(Element root, string text) =>
+        Until(() => Tree(root).OfType<Button>().FirstOrDefault(b => b.Text == text && b.IsVisible && Ancestors(b).OfType<VisualElement>().All(a => a.IsVisible)), $"button {text}");
+
+    /// <summary>
+    /// Taps the button under <paramref name="root"/> showing <paramref name="text"/> as the user does;
+    /// a disabled button can't be tapped. Ends when its command has run: for a command that waits on
+    /// the user (a dialog, a popup), start it, answer, then await.
+    /// </summary>
+    public static async Task Press(Element root, string text)
+    {
+        var button = await ButtonOf(root, text);
+        var running = await OnMain<Task>(() =>
+        {
+            if (!button.IsEnabled)
+                throw new InvalidOperationException($"The button {text} is disabled");
+            ((IButtonController)button).SendClicked();
+            return (button.Command as IAsyncRelayCommand)?.ExecutionTask ?? Task.CompletedTask;
+        });
+        await running.WaitAsync(Timeout);
+    }
+
+    /// <summary>Taps the visible text <paramref name="text"/> under <paramref name="root"/>: the nearest tap gesture on it or around it runs.</summary>
+    public static Task Touch(Element root, string text) => OnMain(() =>
+    {
+        var label = Tree(root).OfType<Label>().First(l => l.Text == text && l.IsVisible);
+        var view = new[] { label }.Concat(Ancestors(label)).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+        var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().First();
+        typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(tap, [view, null]);
+        return 0;
+    });
+
+    /// <summary>Picks the first item matching <paramref name="item"/> in a list under <paramref name="root"/>, as a tap on it selects it.</summary>
+    public static Task Select<T>(Element root, Func<T, bool> item) => OnMain(() =>
+    {
+        var list = Tree(root).OfType<SelectableItemsView>().First(l => l.ItemsSource?.OfType<T>().Any(item) == true);
+        list.SelectedItem = list.ItemsSource.OfType<T>().First(item);
+        return 0;
+    });
 
     /// <summary>The element and all the views under it.</summary>
     public static IEnumerable<Element> Tree(Element element) =>

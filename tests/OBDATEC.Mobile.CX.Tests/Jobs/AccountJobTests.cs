@@ -40,19 +40,15 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
     {
         var email = NewEmail();
         var signUp = await Open<SignUpViewModel>();
-        await OnMain(() =>
-        {
-            signUp.FirstName.Value = " Grace ";
-            signUp.LastName.Value = "Hopper";
-            signUp.ZipCode.Value = "10001";
-            signUp.Email.Value = email;
-            signUp.Password.Value = signUp.ConfirmPassword.Value = Password;
-            return 0;
-        });
-        await Run(signUp.ValidateConfirmPasswordTextCommand);
-        Assert.False(signUp.IsButtonDisabled);
+        var page = await PageOf(signUp);
+        await Type(page, "First Name", " Grace ");
+        await Type(page, "Last Name", "Hopper");
+        await Type(page, "ZIP Code (optional)", "10001");
+        await Type(page, "Email", email);
+        await Type(page, "Password", Password);
+        await Type(page, "Confirm Password", Password);
 
-        var creating = Tap(signUp.CreateAccountNowCommand);
+        var creating = Press(page, "CREATE ACCOUNT");
         var terms = await Showing<TermAndConditionViewModel>();
         Assert.Contains("<html", terms.TncText);
         await OnMain(() => terms.IsAccepted = true);
