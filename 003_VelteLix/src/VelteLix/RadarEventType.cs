@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// The kind of a Radar event; kinds not listed here read as Unknown.
-/// </summary>
-public enum RadarEventType
+namespace VelteLix
 {
-    Unknown, UserExitedGeofence, UserUpdatedTrip, UserStoppedTrip
+    /// <summary>
+    /// The kind of a Radar event; kinds not listed here read as Unknown.
+    /// </summary>
+    public enum RadarEventType
+    {
+        Unknown, UserExitedGeofence, UserUpdatedTrip, UserStoppedTrip
+    }
 }

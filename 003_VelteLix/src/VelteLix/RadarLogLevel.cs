@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// How much the SDK logs.
-/// </summary>
-public enum RadarLogLevel
+namespace VelteLix
 {
-    Debug
+    /// <summary>
+    /// How much the SDK logs.
+    /// </summary>
+    public enum RadarLogLevel
+    {
+        Debug
+    }
 }

@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// A travel mode for trips and routes.
-/// </summary>
-public enum RadarRouteMode
+namespace VelteLix
 {
-    Car
+    /// <summary>
+    /// A travel mode for trips and routes.
+    /// </summary>
+    public enum RadarRouteMode
+    {
+        Car
+    }
 }

@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// Units for route distances.
-/// </summary>
-public enum RadarRouteUnits
+namespace VelteLix
 {
-    Imperial, Metric
+    /// <summary>
+    /// Units for route distances.
+    /// </summary>
+    public enum RadarRouteUnits
+    {
+        Imperial, Metric
+    }
 }

@@ -1,11 +1,12 @@
-namespace VelteLix;
-
-/// <summary>
-/// Holds the one Radar SDK instance the app talks to; Initialize sets it.
-/// </summary>
-public static class RadarSingleton
+namespace VelteLix
 {
-    public static RadarSDKImpl Radar { get; private set; }
+    /// <summary>
+    /// Holds the one Radar SDK instance the app talks to; Initialize sets it.
+    /// </summary>
+    public static class RadarSingleton
+    {
+        public static RadarSDKImpl Radar { get; private set; }
 
-    public static void Initialize(RadarSDKImpl radar) => Radar = radar;
+        public static void Initialize(RadarSDKImpl radar) => Radar = radar;
+    }
 }

@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// The accuracy asked of the location provider.
-/// </summary>
-public enum RadarTrackingOptionsDesiredAccuracy
+namespace VelteLix
 {
-    Medium
+    /// <summary>
+    /// The accuracy asked of the location provider.
+    /// </summary>
+    public enum RadarTrackingOptionsDesiredAccuracy
+    {
+        Medium
+    }
 }

@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// Whether failed location updates are sent again later.
-/// </summary>
-public enum RadarTrackingOptionsReplay
+namespace VelteLix
 {
-    None
+    /// <summary>
+    /// Whether failed location updates are sent again later.
+    /// </summary>
+    public enum RadarTrackingOptionsReplay
+    {
+        None
+    }
 }

@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// Which location updates are sent to the server.
-/// </summary>
-public enum RadarTrackingOptionsSync
+namespace VelteLix
 {
-    Server
+    /// <summary>
+    /// Which location updates are sent to the server.
+    /// </summary>
+    public enum RadarTrackingOptionsSync
+    {
+        Server
+    }
 }

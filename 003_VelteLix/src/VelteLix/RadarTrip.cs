@@ -1,17 +1,18 @@
-namespace VelteLix;
-
-/// <summary>
-/// A trip and where it is going.
-/// </summary>
-public class RadarTrip
+namespace VelteLix
 {
-    public RadarTripStatus Status { get; set; }
-
-    public string DestinationGeofenceExternalId { get; set; }
-
-    internal static RadarTrip From(AndroidBinding.RadarTrip trip) => trip == null ? null : new RadarTrip
+    /// <summary>
+    /// A trip and where it is going.
+    /// </summary>
+    public class RadarTrip
     {
-        Status = RadarSDKImpl.ToEnum(trip.Status, RadarTripStatus.Unknown),
-        DestinationGeofenceExternalId = trip.DestinationGeofenceExternalId
-    };
+        public RadarTripStatus Status { get; set; }
+
+        public string DestinationGeofenceExternalId { get; set; }
+
+        internal static RadarTrip From(AndroidBinding.RadarTrip trip) => trip == null ? null : new RadarTrip
+        {
+            Status = RadarSDKImpl.ToEnum(trip.Status, RadarTripStatus.Unknown),
+            DestinationGeofenceExternalId = trip.DestinationGeofenceExternalId
+        };
+    }
 }

@@ -1,9 +1,10 @@
-namespace VelteLix;
-
-/// <summary>
-/// A trip's state (the SDK's RadarTrip.RadarTripStatus).
-/// </summary>
-public enum RadarTripStatus
+namespace VelteLix
 {
-    Unknown, Started, Approaching, Arrived, Expired, Completed, Canceled
+    /// <summary>
+    /// A trip's state (the SDK's RadarTrip.RadarTripStatus).
+    /// </summary>
+    public enum RadarTripStatus
+    {
+        Unknown, Started, Approaching, Arrived, Expired, Completed, Canceled
+    }
 }

@@ -1,17 +1,18 @@
-namespace VelteLix;
-
-/// <summary>
-/// The tracked user: the trip under way and the geofences the user is in.
-/// </summary>
-public class RadarUser
+namespace VelteLix
 {
-    public RadarTrip Trip { get; set; }
-
-    public IEnumerable<RadarGeofence> Geofences { get; set; }
-
-    internal static RadarUser From(AndroidBinding.RadarUser user) => user == null ? null : new RadarUser
+    /// <summary>
+    /// The tracked user: the trip under way and the geofences the user is in.
+    /// </summary>
+    public class RadarUser
     {
-        Trip = RadarTrip.From(user.Trip),
-        Geofences = user.GetGeofences()?.Select(RadarGeofence.From).ToArray()
-    };
+        public RadarTrip Trip { get; set; }
+
+        public IEnumerable<RadarGeofence> Geofences { get; set; }
+
+        internal static RadarUser From(AndroidBinding.RadarUser user) => user == null ? null : new RadarUser
+        {
+            Trip = RadarTrip.From(user.Trip),
+            Geofences = user.GetGeofences()?.Select(RadarGeofence.From).ToArray()
+        };
+    }
 }

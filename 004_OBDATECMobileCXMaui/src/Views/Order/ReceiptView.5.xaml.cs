@@ -12,8 +12,7 @@ public partial class ReceiptView : BaseContentPage
     /// </summary>
     public ReceiptView()
     {
-        // Must run first so named XAML elements exist before any use.
-        // Builds the compiled XAML content; must run before the page is used.
+        // Builds the page's content (in C#: ReceiptView.2.xaml.cs); must run before the page is used.
         InitializeComponent();
 
         Loaded += ReceiptView_Loaded;

@@ -5,7 +5,6 @@ using OBDATEC.Mobile.CX.Client.Services.Providers.Launcher;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Maui.Services;
 using OBDATEC.Mobile.CX.Maui.Exceptions;
-using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
