@@ -37,6 +37,8 @@ public static class AccountRoutes
             {
                 Id = Guid.NewGuid().ToString(),
                 Password = r.Password,
+                // The app signs up only once the member has agreed to the terms it shows: the latest.
+                TncVersion = c.S.Seed.TncVersion,
                 ReferralCode = Store.Digits(8),
                 CardNumber = "600649" + Store.Digits(10),
                 User = new User
@@ -262,7 +264,7 @@ public static class AccountRoutes
             if (!Regex.IsMatch(email.Trim(), @"^[^@\s]+@[^@\s]+\.[^@\s]+$")) throw ApiError.Bad(ErrorCode.EmailNotAllowed);
             if (s.Accounts.ContainsKey(email.Trim())) throw ApiError.Bad(ErrorCode.EmailAlreadyInUse);
         }
-        if (zip != null && !Regex.IsMatch(zip, @"^\d{5}$")) throw ApiError.Bad(ErrorCode.InvalidZipcode);
+        if (!string.IsNullOrEmpty(zip) && !Regex.IsMatch(zip, @"^\d{5}$")) throw ApiError.Bad(ErrorCode.InvalidZipcode);
         if (password != null) CheckPassword(password);
         if (dateOfBirth != null && (!DateTime.TryParse(dateOfBirth, out var dob) || dob > DateTime.Today.AddYears(-13))) throw ApiError.Bad(ErrorCode.AgeNotAppropriate);
     }

@@ -1,3 +1,5 @@
+using OBDATEC.Mobile.CX.Maui.Converters;
+
 namespace OBDATEC.Mobile.CX.Maui.Controls;
 
 public partial class CustomEditorView : CustomBaseInputView
@@ -19,7 +21,9 @@ public partial class CustomEditorView : CustomBaseInputView
 
         var title = new Label();
         title.SetBinding(Label.TextProperty, new Binding(nameof(TitleText), source: this));
-        Content = new VerticalStackLayout { Children = { title, editor } };
+        var error = new Label();
+        error.SetBinding(Label.TextProperty, new Binding("InputValidator.Errors", source: this, converter: new FirstValidationErrorConverter()));
+        Content = new VerticalStackLayout { Children = { title, editor, error } };
     }
 
     public CustomEditorView()

@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using CommunityToolkit.Maui.Behaviors;
 using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Maui.Converters;
 
 namespace OBDATEC.Mobile.CX.Maui.Controls;
 
@@ -141,7 +142,9 @@ public partial class CustomEntryView : CustomBaseInputView
 
         var title = new Label();
         title.SetBinding(Label.TextProperty, new Binding(nameof(TitleText), source: this));
-        Content = new VerticalStackLayout { Children = { title, entry } };
+        var error = new Label();
+        error.SetBinding(Label.TextProperty, new Binding("InputValidator.Errors", source: this, converter: new FirstValidationErrorConverter()));
+        Content = new VerticalStackLayout { Children = { title, entry, error } };
     }
 
     public CustomEntryView()

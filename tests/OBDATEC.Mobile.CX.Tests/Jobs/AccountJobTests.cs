@@ -43,7 +43,7 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         var page = await PageOf(signUp);
         await Type(page, "First Name", " Grace ");
         await Type(page, "Last Name", "Hopper");
-        await Type(page, "ZIP Code (optional)", "10001");
+        await Type(page, "ZIP Code (optional)", "");
         await Type(page, "Email", email);
         await Type(page, "Password", Password);
         await Type(page, "Confirm Password", Password);
@@ -59,6 +59,7 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(email, SignedInEmail);
         Assert.Equal("Grace", app.Backend.Store.Accounts[email].User.FirstName);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is SignUpViewModel);
+        Assert.True(await Get<IAccountService>().GetIsTermsAndConditionLatestAsync());
     }
 
     [Fact]
@@ -67,9 +68,10 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         var email = await SignedInAsync();
         await OnMain(() => Get<IAccountService>().LogoutAsync());
         var signUp = await Open<SignUpViewModel>();
-        await OnMain(() => signUp.Email.Value = email);
-        await Run(signUp.ValidateFirstNameTextCommand);
-        Assert.Equal([AppStrings.EnterFirstNameText], signUp.FirstName.Errors);
+        var page = await PageOf(signUp);
+        await Type(page, "Email", email);
+        await Type(page, "First Name", "");
+        Assert.Contains(AppStrings.EnterFirstNameText, await Labels(page));
         Assert.True(signUp.IsButtonDisabled);
 
         var (creating, texts) = await Asked(signUp.CreateAccountNowCommand);
@@ -130,14 +132,19 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
 
         var (signingIn, texts) = await Asked(logIn.LogInNowCommand, AppStrings.SendCodeButton);
         Assert.Contains(AppStrings.NewDeviceHeading, texts);
+        Assert.Contains(texts, t => t.Contains(email));
         var popup = await Showing<NewDeviceCodeViewModel>();
+        var page = await PageOf(popup);
         var code = (await Until(() => app.Backend.Outbox.LastOrDefault(m => m.To == email), "code mail")).Body;
 
-        await EnterCode(popup, code == "000000" ? "111-111" : "000-000");
-        Assert.Equal([AppStrings.CodeErrorMessage], popup.FormatedCode.Errors);
+        await Type(page, AppStrings.Code, code == "000000" ? "111111" : "000000");
+        await Press(page, AppStrings.SignInText);
+        Assert.Contains(AppStrings.CodeErrorMessage, await Labels(page));
         Assert.Null(SignedInEmail);
 
-        await EnterCode(popup, code[..3] + "-" + code[3..]);
+        await Type(page, AppStrings.Code, code[..3] + "-" + code[3..]);
+        Assert.DoesNotContain(AppStrings.CodeErrorMessage, await Labels(page));
+        await Press(page, AppStrings.SignInText);
         await signingIn;
         Assert.Equal(email, SignedInEmail);
         Assert.Contains("another-phone", account.Devices);
@@ -304,10 +311,6 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         await Run(logIn.ValidateEmailTextCommand);
     }
 
-    static async Task EnterCode(NewDeviceCodeViewModel popup, string code)
-    {
-        await OnMain(() => popup.FormatedCode.Value = code);
-        await Run(popup.ValidateFormatedCodeCommand);
-        await Run(popup.SignInCommand);
-    }
+    /// <summary>The texts of the labels on <paramref name="page"/>.</summary>
+    static Task<List<string>> Labels(Page page) => OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).Where(t => t != null).ToList());
 }

@@ -235,7 +235,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         await Until(() => card.OnlineGiftCardTransactionItemViewModels.SingleOrDefault(), "the card's history");
         Assert.Equal(balance, card.GiftCardBalance);
         var moving = Run(card.TransferFundsCommand);
-        await DialogWith(balance > 0 ? AppStrings.GiftCardTransferAlertTitle : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);
+        await DialogWith(balance > 0 ? string.Format(AppStrings.GiftCardTransferAlertTitle, card.GiftCardBalance) : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);
         await moving;
 
         if (balance > 0)

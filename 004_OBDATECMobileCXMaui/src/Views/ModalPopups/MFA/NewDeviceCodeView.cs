@@ -1,6 +1,7 @@
 using Mopups.Pages;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using Mopups.Services;
+using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.MFA;
 
 namespace OBDATEC.Mobile.CX.Maui.Views.ModalPopups.MFA;
@@ -18,10 +19,13 @@ public partial class NewDeviceCodeView : PopupPage
 
 	private void InitializeComponent()
 	{
-		var code = new Entry();
-		code.SetBinding(Entry.TextProperty, "FormatedCode.Value");
-		var signInButton = new Button { Text = AppStrings.SignInText };
+		var code = new CustomEntryView { TitleText = AppStrings.Code };
+		code.SetBinding(CustomBaseInputView.TextProperty, "FormatedCode.Value");
+		code.SetBinding(CustomBaseInputView.InputValidatorProperty, nameof(NewDeviceCodeViewModel.FormatedCode));
+		code.SetBinding(CustomBaseInputView.TextChangedCommandProperty, nameof(NewDeviceCodeViewModel.ValidateFormatedCodeCommand));
+		var signInButton = new ExtendedButton { Text = AppStrings.SignInText };
 		signInButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.SignInCommand));
+		signInButton.SetBinding(ExtendedButton.IsDisabledProperty, nameof(NewDeviceCodeViewModel.IsButtonDisabled));
 		var resendButton = new Button { Text = AppStrings.ResendEmailButton };
 		resendButton.SetBinding(Button.CommandProperty, nameof(NewDeviceCodeViewModel.ResendEmailCommand));
 		var closeButton = new Button { Text = AppStrings.CloseButton };
