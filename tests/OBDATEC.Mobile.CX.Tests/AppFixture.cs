@@ -270,4 +270,24 @@ public sealed class AppFixture : IAsyncLifetime
         });
         return email;
     }
+
+    /// <summary>
+    /// Picks <paramref name="item"/> (as the picker shows it) in the visible picker under <paramref name="root"/> titled
+    /// <paramref name="title"/>, as the device's picker dialog does: the picker takes the focus, the item is chosen, Done runs
+    /// its DoneButtonCommand with it and the picker loses the focus. Ends when that command has run.
+    /// </summary>
+    public static async Task Pick(Element root, string title, string item)
+    {
+        var running = await OnMain<Task>(() =>
+        {
+            var picker = Tree(root).OfType<Picker>().First(p => p.IsVisible && (p.Title == title || (p as ExtendedPicker)?.TitleText == title));
+            ((IView)picker).IsFocused = true;
+            picker.SelectedIndex = picker.Items.IndexOf(item);
+            var done = (picker as ExtendedPicker)?.DoneButtonCommand;
+            done?.Execute(picker.SelectedItem);
+            ((IView)picker).IsFocused = false;
+            return (done as IAsyncRelayCommand)?.ExecutionTask ?? Task.CompletedTask;
+        });
+        await running.WaitAsync(Timeout);
+    }
 }

@@ -10,6 +10,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
@@ -138,10 +139,25 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     {
         var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 2001);
         Assert.Equal(["1", "2", "3", "4"], await OnMain(() => status.AvailableSlots.ToList()));
-        await OnMain(() => status.SelectedAvailableSlot = "2");
-        await Run(status.AvailableSlotPickerDoneCommand, "2");
+        var page = await PageOf(status);
+        await Press(page, AppStrings.SelectCurbsideNumber);
+        await Pick(page, "Select Number", "2");
         Assert.Equal("2", OnBackend(s => order.Info.CheckInInfo.CheckInIndicator));
         Assert.True(await OnMain(() => status.IsCheckedIn && status.SlotText == "2"));
+    }
+
+    [Fact]
+    public async Task Job13_ACurbsideOrderChecksInWithoutASpaceNumberByTheVehicleChosen()
+    {
+        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 2002);
+        var checkingIn = Press(await PageOf(status), AppStrings.CheckInNoNumberButton);
+        var popup = await PageOf(await Showing<CheckInWithoutSpaceNumberViewModel>());
+        await Pick(popup, AppStrings.TypeOfVehicle, "Truck");
+        await Pick(popup, AppStrings.ColorOfVehicle, "Red");
+        await Press(popup, AppStrings.CheckInButton);
+        await checkingIn;
+        Assert.True(await OnMain(() => status.IsVehicleCheckedIn));
+        Assert.Equal((null, true), OnBackend(s => (order.Info.CheckInInfo.CheckInIndicator, order.Info.CheckInInfo.CheckedInTimeUtc != null)));
     }
 
     [Fact]
