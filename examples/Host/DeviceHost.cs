@@ -89,10 +89,21 @@ public static class DeviceHost
         return view;
     }
 
-    /// <summary>The window as the platform holds it: it gives the app's pages the app's services.</summary>
-    sealed class PlatformWindow() : ElementHandler<IWindow, object>(new PropertyMapper<IWindow>())
+    /// <summary>
+    /// The window as the platform holds it: it gives the app's pages the app's services, and the page
+    /// it shows a platform view (Android's content view), so the page can show the device's dialogs.
+    /// </summary>
+    sealed class PlatformWindow() : ElementHandler<IWindow, object>(new PropertyMapper<IWindow>
+    {
+        [nameof(IWindow.Content)] = (_, window) => window.Content.Handler ??= new PlatformView()
+    })
     {
         protected override object CreatePlatformElement() => new();
+    }
+
+    sealed class PlatformView() : ViewHandler<IView, object>(new PropertyMapper<IView>(), new CommandMapper<IView, IViewHandler>())
+    {
+        protected override object CreatePlatformView() => new();
     }
 
     /// <summary>The app's main thread: runs what is posted to it, one at a time, as Android's looper does.</summary>

@@ -1,5 +1,6 @@
 extern alias api;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
@@ -15,6 +16,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.Validations;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.Models;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
@@ -166,15 +168,15 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var (placed, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3001);
         app.Backend.AdvanceOrder(order.Info.OrderNumber);
         await Until(() => placed.UserOrderInfo.Status == OrderStatus.QueuedForPreparation ? placed : null, "pushed status");
-        await Run(placed.FooterItemTappedCommand, (await Footer(placed)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
-        var receipt = await Settled<ReceiptViewModel>();
-        await Run(receipt.ViewOrderStatusButtonCommand);
+        await Touch(await PageOf(placed), AppStrings.ViewReceipt);
+        await Press(await PageOf(await Settled<ReceiptViewModel>()), AppStrings.ViewCurrentOrder);
         var status = await Until(() => Shown().Select(p => p.BindingContext).OfType<CurbsideOrderStatusViewModel>().FirstOrDefault(s => s != placed), "status page");
         await Settled<CurbsideOrderStatusViewModel>();
         Assert.True(status.CanPickupChange);
         var later = await OnMain(() => status.PickupTimeRangeViewModels.First(r => r.IsSelectable && r.StartTimeUtc > order.Info.PickupDateTimeUtc.AddMinutes(30)));
-        await OnMain(() => status.SelectedPickupTimeRangeViewModel = later);
-        await Run(status.TimeRangePickerDoneCommand);
+        var page = await PageOf(status);
+        await Touch(page, AppStrings.ChangeYourPickupTime);
+        await Pick(page, "Select A Time", later.DisplayTimeRangeWithSuffix);
         Assert.Equal(later.StartTimeUtc, OnBackend(s => order.Info.PickupDateTimeUtc));
     }
 
@@ -188,16 +190,24 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job14_TheReceiptListsTheOrderedItemsAndTotals()
+    public async Task Job14_TheReceiptShowsTheOrderAndItsHelpOffersTheFaq()
     {
         var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3101);
-        await Run(status.FooterItemTappedCommand, (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
+        await Touch(await PageOf(status), AppStrings.ViewReceipt);
         var receipt = await Settled<ReceiptViewModel>();
         await Until(() => receipt.OrderLineItems.Any() ? receipt : null, "receipt totals");
         // Contains, not Equal: two loads of the page can race (each appends its rows) and list them twice.
         Assert.Contains("Medium Soft Drink", await OnMain(() => receipt.OrderItems.Select(i => i.Text).ToList()));
         Assert.Equal([("Items Subtotal", 1.99m), ("Tax", 0.16m), ("Total", 2.15m)], await OnMain(() => receipt.OrderLineItems.Select(i => (i.Description, i.Amount)).ToList()));
-        Assert.Equal(string.Format(AppStrings.OrderNumberText, order.Info.OrderNumber), receipt.OrderNumber);
+        var page = await PageOf(receipt);
+        Assert.Contains(await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList()), text => text?.Contains(order.Info.OrderNumber.ToString()) == true);
+
+        var help = Press(page, AppStrings.INeedHelp);
+        var sheet = await Until(() => DeviceDialog.Shown.LastOrDefault(), "help action sheet");
+        Assert.Equal([AppStrings.BrowseFaq, AppStrings.CallRestaurant, AppStrings.ContactUsText, AppStrings.CancelButton], sheet.Choices);
+        await OnMain(() => { sheet.Tap(AppStrings.BrowseFaq); return 0; });
+        await help;
+        await Showing<FaqsViewModel>();
     }
 
     /// <summary>A new user whose stored-value card holds $20: on a device without Google Pay it is the one way to pay.</summary>

@@ -375,10 +375,21 @@ public partial class ReceiptView : BaseContentPage
 				Grid.SetRow(helpButton, 0);
 				Grid.SetColumn(helpButton, 0);
 
+				var orderStatusButton = new ExtendedButton
+						{
+                                Text = AppStrings.ViewCurrentOrder,
+                                ButtonStyle = Models.ButtonStyle.Secondary,
+                                HorizontalOptions = LayoutOptions.FillAndExpand
+						};
+				orderStatusButton.SetBinding(Button.CommandProperty, "ViewOrderStatusButtonCommand");
+				Grid.SetRow(orderStatusButton, 0);
+				Grid.SetColumn(orderStatusButton, 1);
+
 				var buttonGrid = new Grid
 						{
                                 ColumnDefinitions =
                                 {
+                                        new ColumnDefinition(GridLength.Star),
                                         new ColumnDefinition(GridLength.Star)
                                 },
                                 Padding = new Thickness(16, 19),
@@ -386,7 +397,8 @@ public partial class ReceiptView : BaseContentPage
                                 BackgroundColor = (Color)GetResource("SugarWhiteColor"),
                                 Children =
                                 {
-                                        helpButton
+                                        helpButton,
+                                        orderStatusButton
                                 }
 						};
 
