@@ -54,7 +54,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(8.75m, await OnMain(() => cart.Total)); // 5.49 + 2.59, 8.25 % tax
         await Run(cart.CheckOutCommand);
         var method = await Settled<PickupMethodViewModel>();
-        Assert.Equal(["Front Counter", "Drive-Thru", "Curbside", "Dine-In"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
+        Assert.Equal(["Drive-Thru", "Curbside", "Dine-In", "Takeout"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
     }
 
     [Fact]
@@ -183,6 +183,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     [Theory]
     [InlineData(PickupType.DriveThru, typeof(DriveThruOrderStatusViewModel), 1002)]
     [InlineData(PickupType.DineIn, typeof(TableCheckInOrderStatusViewModel), 1001, 3001)] // the store asks dine-in guests to check in at a table
+    [InlineData(PickupType.TakeOut, typeof(TakeOutOrderStatusViewModel), 1001, 3101)] // counter pickup
     public async Task Job13_TheStatusPageFollowsThePickupMethod(PickupType pickupType, Type page, params int[] recipeIds)
     {
         var (status, _) = await PlacedAsync<OrderStatusBaseViewModel>(pickupType, recipeIds);
