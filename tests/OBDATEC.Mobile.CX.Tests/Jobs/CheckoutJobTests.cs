@@ -1,5 +1,6 @@
 extern alias api;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
@@ -10,10 +11,12 @@ using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.Validations;
+using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.Models;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
@@ -51,7 +54,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(8.75m, await OnMain(() => cart.Total)); // 5.49 + 2.59, 8.25 % tax
         await Run(cart.CheckOutCommand);
         var method = await Settled<PickupMethodViewModel>();
-        Assert.Equal(["Front Counter", "Drive-Thru", "Curbside", "Dine-In"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
+        Assert.Equal(["Drive-Thru", "Curbside", "Dine-In", "Takeout"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
     }
 
     [Fact]
@@ -138,10 +141,25 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     {
         var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 2001);
         Assert.Equal(["1", "2", "3", "4"], await OnMain(() => status.AvailableSlots.ToList()));
-        await OnMain(() => status.SelectedAvailableSlot = "2");
-        await Run(status.AvailableSlotPickerDoneCommand, "2");
+        var page = await PageOf(status);
+        await Press(page, AppStrings.SelectCurbsideNumber);
+        await Pick(page, "Select Number", "2");
         Assert.Equal("2", OnBackend(s => order.Info.CheckInInfo.CheckInIndicator));
         Assert.True(await OnMain(() => status.IsCheckedIn && status.SlotText == "2"));
+    }
+
+    [Fact]
+    public async Task Job13_ACurbsideOrderChecksInWithoutASpaceNumberByTheVehicleChosen()
+    {
+        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 2002);
+        var checkingIn = Press(await PageOf(status), AppStrings.CheckInNoNumberButton);
+        var popup = await PageOf(await Showing<CheckInWithoutSpaceNumberViewModel>());
+        await Pick(popup, AppStrings.TypeOfVehicle, "Truck");
+        await Pick(popup, AppStrings.ColorOfVehicle, "Red");
+        await Press(popup, AppStrings.CheckInButton);
+        await checkingIn;
+        Assert.True(await OnMain(() => status.IsVehicleCheckedIn));
+        Assert.Equal((null, true), OnBackend(s => (order.Info.CheckInInfo.CheckInIndicator, order.Info.CheckInInfo.CheckedInTimeUtc != null)));
     }
 
     [Fact]
@@ -150,21 +168,22 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var (placed, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3001);
         app.Backend.AdvanceOrder(order.Info.OrderNumber);
         await Until(() => placed.UserOrderInfo.Status == OrderStatus.QueuedForPreparation ? placed : null, "pushed status");
-        await Run(placed.FooterItemTappedCommand, (await Footer(placed)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
-        var receipt = await Settled<ReceiptViewModel>();
-        await Run(receipt.ViewOrderStatusButtonCommand);
+        await Touch(await PageOf(placed), AppStrings.ViewReceipt);
+        await Press(await PageOf(await Settled<ReceiptViewModel>()), AppStrings.ViewCurrentOrder);
         var status = await Until(() => Shown().Select(p => p.BindingContext).OfType<CurbsideOrderStatusViewModel>().FirstOrDefault(s => s != placed), "status page");
         await Settled<CurbsideOrderStatusViewModel>();
         Assert.True(status.CanPickupChange);
         var later = await OnMain(() => status.PickupTimeRangeViewModels.First(r => r.IsSelectable && r.StartTimeUtc > order.Info.PickupDateTimeUtc.AddMinutes(30)));
-        await OnMain(() => status.SelectedPickupTimeRangeViewModel = later);
-        await Run(status.TimeRangePickerDoneCommand);
+        var page = await PageOf(status);
+        await Touch(page, AppStrings.ChangeYourPickupTime);
+        await Pick(page, "Select A Time", later.DisplayTimeRangeWithSuffix);
         Assert.Equal(later.StartTimeUtc, OnBackend(s => order.Info.PickupDateTimeUtc));
     }
 
     [Theory]
     [InlineData(PickupType.DriveThru, typeof(DriveThruOrderStatusViewModel), 1002)]
     [InlineData(PickupType.DineIn, typeof(TableCheckInOrderStatusViewModel), 1001, 3001)] // the store asks dine-in guests to check in at a table
+    [InlineData(PickupType.TakeOut, typeof(TakeOutOrderStatusViewModel), 1001, 3101)] // counter pickup
     public async Task Job13_TheStatusPageFollowsThePickupMethod(PickupType pickupType, Type page, params int[] recipeIds)
     {
         var (status, _) = await PlacedAsync<OrderStatusBaseViewModel>(pickupType, recipeIds);
@@ -172,16 +191,24 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job14_TheReceiptListsTheOrderedItemsAndTotals()
+    public async Task Job14_TheReceiptShowsTheOrderAndItsHelpOffersTheFaq()
     {
         var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3101);
-        await Run(status.FooterItemTappedCommand, (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.ViewReceipt));
+        await Touch(await PageOf(status), AppStrings.ViewReceipt);
         var receipt = await Settled<ReceiptViewModel>();
         await Until(() => receipt.OrderLineItems.Any() ? receipt : null, "receipt totals");
         // Contains, not Equal: two loads of the page can race (each appends its rows) and list them twice.
         Assert.Contains("Medium Soft Drink", await OnMain(() => receipt.OrderItems.Select(i => i.Text).ToList()));
         Assert.Equal([("Items Subtotal", 1.99m), ("Tax", 0.16m), ("Total", 2.15m)], await OnMain(() => receipt.OrderLineItems.Select(i => (i.Description, i.Amount)).ToList()));
-        Assert.Equal(string.Format(AppStrings.OrderNumberText, order.Info.OrderNumber), receipt.OrderNumber);
+        var page = await PageOf(receipt);
+        Assert.Contains(await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList()), text => text?.Contains(order.Info.OrderNumber.ToString()) == true);
+
+        var help = Press(page, AppStrings.INeedHelp);
+        var sheet = await Until(() => DeviceDialog.Shown.LastOrDefault(), "help action sheet");
+        Assert.Equal([AppStrings.BrowseFaq, AppStrings.CallRestaurant, AppStrings.ContactUsText, AppStrings.CancelButton], sheet.Choices);
+        await OnMain(() => { sheet.Tap(AppStrings.BrowseFaq); return 0; });
+        await help;
+        await Showing<FaqsViewModel>();
     }
 
     /// <summary>A new user whose stored-value card holds $20: on a device without Google Pay it is the one way to pay.</summary>
