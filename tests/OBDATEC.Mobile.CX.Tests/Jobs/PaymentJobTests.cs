@@ -11,6 +11,9 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
+using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Templates;
+using OBDATEC.Mobile.CX.Maui.Views.Order.Templates;
+using OBDATEC.Mobile.CX.Maui.Views.VirtualGiftCard.Templates;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
@@ -184,15 +187,23 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         {
             var details = await GiftDetails();
             var recipient = NewEmail();
-            await OnMain(() => (details.RecipientName.Value, details.RecipientEmail.Value, details.RecipientConfirmEmail.Value, details.Message) = ("Grace", recipient, recipient, "Enjoy"));
+            await OnMain(() => (details.RecipientName.Value, details.RecipientEmail.Value, details.RecipientConfirmEmail.Value, details.Message) = ("Mirela", recipient, recipient, "Enjoy"));
             await Run(details.ContinueCommand);
 
             var schedule = await Showing<GiftCardScheduleViewModel>();
+            var schedulePage = await PageOf(schedule);
+            var zones = await OnMain(() => Tree(schedulePage).OfType<CustomPickerView>().Single(v => v.TitleText == "Time Zone*").Picker);
+            Assert.Equal(["Central (CT)", "Eastern (ET)"], await Until(() => zones.Items.Count > 0 ? zones.Items.ToList() : null, "the time zones"));
             await Run(schedule.DeliveryTimeOptionCommand, schedule.DeliveryTimeOptions[0]);
             await Run(schedule.ContinueCommand);
             var checkout = await Showing<GiftCardCheckoutViewModel>();
-            Assert.Equal((25m, true), (checkout.Total, checkout.IsButtonEnabled));
-            var sending = Run(checkout.SendOnlineGiftCardCommand);
+            var page = await PageOf(checkout);
+            // The gift's own rows and totals, each once, in place of the placeholders.
+            Assert.Equal([AppStrings.YourCardTitle, AppStrings.AmountTitle, AppStrings.SendToTitle, AppStrings.YourMessageTitle, AppStrings.SendFromTitle, AppStrings.SendTitle, AppStrings.PaymentMethodTitle],
+                await OnMain(() => Tree(page).OfType<GiftCardCheckoutItemView>().Select(row => Texts(row).First(t => t != null)).ToList()));
+            Assert.Equal(["Subtotal", "$25.00", "Tax", "$0.00", "Total", "$25.00"], await OnMain(() => Tree(page).OfType<TotalItemView>().SelectMany(Texts).Where(t => t != null).ToList()));
+            Assert.True(checkout.IsButtonEnabled);
+            var sending = Press(page, "SEND GIFT CARD");
             if (!approved)
                 await DialogWith(AppStrings.CardDeclinedHeading);
             await sending;
@@ -205,6 +216,38 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         finally
         {
             app.Backend.ApprovePayments = false;
+        }
+
+        // The next gift, the backend slow to answer: the designs kept from this one show, each at its own address.
+        using var slow = new ManualResetEventSlim();
+        var held = Task.Factory.StartNew(() => { lock (app.Backend.Store) slow.Wait(); }, TaskCreationOptions.LongRunning);
+        try
+        {
+            var designs = await PageOf(await Open<SendGiftCardViewModel>());
+            var shown = await Until(() => Tree(designs).OfType<CollectionView>().Single().ItemsSource.Cast<SendGiftCardItemViewModel>().Select(d => d.Url).ToList() is { Count: 3 } urls ? urls : null, "the kept designs");
+            Assert.Equal(new[] { "gc/1.png", "gc/2.png", "gc/3.png" }.Select(url => Get<OBDATEC.Mobile.CX.Maui.AppConfig.IAppSettings>().ImageBaseUrl + url), shown);
+        }
+        finally
+        {
+            slow.Set();
+            await held;
+        }
+    }
+
+    [Fact]
+    public async Task Job24_WithNoGiftAmountsConfiguredTheDetailsOpenWithoutAmounts()
+    {
+        await SignedInAsync();
+        var range = app.Backend.Store.Seed.GiftCards.AmountRange;
+        lock (app.Backend.Store) app.Backend.Store.Seed.GiftCards.AmountRange = new() { Start = 0, End = 0, Interval = 0 };
+        try
+        {
+            var page = await PageOf(await GiftDetails());
+            Assert.Empty(await OnMain(() => Tree(page).OfType<CustomPickerView>().Single(v => v.TitleText == "Gift Amount").Picker.Items));
+        }
+        finally
+        {
+            lock (app.Backend.Store) app.Backend.Store.Seed.GiftCards.AmountRange = range;
         }
     }
 
@@ -260,6 +303,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         var settings = await Open<PaymentSettingsViewModel>();
         await Run(settings.PurchaseAGiftCardCommand);
         var send = await Showing<SendGiftCardViewModel>();
+        await Loaded(send);
         var design = await Until(() => send.SendGiftCardItemViewModels.ElementAtOrDefault(1), "the card designs");
         await OnMain(() => send.SelectedItem = design);
         return await Showing<GiftCardDetailsViewModel>();

@@ -25,7 +25,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard
 
 		public async Task<List<VirtualGiftCardItem<decimal>>> GetAmountsAsync(int start, int end, int interval)
 		{
-			if ((start < 0 || end < start) && interval < 1)
+			if (start < 0 || end < start || interval < 1)
 			{
 				return null;
 			}
@@ -106,9 +106,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard
 					result = featureConfiguration;
 				}
 
-				// Card image URLs are joined to the app's image base URL, so each Url becomes base
-				// plus its stored value.
-				if (result?.CardImages is { Count: > 0 })
+				// Card image URLs from the API are joined to the app's image base URL, so each Url
+				// becomes base plus its stored value; the cached copy has them joined already.
+				if (!fromCache && result?.CardImages is { Count: > 0 })
 				{
 					var apiBaseImageUrl = AppSettings.ImageBaseUrl;
 
@@ -119,7 +119,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard
 					}
 				}
 
-				if (result?.TimeZones is { Count: > 0 })
+				if (!fromCache && result?.TimeZones is { Count: > 0 })
 				{
 					for (int i = 0; i < result.TimeZones.Count; i++)
 					{

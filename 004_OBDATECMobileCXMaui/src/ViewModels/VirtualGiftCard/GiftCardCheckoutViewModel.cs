@@ -34,7 +34,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
 
     /// <summary>
     /// Both collections start with placeholder rows so the layout has content before the cart
-    /// loads. Real rows are appended with AddRange.
+    /// loads. The real rows replace them.
     /// </summary>
     public RangeObservableCollection<GiftCardCheckoutItemViewModel> GiftCardCheckoutItemViewModels { get; } =
         new (GetMockGiftCardCheckoutItemViewModel());
@@ -208,7 +208,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
             IsBottomLineVisible = false
         });
 
-        GiftCardCheckoutItemViewModels.AddRange(giftCardCheckoutItemViewModelList);
+        GiftCardCheckoutItemViewModels.AddRange(giftCardCheckoutItemViewModelList, true);
 
         return Task.CompletedTask;
     }
@@ -367,7 +367,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
         var totalItemViewModelList = new List<TotalItemViewModel>();
         totalItemViewModelList.PopulateTotalItems(orderTotal.LineItems);
 
-        TotalItemViewModels.AddRange(totalItemViewModelList);
+        TotalItemViewModels.AddRange(totalItemViewModelList, true);
         TaxDisclaimer = orderTotal.LineItems.TaxDisclaimer;
     }
 

@@ -164,24 +164,25 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard
         {
             var amountRange = await VirtualGiftCardService.GetFeatureConfigurationAsync(true);
             ImageUrl = GiftShoppingCart.ChooseGiftCardItemViewModel?.Url;
-            // With no configuration, start, end and interval are all passed as 0.
+            // With no configuration, start, end and interval are all passed as 0, which the service
+            // refuses: no amounts.
             VirtualGiftCardAmounts = await VirtualGiftCardService.GetAmountsAsync(amountRange?.AmountRange?.Start ?? 0, amountRange?.AmountRange?.End ?? 0, amountRange?.AmountRange?.Interval ?? 0);
             if (GiftShoppingCart.Subtotal.HasValue)
             {
                 // Decimal equality must be exact. A stored subtotal that is not one of the
                 // generated amounts leaves the selection null, and ContinueAsync then returns
                 // early.
-                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts.FirstOrDefault(x => x.Value == GiftShoppingCart.Subtotal.GetValueOrDefault());
+                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts?.FirstOrDefault(x => x.Value == GiftShoppingCart.Subtotal.GetValueOrDefault());
             }
             else if (amountRange?.AmountRange?.Default.HasValue == true)
             {
-                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts.FirstOrDefault(x => x.Value == amountRange?.AmountRange?.Default.GetValueOrDefault());
+                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts?.FirstOrDefault(x => x.Value == amountRange?.AmountRange?.Default.GetValueOrDefault());
             }
             else
             {
                 // Without a subtotal or configured default, 15 is preferred if it is in the list;
                 // otherwise the first amount is used. An empty list leaves the selection null.
-                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts.FirstOrDefault(x => x.Value == 15) ?? VirtualGiftCardAmounts.FirstOrDefault();
+                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts?.FirstOrDefault(x => x.Value == 15) ?? VirtualGiftCardAmounts?.FirstOrDefault();
             }
             if (!string.IsNullOrEmpty(GiftShoppingCart.RecipientName))
             {
