@@ -45,14 +45,18 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         try
         {
             var load = await LoadFundsScreen();
-            Assert.True(load.AvailablePaymentMethods.Single().IsSelected);
+            var page = await PageOf(load);
+            await Touch(page, "Payment Method");
+            Assert.True(await OnMain(() => Tree(page).OfType<RadioButton>().Single().IsChecked));
+            await Touch(page, "Amount");
+            await Press(page, "$50");
 
-            var loading = Run(load.LoadFundsCommand);
-            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$25"), AppStrings.LoadFunds);
+            var loading = Press(page, "Load Funds");
+            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$50"), AppStrings.LoadFunds);
             await DialogWith(approved ? AppStrings.YourAccountHasBeenLoaded : AppStrings.CardDeclinedHeading);
             await loading;
 
-            Assert.Equal(approved ? 25m : 0m, load.GiftCardBalance);
+            Assert.Equal(approved ? 50m : 0m, load.GiftCardBalance);
         }
         finally
         {
@@ -67,11 +71,15 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         SaveCard(email);
         lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 180;
         var load = await LoadFundsScreen();
-        Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], load.OtherLoadAmounts);
-        await Run(load.AmountPickerSelectionChangedCommand, "$40");
+        var page = await PageOf(load);
+        await Touch(page, "Amount");
+        await Press(page, "Other");
+        var picker = await OnMain(() => Tree(page).OfType<Picker>().Single());
+        Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], await OnMain(() => picker.Items.ToList()));
+        await OnMain(() => picker.SelectedItem = "$40");
         Assert.Equal("Other", load.DefaultLoadAmounts.Single(a => a.IsSelected).Amount);
 
-        var loading = Run(load.LoadFundsCommand);
+        var loading = Press(page, "Load Funds");
         await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$40"), AppStrings.CancelButton);
         await loading;
         Assert.Equal(180m, load.GiftCardBalance);
@@ -84,7 +92,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         foreach (var last4 in new[] { "1111", "2222", "3333" })
             SaveCard(email, last4 == "1111", last4);
         var load = await LoadFundsScreen();
-        var adding = Run(load.AddPaymentMethodCommand);
+        var adding = Press(await PageOf(load), "Add Payment Method");
         await DialogWith(AppStrings.UnableToSavePaymentMethodHeading);
         await adding;
         Assert.Same(load, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
