@@ -137,6 +137,8 @@ public static class MauiProgram
         services.AddSingleton<IChasePaymentProviderService, ChasePaymentProviderService>();
         services.AddSingleton<IConnectivityProvider, ConnectivityProvider>();
         services.AddSingleton<ICrashHandlerService, CrashHandlerService>();
+        services.AddSingleton<IDeepLinkProviderService, LegacyDeepLinkProviderService>();
+        services.AddSingleton<IDeepLinkProviderService, FirebaseDeepLinkProviderService>();
         services.AddSingleton<IDeepLinkService, DeepLinkService>();
         services.AddSingleton<IDeviceInfoProvider, DeviceInfoProvider>();
         services.AddSingleton<IDevicePaymentService, DevicePaymentService>();

@@ -91,8 +91,11 @@ namespace Android.Content
 		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 
 		public Intent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public Intent (string action, Android.Net.Uri uri) { }
+		public Intent (string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent (Context packageContext, Type type) { }
+
+		public virtual string Action { get; set; }
+		public virtual Android.Net.Uri Data { get; }
 
 		public virtual int GetIntExtra (string name, int defaultValue) => 0;
 		public virtual Intent AddFlags (ActivityFlags flags) => null;
@@ -205,6 +208,9 @@ namespace Android.App
 		public string[] Actions { get; }
 		public string[] Categories { get; set; }
 		public string DataScheme { get; set; }
+		public string[] DataSchemes { get; set; }
+		public string DataHost { get; set; }
+		public bool AutoVerify { get; set; }
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
@@ -213,10 +219,12 @@ namespace Android.App
 		public Activity () { }
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public virtual Android.Content.Intent Intent => null;
+		// The intent that started the activity (none for the launcher's start here).
+		public virtual Android.Content.Intent Intent { get; set; }
 		public virtual Android.Views.Window Window => null;
 		public string LocalClassName => null;
 		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
+		protected virtual void OnNewIntent (Android.Content.Intent intent) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Android.Content.Intent data) { }
 		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 		public virtual void Finish () { }
@@ -393,7 +401,13 @@ namespace Android.Net
 	public abstract class Uri : Java.Lang.Object
 	{
 		protected Uri (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static Uri Parse (string uriString) => null;
+		public static Uri Parse (string uriString) => new StringUri (uriString);
+
+		// Android's Uri.parse keeps the text as it is and reads its parts when asked.
+		sealed class StringUri (string text) : Uri (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			public override string ToString () => text;
+		}
 	}
 }
 

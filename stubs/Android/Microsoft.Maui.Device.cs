@@ -107,8 +107,9 @@ namespace Microsoft.Maui
 	}
 
 	// The device's other apps as Android starts them for a link (ACTION_VIEW): a browser, the
-	// dialer, mail, messages and the maps app; a link no installed app takes opens nothing.
-	// Started lists what was opened, oldest first.
+	// dialer, mail, messages and the maps app; a link no installed app takes opens nothing, and a
+	// link of the app's own host opens the app (Android.Content.AppLinks).
+	// Started lists what the other apps opened, oldest first.
 	public sealed class DeviceApps : ApplicationModel.ILauncher
 	{
 		static readonly string [] schemes = { "http", "https", "tel", "mailto", "sms", "geo" };
@@ -122,6 +123,8 @@ namespace Microsoft.Maui
 		{
 			if (!await CanOpenAsync (uri))
 				throw new InvalidOperationException ($"No app on the device opens {uri}");
+			if (Android.Content.AppLinks.TryOpen (uri))
+				return true;
 			lock (started) started.Add (uri);
 			return true;
 		}

@@ -163,7 +163,9 @@ public static class PaymentRoutes
                 Transactions = new() { new TransactionItem { TransactionId = Guid.NewGuid().ToString("N"), Type = TransactionType.LoadAdjustment, Amount = r.Amount, TransactionDateTimeUtc = DateTime.UtcNow } }
             };
             c.S.VirtualGiftCards[id] = (card, c.User, r);
-            c.S.Outbox.Add(new Mail(JObject.Parse(c.BodyText).SelectToken("Recipient.Email")?.ToString(), $"{r.Sender?.Name} sent you a gift card", id.ToString()));
+            // The mail carries the card's link on the brand's website, this machine by the name the app's links use.
+            var link = $"{c.Http.Request.Scheme}://localhost:{c.Http.Request.Host.Port}/giftcard?AppLink=OnlineGiftCard&cardId={id}&transfer=true";
+            c.S.Outbox.Add(new Mail(JObject.Parse(c.BodyText).SelectToken("Recipient.Email")?.ToString(), $"{r.Sender?.Name} sent you a gift card", link));
             return new PurchaseResponse { OrderId = id.ToString() };
         }, auth: true);
         app.On("GET", "/gift-cards/{guid}", c => Gift(c).Card);

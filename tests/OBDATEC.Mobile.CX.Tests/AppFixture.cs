@@ -270,4 +270,18 @@ public sealed class AppFixture : IAsyncLifetime
         });
         return email;
     }
+
+    /// <summary>The tab the app went to by itself, shown as the platform shows it: its page made and shown on the first visit.</summary>
+    public static async Task<T> TabOpened<T>(string tab) where T : class
+    {
+        await Until(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/" + tab) ? tab : null, tab);
+        await OnMain(() =>
+        {
+            var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
+            if (content.Page == null)
+                content.GetOrCreateContent().SendAppearing();
+            return content;
+        });
+        return await Showing<T>();
+    }
 }

@@ -4,10 +4,15 @@ using System.Reflection;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Controls;
+using Microsoft.Maui.ApplicationModel;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
+using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
@@ -16,6 +21,7 @@ using OBDATEC.Mobile.CX.Maui.Views.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.Views.VirtualGiftCard.Templates;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
+using Contact = OBDATEC.Mobile.CX.Dtos.VirtualGiftCard.Contact;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
 using VGC = api::OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 
@@ -275,17 +281,36 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
     [InlineData(0)]
     public async Task Job25_AReceivedGiftCardShowsItsBalanceAndMovesItIntoTheAccountOrSaysItIsEmpty(int balance)
     {
+        // A member sends a $30 gift card (spent already in the empty case); the one who gets it opens the mailed link on the device.
+        var recipient = NewEmail();
+        app.Backend.ApprovePayments = true;
+        try
+        {
+            var payment = new OrderPaymentInfo { PaymentType = PaymentType.Card, PaymentTokenOrId = SaveCard(await SignedInAsync()) };
+            await Get<IVirtualGiftCardService>().PurchaseGiftCardAsync(new PurchaseRequest
+            {
+                Amount = 30, PaymentInfo = payment, Recipient = new Contact { Name = "Mirela", Email = recipient }, Sender = new Person { Name = "Tavi" }
+            });
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+        var link = new Uri(app.Backend.Outbox.Last(m => m.To == recipient).Body);
+        var id = Guid.Parse(System.Web.HttpUtility.ParseQueryString(link.Query)["cardId"]);
+        if (balance == 0)
+            lock (app.Backend.Store) app.Backend.Store.VirtualGiftCards[id].Card.Balance = 0;
         var email = await SignedInAsync();
-        var id = Guid.NewGuid();
-        var sent = new VGC.TransactionItem { TransactionId = "1", Type = VGC.TransactionType.LoadAdjustment, Amount = balance, TransactionDateTimeUtc = DateTime.UtcNow };
-        lock (app.Backend.Store)
-            app.Backend.Store.VirtualGiftCards[id] = (new VGC.BalanceInquiryResponse { Id = id, Balance = balance, QrCodeImageUrl = $"gift-cards/{id}/qr", Transactions = [sent] }, null, new VGC.PurchaseRequest { Amount = balance });
 
-        // The link in the recipient's mail opens it as MoreViewModel does.
-        var card = await Open<OnlineGiftCardBalanceViewModel>(new VirtualGiftCardBalanceData { CardGuidString = id.ToString() });
+        await Launcher.Default.OpenAsync(link);
+        // The app goes to its Home tab, which hands the link to the More tab, which opens the card.
+        await TabOpened<HomeViewModel>("Home");
+        await TabOpened<MoreViewModel>("More");
+        var card = await Showing<OnlineGiftCardBalanceViewModel>();
+        var page = await PageOf(card);
         await Until(() => card.OnlineGiftCardTransactionItemViewModels.SingleOrDefault(), "the card's history");
-        Assert.Equal(balance, card.GiftCardBalance);
-        var moving = Run(card.TransferFundsCommand);
+        Assert.Contains(balance.ToString("C"), await OnMain(() => Texts(page).ToList()));
+        var moving = Press(page, "TRANSFER GIFT CARD BALANCE");
         await DialogWith(balance > 0 ? AppStrings.GiftCardTransferAlertTitle : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);
         await moving;
 

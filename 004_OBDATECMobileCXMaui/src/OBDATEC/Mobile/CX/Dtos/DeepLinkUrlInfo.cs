@@ -2,8 +2,8 @@ namespace OBDATEC.Mobile.CX.Dtos;
 
 /// <summary>
 /// Where a deep link leads. Path is the link's target, e.g. "CXMobileApp/Reward/Offers": its
-/// first segment is the Route, the rest the SubRoute, and the path also names the NavigateTo
-/// target. Properties hold the link's other values, keys ignoring case.
+/// first segment is the Route (the More tab for More's targets), the rest the SubRoute, and the
+/// path also names the NavigateTo target. Properties hold the link's other values, keys ignoring case.
 /// </summary>
 public class DeepLinkUrlInfo
 {
@@ -28,7 +28,14 @@ public class DeepLinkUrlInfo
 
     public Dictionary<string, string> Properties { get; set; } = new(StringComparer.OrdinalIgnoreCase);
 
-    public string Route => Path?.Split('/', StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
+    /// <summary>
+    /// Where the Home tab sends the link: the More tab for a target its page acts on
+    /// (MoreViewModel: EditProfile to UnlinkGiftCard, e.g. a received OnlineGiftCard), else the
+    /// path's first segment.
+    /// </summary>
+    public string Route => NavigateTo is >= NavigateTo.EditProfile and <= NavigateTo.UnlinkGiftCard
+        ? "//More"
+        : Path?.Split('/', StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
 
     public string SubRoute
     {
