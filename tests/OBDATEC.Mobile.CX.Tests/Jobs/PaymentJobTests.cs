@@ -4,15 +4,24 @@ using System.Reflection;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Controls;
+using Microsoft.Maui.ApplicationModel;
+using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
+using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard;
+using OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard.Templates;
+using OBDATEC.Mobile.CX.Maui.Views.Order.Templates;
+using OBDATEC.Mobile.CX.Maui.Views.VirtualGiftCard.Templates;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
+using Contact = OBDATEC.Mobile.CX.Dtos.VirtualGiftCard.Contact;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
 using VGC = api::OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 
@@ -42,14 +51,18 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         try
         {
             var load = await LoadFundsScreen();
-            Assert.True(load.AvailablePaymentMethods.Single().IsSelected);
+            var page = await PageOf(load);
+            await Touch(page, "Payment Method");
+            Assert.True(await OnMain(() => Tree(page).OfType<RadioButton>().Single().IsChecked));
+            await Touch(page, "Amount");
+            await Press(page, "$50");
 
-            var loading = Run(load.LoadFundsCommand);
-            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$25"), AppStrings.LoadFunds);
+            var loading = Press(page, "Load Funds");
+            await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$50"), AppStrings.LoadFunds);
             await DialogWith(approved ? AppStrings.YourAccountHasBeenLoaded : AppStrings.CardDeclinedHeading);
             await loading;
 
-            Assert.Equal(approved ? 25m : 0m, load.GiftCardBalance);
+            Assert.Equal(approved ? 50m : 0m, load.GiftCardBalance);
         }
         finally
         {
@@ -64,11 +77,15 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         SaveCard(email);
         lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 180;
         var load = await LoadFundsScreen();
-        Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], load.OtherLoadAmounts);
-        await Run(load.AmountPickerSelectionChangedCommand, "$40");
+        var page = await PageOf(load);
+        await Touch(page, "Amount");
+        await Press(page, "Other");
+        var picker = await OnMain(() => Tree(page).OfType<Picker>().Single());
+        Assert.Equal(["$15", "$20", "$25", "$30", "$35", "$40"], await OnMain(() => picker.Items.ToList()));
+        await OnMain(() => picker.SelectedItem = "$40");
         Assert.Equal("Other", load.DefaultLoadAmounts.Single(a => a.IsSelected).Amount);
 
-        var loading = Run(load.LoadFundsCommand);
+        var loading = Press(page, "Load Funds");
         await DialogWith(string.Format(AppStrings.GiftCardLoadXIntoYourAccount, "$40"), AppStrings.CancelButton);
         await loading;
         Assert.Equal(180m, load.GiftCardBalance);
@@ -81,7 +98,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         foreach (var last4 in new[] { "1111", "2222", "3333" })
             SaveCard(email, last4 == "1111", last4);
         var load = await LoadFundsScreen();
-        var adding = Run(load.AddPaymentMethodCommand);
+        var adding = Press(await PageOf(load), "Add Payment Method");
         await DialogWith(AppStrings.UnableToSavePaymentMethodHeading);
         await adding;
         Assert.Same(load, await OnMain(() => Shell.Current.CurrentPage.BindingContext));
@@ -184,15 +201,23 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         {
             var details = await GiftDetails();
             var recipient = NewEmail();
-            await OnMain(() => (details.RecipientName.Value, details.RecipientEmail.Value, details.RecipientConfirmEmail.Value, details.Message) = ("Grace", recipient, recipient, "Enjoy"));
+            await OnMain(() => (details.RecipientName.Value, details.RecipientEmail.Value, details.RecipientConfirmEmail.Value, details.Message) = ("Mirela", recipient, recipient, "Enjoy"));
             await Run(details.ContinueCommand);
 
             var schedule = await Showing<GiftCardScheduleViewModel>();
+            var schedulePage = await PageOf(schedule);
+            var zones = await OnMain(() => Tree(schedulePage).OfType<CustomPickerView>().Single(v => v.TitleText == "Time Zone*").Picker);
+            Assert.Equal(["Central (CT)", "Eastern (ET)"], await Until(() => zones.Items.Count > 0 ? zones.Items.ToList() : null, "the time zones"));
             await Run(schedule.DeliveryTimeOptionCommand, schedule.DeliveryTimeOptions[0]);
             await Run(schedule.ContinueCommand);
             var checkout = await Showing<GiftCardCheckoutViewModel>();
-            Assert.Equal((25m, true), (checkout.Total, checkout.IsButtonEnabled));
-            var sending = Run(checkout.SendOnlineGiftCardCommand);
+            var page = await PageOf(checkout);
+            // The gift's own rows and totals, each once, in place of the placeholders.
+            Assert.Equal([AppStrings.YourCardTitle, AppStrings.AmountTitle, AppStrings.SendToTitle, AppStrings.YourMessageTitle, AppStrings.SendFromTitle, AppStrings.SendTitle, AppStrings.PaymentMethodTitle],
+                await OnMain(() => Tree(page).OfType<GiftCardCheckoutItemView>().Select(row => Texts(row).First(t => t != null)).ToList()));
+            Assert.Equal(["Subtotal", "$25.00", "Tax", "$0.00", "Total", "$25.00"], await OnMain(() => Tree(page).OfType<TotalItemView>().SelectMany(Texts).Where(t => t != null).ToList()));
+            Assert.True(checkout.IsButtonEnabled);
+            var sending = Press(page, "SEND GIFT CARD");
             if (!approved)
                 await DialogWith(AppStrings.CardDeclinedHeading);
             await sending;
@@ -205,6 +230,38 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         finally
         {
             app.Backend.ApprovePayments = false;
+        }
+
+        // The next gift, the backend slow to answer: the designs kept from this one show, each at its own address.
+        using var slow = new ManualResetEventSlim();
+        var held = Task.Factory.StartNew(() => { lock (app.Backend.Store) slow.Wait(); }, TaskCreationOptions.LongRunning);
+        try
+        {
+            var designs = await PageOf(await Open<SendGiftCardViewModel>());
+            var shown = await Until(() => Tree(designs).OfType<CollectionView>().Single().ItemsSource.Cast<SendGiftCardItemViewModel>().Select(d => d.Url).ToList() is { Count: 3 } urls ? urls : null, "the kept designs");
+            Assert.Equal(new[] { "gc/1.png", "gc/2.png", "gc/3.png" }.Select(url => Get<OBDATEC.Mobile.CX.Maui.AppConfig.IAppSettings>().ImageBaseUrl + url), shown);
+        }
+        finally
+        {
+            slow.Set();
+            await held;
+        }
+    }
+
+    [Fact]
+    public async Task Job24_WithNoGiftAmountsConfiguredTheDetailsOpenWithoutAmounts()
+    {
+        await SignedInAsync();
+        var range = app.Backend.Store.Seed.GiftCards.AmountRange;
+        lock (app.Backend.Store) app.Backend.Store.Seed.GiftCards.AmountRange = new() { Start = 0, End = 0, Interval = 0 };
+        try
+        {
+            var page = await PageOf(await GiftDetails());
+            Assert.Empty(await OnMain(() => Tree(page).OfType<CustomPickerView>().Single(v => v.TitleText == "Gift Amount").Picker.Items));
+        }
+        finally
+        {
+            lock (app.Backend.Store) app.Backend.Store.Seed.GiftCards.AmountRange = range;
         }
     }
 
@@ -224,17 +281,36 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
     [InlineData(0)]
     public async Task Job25_AReceivedGiftCardShowsItsBalanceAndMovesItIntoTheAccountOrSaysItIsEmpty(int balance)
     {
+        // A member sends a $30 gift card (spent already in the empty case); the one who gets it opens the mailed link on the device.
+        var recipient = NewEmail();
+        app.Backend.ApprovePayments = true;
+        try
+        {
+            var payment = new OrderPaymentInfo { PaymentType = PaymentType.Card, PaymentTokenOrId = SaveCard(await SignedInAsync()) };
+            await Get<IVirtualGiftCardService>().PurchaseGiftCardAsync(new PurchaseRequest
+            {
+                Amount = 30, PaymentInfo = payment, Recipient = new Contact { Name = "Mirela", Email = recipient }, Sender = new Person { Name = "Tavi" }
+            });
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+        var link = new Uri(app.Backend.Outbox.Last(m => m.To == recipient).Body);
+        var id = Guid.Parse(System.Web.HttpUtility.ParseQueryString(link.Query)["cardId"]);
+        if (balance == 0)
+            lock (app.Backend.Store) app.Backend.Store.VirtualGiftCards[id].Card.Balance = 0;
         var email = await SignedInAsync();
-        var id = Guid.NewGuid();
-        var sent = new VGC.TransactionItem { TransactionId = "1", Type = VGC.TransactionType.LoadAdjustment, Amount = balance, TransactionDateTimeUtc = DateTime.UtcNow };
-        lock (app.Backend.Store)
-            app.Backend.Store.VirtualGiftCards[id] = (new VGC.BalanceInquiryResponse { Id = id, Balance = balance, QrCodeImageUrl = $"gift-cards/{id}/qr", Transactions = [sent] }, null, new VGC.PurchaseRequest { Amount = balance });
 
-        // The link in the recipient's mail opens it as MoreViewModel does.
-        var card = await Open<OnlineGiftCardBalanceViewModel>(new VirtualGiftCardBalanceData { CardGuidString = id.ToString() });
+        await Launcher.Default.OpenAsync(link);
+        // The app goes to its Home tab, which hands the link to the More tab, which opens the card.
+        await TabOpened<HomeViewModel>("Home");
+        await TabOpened<MoreViewModel>("More");
+        var card = await Showing<OnlineGiftCardBalanceViewModel>();
+        var page = await PageOf(card);
         await Until(() => card.OnlineGiftCardTransactionItemViewModels.SingleOrDefault(), "the card's history");
-        Assert.Equal(balance, card.GiftCardBalance);
-        var moving = Run(card.TransferFundsCommand);
+        Assert.Contains(balance.ToString("C"), await OnMain(() => Texts(page).ToList()));
+        var moving = Press(page, "TRANSFER GIFT CARD BALANCE");
         await DialogWith(balance > 0 ? string.Format(AppStrings.GiftCardTransferAlertTitle, card.GiftCardBalance) : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);
         await moving;
 
@@ -260,6 +336,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         var settings = await Open<PaymentSettingsViewModel>();
         await Run(settings.PurchaseAGiftCardCommand);
         var send = await Showing<SendGiftCardViewModel>();
+        await Loaded(send);
         var design = await Until(() => send.SendGiftCardItemViewModels.ElementAtOrDefault(1), "the card designs");
         await OnMain(() => send.SelectedItem = design);
         return await Showing<GiftCardDetailsViewModel>();
