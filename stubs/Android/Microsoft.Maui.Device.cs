@@ -3,8 +3,8 @@
 // <temp>/maui-device), the device's location from DEVICE_LOCATION ("latitude,longitude";
 // unset: no fix), its network from this machine's interfaces, what it is (this machine,
 // running the app's Android build, not phone hardware), its locale (DEVICE_LOCALE, default
-// en-US) as the app's culture, its one installed package, the app, and the other apps it
-// opens links with.
+// en-US) as the app's culture, its one installed package, the app, the other apps it opens
+// links with (the dialer among them) and its clipboard.
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -47,6 +47,8 @@ namespace Microsoft.Maui
 			Set (typeof (ApplicationModel.AppInfo), "SetCurrent", new InstalledApp ());
 			Set (typeof (Launcher), "SetDefault", new DeviceApps ());
 			Set (typeof (ApplicationModel.DataTransfer.Share), "SetDefault", new ShareSheet ());
+			Set (typeof (ApplicationModel.Communication.PhoneDialer), "SetDefault", new Dialer ());
+			Set (typeof (ApplicationModel.DataTransfer.Clipboard), "SetDefault", new DeviceClipboard ());
 		}
 
 		static void Set (Type type, string hook, object implementation) =>
@@ -132,6 +134,33 @@ namespace Microsoft.Maui
 		public Task<bool> OpenAsync (ApplicationModel.OpenFileRequest request) => OpenAsync (new Uri (request.File.FullPath));
 
 		public async Task<bool> TryOpenAsync (Uri uri) => await CanOpenAsync (uri) && await OpenAsync (uri);
+	}
+
+	// The phone's dialer as Android's PhoneDialer opens it: a tel: link to the dialer app (DeviceApps).
+	sealed class Dialer : ApplicationModel.Communication.IPhoneDialer
+	{
+		public bool IsSupported => true;
+
+		public void Open (string number) => Launcher.Default.OpenAsync (new Uri ("tel:" + number));
+	}
+
+	// The device's clipboard: it keeps the text copied last.
+	sealed class DeviceClipboard : ApplicationModel.DataTransfer.IClipboard
+	{
+		string text;
+
+		public bool HasText => !string.IsNullOrEmpty (text);
+
+		public event EventHandler<EventArgs> ClipboardContentChanged;
+
+		public Task SetTextAsync (string value)
+		{
+			text = value;
+			ClipboardContentChanged?.Invoke (this, EventArgs.Empty);
+			return Task.CompletedTask;
+		}
+
+		public Task<string> GetTextAsync () => Task.FromResult (text);
 	}
 
 	// Named containers of string values, saved as one JSON file after every change.

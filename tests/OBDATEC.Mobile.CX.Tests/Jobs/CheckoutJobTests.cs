@@ -191,7 +191,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job14_TheReceiptShowsTheOrderAndItsHelpOffersTheFaq()
+    public async Task Job14_TheReceiptShowsTheOrderAndItsHelpCallsTheStoreOrOffersTheFaq()
     {
         var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 3101);
         await Touch(await PageOf(status), AppStrings.ViewReceipt);
@@ -203,11 +203,15 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var page = await PageOf(receipt);
         Assert.Contains(await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList()), text => text?.Contains(order.Info.OrderNumber.ToString()) == true);
 
-        var help = Press(page, AppStrings.INeedHelp);
-        var sheet = await Until(() => DeviceDialog.Shown.LastOrDefault(), "help action sheet");
-        Assert.Equal([AppStrings.BrowseFaq, AppStrings.CallRestaurant, AppStrings.ContactUsText, AppStrings.CancelButton], sheet.Choices);
-        await OnMain(() => { sheet.Tap(AppStrings.BrowseFaq); return 0; });
-        await help;
+        foreach (var choice in new[] { AppStrings.CallRestaurant, AppStrings.BrowseFaq })
+        {
+            var help = Press(page, AppStrings.INeedHelp);
+            var sheet = await Until(() => DeviceDialog.Shown.LastOrDefault(), "help action sheet");
+            Assert.Equal([AppStrings.BrowseFaq, AppStrings.CallRestaurant, AppStrings.ContactUsText, AppStrings.CancelButton], sheet.Choices);
+            await OnMain(() => { sheet.Tap(choice); return 0; });
+            await help;
+        }
+        Assert.Equal(new Uri("tel:2105550101"), DeviceApps.Started.Last(u => u.Scheme == "tel"));
         await Showing<FaqsViewModel>();
     }
 
