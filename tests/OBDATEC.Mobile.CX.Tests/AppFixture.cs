@@ -238,7 +238,7 @@ public sealed class AppFixture : IAsyncLifetime
     /// <summary>Taps the visible text <paramref name="text"/> under <paramref name="root"/>: the nearest tap gesture on it or around it runs.</summary>
     public static Task Touch(Element root, string text) => OnMain(() =>
     {
-        var label = Tree(root).OfType<Label>().First(l => l.Text == text && l.IsVisible);
+        var label = Tree(root).OfType<Label>().First(l => (l.Text ?? l.FormattedText?.ToString()) == text && l.IsVisible);
         var view = new[] { label }.Concat(Ancestors(label)).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
         var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().First();
         typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)

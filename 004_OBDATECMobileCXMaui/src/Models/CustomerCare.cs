@@ -19,7 +19,20 @@ public class CustomerCare
 
     public bool IsLocationSelected { get; set; }
 
-    public SelectItem LocationSelectedItem { get; set; }
+    private SelectItem locationSelectedItem;
+
+    /// <summary>
+    /// The answer to "a specific restaurant?": a Yes (its Value true) means a restaurant is to be chosen.
+    /// </summary>
+    public SelectItem LocationSelectedItem
+    {
+        get => locationSelectedItem;
+        set
+        {
+            locationSelectedItem = value;
+            IsLocationSelected = value?.Value is true;
+        }
+    }
 
     public bool? WasOnlineOrder { get; set; }
 

@@ -8,6 +8,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
@@ -179,37 +180,44 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         var email = await SignedInAsync();
         var faqs = await FromMore<FaqsViewModel>(NavigateTo.ContactCustomerCare);
         await Until(() => faqs.FaqsCategoryList.FirstOrDefault(c => c.CategoryTitle != "Loading......"), "FAQ categories");
+        await Press(await PageOf(faqs), AppStrings.ContactUsOnlineTitle);
 
-        await Run(faqs.ContactUsOnlineCommand);
         var topic = await Showing<SelectYourTopicViewModel>();
-        await Run(topic.SelectTopicCommand, topic.RadioButtonLabels[1]);
-        await Run(topic.ContinueCommand);
+        var page = await PageOf(topic);
+        await Touch(page, topic.RadioButtonLabels[1].Title);
+        await Press(page, "CONTINUE");
 
-        var restaurant = await Showing<SelectYourRestaurantViewModel>();
-        await Run(restaurant.LocationStateChangedCommand, restaurant.LocationOptions.Single(o => o.Title == "No"));
-        await Run(restaurant.ContinueCommand);
+        page = await PageOf(await Showing<SelectYourRestaurantViewModel>());
+        await Touch(page, "Yes");
+        await Press(page, AppStrings.ContinueButtonText);
+
+        // The restaurant picker is the Order tab's pickup list, whose cards the platform draws.
+        var pickup = (await Showing<LocationViewModel>()).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "Southtown");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(c => c.Title == "Southtown #103"), "Southtown's card"));
 
         var experience = await Showing<YourExperienceViewModel>();
         // The page fills its fields from the flow once it has appeared; the user types after that.
         await Until(() => experience.IsInitialized ? experience : null, "the experience page filled");
-        await Run(experience.ContinueCommand);
-        Assert.Equal([AppStrings.EmptyFiledErrorMessage], experience.ExperienceText.Errors);
-        await OnMain(() => experience.ExperienceText.Value = "The points did not arrive.");
-        await Run(experience.ContinueCommand);
+        page = await PageOf(experience);
+        Assert.True(experience.IsButtonDisabled);
+        await Type(page, "Your detailed feedback will help us provide a better experience for future orders.", "The points did not arrive.");
+        await Press(page, AppStrings.ContinueButtonText);
 
-        var contact = await Showing<ShareContactInformationViewModel>();
-        await Run(contact.ChooseContactTypeCommand, contact.ContactOptions.Single(o => (ContactBy)o.Value == ContactBy.Email));
-        await Run(contact.ContinueCommand);
+        page = await PageOf(await Showing<ShareContactInformationViewModel>());
+        await Touch(page, AppStrings.YesByEmail);
+        await Press(page, AppStrings.ContinueButtonText);
 
         var submit = await Showing<SubmitFeedbackViewModel>();
         Assert.Equal($"Ada Lovelace\n{email}", submit.ContactInfoText);
-        await Run(submit.ContinueCommand);
+        await Press(await PageOf(submit), AppStrings.SubmitFeedback);
 
         var thanks = await Showing<ThankYouFeedbackViewModel>();
         Assert.Contains(email, thanks.FeedbackText);
         var sent = app.Backend.Store.Feedbacks.Last();
-        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email), (sent.TopicType.ToString(), sent.Comments, sent.Email));
-        await Run(thanks.CloseCommand);
+        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email, 103), (sent.TopicType.ToString(), sent.Comments, sent.Email, sent.LocationUnitNumber));
+        await Press(await PageOf(thanks), "Close");
     }
 
     [Fact]

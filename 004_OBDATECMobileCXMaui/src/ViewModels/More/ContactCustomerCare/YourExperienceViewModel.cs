@@ -868,9 +868,9 @@ public partial class YourExperienceViewModel : BaseViewModel
     /// <returns>True if input is valid. Returns false otherwise.</returns>
     private bool IsExperienceTextAndEmailValid()
     {
-        // Validate has side effects and shows error messages, so calling this marks both fields.
-        // Email must pass EmailRule even when the email field is not shown.
-        return ExperienceText.Validate() && Email.Validate();
+        // Validate has side effects and shows error messages, so calling this marks the fields it checks.
+        // Email is asked for (and shown) only for a guest's problem; otherwise Continue takes the account's.
+        return ExperienceText.Validate() && (!IsProblemTopicWithGuestUser || Email.Validate());
     }
 
     /// <summary>

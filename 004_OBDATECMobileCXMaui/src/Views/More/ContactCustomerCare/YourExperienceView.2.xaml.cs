@@ -17,6 +17,9 @@ public partial class YourExperienceView : BaseContentPage
         InitializeComponent();
         // The template is set before ItemsSource, which is only assigned in OnAppearing.
         YourExpirienceRecomendationListView.ItemTemplate = CreateProblemCategoryTemplate();
+        // The view model is there when the page is made, so it gets the navigation's parameters
+        // (the chosen restaurant) and keeps them when the page appears again.
+        BindingContext = Application.Current.Handler.MauiContext.Services.GetService<YourExperienceViewModel>();
     }
 
     protected override void OnAppearing()
@@ -24,10 +27,7 @@ public partial class YourExperienceView : BaseContentPage
         NavigationPage.SetHasNavigationBar(this, false);
         NavigationPage.SetHasBackButton(this, false);
 
-        // The view model is resolved again on every appearance, so ItemsSource below must be
-        // reassigned after it rather than set once in the constructor.
-        BindingContext = Application.Current.Handler.MauiContext.Services.GetService<YourExperienceViewModel>();
-        
+        // ItemsSource takes the categories the view model holds as the page appears.
         YourExpirienceRecomendationListView.ItemsSource = ViewModel.ProblemCategories;
         
         base.OnAppearing();
