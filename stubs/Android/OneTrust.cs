@@ -1,4 +1,5 @@
-// Stand-in for the OneTrust CMP SDK binding. There is no OneTrust SDK here: it has no shared instance.
+// Stand-in for the OneTrust CMP SDK binding. There is no OneTrust SDK here: its shared instance
+// draws nothing; it keeps each request for the preference centre (the context it was asked from).
 namespace OneTrust
 {
 	public class OneTrustEvent
@@ -16,8 +17,17 @@ namespace OneTrust.CMPSDK
 {
 	public class OTSDK
 	{
-		public static OTSDK SharedInstance => null;
+		readonly List<Android.Content.Context> preferenceCenterRequests = new ();
+
+		public static OTSDK SharedInstance { get; } = new ();
+
+		public IReadOnlyList<Android.Content.Context> PreferenceCenterRequests { get { lock (preferenceCenterRequests) return preferenceCenterRequests.ToList (); } }
+
 		public void LoadBanner () { }
-		public void LoadPreferenceCenter (Android.Content.Context context, object uiConfig) { }
+
+		public void LoadPreferenceCenter (Android.Content.Context context, object uiConfig)
+		{
+			lock (preferenceCenterRequests) preferenceCenterRequests.Add (context);
+		}
 	}
 }

@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
+using OneTrust.CMPSDK;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -241,9 +242,13 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDevice()
+    public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDeviceAndPrivacyChoicesOpenOneTrustsPreferenceCentre()
     {
         await TapMore(NavigateTo.PrivacyPolicy);
         Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), DeviceApps.Started.Last());
+
+        var asked = OTSDK.SharedInstance.PreferenceCenterRequests.Count;
+        await TapMore(NavigateTo.YourPrivacyChoices);
+        Assert.Same(Platform.CurrentActivity, OTSDK.SharedInstance.PreferenceCenterRequests.Skip(asked).Single());
     }
 }

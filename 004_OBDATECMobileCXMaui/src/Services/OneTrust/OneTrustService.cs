@@ -1,17 +1,17 @@
 using OBDATEC.Mobile.CX.Maui.AppConfig;
+using OneTrust.CMPSDK;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.OneTrust;
 
-// Stand-in for the OneTrust consent SDK. Without the SDK no fresh consent arrives: the tracking
-// SDKs keep the choices cached from an earlier launch (or stay active), and no preference centre
-// opens.
+// The app's side of the OneTrust consent SDK. No fresh consent arrives from the SDK here: the
+// tracking SDKs keep the choices cached from an earlier launch (or stay active).
 public class OneTrustService : BaseOneTrustService, IOneTrustService
 {
     public void InitSDK(OneTrustConfig oneTrustConfig) => InitSdkStatus();
 
     public void Load()
     {
-        Log("The OneTrust preference centre is not available.");
+        OTSDK.SharedInstance.LoadPreferenceCenter(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity, null);
     }
 
     protected override string GetUserAgent() => "Obleno Android";
