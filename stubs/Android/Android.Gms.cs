@@ -11,6 +11,9 @@ namespace Android.Gms.Tasks
 	public abstract class Task : Java.Lang.Object
 	{
 		protected Task (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		// What the finished task gives: no object, unless the SDK that made the task gives one.
+		public virtual Java.Lang.Object Result => null;
 	}
 }
 
@@ -18,9 +21,9 @@ namespace Android.Gms.Extensions
 {
 	public static class TasksExtensions
 	{
-		// The Java task's result: no object.
+		// The Java task's result.
 		public static TaskAwaiter<Java.Lang.Object> GetAwaiter (this Android.Gms.Tasks.Task task) =>
-			System.Threading.Tasks.Task.FromResult<Java.Lang.Object> (null).GetAwaiter ();
+			System.Threading.Tasks.Task.FromResult (task.Result).GetAwaiter ();
 	}
 }
 

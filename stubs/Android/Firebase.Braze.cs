@@ -1,5 +1,6 @@
 // Stand-in for the Xamarin.Firebase.Messaging and Braze Android push bindings.
 // There is no Firebase or Braze here: a call into Java makes or returns no object, and a read gives the default.
+// Only Firebase Messaging's instance is there: it gives the app the token Firebase gave this device.
 using Android.Runtime;
 
 namespace Firebase.Messaging
@@ -23,9 +24,22 @@ namespace Firebase.Messaging
 	[Register ("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
 	public class FirebaseMessaging : Java.Lang.Object
 	{
+		readonly string token = Guid.NewGuid ().ToString ("N");
+
 		internal FirebaseMessaging (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static FirebaseMessaging Instance => null;
-		public virtual Android.Gms.Tasks.Task GetToken () => null;
+		public static FirebaseMessaging Instance { get; } = new (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+		public virtual Android.Gms.Tasks.Task GetToken () => new TokenTask (token);
+
+		// The finished task of GetToken: its result is the token as a Java string.
+		sealed class TokenTask (string token) : Android.Gms.Tasks.Task (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			public override Java.Lang.Object Result { get; } = new JavaString (token);
+		}
+
+		sealed class JavaString (string value) : Java.Lang.Object (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			public override string ToString () => value;
+		}
 	}
 }
 

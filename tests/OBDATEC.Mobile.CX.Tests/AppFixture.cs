@@ -270,4 +270,30 @@ public sealed class AppFixture : IAsyncLifetime
         });
         return email;
     }
+
+    /// <summary>
+    /// The view a list under <paramref name="root"/> draws for its first item matching <paramref name="item"/>:
+    /// made from the list's item template, in the list, as the platform makes it when the item comes into view.
+    /// </summary>
+    public static Task<View> ItemView<T>(Element root, Func<T, bool> item) => OnMain(() =>
+    {
+        IEnumerable<object> Items(ItemsView list) => list.ItemsSource?.Cast<object>()
+            .SelectMany(i => list is GroupableItemsView { IsGrouped: true } && i is System.Collections.IEnumerable group ? group.Cast<object>() : [i]) ?? [];
+        var list = Tree(root).OfType<ItemsView>().First(l => Items(l).OfType<T>().Any(item));
+        var found = Items(list).OfType<T>().First(item);
+        var template = list.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(found, list) : list.ItemTemplate;
+        var view = (View)template.CreateContent();
+        view.BindingContext = found;
+        view.Parent = list;
+        return view;
+    });
+
+    /// <summary>Taps <paramref name="view"/>, a control drawn without text (a switch): the first tap gesture on it or under it runs.</summary>
+    public static Task TapOn(View view) => OnMain(() =>
+    {
+        var target = Tree(view).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+        typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(target.GestureRecognizers.OfType<TapGestureRecognizer>().First(), [target, null]);
+        return 0;
+    });
 }

@@ -117,16 +117,20 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job26_TheEmailSwitchSubscribesTheAccount()
+    public async Task Job26_TheEmailAndPushSwitchesSubscribeTheAccountAndRegisterTheDevice()
     {
-        var email = await SignedInAsync();
+        var account = app.Backend.Store.Accounts[await SignedInAsync()];
         var settings = await FromMore<UserSettingsViewModel>(NavigateTo.UserSettings);
-        var emails = await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingSwitchItem>().FirstOrDefault(i => i.Setting == UserSetting.SubscribeToEmails), "email switch");
-        Assert.False(emails.IsToggled);
+        await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingSwitchItem>().FirstOrDefault(), "switches");
+        var page = await PageOf(settings);
+        async Task Switch(UserSetting setting) =>
+            await TapOn(Tree(await ItemView<UserSettingSwitchItem>(page, i => i.Setting == setting)).OfType<CustomSwitchView>().Single());
 
-        await OnMain(() => emails.IsToggled = true);
-        await Run(settings.SwitchSettingToggledCommand, emails);
-        Assert.True(app.Backend.Store.Accounts[email].User.IsEmailSubscriptionOn);
+        await Switch(UserSetting.SubscribeToEmails);
+        await Until(() => account.User.IsEmailSubscriptionOn ? account : null, "the email subscription at the backend");
+        await Switch(UserSetting.PushNotifications);
+        await Until(() => account.User.IsPushNotificationEnabled ? account : null, "push on at the backend");
+        Assert.Single(account.PushTokens);
     }
 
     [Fact]
