@@ -65,9 +65,9 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job26_EditProfileSavesTheNewNameAndAnEmptyFirstNameShowsItsMessage()
     {
         var email = await SignedInAsync();
-        app.Backend.Store.Accounts[email].User.LastName = "Byron"; // changed on another device since signing in
+        app.Backend.Store.Accounts[email].User.LastName = "Brackwater"; // changed on another device since signing in
         var profile = await FromMore<EditProfileViewModel>(NavigateTo.EditProfile);
-        await Until(() => profile.LastName.Value == "Byron" ? "" : null, "the backend's profile");
+        await Until(() => profile.LastName.Value == "Brackwater" ? "" : null, "the backend's profile");
 
         await OnMain(() => profile.FirstName.Value = "");
         await Run(profile.ValidateFirstNameTextCommand);
@@ -148,7 +148,7 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         var deleted = await Showing<UserAccountDeletedViewModel>();
         Assert.Equal(email, deleted.AccountEmail);
         Assert.False(app.Backend.Store.Accounts.ContainsKey(email));
-        await Run(deleted.CloseCommand);
+        await Press(await PageOf(deleted), AppStrings.CloseButton);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is UserAccountDeletedViewModel);
         Assert.False(Get<ISecurityContextProvider>().IsSessionValid);
     }
@@ -165,9 +165,6 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.Contains(AppStrings.DeleteAccountHaveFundsHeaderText, await Answer(delete.ContinueCommand, AppStrings.NevermindCancelText));
         Assert.True(app.Backend.Store.Accounts.ContainsKey(email));
     }
-
-    static IEnumerable<Element> Tree(Element element) =>
-        new[] { element }.Concat(((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Tree));
 
     [Fact]
     public async Task Job27_AccountHistoryShowsTheSignUpPoints()
