@@ -8,10 +8,12 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare;
 using OBDATEC.Mobile.CX.Maui.ViewModels.More.Template;
+using OneTrust.CMPSDK;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -63,9 +65,9 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job26_EditProfileSavesTheNewNameAndAnEmptyFirstNameShowsItsMessage()
     {
         var email = await SignedInAsync();
-        app.Backend.Store.Accounts[email].User.LastName = "Byron"; // changed on another device since signing in
+        app.Backend.Store.Accounts[email].User.LastName = "Brackwater"; // changed on another device since signing in
         var profile = await FromMore<EditProfileViewModel>(NavigateTo.EditProfile);
-        await Until(() => profile.LastName.Value == "Byron" ? "" : null, "the backend's profile");
+        await Until(() => profile.LastName.Value == "Brackwater" ? "" : null, "the backend's profile");
 
         await OnMain(() => profile.FirstName.Value = "");
         await Run(profile.ValidateFirstNameTextCommand);
@@ -115,16 +117,20 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job26_TheEmailSwitchSubscribesTheAccount()
+    public async Task Job26_TheEmailAndPushSwitchesSubscribeTheAccountAndRegisterTheDevice()
     {
-        var email = await SignedInAsync();
+        var account = app.Backend.Store.Accounts[await SignedInAsync()];
         var settings = await FromMore<UserSettingsViewModel>(NavigateTo.UserSettings);
-        var emails = await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingSwitchItem>().FirstOrDefault(i => i.Setting == UserSetting.SubscribeToEmails), "email switch");
-        Assert.False(emails.IsToggled);
+        await Until(() => settings.UserSettings?.SelectMany(g => g).OfType<UserSettingSwitchItem>().FirstOrDefault(), "switches");
+        var page = await PageOf(settings);
+        async Task Switch(UserSetting setting) =>
+            await TapOn(Tree(await ItemView<UserSettingSwitchItem>(page, i => i.Setting == setting)).OfType<CustomSwitchView>().Single());
 
-        await OnMain(() => emails.IsToggled = true);
-        await Run(settings.SwitchSettingToggledCommand, emails);
-        Assert.True(app.Backend.Store.Accounts[email].User.IsEmailSubscriptionOn);
+        await Switch(UserSetting.SubscribeToEmails);
+        await Until(() => account.User.IsEmailSubscriptionOn ? account : null, "the email subscription at the backend");
+        await Switch(UserSetting.PushNotifications);
+        await Until(() => account.User.IsPushNotificationEnabled ? account : null, "push on at the backend");
+        Assert.Single(account.PushTokens);
     }
 
     [Fact]
@@ -142,7 +148,7 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         var deleted = await Showing<UserAccountDeletedViewModel>();
         Assert.Equal(email, deleted.AccountEmail);
         Assert.False(app.Backend.Store.Accounts.ContainsKey(email));
-        await Run(deleted.CloseCommand);
+        await Press(await PageOf(deleted), AppStrings.CloseButton);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is UserAccountDeletedViewModel);
         Assert.False(Get<ISecurityContextProvider>().IsSessionValid);
     }
@@ -160,9 +166,6 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.True(app.Backend.Store.Accounts.ContainsKey(email));
     }
 
-    static IEnumerable<Element> Tree(Element element) =>
-        new[] { element }.Concat(((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Tree));
-
     [Fact]
     public async Task Job27_AccountHistoryShowsTheSignUpPoints()
     {
@@ -179,37 +182,44 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         var email = await SignedInAsync();
         var faqs = await FromMore<FaqsViewModel>(NavigateTo.ContactCustomerCare);
         await Until(() => faqs.FaqsCategoryList.FirstOrDefault(c => c.CategoryTitle != "Loading......"), "FAQ categories");
+        await Press(await PageOf(faqs), AppStrings.ContactUsOnlineTitle);
 
-        await Run(faqs.ContactUsOnlineCommand);
         var topic = await Showing<SelectYourTopicViewModel>();
-        await Run(topic.SelectTopicCommand, topic.RadioButtonLabels[1]);
-        await Run(topic.ContinueCommand);
+        var page = await PageOf(topic);
+        await Touch(page, topic.RadioButtonLabels[1].Title);
+        await Press(page, "CONTINUE");
 
-        var restaurant = await Showing<SelectYourRestaurantViewModel>();
-        await Run(restaurant.LocationStateChangedCommand, restaurant.LocationOptions.Single(o => o.Title == "No"));
-        await Run(restaurant.ContinueCommand);
+        page = await PageOf(await Showing<SelectYourRestaurantViewModel>());
+        await Touch(page, "Yes");
+        await Press(page, AppStrings.ContinueButtonText);
+
+        // The restaurant picker is the Order tab's pickup list, whose cards the platform draws.
+        var pickup = (await Showing<LocationViewModel>()).PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "Southtown");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(c => c.Title == "Southtown #103"), "Southtown's card"));
 
         var experience = await Showing<YourExperienceViewModel>();
         // The page fills its fields from the flow once it has appeared; the user types after that.
         await Until(() => experience.IsInitialized ? experience : null, "the experience page filled");
-        await Run(experience.ContinueCommand);
-        Assert.Equal([AppStrings.EmptyFiledErrorMessage], experience.ExperienceText.Errors);
-        await OnMain(() => experience.ExperienceText.Value = "The points did not arrive.");
-        await Run(experience.ContinueCommand);
+        page = await PageOf(experience);
+        Assert.True(experience.IsButtonDisabled);
+        await Type(page, "Your detailed feedback will help us provide a better experience for future orders.", "The points did not arrive.");
+        await Press(page, AppStrings.ContinueButtonText);
 
-        var contact = await Showing<ShareContactInformationViewModel>();
-        await Run(contact.ChooseContactTypeCommand, contact.ContactOptions.Single(o => (ContactBy)o.Value == ContactBy.Email));
-        await Run(contact.ContinueCommand);
+        page = await PageOf(await Showing<ShareContactInformationViewModel>());
+        await Touch(page, AppStrings.YesByEmail);
+        await Press(page, AppStrings.ContinueButtonText);
 
         var submit = await Showing<SubmitFeedbackViewModel>();
         Assert.Equal($"Ada Lovelace\n{email}", submit.ContactInfoText);
-        await Run(submit.ContinueCommand);
+        await Press(await PageOf(submit), AppStrings.SubmitFeedback);
 
         var thanks = await Showing<ThankYouFeedbackViewModel>();
         Assert.Contains(email, thanks.FeedbackText);
         var sent = app.Backend.Store.Feedbacks.Last();
-        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email), (sent.TopicType.ToString(), sent.Comments, sent.Email));
-        await Run(thanks.CloseCommand);
+        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email, 103), (sent.TopicType.ToString(), sent.Comments, sent.Email, sent.LocationUnitNumber));
+        await Press(await PageOf(thanks), "Close");
     }
 
     [Fact]
@@ -233,9 +243,13 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDevice()
+    public async Task Job29_APrivacyPolicyTapOpensItsAddressOnTheDeviceAndPrivacyChoicesOpenOneTrustsPreferenceCentre()
     {
         await TapMore(NavigateTo.PrivacyPolicy);
         Assert.Equal(new Uri("https://www.restaurant.example/home/privacypolicy"), DeviceApps.Started.Last());
+
+        var asked = OTSDK.SharedInstance.PreferenceCenterRequests.Count;
+        await TapMore(NavigateTo.YourPrivacyChoices);
+        Assert.Same(Platform.CurrentActivity, OTSDK.SharedInstance.PreferenceCenterRequests.Skip(asked).Single());
     }
 }
