@@ -235,7 +235,7 @@ public static class OrderRoutes
         }
         var order = new Order
         {
-            Info = info, Owner = user, IdempotencyKey = key, Site = site, Lines = lines, Total = total, Payment = payment, RewardsUsed = rewards,
+            Info = info, MealId = (c.S.NextId++).ToString(), Owner = user, IdempotencyKey = key, Site = site, Lines = lines, Total = total, Payment = payment, RewardsUsed = rewards,
             OriginPoint = r.OriginPoint.ToString(), NextStepUtc = DateTime.UtcNow
         };
         c.S.Orders[number] = order;
@@ -275,8 +275,8 @@ public static class OrderRoutes
         var count = c.QueryInt("count") ?? (int.TryParse(c.Route("count"), out var n) ? n : int.MaxValue);
         return c.S.Orders.Values.Where(o => o.Owner == c.User && which(o)).OrderByDescending(o => o.Info.OrderNumber).Take(count).Select(o => Http.With(new MealInfo
         {
-            Id = o.Info.OrderNumber.ToString(), MealId = o.Info.ConcurrencyStamp, Name = string.Join(", ", o.Lines.Select(l => l.Child.Name)),
-            IsFavorite = c.User.Favorites.Any(f => f.ConcurrencyStamp == o.Info.ConcurrencyStamp), ItemCount = o.Lines.Sum(l => l.Recipe.Quantity),
+            Id = o.Info.OrderNumber.ToString(), MealId = o.MealId, Name = string.Join(", ", o.Lines.Select(l => l.Child.Name)),
+            IsFavorite = c.User.Favorites.Any(f => f.Id == o.MealId), ItemCount = o.Lines.Sum(l => l.Recipe.Quantity),
             LocationName = o.Site.Location.NickName, LocationTimeZone = o.Site.Location.TimeZone, PickupType = o.Info.PickupType, OrderStatus = o.Info.Status,
             TriggerType = o.Info.orderTriggerType, PickupTimeUtc = o.Info.PickupDateTimeUtc, EstimatedDeliveryTimeUtc = o.Info.DeliveryInfo?.EstimatedDeliveryTimeUtc
         }, new { o.Info.OrderNumber, o.Total.Total, LocationId = o.Site.Location.Id })).ToList();
@@ -352,7 +352,7 @@ public static class OrderRoutes
 
     private static object Receipt(Store s, Order o) => new OrderReceipt
     {
-        OrderNumber = o.Info.OrderNumber, MealId = o.Info.ConcurrencyStamp, IsFavorite = o.Owner?.Favorites.Any(f => f.ConcurrencyStamp == o.Info.ConcurrencyStamp) == true,
+        OrderNumber = o.Info.OrderNumber, MealId = o.MealId, IsFavorite = o.Owner?.Favorites.Any(f => f.Id == o.MealId) == true,
         OriginPoint = o.OriginPoint, PickupTime = o.Site.LocalTime(o.Info.PickupDateTimeUtc), PickupType = o.Info.PickupType, PickupLocation = s.View(o.Site),
         CustomerInfo = o.Info.CustomerInfo, Total = o.Total.Total,
         Recipes = o.Lines.Select(l => new MealRecipePrice

@@ -100,7 +100,7 @@ public static class RewardRoutes
             if (order?.Owner != c.User) throw ApiError.NotFound(ErrorCode.OrderDoesNotExist);
             var meal = JsonConvert.DeserializeObject<UserMeal>(JsonConvert.SerializeObject(order.Info));
             meal.FavoriteName = c.BodyString();
-            Save(c, new UserMealInfo { Id = (c.S.NextId++).ToString() }, meal).ConcurrencyStamp = order.Info.ConcurrencyStamp;
+            Save(c, new UserMealInfo { Id = order.MealId }, meal);
             return null;
         }, auth: true);
         app.On("GET", "/meals/favorites/shared/{guid}", c => c.S.Accounts.Values.SelectMany(a => a.Favorites).FirstOrDefault(f => f.Id == c.Route("guid"))

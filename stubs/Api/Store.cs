@@ -162,6 +162,8 @@ public class Account
 public class Order
 {
     public UserOrderInfo Info { get; set; }
+    /// <summary>The id of the order's meal, a number as the app reads it; favoriting the order saves the meal under it.</summary>
+    public string MealId { get; set; }
     public Account Owner { get; set; }
     public string IdempotencyKey { get; set; }
     public Site Site { get; set; }

@@ -22,8 +22,9 @@ public class MopupService : IPopupNavigation
 
     public Task PopAsync(bool animate = true)
     {
+        // The page to pop was closed elsewhere (its caller, CustomDialogView, catches this).
         if (stack.Count == 0)
-            throw new InvalidOperationException("No page in the popup stack");
+            throw new ObjectDisposedException(nameof(PopupPage), "No page in the popup stack: it was closed");
 
         var page = stack[^1];
         stack.RemoveAt(stack.Count - 1);

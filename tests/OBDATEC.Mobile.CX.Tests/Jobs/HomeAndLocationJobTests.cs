@@ -3,15 +3,20 @@ using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
+using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -22,8 +27,15 @@ public class HomeAndLocationJobTests(AppFixture app)
     [Fact]
     public async Task Job06_TheHomeDashboardGreetsTheMemberAndShowsTheCardsItsRulesAllow()
     {
-        await SignedInAsync();
+        var email = await SignedInAsync();
+        var store = app.Backend.Store;
+        lock (store) store.Accounts[email].TncVersion = store.Seed.TncVersion - 1; // agreed to the terms before their last change
+        var number = await OrderedAsync(email);
         var home = await Home();
+        // Home asks for the new terms; the dialog's button accepts them at the backend.
+        await Dialog(AppStrings.IHaveReadNAccepted);
+        await Until(() => store.Accounts[email].TncVersion == store.Seed.TncVersion ? home : null, "the new terms accepted");
+        await PastTutorial();
         await Run(home.RefreshCommand);
 
         var cards = await OnMain(() => home.CardItems.ToList());
@@ -31,11 +43,34 @@ public class HomeAndLocationJobTests(AppFixture app)
         Assert.Contains("Ada", await Until(() => signedIn.GreetingMessage, "greeting"));
         Assert.EndsWith("Points", signedIn.PointsText);
         Assert.DoesNotContain(cards, c => c is AccountGuestCardViewModel);
+        Assert.Equal(number, Assert.Single(cards.OfType<OrderStatusItemViewModel>()).OrderId); // the order's status card
         // Card rules (CardRulesScript.js): the new member's tag shows one card, an offer the member lacks hides another.
         Assert.Equal(["Welcome to rewards", "Breakfast all day"], cards.OfType<ContentCardViewModel>().Select(c => c.Title));
         Assert.Contains(app.Requests, r => r.Url.Contains("/me/tags"));
         // The device gives no location: the banner asks for it.
         Assert.Equal(AppStrings.LocationBannerTurnOnYourLocationNowText, home.LocationBannerSubHeading);
+
+        // The Recents tab lists the order.
+        var page = await PageOf(home);
+        await Touch(page, AppStrings.RecentsText);
+        var recent = await Until(() => home.CardItems.OfType<RecentOrdersCardViewModel>().SingleOrDefault()?.OrdersCardItemViewModels?.FirstOrDefault(), "recent order");
+        Assert.Equal(number, recent.Id);
+        // Its heart saves the order as a favorite, and a second tap removes that favorite.
+        var heart = await OnMain(() => Tree(page).OfType<Image>().First(i => i.BindingContext == recent).GestureRecognizers.OfType<TapGestureRecognizer>().Single());
+        var tap = Run(heart.Command, heart.CommandParameter);
+        await Type(await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "name dialog"), AppStrings.NameYourOrderText, "Lunch");
+        await Dialog(AppStrings.SaveToFavoriteButtonTitle);
+        await tap;
+        await Until(() => store.Accounts[email].Favorites.SingleOrDefault()?.FavoriteName, "favorite saved");
+        tap = Run(heart.Command, heart.CommandParameter);
+        await Dialog(AppStrings.DeleteFavoriteButton);
+        await tap;
+        Assert.Empty(store.Accounts[email].Favorites);
+        Assert.False(recent.IsFavorite);
+        // The status card opens the order's status.
+        await Touch(page, "View Order Status");
+        Assert.Equal(number, (await Settled<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber);
+        await OnMain(() => Get<INavigationService>().ResetTabViewsAsync()); // the Order tab back on its store page
     }
 
     [Theory]
@@ -159,10 +194,49 @@ public class HomeAndLocationJobTests(AppFixture app)
     static async Task<HomeViewModel> Home()
     {
         var home = await Tab<HomeViewModel>("Home");
+        await PastTutorial();
+        return home;
+    }
+
+    /// <summary>Closes the first-run tutorial if it shows (Home shows it once, after any dialog it opens with).</summary>
+    static async Task PastTutorial()
+    {
         await Task.Delay(500);
         if (await OnMain(() => Shown().Select(p => p.BindingContext).OfType<TutorialViewModel>().FirstOrDefault()) is { } tutorial)
             await Run(tutorial.CloseCommand);
-        return home;
+    }
+
+    /// <summary>
+    /// The member's ASAP curbside Classic Burger at store 101, put in the cart as the customize page saves it,
+    /// and through checkout paid from the member's card; gives the order's number once its status shows.
+    /// </summary>
+    async Task<long> OrderedAsync(string email)
+    {
+        lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 20m;
+        var store = (await Get<ILocationsService>().SearchAsync("78205", 25)).Locations.First(l => l.Id == 101).GetUnitLocationService();
+        var cart = Get<IShoppingCartService>();
+        await OnMain(async () =>
+        {
+            await cart.ClearCacheAsync();
+            await cart.SaveLocationAsync(store);
+            await cart.SavePickupTypeAsync(store.MobileOrderingPickupTypes.First(p => p.PickupType == PickupType.Curbside));
+            await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "burger", RecipeId = 1001, Quantity = 1, Customizations = [] }] }, 101);
+            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
+        });
+        await Run((await Settled<MyOrderViewModel>()).CheckOutCommand);
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        await Run((await Settled<CheckoutViewModel>()).PlaceOrderCommand);
+        return (await Showing<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber;
+    }
+
+    /// <summary>The page's view model once its loads are over (no request for a moment), as the user sees it before tapping.</summary>
+    async Task<T> Settled<T>() where T : class
+    {
+        var shown = await Showing<T>();
+        for (var count = -1; count != app.Requests.Count; await Task.Delay(300))
+            count = app.Requests.Count;
+        return shown;
     }
 
     /// <summary>The Order tab's store selection, back at its first page.</summary>

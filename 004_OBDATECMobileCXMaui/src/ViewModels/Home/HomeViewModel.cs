@@ -1108,8 +1108,6 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
             // The visible list is built only after the preloads, so visibility reflects the loaded
             // location, offers and tags.
             var cardViewModels = await this.GetCardViewModelsAsync(cardItems, tags);
-            // Parent cards are dropped before loading, so only their child cards are loaded.
-            cardViewModels.RemoveAll(c => c.HasChildCards);
 
             if (waitForLoad)
             {
