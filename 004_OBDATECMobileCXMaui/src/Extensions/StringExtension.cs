@@ -42,12 +42,13 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
         public static string RemoveHyphens(this string text) => text?.Replace("-", string.Empty);
 
         /// <summary>
-        /// A 10-digit US number as (555) 555-5555; any other text as it is.
+        /// A 10-digit US number as 555-555-5555, the form the phone fields' mask (XXX-XXX-XXXX) gives;
+        /// any other text as it is.
         /// </summary>
         public static string ToFormattedPhoneNumber(this string phoneNumber)
         {
             var digits = new string(phoneNumber.Where(char.IsDigit).ToArray());
-            return digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : phoneNumber;
+            return digits.Length == 10 ? $"{digits[..3]}-{digits[3..6]}-{digits[6..]}" : phoneNumber;
         }
 
         public static T ParseEnum<T>(this string value) where T : struct, Enum => Enum.Parse<T>(value, true);

@@ -13,10 +13,12 @@ using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
+using OBDATEC.Mobile.CX.Maui.Views.Location;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -139,20 +141,24 @@ public class HomeAndLocationJobTests(AppFixture app)
     public async Task Job08_ADeliveryAddressFromTheAutocompleteGetsAQuoteFromTheStoreThatDeliversThere()
     {
         await SignedInAsync();
-        var details = await DeliveryDetails("500 E Commerce");
+        var (delivery, view) = await DeliveryTab();
+        // An address the search doesn't know gets a "no result" row, which the next search replaces.
+        await Search(view, "Nowhere Lane");
+        Assert.False(Assert.Single(delivery.Suggestions).CanSelectItem);
+        await Search(view, "500 E Commerce");
+        Assert.True(await OnMain(() => delivery.Suggestions.All(s => s.CanSelectItem)));
+        var details = await Picked(view);
         Assert.StartsWith("500 E Commerce St\nSan Antonio, TX 78205", details.DeliverAddress);
 
         // The instructions are required.
-        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = ""; return 0; });
-        await Run(details.ValidatePhoneNumberTextCommand);
-        await Run(details.ValidateAdditionalInstructionsTextCommand);
+        var page = await PageOf(details);
+        Assert.Equal("210-555-0199", await Type(page, "Phone Number", "2105550199"));
+        await Type(page, "Additional Instructions", "");
         Assert.Equal([AppStrings.DeliveryInstructionsValidationMsg], details.AdditionalInstructions.Errors);
         Assert.True(details.IsButtonDisabled);
 
-        await OnMain(() => details.AdditionalInstructions.Value = "Ring the bell");
-        await Run(details.ValidateAdditionalInstructionsTextCommand);
-        Assert.False(details.IsButtonDisabled);
-        await Run(details.ContinueCommand);
+        await Type(page, "Additional Instructions", "Ring the bell");
+        await Press(page, AppStrings.ContinueButtonText);
 
         var menu = await Showing<CategoriesViewModel>();
         Assert.Equal("500 E Commerce St", await Until(() => menu.Address, "menu's delivery address"));
@@ -167,25 +173,41 @@ public class HomeAndLocationJobTests(AppFixture app)
     public async Task Job08_AFavoriteDeliveryAddressIsSavedUnderItsNameForTheMember()
     {
         var email = await SignedInAsync();
-        var details = await DeliveryDetails("1000 S St Marys");
+        var details = await DeliveryDetails((await DeliveryTab()).View, "1000 S St Marys");
         await NewDialog(details.FavoriteThisAddressCommand, "Grandma's", AppStrings.SaveFavoriteLocationText);
         Assert.True(details.IsFavorite);
-        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Side door"; return 0; });
-        await Run(details.ContinueCommand);
+        var page = await PageOf(details);
+        await Type(page, "Phone Number", "2105550199");
+        await Type(page, "Additional Instructions", "Side door");
+        await Press(page, AppStrings.ContinueButtonText);
 
         await Showing<CategoriesViewModel>();
         var saved = Assert.Single(app.Backend.Store.Accounts[email].Addresses);
-        Assert.Equal(("Grandma's", "1000 S St Marys St", "Side door"), (saved.Title, saved.Line1, saved.Instructions));
+        Assert.Equal(("Grandma's", "1000 S St Marys St", "Side door", "2105550199"), (saved.Title, saved.Line1, saved.Instructions, saved.PhoneNumber));
+
+        // The favorites list it once (not after the recent one), and ordered from there again it keeps its phone.
+        var (delivery, view) = await DeliveryTab();
+        await Touch(view, AppStrings.FavoritesText);
+        await Until(() => delivery.DeliveryAddresses.FirstOrDefault(a => a.ForFavorites), "favorites");
+        Assert.Single(await OnMain(() => delivery.DeliveryAddresses.ToList()));
+        await Press(view, "Order now");
+        page = await PageOf(await Showing<DeliveryDetailsViewModel>());
+        await Press(page, AppStrings.ContinueButtonText);
+        await Showing<CategoriesViewModel>();
+        Assert.Equal("2105550199", Assert.Single(app.Backend.Store.Accounts[email].Addresses).PhoneNumber);
         await LeaveOrderTab();
     }
 
     [Fact]
     public async Task Job08_AnAddressNoStoreDeliversToIsTurnedDown()
     {
-        var details = await DeliveryDetails("600 Congress");
-        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Front desk"; return 0; });
-        var texts = await NewDialog(details.ContinueCommand);
-        Assert.Contains("Delivery Not Available", texts);
+        var details = await DeliveryDetails((await DeliveryTab()).View, "600 Congress");
+        var page = await PageOf(details);
+        await Type(page, "Phone Number", "2105550199");
+        await Type(page, "Additional Instructions", "Front desk");
+        var tap = Press(page, AppStrings.ContinueButtonText);
+        Assert.Contains("Delivery Not Available", await Dialog());
+        await tap;
         Assert.IsType<DeliveryDetailsViewModel>(await OnMain(() => Shell.Current.CurrentPage.BindingContext));
         await LeaveOrderTab();
     }
@@ -248,16 +270,35 @@ public class HomeAndLocationJobTests(AppFixture app)
         return location;
     }
 
-    /// <summary>Delivery chosen on the Order tab, the address typed and its first suggestion picked.</summary>
-    static async Task<DeliveryDetailsViewModel> DeliveryDetails(string typed)
+    /// <summary>Delivery chosen on the Order tab: its view model and its view.</summary>
+    static async Task<(DeliveryLocationViewModel, DeliveryLocationView View)> DeliveryTab()
     {
         var location = await OrderTab();
         await Toggle(location, 1);
-        var delivery = location.DeliveryModeViewModel;
+        var page = await PageOf(location);
+        return (location.DeliveryModeViewModel, await OnMain(() => Tree(page).OfType<DeliveryLocationView>().Single()));
+    }
+
+    /// <summary>Types into the delivery address search bar and taps its search key.</summary>
+    static async Task Search(DeliveryLocationView view, string typed)
+    {
         await Task.Delay(1000); // the app searches at most once a second
-        await Run(delivery.SearchCommandCommand, typed);
-        await OnMain(() => delivery.SelectedAddressItem = delivery.Suggestions.First(s => s.CanSelectItem));
-        await Run(delivery.SelectionChangedCommand);
+        var bar = await OnMain(() => Tree(view).OfType<SearchBar>().Single());
+        await Type(view, bar.Placeholder, typed);
+        await Run(bar.SearchCommand, bar.SearchCommandParameter);
+    }
+
+    /// <summary>The address searched for and its first suggestion picked: the delivery details page showing it.</summary>
+    static async Task<DeliveryDetailsViewModel> DeliveryDetails(DeliveryLocationView view, string typed)
+    {
+        await Search(view, typed);
+        return await Picked(view);
+    }
+
+    /// <summary>The first suggestion picked: the delivery details page showing it.</summary>
+    static async Task<DeliveryDetailsViewModel> Picked(DeliveryLocationView view)
+    {
+        await Select<AutoCompleteAddressItem>(view, s => s.CanSelectItem);
         var details = await Showing<DeliveryDetailsViewModel>();
         await Until(() => details.DeliverAddress, "address shown");
         return details;

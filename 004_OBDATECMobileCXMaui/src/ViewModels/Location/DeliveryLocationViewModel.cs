@@ -280,7 +280,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
                     };
                 });
 
-                Suggestions.AddRange(autoCompleteItemList);
+                Suggestions.AddRange(autoCompleteItemList, true);
             }
             else
             {
@@ -292,7 +292,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
                     CanSelectItem = false
                 });
 
-                Suggestions.AddRange(noLocationFoundItem);
+                Suggestions.AddRange(noLocationFoundItem, true);
             }
         }
         [RelayCommand]
@@ -509,9 +509,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
 
         private void RefreshView(bool isFavoriteSelected)
         {
-            // Appends the buffered items to the bound collection, then recomputes the empty-state
-            // flags from that collection.
-            DeliveryAddresses.AddRange(deliveryAddressList);
+            // Replaces the bound collection's items with the buffered ones, then recomputes the
+            // empty-state flags from that collection.
+            DeliveryAddresses.AddRange(deliveryAddressList, true);
             IsNoFavoritesViewVisible = isFavoriteSelected;
             IsAddressesAvailable = DeliveryAddresses?.Any() == true;
         }
