@@ -111,10 +111,12 @@ public class HomeAndLocationJobTests(AppFixture app)
         await Run(pickup.LocationDetailsTappedCommand, card);
         var details = await Showing<LocationDetailsViewModel>();
         Assert.True(details.HasScheduleForToday);
-        await Run(details.ShowMapsCommand);
+        // The store's address on the details page opens directions; its Order now button, the menu.
+        var page = await PageOf(details);
+        await Touch(page, "1100 S Alamo St");
         Assert.Equal("http://maps.google.com/maps?daddr=29.409,-98.493", DeviceApps.Started.Last().OriginalString);
 
-        await Run(details.OrderNowButtonTappedCommand);
+        await Press(page, AppStrings.OrderNowButtonText);
         var menu = await Showing<CategoriesViewModel>();
         Assert.Equal("1100 S Alamo St", await Until(() => menu.Address, "menu's store"));
         await LeaveOrderTab();
