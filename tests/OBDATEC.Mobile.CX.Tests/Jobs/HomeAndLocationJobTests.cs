@@ -3,15 +3,22 @@ using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
+using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
+using OBDATEC.Mobile.CX.Maui.Views.Location;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
@@ -22,8 +29,15 @@ public class HomeAndLocationJobTests(AppFixture app)
     [Fact]
     public async Task Job06_TheHomeDashboardGreetsTheMemberAndShowsTheCardsItsRulesAllow()
     {
-        await SignedInAsync();
+        var email = await SignedInAsync();
+        var store = app.Backend.Store;
+        lock (store) store.Accounts[email].TncVersion = store.Seed.TncVersion - 1; // agreed to the terms before their last change
+        var number = await OrderedAsync(email);
         var home = await Home();
+        // Home asks for the new terms; the dialog's button accepts them at the backend.
+        await Dialog(AppStrings.IHaveReadNAccepted);
+        await Until(() => store.Accounts[email].TncVersion == store.Seed.TncVersion ? home : null, "the new terms accepted");
+        await PastTutorial();
         await Run(home.RefreshCommand);
 
         var cards = await OnMain(() => home.CardItems.ToList());
@@ -31,11 +45,34 @@ public class HomeAndLocationJobTests(AppFixture app)
         Assert.Contains("Ada", await Until(() => signedIn.GreetingMessage, "greeting"));
         Assert.EndsWith("Points", signedIn.PointsText);
         Assert.DoesNotContain(cards, c => c is AccountGuestCardViewModel);
+        Assert.Equal(number, Assert.Single(cards.OfType<OrderStatusItemViewModel>()).OrderId); // the order's status card
         // Card rules (CardRulesScript.js): the new member's tag shows one card, an offer the member lacks hides another.
         Assert.Equal(["Welcome to rewards", "Breakfast all day"], cards.OfType<ContentCardViewModel>().Select(c => c.Title));
         Assert.Contains(app.Requests, r => r.Url.Contains("/me/tags"));
         // The device gives no location: the banner asks for it.
         Assert.Equal(AppStrings.LocationBannerTurnOnYourLocationNowText, home.LocationBannerSubHeading);
+
+        // The Recents tab lists the order.
+        var page = await PageOf(home);
+        await Touch(page, AppStrings.RecentsText);
+        var recent = await Until(() => home.CardItems.OfType<RecentOrdersCardViewModel>().SingleOrDefault()?.OrdersCardItemViewModels?.FirstOrDefault(), "recent order");
+        Assert.Equal(number, recent.Id);
+        // Its heart saves the order as a favorite, and a second tap removes that favorite.
+        var heart = await OnMain(() => Tree(page).OfType<Image>().First(i => i.BindingContext == recent).GestureRecognizers.OfType<TapGestureRecognizer>().Single());
+        var tap = Run(heart.Command, heart.CommandParameter);
+        await Type(await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "name dialog"), AppStrings.NameYourOrderText, "Lunch");
+        await Dialog(AppStrings.SaveToFavoriteButtonTitle);
+        await tap;
+        await Until(() => store.Accounts[email].Favorites.SingleOrDefault()?.FavoriteName, "favorite saved");
+        tap = Run(heart.Command, heart.CommandParameter);
+        await Dialog(AppStrings.DeleteFavoriteButton);
+        await tap;
+        Assert.Empty(store.Accounts[email].Favorites);
+        Assert.False(recent.IsFavorite);
+        // The status card opens the order's status.
+        await Touch(page, "View Order Status");
+        Assert.Equal(number, (await Settled<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber);
+        await OnMain(() => Get<INavigationService>().ResetTabViewsAsync()); // the Order tab back on its store page
     }
 
     [Theory]
@@ -74,10 +111,12 @@ public class HomeAndLocationJobTests(AppFixture app)
         await Run(pickup.LocationDetailsTappedCommand, card);
         var details = await Showing<LocationDetailsViewModel>();
         Assert.True(details.HasScheduleForToday);
-        await Run(details.ShowMapsCommand);
+        // The store's address on the details page opens directions; its Order now button, the menu.
+        var page = await PageOf(details);
+        await Touch(page, "1100 S Alamo St");
         Assert.Equal("http://maps.google.com/maps?daddr=29.409,-98.493", DeviceApps.Started.Last().OriginalString);
 
-        await Run(details.OrderNowButtonTappedCommand);
+        await Press(page, AppStrings.OrderNowButtonText);
         var menu = await Showing<CategoriesViewModel>();
         Assert.Equal("1100 S Alamo St", await Until(() => menu.Address, "menu's store"));
         await LeaveOrderTab();
@@ -104,20 +143,24 @@ public class HomeAndLocationJobTests(AppFixture app)
     public async Task Job08_ADeliveryAddressFromTheAutocompleteGetsAQuoteFromTheStoreThatDeliversThere()
     {
         await SignedInAsync();
-        var details = await DeliveryDetails("500 E Commerce");
+        var (delivery, view) = await DeliveryTab();
+        // An address the search doesn't know gets a "no result" row, which the next search replaces.
+        await Search(view, "Nowhere Lane");
+        Assert.False(Assert.Single(delivery.Suggestions).CanSelectItem);
+        await Search(view, "500 E Commerce");
+        Assert.True(await OnMain(() => delivery.Suggestions.All(s => s.CanSelectItem)));
+        var details = await Picked(view);
         Assert.StartsWith("500 E Commerce St\nSan Antonio, TX 78205", details.DeliverAddress);
 
         // The instructions are required.
-        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = ""; return 0; });
-        await Run(details.ValidatePhoneNumberTextCommand);
-        await Run(details.ValidateAdditionalInstructionsTextCommand);
+        var page = await PageOf(details);
+        Assert.Equal("210-555-0199", await Type(page, "Phone Number", "2105550199"));
+        await Type(page, "Additional Instructions", "");
         Assert.Equal([AppStrings.DeliveryInstructionsValidationMsg], details.AdditionalInstructions.Errors);
         Assert.True(details.IsButtonDisabled);
 
-        await OnMain(() => details.AdditionalInstructions.Value = "Ring the bell");
-        await Run(details.ValidateAdditionalInstructionsTextCommand);
-        Assert.False(details.IsButtonDisabled);
-        await Run(details.ContinueCommand);
+        await Type(page, "Additional Instructions", "Ring the bell");
+        await Press(page, AppStrings.ContinueButtonText);
 
         var menu = await Showing<CategoriesViewModel>();
         Assert.Equal("500 E Commerce St", await Until(() => menu.Address, "menu's delivery address"));
@@ -132,25 +175,41 @@ public class HomeAndLocationJobTests(AppFixture app)
     public async Task Job08_AFavoriteDeliveryAddressIsSavedUnderItsNameForTheMember()
     {
         var email = await SignedInAsync();
-        var details = await DeliveryDetails("1000 S St Marys");
+        var details = await DeliveryDetails((await DeliveryTab()).View, "1000 S St Marys");
         await NewDialog(details.FavoriteThisAddressCommand, "Grandma's", AppStrings.SaveFavoriteLocationText);
         Assert.True(details.IsFavorite);
-        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Side door"; return 0; });
-        await Run(details.ContinueCommand);
+        var page = await PageOf(details);
+        await Type(page, "Phone Number", "2105550199");
+        await Type(page, "Additional Instructions", "Side door");
+        await Press(page, AppStrings.ContinueButtonText);
 
         await Showing<CategoriesViewModel>();
         var saved = Assert.Single(app.Backend.Store.Accounts[email].Addresses);
-        Assert.Equal(("Grandma's", "1000 S St Marys St", "Side door"), (saved.Title, saved.Line1, saved.Instructions));
+        Assert.Equal(("Grandma's", "1000 S St Marys St", "Side door", "2105550199"), (saved.Title, saved.Line1, saved.Instructions, saved.PhoneNumber));
+
+        // The favorites list it once (not after the recent one), and ordered from there again it keeps its phone.
+        var (delivery, view) = await DeliveryTab();
+        await Touch(view, AppStrings.FavoritesText);
+        await Until(() => delivery.DeliveryAddresses.FirstOrDefault(a => a.ForFavorites), "favorites");
+        Assert.Single(await OnMain(() => delivery.DeliveryAddresses.ToList()));
+        await Press(view, "Order now");
+        page = await PageOf(await Showing<DeliveryDetailsViewModel>());
+        await Press(page, AppStrings.ContinueButtonText);
+        await Showing<CategoriesViewModel>();
+        Assert.Equal("2105550199", Assert.Single(app.Backend.Store.Accounts[email].Addresses).PhoneNumber);
         await LeaveOrderTab();
     }
 
     [Fact]
     public async Task Job08_AnAddressNoStoreDeliversToIsTurnedDown()
     {
-        var details = await DeliveryDetails("600 Congress");
-        await OnMain(() => { details.PhoneNumber.Value = "2105550199"; details.AdditionalInstructions.Value = "Front desk"; return 0; });
-        var texts = await NewDialog(details.ContinueCommand);
-        Assert.Contains("Delivery Not Available", texts);
+        var details = await DeliveryDetails((await DeliveryTab()).View, "600 Congress");
+        var page = await PageOf(details);
+        await Type(page, "Phone Number", "2105550199");
+        await Type(page, "Additional Instructions", "Front desk");
+        var tap = Press(page, AppStrings.ContinueButtonText);
+        Assert.Contains("Delivery Not Available", await Dialog());
+        await tap;
         Assert.IsType<DeliveryDetailsViewModel>(await OnMain(() => Shell.Current.CurrentPage.BindingContext));
         await LeaveOrderTab();
     }
@@ -159,10 +218,49 @@ public class HomeAndLocationJobTests(AppFixture app)
     static async Task<HomeViewModel> Home()
     {
         var home = await Tab<HomeViewModel>("Home");
+        await PastTutorial();
+        return home;
+    }
+
+    /// <summary>Closes the first-run tutorial if it shows (Home shows it once, after any dialog it opens with).</summary>
+    static async Task PastTutorial()
+    {
         await Task.Delay(500);
         if (await OnMain(() => Shown().Select(p => p.BindingContext).OfType<TutorialViewModel>().FirstOrDefault()) is { } tutorial)
             await Run(tutorial.CloseCommand);
-        return home;
+    }
+
+    /// <summary>
+    /// The member's ASAP curbside Classic Burger at store 101, put in the cart as the customize page saves it,
+    /// and through checkout paid from the member's card; gives the order's number once its status shows.
+    /// </summary>
+    async Task<long> OrderedAsync(string email)
+    {
+        lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 20m;
+        var store = (await Get<ILocationsService>().SearchAsync("78205", 25)).Locations.First(l => l.Id == 101).GetUnitLocationService();
+        var cart = Get<IShoppingCartService>();
+        await OnMain(async () =>
+        {
+            await cart.ClearCacheAsync();
+            await cart.SaveLocationAsync(store);
+            await cart.SavePickupTypeAsync(store.MobileOrderingPickupTypes.First(p => p.PickupType == PickupType.Curbside));
+            await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "burger", RecipeId = 1001, Quantity = 1, Customizations = [] }] }, 101);
+            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
+        });
+        await Run((await Settled<MyOrderViewModel>()).CheckOutCommand);
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        await Run((await Settled<CheckoutViewModel>()).PlaceOrderCommand);
+        return (await Showing<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber;
+    }
+
+    /// <summary>The page's view model once its loads are over (no request for a moment), as the user sees it before tapping.</summary>
+    async Task<T> Settled<T>() where T : class
+    {
+        var shown = await Showing<T>();
+        for (var count = -1; count != app.Requests.Count; await Task.Delay(300))
+            count = app.Requests.Count;
+        return shown;
     }
 
     /// <summary>The Order tab's store selection, back at its first page.</summary>
@@ -174,16 +272,35 @@ public class HomeAndLocationJobTests(AppFixture app)
         return location;
     }
 
-    /// <summary>Delivery chosen on the Order tab, the address typed and its first suggestion picked.</summary>
-    static async Task<DeliveryDetailsViewModel> DeliveryDetails(string typed)
+    /// <summary>Delivery chosen on the Order tab: its view model and its view.</summary>
+    static async Task<(DeliveryLocationViewModel, DeliveryLocationView View)> DeliveryTab()
     {
         var location = await OrderTab();
         await Toggle(location, 1);
-        var delivery = location.DeliveryModeViewModel;
+        var page = await PageOf(location);
+        return (location.DeliveryModeViewModel, await OnMain(() => Tree(page).OfType<DeliveryLocationView>().Single()));
+    }
+
+    /// <summary>Types into the delivery address search bar and taps its search key.</summary>
+    static async Task Search(DeliveryLocationView view, string typed)
+    {
         await Task.Delay(1000); // the app searches at most once a second
-        await Run(delivery.SearchCommandCommand, typed);
-        await OnMain(() => delivery.SelectedAddressItem = delivery.Suggestions.First(s => s.CanSelectItem));
-        await Run(delivery.SelectionChangedCommand);
+        var bar = await OnMain(() => Tree(view).OfType<SearchBar>().Single());
+        await Type(view, bar.Placeholder, typed);
+        await Run(bar.SearchCommand, bar.SearchCommandParameter);
+    }
+
+    /// <summary>The address searched for and its first suggestion picked: the delivery details page showing it.</summary>
+    static async Task<DeliveryDetailsViewModel> DeliveryDetails(DeliveryLocationView view, string typed)
+    {
+        await Search(view, typed);
+        return await Picked(view);
+    }
+
+    /// <summary>The first suggestion picked: the delivery details page showing it.</summary>
+    static async Task<DeliveryDetailsViewModel> Picked(DeliveryLocationView view)
+    {
+        await Select<AutoCompleteAddressItem>(view, s => s.CanSelectItem);
         var details = await Showing<DeliveryDetailsViewModel>();
         await Until(() => details.DeliverAddress, "address shown");
         return details;
