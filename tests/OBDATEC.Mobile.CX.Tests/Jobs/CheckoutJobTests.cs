@@ -48,8 +48,10 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await FundedAsync();
         var cart = await CartAsync(null, 1001, 3001);
         Assert.Equal(["Classic Burger", "Fries"], await OnMain(() => cart.CartItemViewModels.Select(i => i.Title).ToList()));
-        Assert.Equal(8.75m, await OnMain(() => cart.Total)); // 5.49 + 2.59, 8.25 % tax
-        await Run(cart.CheckOutCommand);
+        var page = await PageOf(cart);
+        var labels = await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList());
+        Assert.Contains($"{8.75m:C}", labels); // 5.49 + 2.59, 8.25 % tax
+        await Press(page, AppStrings.ContinueToCheckout);
         var method = await Settled<PickupMethodViewModel>();
         Assert.Equal(["Front Counter", "Drive-Thru", "Curbside", "Dine-In"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
     }

@@ -160,7 +160,7 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await Run((await BurgerWithCheese()).SaveSelectionCommand);
         var order = await Showing<MyOrderViewModel>();
 
-        await OnMain(() => { order.FavoriteThisOrderCommand.Execute(null); return true; }); // goes on while the dialog waits
+        var favoriting = Press(await PageOf(order), AppStrings.FavoriteThisOrderBannerTitle); // goes on while the dialog waits
         var dialog = await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "name dialog");
         var (name, save) = await OnMain(() => (
             (DialogTextBoxItem)dialog.GetVisualTreeDescendants().OfType<CustomEntryView>().Single().BindingContext,
@@ -170,7 +170,8 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await OnMain(() => name.Value = "Lunch");
         Assert.False(save.IsDisabled);
         await Dialog(AppStrings.SaveToFavoriteButtonTitle);
-        await Until(() => order.IsFavorite ? order : null, "favorite");
+        await favoriting;
+        Assert.True(order.IsFavorite);
 
         await OnMain(cart.ClearCacheAsync);
         var favorites = await OpenCategory(AppStrings.ViewYourFavoriteOrdersTitleText, c => c.Favorites.Any());

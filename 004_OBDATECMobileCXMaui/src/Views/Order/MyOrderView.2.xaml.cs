@@ -1,5 +1,7 @@
+using CommunityToolkit.Maui.Converters;
 using Microsoft.Maui.Layouts;
 using OBDATEC.Mobile.CX.Maui.Controls;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.Views.Base;
@@ -34,12 +36,29 @@ public partial class MyOrderView : BaseContentPage, ITitleViewUpdate
         var cartItems = new CollectionView { ItemTemplate = new DataTemplate(typeof(Templates.CartItemView)) };
         cartItems.SetBinding(ItemsView.ItemsSourceProperty, nameof(MyOrderViewModel.CartItemViewModels));
 
-        var checkOutButton = new Button { Text = OBDATEC.Mobile.CX.Maui.Resources.AppStrings.ContinueToCheckout };
+        var addMoreItemsButton = new Button { Text = AppStrings.AddMoreItems };
+        addMoreItemsButton.SetBinding(Button.CommandProperty, nameof(MyOrderViewModel.AddMoreItemsCommand));
+
+        // Favorite and redeem are a member's: a guest sees neither.
+        var favoriteButton = new Button { Text = AppStrings.FavoriteThisOrderBannerTitle };
+        favoriteButton.SetBinding(Button.CommandProperty, nameof(MyOrderViewModel.FavoriteThisOrderCommand));
+        favoriteButton.SetBinding(IsVisibleProperty, new Binding(nameof(MyOrderViewModel.ShowGuestRewardBanner), converter: new InvertedBoolConverter()));
+
+        var redeemButton = new Button { Text = AppStrings.RedeemRewardOfferTitle };
+        redeemButton.SetBinding(Button.CommandProperty, nameof(MyOrderViewModel.RedeemRewardOfferCommand));
+        redeemButton.SetBinding(IsVisibleProperty, new Binding(nameof(MyOrderViewModel.ShowGuestRewardBanner), converter: new InvertedBoolConverter()));
+
+        // The order's lines as the cart's total gives them: subtotal, tax, fees, tip, total.
+        var totalItems = new VerticalStackLayout();
+        totalItems.SetBinding(BindableLayout.ItemsSourceProperty, nameof(MyOrderViewModel.TotalItemViewModels));
+        BindableLayout.SetItemTemplate(totalItems, new DataTemplate(typeof(Templates.TotalItemView)));
+
+        var checkOutButton = new Button { Text = AppStrings.ContinueToCheckout };
         checkOutButton.SetBinding(Button.CommandProperty, nameof(MyOrderViewModel.CheckOutCommand));
 
         var layout = new Grid { RowDefinitions = { new RowDefinition(GridLength.Star), new RowDefinition(GridLength.Auto) } };
         layout.Add(cartItems, 0, 0);
-        layout.Add(checkOutButton, 0, 1);
+        layout.Add(new VerticalStackLayout { addMoreItemsButton, favoriteButton, redeemButton, totalItems, checkOutButton }, 0, 1);
         Content = layout;
     }
 }
