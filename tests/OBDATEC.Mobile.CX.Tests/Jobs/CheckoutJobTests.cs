@@ -9,9 +9,12 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.Models;
@@ -54,6 +57,9 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Press(page, AppStrings.ContinueToCheckout);
         var method = await Settled<PickupMethodViewModel>();
         Assert.Equal(["Front Counter", "Drive-Thru", "Curbside", "Dine-In"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
+        await Select<PickupMethodItemViewModel>(await PageOf(method), i => i.PickupType.PickupType == PickupType.Curbside);
+        await Settled<PickupTimeViewModel>();
+        Assert.Equal(PickupType.Curbside, (await Get<IShoppingCartService>().GetCachedPickupType()).PickupType);
     }
 
     [Fact]
@@ -77,10 +83,30 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     [Fact]
     public async Task Job12_ASignedInUserPaysWithTheStoredValueCardAndSeesTheOrdersStatus()
     {
-        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1001);
+        var email = await FundedAsync();
+        var cart = await CartAsync(PickupType.Curbside, 1101);
+        // fries, a dish without options, added from the cart's menu
+        await Press(await PageOf(cart), AppStrings.AddMoreItems);
+        var menu = await Showing<CategoriesViewModel>();
+        var category = await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == "Sides & Drinks"), "the menu");
+        await OnMain(() => menu.SelectedItem = category);
+        var sides = await Showing<CategoryViewModel>();
+        var fries = await Until(() => sides.Items.FirstOrDefault(i => i.ItemTitleText == "Fries"), "the sides");
+        await OnMain(() => sides.SelectedItem = fries);
+        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {2.59m:C2}");
+        cart = await Settled<MyOrderViewModel>();
+        var page = await PageOf(cart);
+        Assert.Contains($"{10.70m:C}", await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList())); // 7.29 + 2.59, 8.25 % tax
+
+        await Press(page, AppStrings.ContinueToCheckout);
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        await Run((await Settled<CheckoutViewModel>()).PlaceOrderCommand);
+        var status = await Settled<CurbsideOrderStatusViewModel>();
+        var order = OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email));
         Assert.Equal(order.Info.OrderNumber, status.UserOrderInfo.OrderNumber);
-        Assert.Equal(5.94m, order.Total.Total);
-        Assert.Equal(20m - 5.94m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
+        Assert.Equal(10.70m, order.Total.Total);
+        Assert.Equal(20m - 10.70m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
     }
 
     [Fact]
@@ -95,15 +121,15 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Type(guest.FirstName, "", guest.ValidateFirstNameTextCommand);
         Assert.Equal([AppStrings.EnterFirstNameText], guest.FirstName.Errors);
         Assert.True(guest.IsButtonDisabled);
-        await Type(guest.FirstName, "Grace", guest.ValidateFirstNameTextCommand);
-        await Type(guest.LastName, "Hopper", guest.ValidateLastNameTextCommand);
-        await Type(guest.Email, "grace@example.com", guest.ValidateEmailTextCommand);
+        await Type(guest.FirstName, "Wren", guest.ValidateFirstNameTextCommand);
+        await Type(guest.LastName, "Tallow", guest.ValidateLastNameTextCommand);
+        await Type(guest.Email, "wren@example.com", guest.ValidateEmailTextCommand);
         Assert.False(guest.IsButtonDisabled);
         await Run(guest.AddPaymentMethodCommand);
 
         var payment = await Settled<AddGuestPaymentMethodViewModel>();
         await Run(payment.SelectedPaymentMethodItemCommand, payment.MyPaymentMethodsItems.First(i => i.PaymentMethod?.Type == PaymentMethodType.GenericCreditDebitCard));
-        await Type(payment.NameOnCard, "Grace Hopper", payment.ValidateNameOnCardTextCommand);
+        await Type(payment.NameOnCard, "Wren Tallow", payment.ValidateNameOnCardTextCommand);
         await Type(payment.CardNumber, "4111111111111111", payment.ValidateCardNumberTextCommand);
         await Type(payment.ExpirationDate, "12/30", payment.ValidateExpirationDateTextCommand);
         await Type(payment.Cvv, "123", payment.ValidateCvvTextCommand);
@@ -117,7 +143,11 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Run(checkout.PlaceOrderCommand);
         await Until(() => Shown().OfType<CustomDialogView>().Count() > dialogs ? checkout : null, "declined dialog");
         Assert.Equal([AppStrings.CardDeclinedHeading, AppStrings.CardDeclinedMessage], (await Dialog()).Take(2));
-        Assert.DoesNotContain(OnBackend(s => s.Orders.Values.ToList()), o => o.Info.CustomerInfo?.Email == "grace@example.com");
+        Assert.DoesNotContain(OnBackend(s => s.Orders.Values.ToList()), o => o.Info.CustomerInfo?.Email == "wren@example.com");
+
+        // a member who signs in next orders under their own name and email
+        var (_, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1101, 3101);
+        Assert.Equal((order.Owner.User.FirstName, order.Owner.User.Email), (order.Info.CustomerInfo.FirstName, order.Info.CustomerInfo.Email));
     }
 
     [Fact]

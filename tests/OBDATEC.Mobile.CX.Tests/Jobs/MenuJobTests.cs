@@ -83,9 +83,19 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         Assert.False(customize.CustomizeButtonDisabled);
 
         await Run(customize.SaveSelectionCommand);
-        await Showing<MyOrderViewModel>();
+        var order = await Showing<MyOrderViewModel>();
         var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
         Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
+
+        // a dish without options, added from the cart's menu, joins it once at its price
+        await Press(await PageOf(order), AppStrings.AddMoreItems);
+        var sides = await OpenCategory(await Showing<CategoriesViewModel>(), "Sides & Drinks");
+        await OnMain(() => sides.SelectedItem = sides.Items.First(i => i.ItemTitleText == "Fries"));
+        var fries = await Showing<CustomizeViewModel>();
+        await Press(await PageOf(fries), $"ADD TO ORDER | {2.59m:C2}");
+        await Showing<MyOrderViewModel>();
+        await Until(() => cart.RecipeViewModels.Count > 1 ? order : null, "the fries' line");
+        Assert.Equal([("Classic Burger", 6.09m), ("Medium Fries", 2.59m)], await OnMain(() => cart.RecipeViewModels.Select(r => (r.Name, r.Price)).ToList()));
     }
 
     [Fact]
@@ -238,9 +248,11 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
     }
 
     /// <summary>The store's menu, then the named entry tapped, until its page shows what it lists.</summary>
-    static async Task<CategoryViewModel> OpenCategory(string name, Func<CategoryViewModel, bool> ready = null)
+    static async Task<CategoryViewModel> OpenCategory(string name, Func<CategoryViewModel, bool> ready = null) =>
+        await OpenCategory(await StoreMenu(), name, ready);
+
+    static async Task<CategoryViewModel> OpenCategory(CategoriesViewModel menu, string name, Func<CategoryViewModel, bool> ready = null)
     {
-        var menu = await StoreMenu();
         var entry = await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == name), name);
         await OnMain(() => menu.SelectedItem = entry);
         var category = await Showing<CategoryViewModel>();

@@ -109,6 +109,11 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             // selection is acted on.
             await cacheStateService.WaitForRemoteAsync();
 
+            if (SelectedItem == null)
+            {
+                return;
+            }
+
             // Disabled items can still be tapped; the tap is ignored here rather than blocked in
             // the list.
             if (!SelectedItem.Enabled)

@@ -329,8 +329,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core
 
         public async Task LoadCustomizationsAsync(int locationId, MealRecipe mealRecipe)
         {
-            // A missing saved meal returns before ClientId, Quantity, reward or offer are applied.
-            if (mealRecipe?.Customizations == null)
+            // A dish without options is saved with no customizations; its line id, quantity,
+            // reward and offer are applied all the same.
+            if (mealRecipe == null)
             {
                 return;
             }
