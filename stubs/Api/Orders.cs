@@ -84,7 +84,7 @@ public static class OrderRoutes
                 EstimatedDropoffTime = pickup.AddMinutes(c.S.Seed.Delivery.MinutesToDropoff), ExpiresAtUtc = DateTime.UtcNow.AddMinutes(10),
                 IsTippingAllowed = true, IsTipTaxable = false,
                 DeliveryFee = new ServiceFee { Name = "Delivery Fee", Amount = c.S.Seed.Delivery.Fee, IsTaxable = true, PickupTypes = new() { PickupType.Delivery } },
-                ServiceFee = new ServiceFee { Name = "Service Fee", Amount = Math.Round(r.OrderSubtotal * c.S.Seed.Delivery.ServiceFeePercent / 100, 2), IsTaxable = true, PickupTypes = new() { PickupType.Delivery } }
+                ServiceFee = new ServiceFee { Name = "Service Fee", Amount = c.S.Seed.Delivery.ServiceFee, IsTaxable = true, PickupTypes = new() { PickupType.Delivery } }
             };
             c.S.Quotes[quote.QuoteId] = quote;
             return quote;

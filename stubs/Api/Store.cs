@@ -107,7 +107,7 @@ public class PointCategory
 public class DeliverySeed
 {
     public decimal Fee { get; set; }
-    public decimal ServiceFeePercent { get; set; }
+    public decimal ServiceFee { get; set; }
     public decimal MaxDeliveryAmount { get; set; }
     public int MinutesToDropoff { get; set; }
 }

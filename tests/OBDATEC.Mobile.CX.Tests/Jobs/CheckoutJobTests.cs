@@ -76,8 +76,10 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Run(tip.SelectTipCommand, tip.TabOptions.First(o => o.Title == "$3"));
         await Run(tip.AddTipCommand);
         var checkout = await Settled<CheckoutViewModel>();
-        Assert.Contains(("Tip", 3m), await OnMain(() => checkout.TotalItemViewModels.Select(i => (i.Description, i.Amount)).ToList()));
-        Assert.Equal(5.49m + 3.99m + 0.78m + 3m, checkout.Total); // the delivery fee is taxed, the tip not
+        var lines = await OnMain(() => checkout.TotalItemViewModels.Select(i => (i.Description, i.Amount)).ToList());
+        Assert.Contains(("Service Fee", 0.99m), lines);
+        Assert.Contains(("Tip", 3m), lines);
+        Assert.Equal(5.49m + 3.99m + 0.99m + 0.86m + 3m, checkout.Total); // the delivery and service fees are taxed, the tip not
     }
 
     [Fact]

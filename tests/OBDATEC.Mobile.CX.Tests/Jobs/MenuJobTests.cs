@@ -81,11 +81,13 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         var customize = await BurgerWithCheese();
         Assert.Equal($"ADD TO ORDER | {6.09m:C2}", customize.CustomizeButtonTitle);
         Assert.False(customize.CustomizeButtonDisabled);
+        await Run(customize.CustomizeSelectionCommand, customize.CustomizeRows.GetCustomizeItemViewModels().First(c => c.Title == "Texas Toast")); // the required bun's other choice
+        Assert.Equal($"ADD TO ORDER | {6.89m:C2}", customize.CustomizeButtonTitle);
 
         await Run(customize.SaveSelectionCommand);
         var order = await Showing<MyOrderViewModel>();
         var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
-        Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
+        Assert.Equal(("Classic Burger", 6.89m), (line.Name, line.Price));
 
         // a dish without options, added from the cart's menu, joins it once at its price
         await Press(await PageOf(order), AppStrings.AddMoreItems);
@@ -95,7 +97,7 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await Press(await PageOf(fries), $"ADD TO ORDER | {2.59m:C2}");
         await Showing<MyOrderViewModel>();
         await Until(() => cart.RecipeViewModels.Count > 1 ? order : null, "the fries' line");
-        Assert.Equal([("Classic Burger", 6.09m), ("Medium Fries", 2.59m)], await OnMain(() => cart.RecipeViewModels.Select(r => (r.Name, r.Price)).ToList()));
+        Assert.Equal([("Classic Burger", 6.89m), ("Medium Fries", 2.59m)], await OnMain(() => cart.RecipeViewModels.Select(r => (r.Name, r.Price)).ToList()));
     }
 
     [Fact]
