@@ -118,13 +118,14 @@ public static class PaymentRoutes
         app.On("GET", "/payment/paze-session/{sessionId}", c => c.S.PazeSessions.GetValueOrDefault(c.Route("sessionId")) ?? throw ApiError.NotFound(ErrorCode.NoData));
 
         // Chase's card encryption scripts (PIE) as the app runs them in its JavaScript engine: getkey.js leaves the key in
-        // PIE (key_id, phase); encryption.js checks a card number (Luhn) and protects it (all but its first six and last four
-        // digits) and the CVV digit by digit with the key's digits, with a check value over both; null for a failing number.
+        // PIE (key_id, phase); encryption.js takes a card number's digits as the app's form gives them (dashes or spaces
+        // between), checks them (Luhn) and protects them (all but the first six and last four) and the CVV digit by digit
+        // with the key's digits, with a check value over both; null for a failing number.
         var keyId = Store.Digits(12);
         app.MapGet("/chase/pie/v1/{subscriber}/getkey.js", (string subscriber) => Results.Text($"var PIE = {{ key_id: '{keyId}', phase: '0' }};", "text/javascript"));
         app.MapGet("/chase/pie/v1/encryption.js", () => Results.Text("""
             function ValidatePANChecksum(pan) {
-              pan = String(pan); var sum = 0;
+              pan = String(pan).replace(/\D/g, ''); var sum = 0;
               for (var i = 0; i < pan.length; i++) {
                 var d = pan.charCodeAt(pan.length - 1 - i) - 48;
                 if (d < 0 || d > 9) return false;
@@ -139,7 +140,7 @@ public static class PaymentRoutes
               return out;
             }
             function ProtectPANandCVV(pan, cvv, split) {
-              pan = String(pan); cvv = String(cvv);
+              pan = String(pan).replace(/\D/g, ''); cvv = String(cvv);
               if (!ValidatePANChecksum(pan)) return null;
               var number = pan.substring(0, 6) + protect(pan.substring(6, pan.length - 4)) + pan.substring(pan.length - 4);
               var code = protect(cvv), text = number + code, h = 2166136261;

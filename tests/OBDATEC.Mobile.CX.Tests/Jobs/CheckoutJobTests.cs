@@ -118,25 +118,26 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         // The Chase encryption scripts come from the backend replacement, as the other outside services do.
         Get<IConfiguration>()["ChaseEncryptionUrl"] = app.BackendUrl + "chase";
         var cart = await CartAsync(PickupType.Curbside, 1101, 3101);
-        await Run(cart.CheckOutCommand);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var guest = await Settled<GuestCheckoutViewModel>();
-        await Type(guest.FirstName, "", guest.ValidateFirstNameTextCommand);
+        var page = await PageOf(guest);
+        await Type(page, "First Name", "");
         Assert.Equal([AppStrings.EnterFirstNameText], guest.FirstName.Errors);
         Assert.True(guest.IsButtonDisabled);
-        await Type(guest.FirstName, "Wren", guest.ValidateFirstNameTextCommand);
-        await Type(guest.LastName, "Tallow", guest.ValidateLastNameTextCommand);
-        await Type(guest.Email, "wren@example.com", guest.ValidateEmailTextCommand);
-        Assert.False(guest.IsButtonDisabled);
-        await Run(guest.AddPaymentMethodCommand);
+        await Type(page, "First Name", "Wren");
+        await Type(page, "Last Name", "Tallow");
+        await Type(page, "Recipient Email", "wren@example.com");
+        await Press(page, "ADD PAYMENT METHOD");
 
         var payment = await Settled<AddGuestPaymentMethodViewModel>();
         await Run(payment.SelectedPaymentMethodItemCommand, payment.MyPaymentMethodsItems.First(i => i.PaymentMethod?.Type == PaymentMethodType.GenericCreditDebitCard));
-        await Type(payment.NameOnCard, "Wren Tallow", payment.ValidateNameOnCardTextCommand);
-        await Type(payment.CardNumber, "4111111111111111", payment.ValidateCardNumberTextCommand);
-        await Type(payment.ExpirationDate, "12/30", payment.ValidateExpirationDateTextCommand);
-        await Type(payment.Cvv, "123", payment.ValidateCvvTextCommand);
-        await Type(payment.ZipCode, "78205", payment.ValidateZipCodeTextCommand);
-        await Run(payment.ContinueCommand);
+        page = await PageOf(payment);
+        await Type(page, "Name On Card", "Wren Tallow");
+        await Type(page, "Card Number", "4111 1111 1111 1111"); // as a card reads
+        await Type(page, "Expiration Date", "1230");
+        await Type(page, "CVV", "123");
+        await Type(page, "ZIP Code", "78205");
+        await Press(page, "CONTINUE");
 
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
@@ -238,14 +239,6 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var status = await Settled<T>();
         return (status, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)));
     }
-
-    /// <summary>Types a field's text and leaves it, as the page's entry does (its text-changed command validates it).</summary>
-    static Task Type(ValidatableObject<string> field, string text, System.Windows.Input.ICommand validate) => OnMain(() =>
-    {
-        field.Value = text;
-        validate.Execute(null);
-        return true;
-    });
 
     static Task<List<OrderStatusFooterItemViewModel>> Footer(OrderStatusBaseViewModel status) => OnMain(() => status.OrderStatusFooterItems.ToList());
 

@@ -115,9 +115,9 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job22_AddingACardWithoutTheNameOnItSaysSoAndKeepsSaveOff()
+    public async Task Job22_ATypedCardNeedsTheNameOnItAndIsSavedToTheWallet()
     {
-        await SignedInAsync();
+        var email = await SignedInAsync();
         var settings = await Open<PaymentSettingsViewModel>();
         await Run(settings.MyPaymentMethodsCommand);
         var methods = await Showing<MyPaymentMethodsViewModel>();
@@ -125,10 +125,27 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         await OnMain(() => methods.SelectedItem = add);
         var card = await Showing<AddPaymentMethodViewModel>();
 
-        await OnMain(() => (card.CardNumber.Value, card.ExpirationDate.Value, card.Cvv.Value, card.ZipCode.Value) = ("4111111111111111", "12/35", "123", "10001"));
-        await Run(card.ValidateNameOnCardTextCommand);
+        var page = await PageOf(card);
+        Assert.Equal("5555-5555-5555-4444", await Type(page, "Card Number", "5555555555554444"));
+        await Type(page, "Expiration Date", "1235");
+        await Type(page, "CVV", "123");
+        await Type(page, "ZIP Code", "10001");
+        await Type(page, "Name On Card", "");
         Assert.Equal([AppStrings.CCNameOnCardText], card.NameOnCard.Errors);
         Assert.True(card.IsButtonDisabled);
+
+        // with the name, the card as typed is tokenised and saved
+        await Type(page, "Name On Card", "Wren Tallow");
+        app.Backend.ApprovePayments = true; // the processor vaults it
+        try
+        {
+            await Press(page, "SAVE");
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+        Assert.Equal("4444", Assert.Single(Wallet(email)).CardInfo.Number);
     }
 
     [Theory]
