@@ -68,7 +68,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await FundedAsync();
         deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
         var cart = await CartAsync(PickupType.Delivery, 1001);
-        await Run(cart.CheckOutCommand);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
         var tip = await Settled<AddTipViewModel>();
@@ -249,7 +249,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     async Task<CheckoutViewModel> CheckoutAsync(PickupType pickupType, params int[] recipeIds)
     {
         var cart = await CartAsync(pickupType, recipeIds);
-        await Run(cart.CheckOutCommand);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
         return await Settled<CheckoutViewModel>();
