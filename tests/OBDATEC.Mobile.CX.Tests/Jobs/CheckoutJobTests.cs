@@ -10,10 +10,13 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
 using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
@@ -51,10 +54,15 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await FundedAsync();
         var cart = await CartAsync(null, 1001, 3001);
         Assert.Equal(["Classic Burger", "Fries"], await OnMain(() => cart.CartItemViewModels.Select(i => i.Title).ToList()));
-        Assert.Equal(8.75m, await OnMain(() => cart.Total)); // 5.49 + 2.59, 8.25 % tax
-        await Run(cart.CheckOutCommand);
+        var page = await PageOf(cart);
+        var labels = await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList());
+        Assert.Contains($"{8.75m:C}", labels); // 5.49 + 2.59, 8.25 % tax
+        await Press(page, AppStrings.ContinueToCheckout);
         var method = await Settled<PickupMethodViewModel>();
         Assert.Equal(["Drive-Thru", "Curbside", "Dine-In", "Takeout"], await OnMain(() => method.PickupMethodItems.Where(i => i.Enabled).Select(i => i.PickupType.Text).ToList()));
+        await Select<PickupMethodItemViewModel>(await PageOf(method), i => i.PickupType.PickupType == PickupType.Curbside);
+        await Settled<PickupTimeViewModel>();
+        Assert.Equal(PickupType.Curbside, (await Get<IShoppingCartService>().GetCachedPickupType()).PickupType);
     }
 
     [Fact]
@@ -63,7 +71,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await FundedAsync();
         deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
         var cart = await CartAsync(PickupType.Delivery, 1001);
-        await Run(cart.CheckOutCommand);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
         var tip = await Settled<AddTipViewModel>();
@@ -71,17 +79,39 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Run(tip.SelectTipCommand, tip.TabOptions.First(o => o.Title == "$3"));
         await Run(tip.AddTipCommand);
         var checkout = await Settled<CheckoutViewModel>();
-        Assert.Contains(("Tip", 3m), await OnMain(() => checkout.TotalItemViewModels.Select(i => (i.Description, i.Amount)).ToList()));
-        Assert.Equal(5.49m + 3.99m + 0.78m + 3m, checkout.Total); // the delivery fee is taxed, the tip not
+        var lines = await OnMain(() => checkout.TotalItemViewModels.Select(i => (i.Description, i.Amount)).ToList());
+        Assert.Contains(("Service Fee", 0.99m), lines);
+        Assert.Contains(("Tip", 3m), lines);
+        Assert.Equal(5.49m + 3.99m + 0.99m + 0.86m + 3m, checkout.Total); // the delivery and service fees are taxed, the tip not
     }
 
     [Fact]
     public async Task Job12_ASignedInUserPaysWithTheStoredValueCardAndSeesTheOrdersStatus()
     {
-        var (status, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1001);
+        var email = await FundedAsync();
+        var cart = await CartAsync(PickupType.Curbside, 1101);
+        // fries, a dish without options, added from the cart's menu
+        await Press(await PageOf(cart), AppStrings.AddMoreItems);
+        var menu = await Showing<CategoriesViewModel>();
+        var category = await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == "Sides & Drinks"), "the menu");
+        await OnMain(() => menu.SelectedItem = category);
+        var sides = await Showing<CategoryViewModel>();
+        var fries = await Until(() => sides.Items.FirstOrDefault(i => i.ItemTitleText == "Fries"), "the sides");
+        await OnMain(() => sides.SelectedItem = fries);
+        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {2.59m:C2}");
+        cart = await Settled<MyOrderViewModel>();
+        var page = await PageOf(cart);
+        Assert.Contains($"{10.70m:C}", await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList())); // 7.29 + 2.59, 8.25 % tax
+
+        await Press(page, AppStrings.ContinueToCheckout);
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        await Run((await Settled<CheckoutViewModel>()).PlaceOrderCommand);
+        var status = await Settled<CurbsideOrderStatusViewModel>();
+        var order = OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email));
         Assert.Equal(order.Info.OrderNumber, status.UserOrderInfo.OrderNumber);
-        Assert.Equal(5.94m, order.Total.Total);
-        Assert.Equal(20m - 5.94m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
+        Assert.Equal(10.70m, order.Total.Total);
+        Assert.Equal(20m - 10.70m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
     }
 
     [Fact]
@@ -91,25 +121,26 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         // The Chase encryption scripts come from the backend replacement, as the other outside services do.
         Get<IConfiguration>()["ChaseEncryptionUrl"] = app.BackendUrl + "chase";
         var cart = await CartAsync(PickupType.Curbside, 1101, 3101);
-        await Run(cart.CheckOutCommand);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var guest = await Settled<GuestCheckoutViewModel>();
-        await Type(guest.FirstName, "", guest.ValidateFirstNameTextCommand);
+        var page = await PageOf(guest);
+        await Type(page, "First Name", "");
         Assert.Equal([AppStrings.EnterFirstNameText], guest.FirstName.Errors);
         Assert.True(guest.IsButtonDisabled);
-        await Type(guest.FirstName, "Grace", guest.ValidateFirstNameTextCommand);
-        await Type(guest.LastName, "Hopper", guest.ValidateLastNameTextCommand);
-        await Type(guest.Email, "grace@example.com", guest.ValidateEmailTextCommand);
-        Assert.False(guest.IsButtonDisabled);
-        await Run(guest.AddPaymentMethodCommand);
+        await Type(page, "First Name", "Wren");
+        await Type(page, "Last Name", "Tallow");
+        await Type(page, "Recipient Email", "wren@example.com");
+        await Press(page, "ADD PAYMENT METHOD");
 
         var payment = await Settled<AddGuestPaymentMethodViewModel>();
         await Run(payment.SelectedPaymentMethodItemCommand, payment.MyPaymentMethodsItems.First(i => i.PaymentMethod?.Type == PaymentMethodType.GenericCreditDebitCard));
-        await Type(payment.NameOnCard, "Grace Hopper", payment.ValidateNameOnCardTextCommand);
-        await Type(payment.CardNumber, "4111111111111111", payment.ValidateCardNumberTextCommand);
-        await Type(payment.ExpirationDate, "12/30", payment.ValidateExpirationDateTextCommand);
-        await Type(payment.Cvv, "123", payment.ValidateCvvTextCommand);
-        await Type(payment.ZipCode, "78205", payment.ValidateZipCodeTextCommand);
-        await Run(payment.ContinueCommand);
+        page = await PageOf(payment);
+        await Type(page, "Name On Card", "Wren Tallow");
+        await Type(page, "Card Number", "4111 1111 1111 1111"); // as a card reads
+        await Type(page, "Expiration Date", "1230");
+        await Type(page, "CVV", "123");
+        await Type(page, "ZIP Code", "78205");
+        await Press(page, "CONTINUE");
 
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
@@ -118,7 +149,11 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Run(checkout.PlaceOrderCommand);
         await Until(() => Shown().OfType<CustomDialogView>().Count() > dialogs ? checkout : null, "declined dialog");
         Assert.Equal([AppStrings.CardDeclinedHeading, AppStrings.CardDeclinedMessage], (await Dialog()).Take(2));
-        Assert.DoesNotContain(OnBackend(s => s.Orders.Values.ToList()), o => o.Info.CustomerInfo?.Email == "grace@example.com");
+        Assert.DoesNotContain(OnBackend(s => s.Orders.Values.ToList()), o => o.Info.CustomerInfo?.Email == "wren@example.com");
+
+        // a member who signs in next orders under their own name and email
+        var (_, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1101, 3101);
+        Assert.Equal((order.Owner.User.FirstName, order.Owner.User.Email), (order.Info.CustomerInfo.FirstName, order.Info.CustomerInfo.Email));
     }
 
     [Fact]
@@ -236,14 +271,6 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         return (status, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)));
     }
 
-    /// <summary>Types a field's text and leaves it, as the page's entry does (its text-changed command validates it).</summary>
-    static Task Type(ValidatableObject<string> field, string text, System.Windows.Input.ICommand validate) => OnMain(() =>
-    {
-        field.Value = text;
-        validate.Execute(null);
-        return true;
-    });
-
     static Task<List<OrderStatusFooterItemViewModel>> Footer(OrderStatusBaseViewModel status) => OnMain(() => status.OrderStatusFooterItems.ToList());
 
     /// <summary>Taps a command that waits on the user (a dialog) and goes on without waiting for it.</summary>
@@ -253,7 +280,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     async Task<CheckoutViewModel> CheckoutAsync(PickupType pickupType, params int[] recipeIds)
     {
         var cart = await CartAsync(pickupType, recipeIds);
-        await Run(cart.CheckOutCommand);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
         return await Settled<CheckoutViewModel>();

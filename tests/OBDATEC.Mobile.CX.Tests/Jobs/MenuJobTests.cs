@@ -81,11 +81,23 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         var customize = await BurgerWithCheese();
         Assert.Equal($"ADD TO ORDER | {6.09m:C2}", customize.CustomizeButtonTitle);
         Assert.False(customize.CustomizeButtonDisabled);
+        await Run(customize.CustomizeSelectionCommand, customize.CustomizeRows.GetCustomizeItemViewModels().First(c => c.Title == "Texas Toast")); // the required bun's other choice
+        Assert.Equal($"ADD TO ORDER | {6.89m:C2}", customize.CustomizeButtonTitle);
 
         await Run(customize.SaveSelectionCommand);
-        await Showing<MyOrderViewModel>();
+        var order = await Showing<MyOrderViewModel>();
         var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
-        Assert.Equal(("Classic Burger", 6.09m), (line.Name, line.Price));
+        Assert.Equal(("Classic Burger", 6.89m), (line.Name, line.Price));
+
+        // a dish without options, added from the cart's menu, joins it once at its price
+        await Press(await PageOf(order), AppStrings.AddMoreItems);
+        var sides = await OpenCategory(await Showing<CategoriesViewModel>(), "Sides & Drinks");
+        await OnMain(() => sides.SelectedItem = sides.Items.First(i => i.ItemTitleText == "Fries"));
+        var fries = await Showing<CustomizeViewModel>();
+        await Press(await PageOf(fries), $"ADD TO ORDER | {2.59m:C2}");
+        await Showing<MyOrderViewModel>();
+        await Until(() => cart.RecipeViewModels.Count > 1 ? order : null, "the fries' line");
+        Assert.Equal([("Classic Burger", 6.89m), ("Medium Fries", 2.59m)], await OnMain(() => cart.RecipeViewModels.Select(r => (r.Name, r.Price)).ToList()));
     }
 
     [Fact]
@@ -160,7 +172,7 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await Run((await BurgerWithCheese()).SaveSelectionCommand);
         var order = await Showing<MyOrderViewModel>();
 
-        await OnMain(() => { order.FavoriteThisOrderCommand.Execute(null); return true; }); // goes on while the dialog waits
+        var favoriting = Press(await PageOf(order), AppStrings.FavoriteThisOrderBannerTitle); // goes on while the dialog waits
         var dialog = await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault(), "name dialog");
         var (name, save) = await OnMain(() => (
             (DialogTextBoxItem)dialog.GetVisualTreeDescendants().OfType<CustomEntryView>().Single().BindingContext,
@@ -170,7 +182,8 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await OnMain(() => name.Value = "Lunch");
         Assert.False(save.IsDisabled);
         await Dialog(AppStrings.SaveToFavoriteButtonTitle);
-        await Until(() => order.IsFavorite ? order : null, "favorite");
+        await favoriting;
+        Assert.True(order.IsFavorite);
 
         await OnMain(cart.ClearCacheAsync);
         var favorites = await OpenCategory(AppStrings.ViewYourFavoriteOrdersTitleText, c => c.Favorites.Any());
@@ -237,9 +250,11 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
     }
 
     /// <summary>The store's menu, then the named entry tapped, until its page shows what it lists.</summary>
-    static async Task<CategoryViewModel> OpenCategory(string name, Func<CategoryViewModel, bool> ready = null)
+    static async Task<CategoryViewModel> OpenCategory(string name, Func<CategoryViewModel, bool> ready = null) =>
+        await OpenCategory(await StoreMenu(), name, ready);
+
+    static async Task<CategoryViewModel> OpenCategory(CategoriesViewModel menu, string name, Func<CategoryViewModel, bool> ready = null)
     {
-        var menu = await StoreMenu();
         var entry = await Until(() => menu.Items.FirstOrDefault(i => i.ItemTitleText == name), name);
         await OnMain(() => menu.SelectedItem = entry);
         var category = await Showing<CategoryViewModel>();
