@@ -7,11 +7,16 @@ using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Dtos;
+using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.Services.Offers;
 using OBDATEC.Mobile.CX.Maui.Services.Rewards;
 using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.AddVisit;
@@ -29,14 +34,15 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     public Task InitializeAsync() => Task.CompletedTask;
 
     /// <summary>
-    /// Each test leaves the app, its loads done, on its first page (the shell's "HomeView") where the start
-    /// left it, from the Home tab, whose page these tests never open.
+    /// Each test leaves the app, its loads done and its cart empty, on its first page (the shell's "HomeView")
+    /// where the start left it, from the Home tab, whose page these tests never open.
     /// </summary>
     public async Task DisposeAsync()
     {
         await Settled();
         await OnMain(async () =>
         {
+            await Get<IShoppingCartService>().ClearCacheAsync();
             await Shell.Current.GoToAsync("//Home");
             await Shell.Current.GoToAsync("//HomeView");
         });
@@ -86,19 +92,26 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     /// <summary>Earn, add a past visit, the store found by its zip code.</summary>
     static async Task<AddVisitViewModel> AddVisit()
     {
-        var pickup = (await Earn<LocationViewModel>(ItemType.AddPastVisit)).PickupModeViewModel;
-        await OnMain(() => pickup.SearchBarText = "78205");
-        await Run(pickup.SearchBarSearchCommand);
-        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+        await PickStore(await Earn<LocationViewModel>(ItemType.AddPastVisit));
         return await Showing<AddVisitViewModel>();
     }
 
+    /// <summary>On the store picker, the first store found by its zip code.</summary>
+    static async Task PickStore(LocationViewModel location)
+    {
+        var pickup = location.PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+    }
+
+    /// <summary>Types the visit's order number and total into its form and taps SUBMIT DETAILS.</summary>
     static async Task Submit(AddVisitViewModel visit, string number, string total)
     {
-        await OnMain(() => (visit.OrderNumberText.Value, visit.OrderTotalText.Value) = (number, total));
-        await Run(visit.ValidateOrderNumberCommand);
-        await Run(visit.ValidateOrderTotalCommand);
-        await Run(visit.SubmitDetailsCommand);
+        var page = await PageOf(visit);
+        await Type(page, "Order Number", number);
+        await Type(page, "Order Total", total);
+        await Press(page, "SUBMIT DETAILS");
     }
 
     [Fact]
@@ -117,13 +130,64 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var mine = rewards.MyRewardsViewModel;
         var reward = await Until(() => rewards.IsViewingMyRewards ? mine.RedeemedRewards?.FirstOrDefault(r => r.IsAvailable) : null, "my redeemed reward");
         Assert.Equal("Medium Fries", reward.ItemName);
+        await Settled();
 
-        var refund = Tap(mine.RefundPointsForRewardCommand, reward);
+        await Touch(await PageOf(rewards), "Refund points");
         await Dialog(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
-        await refund;
-        Assert.Equal(400, Points(email));
-        Assert.Equal(400, mine.RewardsPoints);
+        await Until(() => Points(email) == 400 && mine.RewardsPoints == 400 ? mine : null, "the points given back");
         Assert.False(mine.HasRedeemedRewardsInAccount);
+    }
+
+    [Fact]
+    public async Task Job16_ARewardRedeemedIntoACartWithItemsJoinsTheCart()
+    {
+        var (email, rewards) = await MemberWith300PointsOnAllRewards();
+        var cart = Get<IShoppingCartService>();
+        var store = (await Get<ILocationsService>().SearchAsync("78205")).Locations.First(l => l.Id == 101);
+        await OnMain(async () =>
+        {
+            await cart.SaveLocationAsync(store.GetUnitLocationService());
+            await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "burger", RecipeId = 1001, Quantity = 1, Customizations = [] }] }, store.Id);
+        });
+        var page = await PageOf(rewards);
+        var mine = rewards.MyRewardsViewModel;
+        await Touch(page, AppStrings.MyRewards);
+        await Until(() => rewards.IsViewingMyRewards && mine.IsInitialized ? mine : null, "my rewards, none yet");
+        await Settled();
+        await Touch(page, AppStrings.AllRewards);
+
+        await Touch(page, "Medium Fries");
+        await Dialog(AppStrings.AllRewardsRedeemRewardCTAText);
+        await Until(() => rewards.IsViewingMyRewards && mine.RedeemedRewards?.Count == 1 ? mine : null, "my redeemed reward");
+        Assert.Equal((200, 200), (Points(email), mine.RewardsPoints));
+
+        await Touch(page, "Add to order");
+        await Dialog(AppStrings.MyRewardsRedeemRewardConfirmationPrimaryCTA);
+        var customize = await Showing<CustomizeViewModel>();
+        Assert.Equal("Medium Fries", (await Until(() => customize.RecipeViewModel, "the reward's dish")).Name);
+        await Press(await PageOf(customize), customize.CustomizeButtonTitle);
+        var order = await Showing<MyOrderViewModel>();
+        await Until(() => order.CartItemViewModels?.Select(i => i.Title).Order().SequenceEqual(["Classic Burger", "Fries"]) == true ? order : null, "the burger and the fries in the cart");
+    }
+
+    [Fact]
+    public async Task Job16_ARewardAddedToAnEmptyCartAsksForTheStoreThenJoinsTheCart()
+    {
+        var email = await SignedInAsync();
+        AddPoints(email, 300);
+        await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
+        var rewards = await Tab<RewardsViewModel>("Rewards");
+        await Until(() => rewards.IsViewingMyRewards && rewards.MyRewardsViewModel.RedeemedRewards?.Count == 1 ? rewards : null, "my reward");
+        await Settled();
+
+        await Touch(await PageOf(rewards), "Add to order");
+        await Dialog(AppStrings.MyRewardsRedeemRewardConfirmationPrimaryCTA);
+        await PickStore(await Showing<LocationViewModel>());
+        var customize = await Showing<CustomizeViewModel>();
+        Assert.Equal("Medium Fries", (await Until(() => customize.RecipeViewModel, "the reward's dish")).Name);
+        await Press(await PageOf(customize), customize.CustomizeButtonTitle);
+        var order = await Showing<MyOrderViewModel>();
+        await Until(() => order.CartItemViewModels?.Select(i => i.Title).SequenceEqual(["Fries"]) == true ? order : null, "the fries in the cart");
     }
 
     [Fact]
@@ -249,14 +313,14 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     {
         var email = await SignedInAsync();
         var visit = await AddVisit();
-        await OnMain(() => visit.OrderTotalText.Value = "12.50");
-        await Run(visit.ValidateOrderTotalCommand);
-        await Run(visit.ValidateOrderNumberCommand);
+        var page = await PageOf(visit);
+        await Type(page, "Order Total", "12.50");
+        await Type(page, "Order Number", "");
         Assert.Equal([AppStrings.EmptyFiledErrorMessage], visit.OrderNumberText.Errors);
-        Assert.True(visit.IsConfirmButtonDisabled);
+        await Assert.ThrowsAsync<InvalidOperationException>(() => Press(page, "SUBMIT DETAILS"));
 
         // Where is the order number? The receipt tutorial, then back to the form.
-        await Run(visit.WhereAreLabelTapCommand);
+        await Touch(page, AppStrings.AddVisitWhereToFindText);
         await Showing<AddVisitTutorialViewModel>();
         await OnMain(() => Get<INavigationService>().PopAsync());
         Assert.Same(visit, await Showing<AddVisitViewModel>());
@@ -266,7 +330,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(email, added.ContactEmail);
         Assert.Equal(100 + 125, Points(email));
 
-        await Run(added.CloseCommand);
+        await Press(await PageOf(added), AppStrings.CloseButton);
         await Showing<ScanBarcodeViewModel>();
     }
 
@@ -275,27 +339,26 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     {
         var email = await SignedInAsync();
         await Submit(await AddVisit(), "4521", "12.50");
-        await Run((await Showing<AddedVisitViewModel>()).CloseCommand);
+        await Press(await PageOf(await Showing<AddedVisitViewModel>()), AppStrings.CloseButton);
 
         await Submit(await AddVisit(), "4522", "8.00");
         var already = await Showing<AlreadyAddedVisitViewModel>();
         Assert.EndsWith(DateTime.Now.AddDays(1).ToString("MM/dd/yy"), already.OnlyOneVisitText);
         Assert.Equal(100 + 125, Points(email));
-        await Run(already.CloseCommand);
+        await Press(await PageOf(already), AppStrings.CloseButton);
         await Showing<ScanBarcodeViewModel>();
     }
 
+    /// <summary>The total field reads the typed digits as cents.</summary>
     [Theory]
     [InlineData("0", "0.00", true)]
     [InlineData("9999.99", "9999.99", true)]
-    [InlineData("10000", "10000", false)]
-    [InlineData("12.345", "12.345", false)]
+    [InlineData("10000.00", "10000.00", false)]
     public async Task Job19_AVisitsTotalTakesUpToFourDigitsAndTwoDecimals(string typed, string shown, bool valid)
     {
-        var visit = await OnMain(() => Get<AddVisitViewModel>());
-        await OnMain(() => visit.OrderTotalText.Value = typed);
-        await Run(visit.ValidateOrderTotalCommand);
-        Assert.Equal(shown, visit.OrderTotalText.Value);
+        await SignedInAsync();
+        var visit = await AddVisit();
+        Assert.Equal(shown, await Type(await PageOf(visit), "Order Total", typed));
         Assert.Equal(valid ? [] : [AppStrings.EnterValidOrderTotal], visit.OrderTotalText.Errors);
     }
 
@@ -317,7 +380,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         using var friend = new HttpClient();
         var signup = JsonConvert.SerializeObject(new SignupRequest
         {
-            FirstName = "Grace", LastName = "Hopper", Email = NewEmail(), Password = "Secret#123", ZipCode = "10001", ReferralCode = refer.ReferralCode
+            FirstName = "Wren", LastName = "Tallowby", Email = NewEmail(), Password = "Secret#123", ZipCode = "10001", ReferralCode = refer.ReferralCode
         });
         (await friend.PostAsync(app.BackendUrl + "accounts/signup", new StringContent(signup, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
         Assert.Equal(200, Points(email));

@@ -183,6 +183,9 @@ public class MauiNavigationService : INavigationService
                     queryAttributable.ApplyQueryAttributes(new Dictionary<string, object>(routeParameters));
                 }
 
+                // Shell shows a pushed page that carries a registered route as a new page made from
+                // that route; without the route it shows this page, which has the parameters.
+                page.ClearValue(Routing.RouteProperty);
                 await Shell.Current.Navigation.PushModalAsync(page, withAnimation);
             }
             else

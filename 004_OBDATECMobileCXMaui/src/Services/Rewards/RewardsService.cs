@@ -152,6 +152,10 @@ public class RewardsService : BaseService, IRewardsService
       await rewardsApi.RedeemPointsForRewardAsync(redemptionPaylod).ConfigureAwait(false);
       didSuccessfullyRedeem = true;
 
+      // The answer carries no summary (a refund's does), so the member's rewards are read again,
+      // which caches them under the key My Rewards reloads from.
+      await GetMyPointsRewardsItemsRemoteAsync().ConfigureAwait(false);
+
       return didSuccessfullyRedeem;
     }
     catch (Exception e)
