@@ -139,22 +139,30 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job16_ARewardRedeemedIntoACartWithItemsJoinsTheCart()
+    public async Task Job16_ARewardRedeemedFromACartWithItemsJoinsTheCart()
     {
         var (email, rewards) = await MemberWith300PointsOnAllRewards();
+        var page = await PageOf(rewards);
+        var mine = rewards.MyRewardsViewModel;
+        await Touch(page, AppStrings.MyRewards);
+        await Until(() => rewards.IsViewingMyRewards && mine.IsInitialized ? mine : null, "my rewards, none yet");
+        await Settled();
+
+        // A burger in the cart, then Redeem reward on the cart page.
         var cart = Get<IShoppingCartService>();
         var store = (await Get<ILocationsService>().SearchAsync("78205")).Locations.First(l => l.Id == 101);
         await OnMain(async () =>
         {
             await cart.SaveLocationAsync(store.GetUnitLocationService());
             await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "burger", RecipeId = 1001, Quantity = 1, Customizations = [] }] }, store.Id);
+            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
         });
-        var page = await PageOf(rewards);
-        var mine = rewards.MyRewardsViewModel;
-        await Touch(page, AppStrings.MyRewards);
-        await Until(() => rewards.IsViewingMyRewards && mine.IsInitialized ? mine : null, "my rewards, none yet");
+        var order = await Showing<MyOrderViewModel>();
+        await Until(() => order.CartItemViewModels?.Count == 1 ? order : null, "the burger in the cart");
+        await Press(await PageOf(order), AppStrings.RedeemRewardOfferTitle);
+        Assert.Same(rewards, await Showing<RewardsViewModel>());
+        await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
         await Settled();
-        await Touch(page, AppStrings.AllRewards);
 
         await Touch(page, "Medium Fries");
         await Dialog(AppStrings.AllRewardsRedeemRewardCTAText);
@@ -166,8 +174,8 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var customize = await Showing<CustomizeViewModel>();
         Assert.Equal("Medium Fries", (await Until(() => customize.RecipeViewModel, "the reward's dish")).Name);
         await Press(await PageOf(customize), customize.CustomizeButtonTitle);
-        var order = await Showing<MyOrderViewModel>();
-        await Until(() => order.CartItemViewModels?.Select(i => i.Title).Order().SequenceEqual(["Classic Burger", "Fries"]) == true ? order : null, "the burger and the fries in the cart");
+        Assert.Same(order, await Showing<MyOrderViewModel>());
+        await Until(() => order.CartItemViewModels.Select(i => i.Title).Order().SequenceEqual(["Classic Burger", "Fries"]) ? order : null, "the burger and the fries in the cart");
     }
 
     [Fact]
