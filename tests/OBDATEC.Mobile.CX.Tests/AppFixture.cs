@@ -32,6 +32,7 @@ public sealed class AppFixture : IAsyncLifetime
 {
     public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(20);
     static int users;
+    static int requestsRunning;
 
     public string BackendUrl { get; private set; }
     public BackendServer Backend { get; private set; }
@@ -50,7 +51,12 @@ public sealed class AppFixture : IAsyncLifetime
         {
             ShouldListenTo = source => source.Name == "System.Net.Http",
             Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.AllData,
-            ActivityStopped = activity => Requests.Enqueue((activity.GetTagItem("url.full") as string, activity.GetTagItem("http.response.status_code")))
+            ActivityStarted = _ => Interlocked.Increment(ref requestsRunning),
+            ActivityStopped = activity =>
+            {
+                Requests.Enqueue((activity.GetTagItem("url.full") as string, activity.GetTagItem("http.response.status_code")));
+                Interlocked.Decrement(ref requestsRunning);
+            }
         };
         ActivitySource.AddActivityListener(requests);
     }
@@ -260,9 +266,21 @@ public sealed class AppFixture : IAsyncLifetime
 
     public static string NewEmail() => $"user{Interlocked.Increment(ref users)}.{Guid.NewGuid():N}@example.com";
 
+    /// <summary>
+    /// Waits until the app has had no request under way for a moment, as a user waits for the screens
+    /// before to load: a load still running for the previous user would end the next one's session.
+    /// </summary>
+    public static async Task Idle()
+    {
+        var end = DateTime.UtcNow + Timeout;
+        for (var quiet = 0; quiet < 3 && DateTime.UtcNow < end; await Task.Delay(100))
+            quiet = Volatile.Read(ref requestsRunning) == 0 ? quiet + 1 : 0;
+    }
+
     /// <summary>A new account, signed in through the app's account service as sign-up leaves it.</summary>
     public static async Task<string> SignedInAsync()
     {
+        await Idle();
         var email = NewEmail();
         await Get<IAccountService>().CreateAccountAsync(new SignupRequest
         {
