@@ -12,7 +12,7 @@ public static class OrderRoutes
         app.On("POST", "/meals/orders/validate", c =>
         {
             var r = c.Body<ValidateOrderRequest>();
-            var (site, total, lines, _, _) = Price(c.S, c.User, r.Meal, JObject.Parse(c.BodyText)["DeliveryInfo"]?.ToObject<DeliveryInfo>(), r.PickupDateTimeUtc, r.TriggerType);
+            var (site, total, lines, _, _) = Price(c.S, c.User, r.Meal, JObject.Parse(c.BodyText)["DeliveryInfo"]?.ToObject<DeliveryInfo>(), r.PickupDateTimeUtc, r.TriggerType, validating: true);
             return new { IsValid = true, total.SubTotal, total.Tax, total.Total, LineItems = total.LineItems, ItemCount = lines.Sum(l => l.Recipe.Quantity), LocationId = site.Location.Id };
         });
         // The app submits every order here, a guest's (no bearer token) too.
@@ -125,7 +125,7 @@ public static class OrderRoutes
     /// Prices a meal at its location from the seed menu: each recipe's price plus its modifiers',
     /// an offer's price filter or a redeemed reward applied, delivery fees and tip, the location's tax.
     /// </summary>
-    public static (Site, OrderTotal, List<Line>, List<(RewardPointMenuItem, PointMenuItem)>, List<int>) Price(Store s, Account user, UserMeal meal, DeliveryInfo delivery, DateTime pickupUtc, OrderTriggerType trigger)
+    public static (Site, OrderTotal, List<Line>, List<(RewardPointMenuItem, PointMenuItem)>, List<int>) Price(Store s, Account user, UserMeal meal, DeliveryInfo delivery, DateTime pickupUtc, OrderTriggerType trigger, bool validating = false)
     {
         if (meal?.Recipes == null || meal.Recipes.Count == 0) throw ApiError.Bad(ErrorCode.MissingOrderRecipe);
         var site = s.Site(meal.LocationId);
@@ -177,7 +177,8 @@ public static class OrderRoutes
         }
 
         var fees = new List<ServiceFee>();
-        if (meal.PickupType is PickupType.Delivery or PickupType.DeliverToMe)
+        // The app validates a delivery without its delivery info; the quote's fees come with the order.
+        if (meal.PickupType is PickupType.Delivery or PickupType.DeliverToMe && !(validating && delivery == null))
         {
             var quote = s.Quotes.GetValueOrDefault(delivery?.QuoteId ?? "") ?? throw ApiError.Bad(ErrorCode.OrderQuoteIdInvalid);
             if (quote.ExpiresAtUtc < DateTime.UtcNow) throw ApiError.Bad(ErrorCode.QuoteHasExpired);

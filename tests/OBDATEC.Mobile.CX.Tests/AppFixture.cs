@@ -284,7 +284,7 @@ public sealed class AppFixture : IAsyncLifetime
         var email = NewEmail();
         await Get<IAccountService>().CreateAccountAsync(new SignupRequest
         {
-            FirstName = "Ada", LastName = "Lovelace", Email = email, Password = "Secret#123", PhoneNumber = "5555550100", ZipCode = "10001"
+            FirstName = "Tamsin", LastName = "Orchard", Email = email, Password = "Secret#123", PhoneNumber = "5555550100", ZipCode = "10001"
         });
         return email;
     }

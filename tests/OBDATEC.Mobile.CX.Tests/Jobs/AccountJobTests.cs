@@ -41,8 +41,8 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         var email = NewEmail();
         var signUp = await Open<SignUpViewModel>();
         var page = await PageOf(signUp);
-        await Type(page, "First Name", " Grace ");
-        await Type(page, "Last Name", "Hopper");
+        await Type(page, "First Name", " Wilda ");
+        await Type(page, "Last Name", "Fenmore");
         await Type(page, "ZIP Code (optional)", "");
         await Type(page, "Email", email);
         await Type(page, "Password", Password);
@@ -57,7 +57,7 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         await creating;
 
         Assert.Equal(email, SignedInEmail);
-        Assert.Equal("Grace", app.Backend.Store.Accounts[email].User.FirstName);
+        Assert.Equal("Wilda", app.Backend.Store.Accounts[email].User.FirstName);
         Assert.DoesNotContain(Shown(), p => p.BindingContext is SignUpViewModel);
         Assert.True(await Get<IAccountService>().GetIsTermsAndConditionLatestAsync());
     }
@@ -87,8 +87,8 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         var signUp = await Open<SignUpViewModel>();
         await OnMain(() =>
         {
-            signUp.FirstName.Value = "Ada";
-            signUp.LastName.Value = "Byron";
+            signUp.FirstName.Value = "Tamsin";
+            signUp.LastName.Value = "Quillby";
             signUp.Email.Value = NewEmail();
             signUp.Password.Value = signUp.ConfirmPassword.Value = Password;
             signUp.ReferralCode.Value = "NO-SUCH-CODE";

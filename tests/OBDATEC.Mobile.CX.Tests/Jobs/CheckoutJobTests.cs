@@ -66,9 +66,9 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job11_ADeliveryAsksForATipAndCheckoutAddsItToTheQuotedFees()
+    public async Task Job11_ADeliveryAsksForATipAndCheckoutAddsItToTheQuotedFeesAndIsPlaced()
     {
-        await FundedAsync();
+        var email = await FundedAsync();
         deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
         var cart = await CartAsync(PickupType.Delivery, 1001);
         await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
@@ -83,6 +83,10 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Contains(("Service Fee", 0.99m), lines);
         Assert.Contains(("Tip", 3m), lines);
         Assert.Equal(5.49m + 3.99m + 0.99m + 0.86m + 3m, checkout.Total); // the delivery and service fees are taxed, the tip not
+
+        await Run(checkout.PlaceOrderCommand);
+        await Settled<DeliveryOrderStatusViewModel>();
+        Assert.Equal(checkout.Total, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)).Total.Total);
     }
 
     [Fact]

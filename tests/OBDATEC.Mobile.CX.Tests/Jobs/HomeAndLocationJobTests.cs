@@ -42,7 +42,7 @@ public class HomeAndLocationJobTests(AppFixture app)
 
         var cards = await OnMain(() => home.CardItems.ToList());
         var signedIn = Assert.Single(cards.OfType<AccountSignedInCardViewModel>());
-        Assert.Contains("Ada", await Until(() => signedIn.GreetingMessage, "greeting"));
+        Assert.Contains("Tamsin", await Until(() => signedIn.GreetingMessage, "greeting"));
         Assert.EndsWith("Points", signedIn.PointsText);
         Assert.DoesNotContain(cards, c => c is AccountGuestCardViewModel);
         Assert.Equal(number, Assert.Single(cards.OfType<OrderStatusItemViewModel>()).OrderId); // the order's status card

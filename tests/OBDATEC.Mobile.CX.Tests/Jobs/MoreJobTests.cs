@@ -74,10 +74,10 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal([AppStrings.EnterFirstNameText], profile.FirstName.Errors);
         Assert.True(profile.IsConfirmButtonDisabled);
 
-        await OnMain(() => profile.FirstName.Value = "Grace");
+        await OnMain(() => profile.FirstName.Value = "Wilda");
         await Run(profile.ValidateFirstNameTextCommand);
         await Run(profile.SaveUserCommand);
-        Assert.Equal("Grace", app.Backend.Store.Accounts[email].User.FirstName);
+        Assert.Equal("Wilda", app.Backend.Store.Accounts[email].User.FirstName);
         await Until(() => Shown().Any(p => p.BindingContext == profile) ? null : "", "the profile page closed");
     }
 
@@ -212,7 +212,7 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         await Press(page, AppStrings.ContinueButtonText);
 
         var submit = await Showing<SubmitFeedbackViewModel>();
-        Assert.Equal($"Ada Lovelace\n{email}", submit.ContactInfoText);
+        Assert.Equal($"Tamsin Orchard\n{email}", submit.ContactInfoText);
         await Press(await PageOf(submit), AppStrings.SubmitFeedback);
 
         var thanks = await Showing<ThankYouFeedbackViewModel>();

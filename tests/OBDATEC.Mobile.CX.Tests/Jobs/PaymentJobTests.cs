@@ -242,7 +242,7 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
             if (approved)
                 await Showing<GiftCardContactUsViewModel>();
             Assert.Equal(!approved, checkout.IsButtonEnabled);
-            Assert.Equal(approved, app.Backend.Outbox.Any(m => m.To == recipient && m.Subject.StartsWith("Ada")));
+            Assert.Equal(approved, app.Backend.Outbox.Any(m => m.To == recipient && m.Subject.StartsWith("Tamsin")));
         }
         finally
         {
