@@ -53,7 +53,7 @@ public partial class MyOrderView : BaseContentPage, ITitleViewUpdate
         totalItems.SetBinding(BindableLayout.ItemsSourceProperty, nameof(MyOrderViewModel.TotalItemViewModels));
         BindableLayout.SetItemTemplate(totalItems, new DataTemplate(typeof(Templates.TotalItemView)));
 
-        var checkOutButton = new Button { Text = AppStrings.ContinueToCheckout };
+        var checkOutButton = new Button { Text = OBDATEC.Mobile.CX.Maui.Resources.AppStrings.ContinueToCheckout };
         checkOutButton.SetBinding(Button.CommandProperty, nameof(MyOrderViewModel.CheckOutCommand));
 
         var layout = new Grid { RowDefinitions = { new RowDefinition(GridLength.Star), new RowDefinition(GridLength.Auto) } };
