@@ -9,10 +9,10 @@ public class PickupTypeItems : List<PickupTypeItem>
         Add(Item(PickupType.FrontCounter, "Front Counter", "Pick up your order inside at the counter.", "frontcounter", ServiceArea.Lobby));
         Add(Item(PickupType.DriveThru, "Drive-Thru", "Pick up your order at the drive-thru window.", "drivethru", ServiceArea.DriveThru));
         this[^1].DriveThruLane = "Mobile Order Lane";
-        this[^1].FallbackPickupTypes = new List<PickupType> { PickupType.FrontCounter };
+        this[^1].FallbackPickupTypes = new List<PickupType> { PickupType.TakeOut };
         Add(Item(PickupType.Curbside, "Curbside", "We'll bring your order out to your car.", "curbside", ServiceArea.Curbside));
         this[^1].ClosingBuffer = TimeSpan.FromMinutes(15);
-        this[^1].FallbackPickupTypes = new List<PickupType> { PickupType.FrontCounter };
+        this[^1].FallbackPickupTypes = new List<PickupType> { PickupType.TakeOut };
         Add(Item(PickupType.DineIn, "Dine-In", "We'll bring your order to your table.", "dinein", ServiceArea.Lobby));
         Add(Item(PickupType.TakeOut, "Takeout", "Pick up your order inside to go.", "takeout", ServiceArea.Lobby));
         Add(Item(PickupType.QSR, "Pickup", "Pick up your order inside.", "qsr", ServiceArea.Lobby));
