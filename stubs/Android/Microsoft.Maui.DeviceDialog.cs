@@ -1,8 +1,8 @@
-// Stand-in for the dialogs MAUI's Android build shows for a page's DisplayAlertAsync,
-// DisplayActionSheetAsync and DisplayPromptAsync: its alert manager's request helper builds an
-// AlertDialog over the app's activity; plain net10.0 MAUI's helper shows nothing and never answers.
-// Each dialog stays on the screen (DeviceDialog.Shown, oldest first) until the user answers it, as
-// on Android: a tap on one of its buttons or an action sheet's items, or Back, which cancels it.
+// Stand-in for the dialog MAUI's Android build shows for a page's DisplayActionSheet: its alert
+// manager's request helper builds an AlertDialog over the app's activity; plain net10.0 MAUI's
+// helper shows nothing and never answers.
+// Each action sheet stays on the screen (DeviceDialog.Shown, oldest first) until the user answers
+// it, as on Android: a tap on one of its items or buttons, or Back, which cancels it.
 using System.Runtime.CompilerServices;
 using HarmonyLib;
 using Microsoft.Maui.Controls;
@@ -19,99 +19,46 @@ namespace Microsoft.Maui
 		{
 			var harmony = new Harmony ("Microsoft.Maui.DeviceDialog");
 			var helper = typeof (Page).Assembly.GetType ("Microsoft.Maui.Controls.Platform.AlertManager+AlertRequestHelper", true);
-			harmony.Patch (AccessTools.Method (helper, "OnAlertRequested"), new HarmonyMethod (typeof (DeviceDialog), nameof (Alert)));
 			harmony.Patch (AccessTools.Method (helper, "OnActionSheetRequested"), new HarmonyMethod (typeof (DeviceDialog), nameof (ActionSheet)));
-			harmony.Patch (AccessTools.Method (helper, "OnPromptRequested"), new HarmonyMethod (typeof (DeviceDialog), nameof (Prompt)));
 		}
 
 		public static IReadOnlyList<DeviceDialog> Shown { get { lock (shown) return shown.ToList (); } }
 
-		readonly List<(string Text, Action Answer)> choices;
-		readonly Action cancel;
-		readonly int maxLength;
-		string text;
+		readonly ActionSheetArguments arguments;
 
-		DeviceDialog (Page page, string title, string message, List<(string, Action)> choices, Action cancel, bool field = false, string placeholder = null, string text = null, int maxLength = -1)
+		DeviceDialog (ActionSheetArguments arguments)
 		{
-			Page = page;
-			Title = title;
-			Message = message;
-			this.choices = choices;
-			this.cancel = cancel;
-			HasField = field;
-			Placeholder = placeholder;
-			this.maxLength = maxLength;
-			Text = text;
+			this.arguments = arguments;
 			lock (shown) shown.Add (this);
 		}
 
-		/// <summary>The page that asked for it.</summary>
-		public Page Page { get; }
+		public string Title => arguments.Title;
 
-		public string Title { get; }
+		/// <summary>What can be tapped, as shown: the items, then the destruction and cancel buttons.</summary>
+		public IReadOnlyList<string> Choices => arguments.Buttons.Append (arguments.Destruction).Append (arguments.Cancel).Where (c => c != null).ToList ();
 
-		public string Message { get; }
-
-		/// <summary>What can be tapped, as shown: an action sheet's items, then the buttons from left to right.</summary>
-		public IReadOnlyList<string> Choices => choices.Select (c => c.Text).ToList ();
-
-		/// <summary>Whether it has a text field (a prompt's).</summary>
-		public bool HasField { get; }
-
-		public string Placeholder { get; }
-
-		/// <summary>The text in a prompt's field; what is typed past its maximum length is not taken.</summary>
-		public string Text {
-			get => text;
-			set => text = maxLength > -1 && value?.Length > maxLength ? value [..maxLength] : value;
-		}
-
-		/// <summary>Taps the button or item showing <paramref name="choice"/>: it closes and gives its answer.</summary>
+		/// <summary>Taps the item or button showing <paramref name="choice"/>: it closes and gives that as its answer.</summary>
 		public void Tap (string choice)
 		{
-			var tapped = choices.FirstOrDefault (c => c.Text == choice);
-			if (tapped.Answer == null)
+			if (!Choices.Contains (choice))
 				throw new InvalidOperationException ($"The dialog shows no {choice}; it shows {string.Join (", ", Choices)}");
-			Close (tapped.Answer);
+			Close (choice);
 		}
 
-		/// <summary>Back (or a touch outside an action sheet): it is cancelled.</summary>
-		public void Back () => Close (cancel);
+		/// <summary>Back (or a touch outside the sheet): it is cancelled.</summary>
+		public void Back () => Close (null);
 
-		void Close (Action answer)
+		void Close (string answer)
 		{
 			lock (shown)
 				if (!shown.Remove (this))
 					throw new InvalidOperationException ("The dialog is no longer shown");
-			answer ();
-		}
-
-		// Android's order of buttons: negative, then positive.
-		static bool Alert (Page sender, AlertArguments arguments)
-		{
-			var buttons = new List<(string, Action)> { (arguments.Cancel, () => arguments.SetResult (false)) };
-			if (arguments.Accept != null)
-				buttons.Add ((arguments.Accept, () => arguments.SetResult (true)));
-			new DeviceDialog (sender, arguments.Title, arguments.Message, buttons, () => arguments.SetResult (false));
-			return false;
+			arguments.SetResult (answer);
 		}
 
 		static bool ActionSheet (Page sender, ActionSheetArguments arguments)
 		{
-			var choices = arguments.Buttons.Select (item => (item, (Action) (() => arguments.Result.TrySetResult (item)))).ToList ();
-			if (arguments.Destruction != null)
-				choices.Add ((arguments.Destruction, () => arguments.Result.TrySetResult (arguments.Destruction)));
-			if (arguments.Cancel != null)
-				choices.Add ((arguments.Cancel, () => arguments.Result.TrySetResult (arguments.Cancel)));
-			new DeviceDialog (sender, arguments.Title, null, choices, () => arguments.SetResult (null));
-			return false;
-		}
-
-		static bool Prompt (Page sender, PromptArguments arguments)
-		{
-			DeviceDialog dialog = null;
-			var buttons = new List<(string, Action)> { (arguments.Cancel, () => arguments.SetResult (null)), (arguments.Accept, () => arguments.SetResult (dialog.Text)) };
-			dialog = new DeviceDialog (sender, arguments.Title, arguments.Message, buttons, () => arguments.SetResult (null), true, arguments.Placeholder, arguments.InitialValue, arguments.MaxLength);
+			new DeviceDialog (arguments);
 			return false;
 		}
 	}

@@ -158,9 +158,7 @@ public sealed class AppFixture : IAsyncLifetime
         await OnMain(async () =>
         {
             var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
-            if (content.Page == null)
-                content.GetOrCreateContent().SendAppearing();
-            else if (shown && Shell.Current.Navigation.NavigationStack.Count == 1)
+            if (!MadeAndShown(content) && shown && Shell.Current.Navigation.NavigationStack.Count == 1)
             {
                 content.Page.SendDisappearing();
                 content.Page.SendAppearing();
@@ -168,6 +166,15 @@ public sealed class AppFixture : IAsyncLifetime
             await Shell.Current.Navigation.PopToRootAsync(false);
         });
         return await Showing<T>();
+    }
+
+    // The shell content's page is made and appears on its first visit, as the platform's renderer does; false when it was there.
+    static bool MadeAndShown(IShellContentController content)
+    {
+        if (content.Page != null)
+            return false;
+        content.GetOrCreateContent().SendAppearing();
+        return true;
     }
 
     /// <summary>Navigates as the app does (MauiNavigationService) and gives the page's view model.</summary>
@@ -185,10 +192,8 @@ public sealed class AppFixture : IAsyncLifetime
             tap == null ? "dialog" : $"dialog with {tap}");
         return await OnMain(() =>
         {
-            var all = Tree(dialog).ToList();
-            var texts = all.Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null })
-                .Where(t => !string.IsNullOrWhiteSpace(t)).ToList();
-            var button = all.OfType<Button>().First(offered);
+            var texts = Texts(dialog).Where(t => !string.IsNullOrWhiteSpace(t)).ToList();
+            var button = Tree(dialog).OfType<Button>().First(offered);
             ((IButtonController)button).SendClicked();
             return texts;
         });
@@ -245,12 +250,14 @@ public sealed class AppFixture : IAsyncLifetime
     public static Task Touch(Element root, string text) => OnMain(() =>
     {
         var label = Tree(root).OfType<Label>().First(l => (l.Text ?? l.FormattedText?.ToString()) == text && l.IsVisible);
-        var view = new[] { label }.Concat(Ancestors(label)).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-        var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().First();
-        typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .Invoke(tap, [view, null]);
+        SendTapped(new[] { label }.Concat(Ancestors(label)).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()));
         return 0;
     });
+
+    // The view's first tap gesture runs, as the platform raises it.
+    static void SendTapped(View view) =>
+        typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(view.GestureRecognizers.OfType<TapGestureRecognizer>().First(), [view, null]);
 
     /// <summary>Picks the first item matching <paramref name="item"/> in a list under <paramref name="root"/>, as a tap on it selects it.</summary>
     public static Task Select<T>(Element root, Func<T, bool> item) => OnMain(() =>
@@ -263,6 +270,10 @@ public sealed class AppFixture : IAsyncLifetime
     /// <summary>The element and all the views under it.</summary>
     public static IEnumerable<Element> Tree(Element element) =>
         new[] { element }.Concat(((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Tree));
+
+    /// <summary>The texts the labels and buttons under <paramref name="root"/> show, in the order they are drawn.</summary>
+    public static IEnumerable<string> Texts(Element root) =>
+        Tree(root).Select(e => e switch { Label l => l.Text ?? l.FormattedText?.ToString(), Button b => b.Text, _ => null }).Where(t => t != null);
 
     public static string NewEmail() => $"user{Interlocked.Increment(ref users)}.{Guid.NewGuid():N}@example.com";
 
@@ -313,15 +324,11 @@ public sealed class AppFixture : IAsyncLifetime
     public static async Task<T> TabOpened<T>(string tab) where T : class
     {
         await Until(() => Shell.Current.CurrentState.Location.OriginalString.EndsWith("/" + tab) ? tab : null, tab);
-        await OnMain(() =>
-        {
-            var content = (IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem;
-            if (content.Page == null)
-                content.GetOrCreateContent().SendAppearing();
-            return content;
-        });
+        await OnMain(() => MadeAndShown((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem));
         return await Showing<T>();
     }
+
+    /// <summary>
     /// The view a list under <paramref name="root"/> draws for its first item matching <paramref name="item"/>:
     /// made from the list's item template, in the list, as the platform makes it when the item comes into view.
     /// </summary>
@@ -341,9 +348,7 @@ public sealed class AppFixture : IAsyncLifetime
     /// <summary>Taps <paramref name="view"/>, a control drawn without text (a switch): the first tap gesture on it or under it runs.</summary>
     public static Task TapOn(View view) => OnMain(() =>
     {
-        var target = Tree(view).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-        typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .Invoke(target.GestureRecognizers.OfType<TapGestureRecognizer>().First(), [target, null]);
+        SendTapped(Tree(view).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()));
         return 0;
     });
 }

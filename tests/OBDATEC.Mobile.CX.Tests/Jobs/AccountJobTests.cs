@@ -71,7 +71,7 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         var page = await PageOf(signUp);
         await Type(page, "Email", email);
         await Type(page, "First Name", "");
-        Assert.Contains(AppStrings.EnterFirstNameText, await Labels(page));
+        Assert.Contains(AppStrings.EnterFirstNameText, await OnMain(() => Texts(page).ToList()));
         Assert.True(signUp.IsButtonDisabled);
 
         var (creating, texts) = await Asked(signUp.CreateAccountNowCommand);
@@ -139,11 +139,11 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
 
         await Type(page, AppStrings.Code, code == "000000" ? "111111" : "000000");
         await Press(page, AppStrings.SignInText);
-        Assert.Contains(AppStrings.CodeErrorMessage, await Labels(page));
+        Assert.Contains(AppStrings.CodeErrorMessage, await OnMain(() => Texts(page).ToList()));
         Assert.Null(SignedInEmail);
 
         await Type(page, AppStrings.Code, code[..3] + "-" + code[3..]);
-        Assert.DoesNotContain(AppStrings.CodeErrorMessage, await Labels(page));
+        Assert.DoesNotContain(AppStrings.CodeErrorMessage, await OnMain(() => Texts(page).ToList()));
         await Press(page, AppStrings.SignInText);
         await signingIn;
         Assert.Equal(email, SignedInEmail);
@@ -310,7 +310,4 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         await Run(logIn.ValidatePasswordTextCommand);
         await Run(logIn.ValidateEmailTextCommand);
     }
-
-    /// <summary>The texts of the labels on <paramref name="page"/>.</summary>
-    static Task<List<string>> Labels(Page page) => OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).Where(t => t != null).ToList());
 }

@@ -55,7 +55,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var cart = await CartAsync(null, 1001, 3001);
         Assert.Equal(["Classic Burger", "Fries"], await OnMain(() => cart.CartItemViewModels.Select(i => i.Title).ToList()));
         var page = await PageOf(cart);
-        var labels = await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList());
+        var labels = await OnMain(() => Texts(page).ToList());
         Assert.Contains($"{8.75m:C}", labels); // 5.49 + 2.59, 8.25 % tax
         await Press(page, AppStrings.ContinueToCheckout);
         var method = await Settled<PickupMethodViewModel>();
@@ -105,7 +105,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {2.59m:C2}");
         cart = await Settled<MyOrderViewModel>();
         var page = await PageOf(cart);
-        Assert.Contains($"{10.70m:C}", await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList())); // 7.29 + 2.59, 8.25 % tax
+        Assert.Contains($"{10.70m:C}", await OnMain(() => Texts(page).ToList())); // 7.29 + 2.59, 8.25 % tax
 
         await Press(page, AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
@@ -240,7 +240,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Contains("Medium Soft Drink", await OnMain(() => receipt.OrderItems.Select(i => i.Text).ToList()));
         Assert.Equal([("Items Subtotal", 1.99m), ("Tax", 0.16m), ("Total", 2.15m)], await OnMain(() => receipt.OrderLineItems.Select(i => (i.Description, i.Amount)).ToList()));
         var page = await PageOf(receipt);
-        Assert.Contains(await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList()), text => text?.Contains(order.Info.OrderNumber.ToString()) == true);
+        Assert.Contains(await OnMain(() => Texts(page).ToList()), text => text?.Contains(order.Info.OrderNumber.ToString()) == true);
 
         foreach (var choice in new[] { AppStrings.CallRestaurant, AppStrings.BrowseFaq })
         {

@@ -137,7 +137,7 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(["Soy", "Milk"], nutrition.AllergenItems.Select(a => a.Name));
         // the page shows them, and its close button takes it away
         var page = await OnMain(() => Shown().Last(p => p.BindingContext == nutrition));
-        var labels = await OnMain(() => Tree(page).OfType<Label>().Select(l => l.Text).ToList());
+        var labels = await OnMain(() => Texts(page).ToList());
         Assert.Contains("290", labels);
         Assert.Contains("505", labels);
         await OnMain(() => { ((IButtonController)Tree(page).OfType<Button>().First()).SendClicked(); return true; });

@@ -231,8 +231,8 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
             var page = await PageOf(checkout);
             // The gift's own rows and totals, each once, in place of the placeholders.
             Assert.Equal([AppStrings.YourCardTitle, AppStrings.AmountTitle, AppStrings.SendToTitle, AppStrings.YourMessageTitle, AppStrings.SendFromTitle, AppStrings.SendTitle, AppStrings.PaymentMethodTitle],
-                await OnMain(() => Tree(page).OfType<GiftCardCheckoutItemView>().Select(row => Texts(row).First(t => t != null)).ToList()));
-            Assert.Equal(["Subtotal", "$25.00", "Tax", "$0.00", "Total", "$25.00"], await OnMain(() => Tree(page).OfType<TotalItemView>().SelectMany(Texts).Where(t => t != null).ToList()));
+                await OnMain(() => Tree(page).OfType<GiftCardCheckoutItemView>().Select(row => Texts(row).First()).ToList()));
+            Assert.Equal(["Subtotal", "$25.00", "Tax", "$0.00", "Total", "$25.00"], await OnMain(() => Tree(page).OfType<TotalItemView>().SelectMany(Texts).ToList()));
             Assert.True(checkout.IsButtonEnabled);
             var sending = Press(page, "SEND GIFT CARD");
             if (!approved)
@@ -372,9 +372,6 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         await Until(() => Shown().OfType<CustomDialogView>().LastOrDefault() is { } d && Texts(d).Contains(text) ? d : null, text);
         await Dialog(tap);
     }
-
-    static IEnumerable<string> Texts(Element e) => ((IVisualTreeElement)e).GetVisualChildren().OfType<Element>().SelectMany(Texts)
-        .Prepend(e switch { Label l => l.Text, Button b => b.Text, _ => null });
 
     /// <summary>Waits until the screen's background load from the backend (after the cached list) is done.</summary>
     static Task Loaded(object viewModel) => Until(() => viewModel.GetType().GetField("cacheStateService", BindingFlags.NonPublic | BindingFlags.Instance)
