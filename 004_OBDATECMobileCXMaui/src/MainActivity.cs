@@ -3,6 +3,7 @@ using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using CommunityToolkit.Mvvm.Messaging;
+using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Maui.Platforms.Android.Models;
 using OBDATEC.Mobile.CX.Maui.Platforms.Android.Utilities;
 using OBDATEC.Mobile.CX.Maui.Services.DeepLink;
@@ -39,7 +40,7 @@ public class MainActivity : MauiAppCompatActivity
     {
         if (Uri.TryCreate(intent?.Data?.ToString(), UriKind.Absolute, out var link))
         {
-            _ = IPlatformApplication.Current.Services.GetRequiredService<IDeepLinkService>().HandleUniversalLink(link);
+            _ = ServicesProvider.GetProvider<IDeepLinkService>().HandleUniversalLink(link);
         }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the Xamarin.Firebase.Messaging and Braze Android push bindings.
-// There is no Firebase or Braze here: a call into Java makes or returns no object, and a read gives the default.
-// Only Firebase Messaging's instance is there: it gives the app the token Firebase gave this device.
+// Firebase Messaging's instance gives the app a token for this device, as a finished task; a message carries
+// no data, and Braze's push handler claims none (there is no Braze here).
 using Android.Runtime;
 
 namespace Firebase.Messaging

@@ -13,8 +13,13 @@ using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
+using OBDATEC.Mobile.CX.Client.Services.Order;
+using OBDATEC.Mobile.CX.Maui.Extensions;
+using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
+using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 
 namespace OBDATEC.Mobile.CX.Tests;
 
@@ -142,6 +147,14 @@ public sealed class AppFixture : IAsyncLifetime
     /// <summary>The view model of the page on screen once it shows one of type T.</summary>
     public static Task<T> Showing<T>() where T : class =>
         Until(() => Shown().Select(p => p.BindingContext).OfType<T>().LastOrDefault(), typeof(T).Name);
+
+    /// <summary>The page's view model once its loads are over, as the user sees it before tapping.</summary>
+    public static async Task<T> Settled<T>() where T : class
+    {
+        var shown = await Showing<T>();
+        await Idle();
+        return shown;
+    }
 
     /// <summary>The page on screen whose view model is <paramref name="viewModel"/>.</summary>
     public static Task<Page> PageOf(object viewModel) =>
@@ -351,4 +364,40 @@ public sealed class AppFixture : IAsyncLifetime
         SendTapped(Tree(view).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()));
         return 0;
     });
+
+    /// <summary>
+    /// Puts the recipes in the cart at store 101 as the customize page saves them (with the pickup method the
+    /// store card or pickup method page saves, and the delivery address), and shows the cart once it has loaded.
+    /// </summary>
+    public static async Task<MyOrderViewModel> CartAsync(PickupType? pickupType, int[] recipeIds, ExpandedDeliveryAddressResponse deliverTo = null)
+    {
+        var location = (await Get<ILocationsService>().SearchAsync("78205", 25)).Locations.First(l => l.Id == 101);
+        var cart = Get<IShoppingCartService>();
+        var meal = new UserMeal { Recipes = recipeIds.Select(id => new MealRecipe { ClientId = Guid.NewGuid().ToString(), RecipeId = id, Quantity = 1, Customizations = [] }).ToList() };
+        await OnMain(async () =>
+        {
+            await cart.ClearCacheAsync();
+            var store = location.GetUnitLocationService();
+            await cart.SaveLocationAsync(store);
+            if (deliverTo != null)
+                await cart.SaveDeliveryAddressAsync(deliverTo);
+            if (pickupType != null)
+                await cart.SavePickupTypeAsync(store.MobileOrderingPickupTypes.First(p => p.PickupType == pickupType));
+            await cart.SaveUserMealAsync(meal, location.Id);
+            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
+        });
+        await Until(() => Shown().Select(p => p.BindingContext).OfType<MyOrderViewModel>()
+            .FirstOrDefault(c => c.CartItemViewModels.Select(i => i.ClientId).SequenceEqual(meal.Recipes.Select(r => r.ClientId))), "cart items");
+        return await Settled<MyOrderViewModel>();
+    }
+
+    /// <summary>The cart with the recipes at the store, then through checkout's pickup time (ASAP) to the checkout page.</summary>
+    public static async Task<CheckoutViewModel> CheckoutAsync(PickupType pickupType, params int[] recipeIds)
+    {
+        var cart = await CartAsync(pickupType, recipeIds);
+        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
+        var time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        return await Settled<CheckoutViewModel>();
+    }
 }

@@ -5,10 +5,8 @@ using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
-using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
-using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
@@ -28,7 +26,6 @@ namespace OBDATEC.Mobile.CX.Tests.Jobs;
 [Collection(AppCollection.Name)]
 public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 {
-    ExpandedDeliveryAddressResponse deliverTo;
     readonly TimeSpan statusStep = app.Backend.StatusStep;
     readonly string chaseUrl = Get<IConfiguration>()["ChaseEncryptionUrl"];
 
@@ -52,7 +49,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job11_TheCartTotalsItsItemsAndCheckoutOffersTheStoresPickupMethods()
     {
         await FundedAsync();
-        var cart = await CartAsync(null, 1001, 3001);
+        var cart = await CartAsync(null, [1001, 3001]);
         Assert.Equal(["Classic Burger", "Fries"], await OnMain(() => cart.CartItemViewModels.Select(i => i.Title).ToList()));
         var page = await PageOf(cart);
         var labels = await OnMain(() => Texts(page).ToList());
@@ -69,8 +66,8 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job11_ADeliveryAsksForATipAndCheckoutAddsItToTheQuotedFeesAndIsPlaced()
     {
         var email = await FundedAsync();
-        deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
-        var cart = await CartAsync(PickupType.Delivery, 1001);
+        var deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
+        var cart = await CartAsync(PickupType.Delivery, [1001], deliverTo);
         await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
@@ -93,7 +90,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     public async Task Job12_ASignedInUserPaysWithTheStoredValueCardAndSeesTheOrdersStatus()
     {
         var email = await FundedAsync();
-        var cart = await CartAsync(PickupType.Curbside, 1101);
+        var cart = await CartAsync(PickupType.Curbside, [1101]);
         // fries, a dish without options, added from the cart's menu
         await Press(await PageOf(cart), AppStrings.AddMoreItems);
         var menu = await Showing<CategoriesViewModel>();
@@ -124,7 +121,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Get<IAccountService>().LogoutAsync();
         // The Chase encryption scripts come from the backend replacement, as the other outside services do.
         Get<IConfiguration>()["ChaseEncryptionUrl"] = app.BackendUrl + "chase";
-        var cart = await CartAsync(PickupType.Curbside, 1101, 3101);
+        var cart = await CartAsync(PickupType.Curbside, [1101, 3101]);
         await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var guest = await Settled<GuestCheckoutViewModel>();
         var page = await PageOf(guest);
@@ -279,53 +276,6 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 
     /// <summary>Taps a command that waits on the user (a dialog) and goes on without waiting for it.</summary>
     static Task Start(System.Windows.Input.ICommand command, object parameter = null) => OnMain(() => { command.Execute(parameter); return true; });
-
-    /// <summary>The cart with the recipes at the store, then through checkout's pickup time (ASAP) to the checkout page.</summary>
-    async Task<CheckoutViewModel> CheckoutAsync(PickupType pickupType, params int[] recipeIds)
-    {
-        var cart = await CartAsync(pickupType, recipeIds);
-        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
-        var time = await Settled<PickupTimeViewModel>();
-        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
-        return await Settled<CheckoutViewModel>();
-    }
-
-    /// <summary>
-    /// Puts the recipes in the cart at store 101 as the customize page saves them (with the pickup
-    /// method the store card or pickup method page saves), and shows the cart once it has loaded.
-    /// </summary>
-    async Task<MyOrderViewModel> CartAsync(PickupType? pickupType, params int[] recipeIds)
-    {
-        var location = (await Get<ILocationsService>().SearchAsync("78205", 25)).Locations.First(l => l.Id == 101);
-        var cart = Get<IShoppingCartService>();
-        var meal = new UserMeal { Recipes = recipeIds.Select(id => new MealRecipe { ClientId = Guid.NewGuid().ToString(), RecipeId = id, Quantity = 1, Customizations = [] }).ToList() };
-        await OnMain(async () =>
-        {
-            await cart.ClearCacheAsync();
-            var store = location.GetUnitLocationService();
-            await cart.SaveLocationAsync(store);
-            if (deliverTo != null)
-                await cart.SaveDeliveryAddressAsync(deliverTo);
-            if (pickupType != null)
-                await cart.SavePickupTypeAsync(store.MobileOrderingPickupTypes.First(p => p.PickupType == pickupType));
-            await cart.SaveUserMealAsync(meal, location.Id);
-            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
-        });
-        await Until(() => Shown().Select(p => p.BindingContext).OfType<MyOrderViewModel>()
-            .FirstOrDefault(c => c.CartItemViewModels.Select(i => i.ClientId).SequenceEqual(meal.Recipes.Select(r => r.ClientId))), "cart items");
-        return await Settled<MyOrderViewModel>();
-    }
-
-    /// <summary>The page's view model once its loads are over (no request for a moment), as the user sees it before tapping.</summary>
-    async Task<T> Settled<T>() where T : class
-    {
-        T shown;
-        try { shown = await Showing<T>(); }
-        catch (TimeoutException) { throw new Exception("Not shown: " + typeof(T).Name + "; shown: " + await OnMain(() => string.Join(", ", Shown().Select(p => p.GetType().Name)))); }
-        for (var count = -1; count != app.Requests.Count; await Task.Delay(300))
-            count = app.Requests.Count;
-        return shown;
-    }
 
     /// <summary>Reads or sets the backend's state under its lock.</summary>
     T OnBackend<T>(Func<api::OBDATEC.Stubs.Api.Store, T> work)

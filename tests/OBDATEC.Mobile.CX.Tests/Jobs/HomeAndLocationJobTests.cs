@@ -5,10 +5,8 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.Home;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
-using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
-using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
@@ -230,40 +228,14 @@ public class HomeAndLocationJobTests(AppFixture app)
             await Run(tutorial.CloseCommand);
     }
 
-    /// <summary>
-    /// The member's ASAP curbside Classic Burger at store 101, put in the cart as the customize page saves it,
-    /// and through checkout paid from the member's card; gives the order's number once its status shows.
-    /// </summary>
+    /// <summary>The member's ASAP curbside Classic Burger at store 101, paid from the member's card; gives the order's number once its status shows.</summary>
     async Task<long> OrderedAsync(string email)
     {
         lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 20m;
-        var store = (await Get<ILocationsService>().SearchAsync("78205", 25)).Locations.First(l => l.Id == 101).GetUnitLocationService();
-        var cart = Get<IShoppingCartService>();
-        await OnMain(async () =>
-        {
-            await cart.ClearCacheAsync();
-            await cart.SaveLocationAsync(store);
-            await cart.SavePickupTypeAsync(store.MobileOrderingPickupTypes.First(p => p.PickupType == PickupType.Curbside));
-            await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "burger", RecipeId = 1001, Quantity = 1, Customizations = [] }] }, 101);
-            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
-        });
-        await Run((await Settled<MyOrderViewModel>()).CheckOutCommand);
-        var time = await Settled<PickupTimeViewModel>();
-        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
-        await Run((await Settled<CheckoutViewModel>()).PlaceOrderCommand);
+        await Run((await CheckoutAsync(PickupType.Curbside, 1001)).PlaceOrderCommand);
         return (await Showing<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber;
     }
 
-    /// <summary>The page's view model once its loads are over (no request for a moment), as the user sees it before tapping.</summary>
-    async Task<T> Settled<T>() where T : class
-    {
-        var shown = await Showing<T>();
-        for (var count = -1; count != app.Requests.Count; await Task.Delay(300))
-            count = app.Requests.Count;
-        return shown;
-    }
-
-    /// <summary>The Order tab's store selection, back at its first page.</summary>
     static async Task<LocationViewModel> OrderTab()
     {
         await OnMain(async () => { await Get<INavigationService>().NavigateToAsync("//Order", null); Get<INavigationService>().ResetCurrentTab(); });

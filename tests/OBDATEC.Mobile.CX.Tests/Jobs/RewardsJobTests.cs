@@ -8,9 +8,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Client.Services.Order;
-using OBDATEC.Mobile.CX.Maui.Extensions;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
-using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.Services.Offers;
 using OBDATEC.Mobile.CX.Maui.Services.Rewards;
@@ -39,20 +37,13 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     /// </summary>
     public async Task DisposeAsync()
     {
-        await Settled();
+        await Idle();
         await OnMain(async () =>
         {
             await Get<IShoppingCartService>().ClearCacheAsync();
             await Shell.Current.GoToAsync("//Home");
             await Shell.Current.GoToAsync("//HomeView");
         });
-    }
-
-    /// <summary>Waits until the app's requests are answered: none for half a second.</summary>
-    async Task Settled()
-    {
-        for (int count = -1; count != app.Requests.Count; await Task.Delay(500))
-            count = app.Requests.Count;
     }
 
     /// <summary>The points the backend holds for the account.</summary>
@@ -67,7 +58,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         AddPoints(email, 300);
         var rewards = await Tab<RewardsViewModel>("Rewards");
         await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
-        await Settled();
+        await Idle();
         await Run(rewards.AllRewardsViewModel.RefreshTabDataCommand);
         return (email, rewards);
     }
@@ -130,7 +121,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var mine = rewards.MyRewardsViewModel;
         var reward = await Until(() => rewards.IsViewingMyRewards ? mine.RedeemedRewards?.FirstOrDefault(r => r.IsAvailable) : null, "my redeemed reward");
         Assert.Equal("Medium Fries", reward.ItemName);
-        await Settled();
+        await Idle();
 
         await Touch(await PageOf(rewards), "Refund points");
         await Dialog(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
@@ -146,23 +137,14 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var mine = rewards.MyRewardsViewModel;
         await Touch(page, AppStrings.MyRewards);
         await Until(() => rewards.IsViewingMyRewards && mine.IsInitialized ? mine : null, "my rewards, none yet");
-        await Settled();
+        await Idle();
 
         // A burger in the cart, then Redeem reward on the cart page.
-        var cart = Get<IShoppingCartService>();
-        var store = (await Get<ILocationsService>().SearchAsync("78205")).Locations.First(l => l.Id == 101);
-        await OnMain(async () =>
-        {
-            await cart.SaveLocationAsync(store.GetUnitLocationService());
-            await cart.SaveUserMealAsync(new UserMeal { Recipes = [new MealRecipe { ClientId = "burger", RecipeId = 1001, Quantity = 1, Customizations = [] }] }, store.Id);
-            await Get<INavigationService>().NavigateToMyOrderViewAsync(null);
-        });
-        var order = await Showing<MyOrderViewModel>();
-        await Until(() => order.CartItemViewModels?.Count == 1 ? order : null, "the burger in the cart");
+        var order = await CartAsync(null, [1001]);
         await Press(await PageOf(order), AppStrings.RedeemRewardOfferTitle);
         Assert.Same(rewards, await Showing<RewardsViewModel>());
         await Until(() => rewards.IsViewingAllRewards ? rewards : null, "all rewards");
-        await Settled();
+        await Idle();
 
         await Touch(page, "Medium Fries");
         await Dialog(AppStrings.AllRewardsRedeemRewardCTAText);
@@ -186,7 +168,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
         var rewards = await Tab<RewardsViewModel>("Rewards");
         await Until(() => rewards.IsViewingMyRewards && rewards.MyRewardsViewModel.RedeemedRewards?.Count == 1 ? rewards : null, "my reward");
-        await Settled();
+        await Idle();
 
         await Touch(await PageOf(rewards), "Add to order");
         await Dialog(AppStrings.MyRewardsRedeemRewardConfirmationPrimaryCTA);
@@ -205,7 +187,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var before = app.Requests.Count;
         var rewards = await Tab<RewardsViewModel>("Rewards");
         await Until(() => rewards.IsGuestUser && rewards.IsViewingAllRewards ? rewards : null, "all rewards for a guest");
-        await Settled();
+        await Idle();
         Assert.DoesNotContain(app.Requests.Skip(before), r => r.Url.Contains("/me/"));
     }
 
@@ -241,7 +223,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         var rewards = await Tab<RewardsViewModel>("Rewards");
         var mine = rewards.MyRewardsViewModel;
         await Until(() => rewards.IsViewingMyRewards ? rewards : null, "my rewards");
-        await Settled();
+        await Idle();
         await Run(mine.RefreshTabDataCommand);
         var refund = Tap(mine.RefundPointsForRewardCommand, await Until(() => mine.RedeemedRewards?.Count == 2 ? mine.RedeemedRewards[0] : null, "two rewards"));
         await Dialog(AppStrings.MyRewardsRefundRewardConfirmationPrimaryCTA);
@@ -325,7 +307,8 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         await Type(page, "Order Total", "12.50");
         await Type(page, "Order Number", "");
         Assert.Equal([AppStrings.EmptyFiledErrorMessage], visit.OrderNumberText.Errors);
-        await Assert.ThrowsAsync<InvalidOperationException>(() => Press(page, "SUBMIT DETAILS"));
+        Assert.False((await ButtonOf(page, "SUBMIT DETAILS")).IsEnabled);
+        Assert.Equal(100, Points(email));
 
         // Where is the order number? The receipt tutorial, then back to the form.
         await Touch(page, AppStrings.AddVisitWhereToFindText);

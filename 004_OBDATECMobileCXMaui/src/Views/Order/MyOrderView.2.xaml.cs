@@ -58,7 +58,7 @@ public partial class MyOrderView : BaseContentPage, ITitleViewUpdate
 
         var layout = new Grid { RowDefinitions = { new RowDefinition(GridLength.Star), new RowDefinition(GridLength.Auto) } };
         layout.Add(cartItems, 0, 0);
-        layout.Add(new VerticalStackLayout { addMoreItemsButton, favoriteButton, redeemButton, totalItems, checkOutButton }, 0, 1);
+        layout.Add(new VerticalStackLayout { Children = { addMoreItemsButton, favoriteButton, redeemButton, totalItems, checkOutButton } }, 0, 1);
         Content = layout;
     }
 }
