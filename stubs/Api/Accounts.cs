@@ -54,7 +54,7 @@ public static class AccountRoutes
             if (c.DeviceId() is { } device) account.Devices.Add(device);
             account.Tags.Add(new Tag { Name = "NewMember", CreatedAtUtc = DateTime.UtcNow });
             account.AddPoints(c.S.Seed.SignUpPoints, "Welcome bonus");
-            referrer?.AddPoints(c.S.Seed.SignUpPoints, $"Referral of {account.User.FirstName}");
+            referrer?.AddPoints(c.S.Seed.ReferralPoints, $"Referral of {account.User.FirstName}");
             if (referrer != null) referrer.Referrals++;
             return SignedIn(c.S, account);
         });

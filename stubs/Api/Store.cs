@@ -19,6 +19,7 @@ public class Seed
     public List<PointCategory> PointMenu { get; set; }
     public ExclusiveRewardsResponse ExclusiveRewards { get; set; }
     public int SignUpPoints { get; set; }
+    public int ReferralPoints { get; set; }
     public OrderConfig OrderConfig { get; set; }
     public DeliverySeed Delivery { get; set; }
     public List<AppVersionSeed> AppVersions { get; set; }

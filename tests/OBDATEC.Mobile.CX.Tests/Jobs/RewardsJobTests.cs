@@ -391,7 +391,7 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
             FirstName = "Wren", LastName = "Tallowby", Email = NewEmail(), Password = "Secret#123", ZipCode = "10001", ReferralCode = refer.ReferralCode
         });
         (await friend.PostAsync(app.BackendUrl + "accounts/signup", new StringContent(signup, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
-        Assert.Equal(200, Points(email));
+        Assert.Equal(100 + 500, Points(email));
 
         await OnMain(() => Get<INavigationService>().PopAsync());
         await Run(programs.TapEarnFreePointsItemCommand, programs.EarnPointsDataItems.Single().Single());
