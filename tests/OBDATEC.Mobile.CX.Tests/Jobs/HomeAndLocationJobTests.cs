@@ -136,7 +136,12 @@ public class HomeAndLocationJobTests(AppFixture app)
         Assert.Contains(103, app.Backend.Store.Accounts[email].FavoriteLocations);
         await Run(pickup.LocationTabChangedCommand, pickup.LocationTabs[1]);
         Assert.Equal(["Southtown #103"], pickup.ActiveLocations.Select(c => c.Title));
+        // Un-favorited under Favorites, its Nearby card's heart empties too, and a tap there favorites it again.
+        await Run(pickup.LocationCardFavoriteIconTappedCommand, pickup.ActiveLocations[0]);
         await Run(pickup.LocationTabChangedCommand, pickup.LocationTabs[0]);
+        Assert.False(card.IsFavorite);
+        await Run(pickup.LocationCardFavoriteIconTappedCommand, card);
+        Assert.Contains(103, app.Backend.Store.Accounts[email].FavoriteLocations);
     }
 
     [Fact]
@@ -197,6 +202,16 @@ public class HomeAndLocationJobTests(AppFixture app)
         await Press(page, AppStrings.ContinueButtonText);
         await Showing<CategoriesViewModel>();
         Assert.Equal("2105550199", Assert.Single(app.Backend.Store.Accounts[email].Addresses).PhoneNumber);
+
+        // Its details edited from the favorites, an address searched next opens for an order again: Continue and the favorite switch.
+        (delivery, view) = await DeliveryTab();
+        await Touch(view, AppStrings.FavoritesText);
+        await Until(() => delivery.DeliveryAddresses.FirstOrDefault(a => a.ForFavorites), "favorites");
+        await Touch(view, "Edit Delivery Details");
+        await Press(await PageOf(await Showing<DeliveryDetailsViewModel>()), AppStrings.UpdateText);
+        details = await DeliveryDetails(view, "500 E Commerce");
+        await ButtonOf(await PageOf(details), AppStrings.ContinueButtonText);
+        Assert.True(details.CanMakeFavorite);
         await LeaveOrderTab();
     }
 

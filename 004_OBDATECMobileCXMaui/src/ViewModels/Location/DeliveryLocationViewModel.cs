@@ -328,6 +328,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
                     State = radarAddress?.StateCode,
                     ZipCode = radarAddress?.PostalCode
                 };
+                ViewContext.UpdateDeliveryAddressForFavorite = false;
                 // The search is cleared before navigating away, so stale suggestions do not remain
                 // when the user comes back.
                 SearchBarClearButtonTapped();

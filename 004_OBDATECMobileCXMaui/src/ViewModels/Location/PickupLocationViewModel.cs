@@ -216,6 +216,7 @@ public partial class PickupLocationViewModel : BasePickupLocationViewModel
             }
 
             card.IsFavorite = !card.IsFavorite;
+            nearbyLocations.Where(x => x.Id == card.Id).ToList().ForEach(x => x.IsFavorite = card.IsFavorite);
             await LoadFavoritesAsync();
             ShowCurrentTab();
         }
