@@ -81,13 +81,15 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         var customize = await BurgerWithCheese();
         Assert.Equal($"ADD TO ORDER | {6.09m:C2}", customize.CustomizeButtonTitle);
         Assert.False(customize.CustomizeButtonDisabled);
-        await Run(customize.CustomizeSelectionCommand, customize.CustomizeRows.GetCustomizeItemViewModels().First(c => c.Title == "Texas Toast")); // the required bun's other choice
+        var items = customize.CustomizeRows.GetCustomizeItemViewModels();
+        Assert.True(items.First(c => c.Title == "Regular Bun").IsSelected); // the burger's own bun
+        await Run(customize.CustomizeSelectionCommand, items.First(c => c.Title == "Texas Toast")); // the required bun's other choice
         Assert.Equal($"ADD TO ORDER | {6.89m:C2}", customize.CustomizeButtonTitle);
 
         await Run(customize.SaveSelectionCommand);
         var order = await Showing<MyOrderViewModel>();
         var line = await Until(() => cart.RecipeViewModels.Count > 0 ? Assert.Single(cart.RecipeViewModels) : null, "the cart's line");
-        Assert.Equal(("Classic Burger", 6.89m), (line.Name, line.Price));
+        Assert.Equal(("Classic Burger", 6.89m, "Cheese (American Cheese), Veggies (Lettuce), Texas Toast"), (line.Name, line.Price, line.WhatsOnItSummaryDescriptions));
 
         // a dish without options, added from the cart's menu, joins it once at its price
         await Press(await PageOf(order), AppStrings.AddMoreItems);
@@ -159,8 +161,8 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
 
         await Run(customize.SaveSelectionCommand);
         var order = await Showing<MyOrderViewModel>();
-        var line = await Until(() => order.CartItemViewModels.SingleOrDefault(c => c.Includes?.EndsWith("(Extra)") == true), "the line with its instruction");
-        Assert.Equal("Cheese (American Cheese), Veggies (Lettuce) (Extra)", line.Includes);
+        var line = await Until(() => order.CartItemViewModels.SingleOrDefault(c => c.Includes?.Contains("(Extra)") == true), "the line with its instruction");
+        Assert.Equal("Cheese (American Cheese), Veggies (Lettuce) (Extra), Regular Bun", line.Includes);
     }
 
     [Fact]

@@ -163,6 +163,28 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
             app.Backend.ApprovePayments = false;
         }
         Assert.Equal("4444", Assert.Single(Wallet(email)).CardInfo.Number);
+
+        // an Amex's masked number ends in three digits after the dash: its last four digits are saved
+        await Showing<MyPaymentMethodsViewModel>();
+        await OnMain(() => methods.SelectedItem = methods.MyPaymentMethodsGroupItems.Last().First(i => !i.ShowRadioButton));
+        page = await PageOf(await Showing<AddPaymentMethodViewModel>());
+        Assert.Equal("3782-8224-6310-005", await Type(page, "Card Number", "378282246310005"));
+        await Type(page, "Expiration Date", "1235");
+        await Type(page, "CVV", "1234");
+        await Type(page, "ZIP Code", "10001");
+        await Type(page, "Name On Card", "Wren Tallow");
+        app.Backend.ApprovePayments = true;
+        try
+        {
+            await Press(page, "SAVE");
+        }
+        finally
+        {
+            app.Backend.ApprovePayments = false;
+        }
+        Assert.Equal(["4444", "0005"], Wallet(email).Select(m => m.CardInfo.Number));
+        await Showing<MyPaymentMethodsViewModel>();
+        await Until(() => methods.MyPaymentMethodsGroupItems[0].Any(i => i.Text == "0005") ? methods : null, "the Amex listed by its last four digits");
     }
 
     [Theory]

@@ -25,10 +25,11 @@ public static class CardInfoUtility
     }
 
     /// <summary>
-    /// The last four characters; shorter values come back whole, null as null.
+    /// The last four digits, the mask's dashes and spaces left out; shorter values come back whole, null as null.
     /// </summary>
     public static string GetLastFourDigits(string value)
     {
+        value = value == null ? null : string.Concat(value.Where(char.IsDigit));
         if (value == null || value.Length <= 4)
             return value;
 
