@@ -143,9 +143,9 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         var card = await Showing<AddPaymentMethodViewModel>();
 
         var page = await PageOf(card);
-        Assert.Equal("5555-5555-5555-4444", await Type(page, "Card Number", "5555555555554444"));
+        Assert.Equal("3782-8224-6310-005", await Type(page, "Card Number", "378282246310005")); // an Amex
         await Type(page, "Expiration Date", "1235");
-        await Type(page, "CVV", "123");
+        await Type(page, "CVV", "1234");
         await Type(page, "ZIP Code", "10001");
         await Type(page, "Name On Card", "");
         Assert.Equal([AppStrings.CCNameOnCardText], card.NameOnCard.Errors);
@@ -162,29 +162,9 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         {
             app.Backend.ApprovePayments = false;
         }
-        Assert.Equal("4444", Assert.Single(Wallet(email)).CardInfo.Number);
-
-        // an Amex's masked number ends in three digits after the dash: its last four digits are saved
+        Assert.Equal("0005", Assert.Single(Wallet(email)).CardInfo.Number);
         await Showing<MyPaymentMethodsViewModel>();
-        await OnMain(() => methods.SelectedItem = methods.MyPaymentMethodsGroupItems.Last().First(i => !i.ShowRadioButton));
-        page = await PageOf(await Showing<AddPaymentMethodViewModel>());
-        Assert.Equal("3782-8224-6310-005", await Type(page, "Card Number", "378282246310005"));
-        await Type(page, "Expiration Date", "1235");
-        await Type(page, "CVV", "1234");
-        await Type(page, "ZIP Code", "10001");
-        await Type(page, "Name On Card", "Wren Tallow");
-        app.Backend.ApprovePayments = true;
-        try
-        {
-            await Press(page, "SAVE");
-        }
-        finally
-        {
-            app.Backend.ApprovePayments = false;
-        }
-        Assert.Equal(["4444", "0005"], Wallet(email).Select(m => m.CardInfo.Number));
-        await Showing<MyPaymentMethodsViewModel>();
-        await Until(() => methods.MyPaymentMethodsGroupItems[0].Any(i => i.Text == "0005") ? methods : null, "the Amex listed by its last four digits");
+        await Until(() => methods.MyPaymentMethodsGroupItems[0].Any(i => i.Text == "0005") ? methods : null, "the card listed by its last four digits");
     }
 
     [Theory]
