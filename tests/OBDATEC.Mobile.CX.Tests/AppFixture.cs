@@ -15,6 +15,7 @@ using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 
 namespace OBDATEC.Mobile.CX.Tests;
 
@@ -344,6 +345,15 @@ public sealed class AppFixture : IAsyncLifetime
         view.Parent = list;
         return view;
     });
+
+    /// <summary>On the store picker, the first store found by its zip code: its Order now.</summary>
+    public static async Task PickStore(LocationViewModel location)
+    {
+        var pickup = location.PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+    }
 
     /// <summary>Taps <paramref name="view"/>, a control drawn without text (a switch): the first tap gesture on it or under it runs.</summary>
     public static Task TapOn(View view) => OnMain(() =>

@@ -11,6 +11,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.OrderStatus;
@@ -43,6 +44,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     public Task DisposeAsync() => OnMain(async () =>
     {
         app.Backend.StatusStep = statusStep;
+        app.Backend.ApprovePayments = false;
         Get<IConfiguration>()["ChaseEncryptionUrl"] = chaseUrl;
         await Get<IShoppingCartService>().ClearCacheAsync();
         await Get<INavigationService>().ResetTabViewsAsync();
@@ -124,8 +126,13 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Get<IAccountService>().LogoutAsync();
         // The Chase encryption scripts come from the backend replacement, as the other outside services do.
         Get<IConfiguration>()["ChaseEncryptionUrl"] = app.BackendUrl + "chase";
-        var cart = await CartAsync(PickupType.Curbside, 1101, 3101);
-        await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
+        // the store's Order now on the Order tab's pickup list, a Double Burger found on its menu
+        await PickStore(await Tab<LocationViewModel>("Order"));
+        var menu = await Showing<CategoriesViewModel>();
+        await Run(menu.SearchCommandCommand, "double");
+        await OnMain(() => menu.SelectedRecipeItem = menu.Suggestions[0]);
+        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {7.29m:C2}");
+        await Press(await PageOf(await Settled<MyOrderViewModel>()), AppStrings.ContinueToCheckout);
         var guest = await Settled<GuestCheckoutViewModel>();
         var page = await PageOf(guest);
         await Type(page, "First Name", "");
@@ -146,6 +153,8 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Type(page, "ZIP Code", "78205");
         await Press(page, "CONTINUE");
 
+        var method = await Settled<PickupMethodViewModel>();
+        await Select<PickupMethodItemViewModel>(await PageOf(method), i => i.PickupType.PickupType == PickupType.Curbside);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
         var checkout = await Settled<CheckoutViewModel>();
@@ -154,9 +163,14 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Until(() => Shown().OfType<CustomDialogView>().Count() > dialogs ? checkout : null, "declined dialog");
         Assert.Equal([AppStrings.CardDeclinedHeading, AppStrings.CardDeclinedMessage], (await Dialog()).Take(2));
         Assert.DoesNotContain(OnBackend(s => s.Orders.Values.ToList()), o => o.Info.CustomerInfo?.Email == "wren@example.com");
+        app.Backend.ApprovePayments = true;
+        await Run(checkout.PlaceOrderCommand);
+        await Settled<CurbsideOrderStatusViewModel>();
+        Assert.Equal(7.89m, OnBackend(s => s.Orders.Values.Single(o => o.Info.CustomerInfo?.Email == "wren@example.com")).Total.Total);
 
-        // a member who signs in next orders under their own name and email
-        var (_, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1101, 3101);
+        await OnMain(Get<INavigationService>().ResetTabViewsAsync); // the tabs as the next user finds them (a guest has no sign-out)
+        // a member who signs in next orders under their own name and email, the guest's total without being asked about it
+        var (_, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1101);
         Assert.Equal((order.Owner.User.FirstName, order.Owner.User.Email), (order.Info.CustomerInfo.FirstName, order.Info.CustomerInfo.Email));
     }
 

@@ -96,15 +96,6 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
         return await Showing<AddVisitViewModel>();
     }
 
-    /// <summary>On the store picker, the first store found by its zip code.</summary>
-    static async Task PickStore(LocationViewModel location)
-    {
-        var pickup = location.PickupModeViewModel;
-        await OnMain(() => pickup.SearchBarText = "78205");
-        await Run(pickup.SearchBarSearchCommand);
-        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
-    }
-
     /// <summary>Types the visit's order number and total into its form and taps SUBMIT DETAILS.</summary>
     static async Task Submit(AddVisitViewModel visit, string number, string total)
     {

@@ -29,7 +29,7 @@ public abstract class BaseService
         Constants.CacheGiftCardInfoKey, Constants.CachePaymentPreferencesKey, Constants.CacheActiveRewards,
         Constants.CacheOffers, Constants.CacheOffersIncludeRedeemed, Constants.CacheActiveUserTags,
         Constants.CacheSavedDeliveryAddresses, Constants.CachePointRewardItems, Constants.CacheExclusiveRewards,
-        Constants.CacheBrazeUserInfo, Constants.CustomerInfo
+        Constants.CacheBrazeUserInfo, Constants.CustomerInfo, Client.Services.Order.OrderService.OrderStatusDataCacheKey
     };
 
     private ILocalCacheProvider _localCache;

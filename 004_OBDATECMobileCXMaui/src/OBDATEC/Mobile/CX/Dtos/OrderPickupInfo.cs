@@ -5,7 +5,8 @@ namespace OBDATEC.Mobile.CX.Dtos;
 public class OrderPickupInfo
 {
     public Location Location { get; set; }
-    public PickupType PickupType { get; set; }
+    // StorePickup (None) until a pickup method is chosen; Undefined is a cleared type.
+    public PickupType PickupType { get; set; } = PickupType.StorePickup;
     public DateTime? PickupDateTimeUtc { get; set; }
     public bool ForScheduleOrderOnly { get; set; }
 

@@ -16,7 +16,7 @@ public enum PickupType
     Delivery = 10,
     DeliverToMe = 11,
     Catering = 12,
-    StorePickup = 13,
+    StorePickup = None,
     PickupCounter = 14,
     ConciergeDesk = 15,
     QSR = 16,
