@@ -19,6 +19,7 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 
 namespace OBDATEC.Mobile.CX.Tests;
@@ -357,6 +358,15 @@ public sealed class AppFixture : IAsyncLifetime
         view.Parent = list;
         return view;
     });
+
+    /// <summary>On the store picker, the first store found by its zip code: its Order now.</summary>
+    public static async Task PickStore(LocationViewModel location)
+    {
+        var pickup = location.PickupModeViewModel;
+        await OnMain(() => pickup.SearchBarText = "78205");
+        await Run(pickup.SearchBarSearchCommand);
+        await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+    }
 
     /// <summary>Taps <paramref name="view"/>, a control drawn without text (a switch): the first tap gesture on it or under it runs.</summary>
     public static Task TapOn(View view) => OnMain(() =>
