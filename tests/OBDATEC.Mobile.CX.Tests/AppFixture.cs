@@ -7,7 +7,6 @@ using System.Windows.Input;
 using api::OBDATEC.Stubs.Api;
 using CommunityToolkit.Mvvm.Input;
 using Host;
-using Microsoft.Maui.Controls;
 using Mopups.Services;
 using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Dtos;

@@ -1,5 +1,4 @@
 using System.Reflection;
-using Microsoft.Maui.Controls;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
 
 namespace OBDATEC.Mobile.CX.Tests;

@@ -1,5 +1,4 @@
 using Host;
-using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Providers;
 using OBDATEC.Mobile.CX.Maui.Resources;

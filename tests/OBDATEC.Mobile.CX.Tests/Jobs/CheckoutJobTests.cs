@@ -1,6 +1,5 @@
 extern alias api;
 using Microsoft.Extensions.Configuration;
-using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Client.Services.Order;
 using OBDATEC.Mobile.CX.Dtos;
@@ -17,7 +16,6 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
-using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.Models;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;

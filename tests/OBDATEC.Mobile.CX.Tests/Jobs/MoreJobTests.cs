@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Dtos;

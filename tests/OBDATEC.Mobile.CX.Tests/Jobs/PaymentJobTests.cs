@@ -1,13 +1,10 @@
 extern alias api;
 using api::OBDATEC.Stubs.Api;
 using System.Reflection;
-using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Controls;
-using Microsoft.Maui.ApplicationModel;
 using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
-using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard;
@@ -23,7 +20,6 @@ using static OBDATEC.Mobile.CX.Tests.AppFixture;
 using Card = api::OBDATEC.Mobile.CX.Dtos.CardInfo;
 using Contact = OBDATEC.Mobile.CX.Dtos.VirtualGiftCard.Contact;
 using Method = api::OBDATEC.Mobile.CX.Dtos.PaymentMethod;
-using VGC = api::OBDATEC.Mobile.CX.Dtos.VirtualGiftCard;
 
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
