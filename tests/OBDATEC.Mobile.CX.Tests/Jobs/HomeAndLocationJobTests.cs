@@ -249,6 +249,7 @@ public class HomeAndLocationJobTests(AppFixture app)
         return (await Showing<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber;
     }
 
+    /// <summary>The Order tab's store selection, back at its first page.</summary>
     static async Task<LocationViewModel> OrderTab()
     {
         await OnMain(async () => { await Get<INavigationService>().NavigateToAsync("//Order", null); Get<INavigationService>().ResetCurrentTab(); });
