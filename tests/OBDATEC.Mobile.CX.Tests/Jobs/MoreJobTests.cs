@@ -218,6 +218,7 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.Contains(email, thanks.FeedbackText);
         var sent = app.Backend.Store.Feedbacks.Last();
         Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email, 103), (sent.TopicType.ToString(), sent.Comments, sent.Email, sent.LocationUnitNumber));
+        Assert.Null(sent.TimeOfDay);
         await Press(await PageOf(thanks), "Close");
     }
 

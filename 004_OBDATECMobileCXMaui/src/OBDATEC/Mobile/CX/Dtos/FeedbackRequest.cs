@@ -12,7 +12,7 @@ public class FeedbackRequest
     public int LocationUnitNumber { get; set; }
     public bool IsOnlineOrder { get; set; }
     public ServiceType ServiceType { get; set; }
-    public TimeOfDay TimeOfDay { get; set; }
+    public TimeOfDay? TimeOfDay { get; set; }
     public DateTime? VisitDate { get; set; }
     public List<string> ProblemCategories { get; set; }
     public string Comments { get; set; }
