@@ -99,6 +99,17 @@ public class MenuJobTests(AppFixture app) : IAsyncLifetime
         await Showing<MyOrderViewModel>();
         await Until(() => cart.RecipeViewModels.Count > 1 ? order : null, "the fries' line");
         Assert.Equal([("Classic Burger", 6.89m), ("Medium Fries", 2.59m)], await OnMain(() => cart.RecipeViewModels.Select(r => (r.Name, r.Price)).ToList()));
+
+        // a drink comes with its own ice
+        await Press(await PageOf(order), AppStrings.AddMoreItems);
+        var drinks = await OpenCategory(await Showing<CategoriesViewModel>(), "Sides & Drinks");
+        await OnMain(() => drinks.SelectedItem = drinks.Items.First(i => i.ItemTitleText == "Soft Drink"));
+        var drink = await Showing<CustomizeViewModel>();
+        Assert.True((await Until(() => drink.CustomizeRows.GetCustomizeItemViewModels().FirstOrDefault(c => c.Title == "Regular Ice"), "the ice")).IsSelected);
+        await Press(await PageOf(drink), $"ADD TO ORDER | {1.99m:C2}");
+        await Showing<MyOrderViewModel>();
+        var soda = await Until(() => cart.RecipeViewModels.Count > 2 ? cart.RecipeViewModels[2] : null, "the drink's line");
+        Assert.Equal(("Medium Soft Drink", 1.99m, "Regular Ice"), (soda.Name, soda.Price, soda.WhatsOnItSummaryDescriptions));
     }
 
     [Fact]
