@@ -138,6 +138,15 @@ public class HomeAndLocationJobTests(AppFixture app)
         Assert.False(card.IsFavorite);
         await Run(pickup.LocationCardFavoriteIconTappedCommand, card);
         Assert.Contains(103, app.Backend.Store.Accounts[email].FavoriteLocations);
+        // Back from its details, Nearby reloads around the device, its heart still filled.
+        await Run(pickup.LocationDetailsTappedCommand, card);
+        await Showing<LocationDetailsViewModel>();
+        await OnMain(() => Get<INavigationService>().PopAsync());
+        var location = await Showing<LocationViewModel>();
+        await Until(() => location.InitializeAsyncCommand.IsRunning ? null : "", "Nearby reloaded");
+        var reloaded = await OnMain(() => pickup.ActiveLocations.First(c => c.Id == 103));
+        Assert.NotSame(card, reloaded);
+        Assert.True(reloaded.IsFavorite);
     }
 
     [Fact]

@@ -216,7 +216,6 @@ public partial class PickupLocationViewModel : BasePickupLocationViewModel
             }
 
             card.IsFavorite = !card.IsFavorite;
-            nearbyLocations.Where(x => x.Id == card.Id).ToList().ForEach(x => x.IsFavorite = card.IsFavorite);
             await LoadFavoritesAsync();
             ShowCurrentTab();
         }
@@ -261,10 +260,12 @@ public partial class PickupLocationViewModel : BasePickupLocationViewModel
         (response?.Locations ?? new()).Select(x => new PickupLocationCardViewModel(cardType, x)).ToList();
 
     /// <summary>
-    /// Shows the current tab's stores as cards and pins, and frames them on the map.
+    /// Shows the current tab's stores as cards and pins, and frames them on the map. Nearby's hearts
+    /// are the member's favorites, whichever search found the stores.
     /// </summary>
     private void ShowCurrentTab()
     {
+        nearbyLocations.ForEach(x => x.IsFavorite = favoriteLocations.Any(f => f.Id == x.Id));
         var cards = CurrentActiveLocationType == LocationCardType.Favorite ? favoriteLocations : nearbyLocations;
         ActiveLocations.AddRange(cards, true);
         PinnedLocations.AddRange(cards.Select(x => x.UnitLocationService), true);
