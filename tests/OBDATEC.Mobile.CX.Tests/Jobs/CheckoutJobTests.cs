@@ -16,6 +16,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Payment;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Reward;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.Models;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
@@ -113,6 +114,22 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(order.Info.OrderNumber, status.UserOrderInfo.OrderNumber);
         Assert.Equal(10.70m, order.Total.Total);
         Assert.Equal(20m - 10.70m, OnBackend(s => s.Cards[order.Owner.CardNumber].Balance));
+
+        // Rewards, then Order again: the store list, and a second order, fries found on the store's menu
+        await Tab<RewardsViewModel>("Rewards");
+        await PickStore(await Tab<LocationViewModel>("Order"));
+        menu = await Showing<CategoriesViewModel>();
+        await Run(menu.SearchCommandCommand, "fries");
+        await OnMain(() => menu.SelectedRecipeItem = menu.Suggestions[0]);
+        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {2.59m:C2}");
+        await Press(await PageOf(await Settled<MyOrderViewModel>()), AppStrings.ContinueToCheckout);
+        var method = await Settled<PickupMethodViewModel>();
+        await Select<PickupMethodItemViewModel>(await PageOf(method), i => i.PickupType.PickupType == PickupType.Curbside);
+        time = await Settled<PickupTimeViewModel>();
+        await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));
+        await Run((await Settled<CheckoutViewModel>()).PlaceOrderCommand);
+        Assert.NotEqual(order.Info.OrderNumber, (await Settled<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber);
+        Assert.Equal([10.70m, 2.80m], OnBackend(s => s.Orders.Values.Where(o => o.Owner?.User.Email == email).Select(o => o.Total.Total).ToList()));
     }
 
     [Fact]
@@ -163,7 +180,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Settled<CurbsideOrderStatusViewModel>();
         Assert.Equal(7.89m, OnBackend(s => s.Orders.Values.Single(o => o.Info.CustomerInfo?.Email == "wren@example.com")).Total.Total);
 
-        await OnMain(Get<INavigationService>().ResetTabViewsAsync); // the tabs as the next user finds them (a guest has no sign-out)
+        await Tab<RewardsViewModel>("Rewards"); // where a guest is offered to sign in
         // a member who signs in next orders under their own name and email, the guest's total without being asked about it
         var (_, order) = await PlacedAsync<CurbsideOrderStatusViewModel>(PickupType.Curbside, 1101);
         Assert.Equal((order.Owner.User.FirstName, order.Owner.User.Email), (order.Info.CustomerInfo.FirstName, order.Info.CustomerInfo.Email));

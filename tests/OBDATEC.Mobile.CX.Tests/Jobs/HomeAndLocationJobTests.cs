@@ -68,7 +68,6 @@ public class HomeAndLocationJobTests(AppFixture app)
         // The status card opens the order's status.
         await Touch(page, "View Order Status");
         Assert.Equal(number, (await Settled<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber);
-        await OnMain(() => Get<INavigationService>().ResetTabViewsAsync()); // the Order tab back on its store page
     }
 
     [Theory]

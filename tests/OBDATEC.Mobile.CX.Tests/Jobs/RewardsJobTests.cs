@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Rewards;
 using OBDATEC.Mobile.CX.Maui.ViewModels.AddVisit;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.AddVisit;
@@ -154,6 +155,10 @@ public class RewardsJobTests(AppFixture app) : IAsyncLifetime
     {
         var email = await SignedInAsync();
         AddPoints(email, 300);
+        // Right after an order (paid from the member's card), whose status the Order tab shows, the cart is empty.
+        lock (app.Backend.Store) app.Backend.Store.Cards[app.Backend.Store.Accounts[email].CardNumber].Balance = 20m;
+        await Run((await CheckoutAsync(PickupType.Curbside, 1001)).PlaceOrderCommand);
+        await Settled<CurbsideOrderStatusViewModel>();
         await Get<IRewardsService>().RedeemPointsForRewardAsync(new RedeemMenuItemRequest { ItemId = 501 });
         var rewards = await Tab<RewardsViewModel>("Rewards");
         await Until(() => rewards.IsViewingMyRewards && rewards.MyRewardsViewModel.RedeemedRewards?.Count == 1 ? rewards : null, "my reward");

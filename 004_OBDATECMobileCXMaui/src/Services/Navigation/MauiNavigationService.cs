@@ -68,7 +68,7 @@ public class MauiNavigationService : INavigationService
         // On a tab switch, the stack of the tab being left is trimmed to its root, so returning to
         // it starts fresh. This is skipped for the very first navigation, when no previous route
         // has been recorded yet.
-        if (e.Source == ShellNavigationSource.ShellItemChanged && !string.IsNullOrEmpty(_previousRoute))
+        if ((e.Source is ShellNavigationSource.ShellItemChanged or ShellNavigationSource.ShellSectionChanged) && !string.IsNullOrEmpty(_previousRoute))
         {
             ResetToRoot(Shell.Current.CurrentItem?.CurrentItem);
         }
@@ -76,7 +76,7 @@ public class MauiNavigationService : INavigationService
         // Recorded on every navigation, not only tab switches, so later tab switches know a route
         // has already been shown.
         _previousRoute = e.Current.Location.OriginalString;
-        if (e.Source == ShellNavigationSource.ShellItemChanged)
+        if (e.Source is ShellNavigationSource.ShellItemChanged or ShellNavigationSource.ShellSectionChanged)
         {
             await OnTabChangingAsync(e);
         }
@@ -84,7 +84,7 @@ public class MauiNavigationService : INavigationService
 
     private async void Current_Navigated(object sender, ShellNavigatedEventArgs e)
     {
-        if (e.Source == ShellNavigationSource.ShellItemChanged)
+        if (e.Source is ShellNavigationSource.ShellItemChanged or ShellNavigationSource.ShellSectionChanged)
         {
             await OnTabChangedAsync(e);
         }
