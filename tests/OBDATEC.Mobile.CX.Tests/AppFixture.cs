@@ -18,7 +18,9 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 
 namespace OBDATEC.Mobile.CX.Tests;
@@ -365,6 +367,20 @@ public sealed class AppFixture : IAsyncLifetime
         await OnMain(() => pickup.SearchBarText = "78205");
         await Run(pickup.SearchBarSearchCommand);
         await Run(pickup.LocationCTAButtonTappedCommand, await Until(() => pickup.ActiveLocations.FirstOrDefault(), "a store"));
+    }
+
+    /// <summary>
+    /// On the Order tab's store list, the first store's Order now; the dish its menu search for <paramref name="search"/>
+    /// suggests first is added to the order at <paramref name="price"/>, then the cart's Continue to checkout.
+    /// </summary>
+    public static async Task OrderFromMenuAsync(string search, decimal price)
+    {
+        await PickStore(await Tab<LocationViewModel>("Order"));
+        var menu = await Showing<CategoriesViewModel>();
+        await Run(menu.SearchCommandCommand, search);
+        await OnMain(() => menu.SelectedRecipeItem = menu.Suggestions[0]);
+        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {price:C2}");
+        await Press(await PageOf(await Settled<MyOrderViewModel>()), AppStrings.ContinueToCheckout);
     }
 
     /// <summary>Taps <paramref name="view"/>, a control drawn without text (a switch): the first tap gesture on it or under it runs.</summary>

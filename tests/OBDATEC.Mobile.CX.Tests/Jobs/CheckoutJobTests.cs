@@ -8,7 +8,6 @@ using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
-using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.OrderStatus;
@@ -117,12 +116,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
 
         // Rewards, then Order again: the store list, and a second order, fries found on the store's menu
         await Tab<RewardsViewModel>("Rewards");
-        await PickStore(await Tab<LocationViewModel>("Order"));
-        menu = await Showing<CategoriesViewModel>();
-        await Run(menu.SearchCommandCommand, "fries");
-        await OnMain(() => menu.SelectedRecipeItem = menu.Suggestions[0]);
-        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {2.59m:C2}");
-        await Press(await PageOf(await Settled<MyOrderViewModel>()), AppStrings.ContinueToCheckout);
+        await OrderFromMenuAsync("fries", 2.59m);
         var method = await Settled<PickupMethodViewModel>();
         await Select<PickupMethodItemViewModel>(await PageOf(method), i => i.PickupType.PickupType == PickupType.Curbside);
         time = await Settled<PickupTimeViewModel>();
@@ -139,12 +133,7 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         // The Chase encryption scripts come from the backend replacement, as the other outside services do.
         Get<IConfiguration>()["ChaseEncryptionUrl"] = app.BackendUrl + "chase";
         // the store's Order now on the Order tab's pickup list, a Double Burger found on its menu
-        await PickStore(await Tab<LocationViewModel>("Order"));
-        var menu = await Showing<CategoriesViewModel>();
-        await Run(menu.SearchCommandCommand, "double");
-        await OnMain(() => menu.SelectedRecipeItem = menu.Suggestions[0]);
-        await Press(await PageOf(await Showing<CustomizeViewModel>()), $"ADD TO ORDER | {7.29m:C2}");
-        await Press(await PageOf(await Settled<MyOrderViewModel>()), AppStrings.ContinueToCheckout);
+        await OrderFromMenuAsync("double", 7.29m);
         var guest = await Settled<GuestCheckoutViewModel>();
         var page = await PageOf(guest);
         await Type(page, "First Name", "");
