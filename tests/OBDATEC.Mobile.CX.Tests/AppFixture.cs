@@ -183,12 +183,19 @@ public sealed class AppFixture : IAsyncLifetime
         return await Showing<T>();
     }
 
-    // The shell content's page is made and appears on its first visit, as the platform's renderer does; false when it was there.
+    // The shell content's page is made and appears on its first visit, as the platform's renderer does (once: the shell may
+    // make it appear itself, when a navigation waits for it); false when it was there.
     static bool MadeAndShown(IShellContentController content)
     {
         if (content.Page != null)
             return false;
-        content.GetOrCreateContent().SendAppearing();
+        var appeared = false;
+        EventHandler appearing = (_, _) => appeared = true;
+        ((BaseShellItem)content).Appearing += appearing;
+        var page = content.GetOrCreateContent();
+        ((BaseShellItem)content).Appearing -= appearing;
+        if (!appeared)
+            page.SendAppearing();
         return true;
     }
 

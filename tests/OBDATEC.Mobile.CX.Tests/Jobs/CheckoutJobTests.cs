@@ -232,6 +232,15 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         await Touch(page, AppStrings.ChangeYourPickupTime);
         await Pick(page, "Select A Time", later.DisplayTimeRangeWithSuffix);
         Assert.Equal(later.StartTimeUtc, OnBackend(s => order.Info.PickupDateTimeUtc));
+
+        // cancelled there, the order goes home; the member's next order's status page still follows the pushes
+        var cancelling = Tap(status.FooterItemTappedCommand, (await Footer(status)).Single(i => i.ItemType == OrderStatusFooterItemType.Cancel));
+        await Dialog(AppStrings.CancelOrder);
+        await cancelling;
+        await Run((await TabOpened<TutorialViewModel>("Home")).CloseCommand); // Home opens with its first-run tutorial
+        var (next, nextOrder) = await OrderedAsync<DriveThruOrderStatusViewModel>(order.Owner.User.Email, PickupType.DriveThru, 1002);
+        app.Backend.AdvanceOrder(nextOrder.Info.OrderNumber);
+        await Until(() => next.UserOrderInfo.Status == OrderStatus.QueuedForPreparation ? next : null, "pushed status of the next order");
     }
 
     [Theory]
@@ -281,13 +290,16 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
     /// A new user's ASAP order of the recipes, paid from a stored-value card holding $20, and its status page.
     /// The tests order different recipes: the app asks before placing an order of the same total as one placed minutes ago.
     /// </summary>
-    async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> PlacedAsync<T>(PickupType pickupType, params int[] recipeIds) where T : class
+    async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> PlacedAsync<T>(PickupType pickupType, params int[] recipeIds) where T : class =>
+        await OrderedAsync<T>(await FundedAsync(), pickupType, recipeIds);
+
+    /// <summary>The member's ASAP order of the recipes, paid from the stored-value card, and its status page.</summary>
+    async Task<(T Status, api::OBDATEC.Stubs.Api.Order Order)> OrderedAsync<T>(string email, PickupType pickupType, params int[] recipeIds) where T : class
     {
-        var email = await FundedAsync();
         var checkout = await CheckoutAsync(pickupType, recipeIds);
         await Run(checkout.PlaceOrderCommand);
         var status = await Settled<T>();
-        return (status, OnBackend(s => s.Orders.Values.Single(o => o.Owner?.User.Email == email)));
+        return (status, OnBackend(s => s.Orders.Values.Last(o => o.Owner?.User.Email == email)));
     }
 
     static Task<List<OrderStatusFooterItemViewModel>> Footer(OrderStatusBaseViewModel status) => OnMain(() => status.OrderStatusFooterItems.ToList());

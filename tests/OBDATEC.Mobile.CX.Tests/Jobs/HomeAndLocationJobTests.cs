@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
 using OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus;
 using OBDATEC.Mobile.CX.Maui.Views.Location;
 using static OBDATEC.Mobile.CX.Tests.AppFixture;
@@ -20,8 +21,17 @@ using static OBDATEC.Mobile.CX.Tests.AppFixture;
 namespace OBDATEC.Mobile.CX.Tests.Jobs;
 
 [Collection(AppCollection.Name)]
-public class HomeAndLocationJobTests(AppFixture app)
+public class HomeAndLocationJobTests(AppFixture app) : IAsyncLifetime
 {
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    /// <summary>Leaves the cart empty and the Order tab on its store page, as the next test expects to find them.</summary>
+    public Task DisposeAsync() => OnMain(async () =>
+    {
+        await Get<IShoppingCartService>().ClearCacheAsync();
+        await Get<INavigationService>().ResetTabViewsAsync();
+    });
+
     [Fact]
     public async Task Job06_TheHomeDashboardGreetsTheMemberAndShowsTheCardsItsRulesAllow()
     {
@@ -68,6 +78,21 @@ public class HomeAndLocationJobTests(AppFixture app)
         // The status card opens the order's status.
         await Touch(page, "View Order Status");
         Assert.Equal(number, (await Settled<CurbsideOrderStatusViewModel>()).UserOrderInfo.OrderNumber);
+
+        // REORDER into the empty cart asks for the store, whose Select shows the cart with the order's dish on the Order tab;
+        // REORDER again joins that cart, and no busy indicator is left over it.
+        foreach (var lines in new[] { 1, 2 })
+        {
+            page = await PageOf(await Home());
+            await Touch(page, AppStrings.RecentsText);
+            var reorder = await Until(() => Tree(page).OfType<Button>().FirstOrDefault(b => b.Text == "REORDER" && (b.BindingContext as OrdersCardItemViewModel)?.Id == number), "REORDER");
+            await Run(reorder.Command, reorder.CommandParameter);
+            if (lines == 1)
+                await PickStore(await Showing<LocationViewModel>());
+            var cart = await TabOpened<MyOrderViewModel>("Order");
+            await Until(() => cart.CartItemViewModels.Count == lines ? cart : null, $"{lines} lines in the cart");
+        }
+        await Until(() => Shown().Any(p => p is CustomActivityIndicatorView) ? null : "", "cart without the busy indicator");
     }
 
     [Theory]
@@ -236,9 +261,9 @@ public class HomeAndLocationJobTests(AppFixture app)
     /// <summary>The Home tab as the user opens it, past the first-run tutorial.</summary>
     static async Task<HomeViewModel> Home()
     {
-        var home = await Tab<HomeViewModel>("Home");
+        await Tab<object>("Home");
         await PastTutorial();
-        return home;
+        return await Showing<HomeViewModel>();
     }
 
     /// <summary>Closes the first-run tutorial if it shows (Home shows it once, after any dialog it opens with).</summary>

@@ -36,6 +36,7 @@ public class MauiNavigationService : INavigationService
     bool canGoBack = true;
     bool canGoBackToRoot = true;
     private string _previousRoute = string.Empty;
+    private ShellSection sectionLeft;
 
     public MauiNavigationService(IPopupNavigation popupNavigation,
                                  IServiceProvider serviceProvider,
@@ -65,12 +66,13 @@ public class MauiNavigationService : INavigationService
     /// </summary>
     private async void Current_Navigating(object sender, ShellNavigatingEventArgs e)
     {
-        // On a tab switch, the stack of the tab being left is trimmed to its root, so returning to
-        // it starts fresh. This is skipped for the very first navigation, when no previous route
-        // has been recorded yet.
+        // On a tab switch, the stack of the tab being left is trimmed to its root once the switch
+        // is done (Current_Navigated), so returning to it starts fresh and its root doesn't appear
+        // again while it is still on screen. This is skipped for the very first navigation, when
+        // no previous route has been recorded yet.
         if ((e.Source is ShellNavigationSource.ShellItemChanged or ShellNavigationSource.ShellSectionChanged) && !string.IsNullOrEmpty(_previousRoute))
         {
-            ResetToRoot(Shell.Current.CurrentItem?.CurrentItem);
+            sectionLeft = Shell.Current.CurrentItem?.CurrentItem;
         }
 
         // Recorded on every navigation, not only tab switches, so later tab switches know a route
@@ -86,6 +88,8 @@ public class MauiNavigationService : INavigationService
     {
         if (e.Source is ShellNavigationSource.ShellItemChanged or ShellNavigationSource.ShellSectionChanged)
         {
+            ResetToRoot(sectionLeft);
+            sectionLeft = null;
             await OnTabChangedAsync(e);
         }
     }

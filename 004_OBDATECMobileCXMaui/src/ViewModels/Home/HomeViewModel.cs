@@ -806,6 +806,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
             // selection and then to MyOrder with the meal.
             if (!this.ShoppingCart.IsEmptyStatus)
             {
+                await this.SetIsBusyAsync(false);
                 await this.Navigation.NavigateToAsync($"//{NavigationTabs.Order}", new Dictionary<string, object>()
                 {
                     {"UserMealInfo", userMealInfo }

@@ -5,6 +5,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Favorite;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using SensorsLocation = Microsoft.Maui.Devices.Sensors.Location;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location;
@@ -188,7 +189,7 @@ public partial class PickupLocationViewModel : BasePickupLocationViewModel
 
     /// <summary>
     /// Goes on to the route the context names (with its context), or to the menu, with the chosen
-    /// store.
+    /// store; the cart's route makes the cart the Order tab's page, as the delivery side does.
     /// </summary>
     protected override async Task OrderButtonTappedAsync(PickupLocationCardViewModel cardViewModel)
     {
@@ -196,6 +197,11 @@ public partial class PickupLocationViewModel : BasePickupLocationViewModel
         if (!string.IsNullOrEmpty(ViewContext?.RouteContextName) && ViewContext.RouteContext != null)
         {
             navigationParams.Add(ViewContext.RouteContextName, ViewContext.RouteContext);
+            if (ViewContext.Route == nameof(MyOrderViewModel))
+            {
+                await Navigation.NavigateToMyOrderViewAsync(navigationParams);
+                return;
+            }
         }
 
         var route = string.IsNullOrEmpty(ViewContext?.Route) ? "CategoriesViewModel" : ViewContext.Route;
