@@ -220,7 +220,6 @@ public static class AppRoutes
             var data = c.Form?["data"].ToString();
             var feedback = JsonConvert.DeserializeObject<FeedbackRequest>(string.IsNullOrEmpty(data) ? c.BodyText ?? "" : data)
                 ?? throw ApiError.Bad(ErrorCode.IncorrectRequestParams);
-            if (string.IsNullOrWhiteSpace(feedback.Email) && c.User == null) throw ApiError.Bad(ErrorCode.IncorrectRequestParams, "An email address is needed to answer.");
             c.S.Feedbacks.Add(feedback);
             return Http.With(new FeedbackResponse(), new { Id = c.S.Feedbacks.Count, HasAttachment = c.Form?.Files.Count > 0 });
         });

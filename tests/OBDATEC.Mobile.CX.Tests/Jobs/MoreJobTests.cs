@@ -5,6 +5,7 @@ using OBDATEC.Mobile.CX.Dtos;
 using OBDATEC.Mobile.CX.Maui.Controls;
 using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
+using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Security;
 using OBDATEC.Mobile.CX.Maui.ViewModels.CustomerSupport;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
@@ -175,10 +176,12 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.StartsWith("+", item.SecondaryTitle);
     }
 
-    [Fact]
-    public async Task Job28_FeedbackGoesFromTopicToThankYouAndTheBackendRecordsIt()
+    /// <summary>
+    /// From More's Contact customer care to Contact us online, the second topic, Southtown #103 and
+    /// <paramref name="comments"/> typed, as the user does; gives the contact page shown next.
+    /// </summary>
+    static async Task<Page> ContactPageAsync(string comments)
     {
-        var email = await SignedInAsync();
         var faqs = await FromMore<FaqsViewModel>(NavigateTo.ContactCustomerCare);
         await Until(() => faqs.FaqsCategoryList.FirstOrDefault(c => c.CategoryTitle != "Loading......"), "FAQ categories");
         await Press(await PageOf(faqs), AppStrings.ContactUsOnlineTitle);
@@ -203,10 +206,17 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         await Until(() => experience.IsInitialized ? experience : null, "the experience page filled");
         page = await PageOf(experience);
         Assert.True(experience.IsButtonDisabled);
-        await Type(page, "Your detailed feedback will help us provide a better experience for future orders.", "The points did not arrive.");
+        await Type(page, "Your detailed feedback will help us provide a better experience for future orders.", comments);
         await Press(page, AppStrings.ContinueButtonText);
 
-        page = await PageOf(await Showing<ShareContactInformationViewModel>());
+        return await PageOf(await Showing<ShareContactInformationViewModel>());
+    }
+
+    [Fact]
+    public async Task Job28_FeedbackGoesFromTopicToThankYouAndTheBackendRecordsIt()
+    {
+        var email = await SignedInAsync();
+        var page = await ContactPageAsync("The points did not arrive.");
         await Touch(page, AppStrings.YesByEmail);
         await Press(page, AppStrings.ContinueButtonText);
 
@@ -220,6 +230,21 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The points did not arrive.", email, 103), (sent.TopicType.ToString(), sent.Comments, sent.Email, sent.LocationUnitNumber));
         Assert.Null(sent.TimeOfDay);
         await Press(await PageOf(thanks), "Close");
+    }
+
+    [Fact]
+    public async Task Job28_AGuestsFeedbackWithoutContactIsThankedAndRecorded()
+    {
+        await OnMain(() => Get<IAccountService>().LogoutAsync());
+        var before = app.Backend.Store.Feedbacks.Count;
+        var page = await ContactPageAsync("The line was long.");
+        await Touch(page, AppStrings.NoButton);
+        await Press(page, AppStrings.ContinueButtonText);
+
+        await Press(await PageOf(await Showing<SubmitFeedbackViewModel>()), AppStrings.SubmitFeedback);
+        await Press(await PageOf(await Showing<ThankYouFeedbackViewModel>()), "Close");
+        var sent = Assert.Single(app.Backend.Store.Feedbacks.Skip(before));
+        Assert.Equal(("BODYSHOP_ROYALTYCLUB_ACCOUNT", "The line was long.", 103), (sent.TopicType.ToString(), sent.Comments, sent.LocationUnitNumber));
     }
 
     [Fact]
