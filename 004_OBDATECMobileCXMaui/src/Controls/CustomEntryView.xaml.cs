@@ -164,10 +164,16 @@ public partial class CustomEntryView : CustomBaseInputView
     {
         var entry = bindable as CustomEntryView;
 
-        // A non-empty mask attaches a new MaskedBehavior on every change. A null or empty mask
-        // removes only the first one found.
+        // A non-empty mask replaces any attached MaskedBehavior with a new one. A null or empty mask
+        // removes the attached one.
         if (!string.IsNullOrEmpty(newValue?.ToString()))
         {
+            var oldBehavior = entry.entry.Behaviors.FirstOrDefault(x => x.GetType() == typeof(MaskedBehavior));
+            if (oldBehavior != null)
+            {
+                entry.entry.Behaviors.Remove(oldBehavior);
+            }
+
             var maskedBehavior = new MaskedBehavior
             {
                 Mask = newValue.ToString()
