@@ -71,6 +71,12 @@ public partial class CustomPickerView : ContentView
     public CustomPickerView()
     {
         InitializeComponent();
+        Loaded += (s, e) =>
+        {
+            if (Picker == null) return;
+            Picker.PropertyChanged -= Picker_PropertyChanged;
+            Picker.PropertyChanged += Picker_PropertyChanged;
+        };
     }
 
     /// <summary>
@@ -131,7 +137,7 @@ public partial class CustomPickerView : ContentView
 
     /// <summary>
     /// Detaching here lets the picker outlive this view without keeping it alive. If the view is
-    /// loaded again, the handler is not re-attached.
+    /// loaded again, the handler is re-attached.
     /// </summary>
     private void this_Unloaded(object sender, EventArgs e)
     {
