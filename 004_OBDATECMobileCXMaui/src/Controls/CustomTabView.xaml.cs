@@ -52,7 +52,7 @@ public partial class CustomTabView : ContentView
     }
 
     public static readonly BindableProperty SelectedIndexProperty =
-        BindableProperty.Create("SelectedIndex", typeof(int), typeof(PanCardView.Controls.TabsControl), 0, BindingMode.OneWay, propertyChanged: (bindable, oldValue, newValue) =>
+        BindableProperty.Create("SelectedIndex", typeof(int), typeof(PanCardView.Controls.TabsControl), 0, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
         {
         });
     /// <summary>
@@ -133,13 +133,11 @@ public partial class CustomTabView : ContentView
                     CommandParameter = item,
                     Command = new Command((p) =>
                     {
-                        // The binding is switched to OneWayToSource for this one assignment so the
-                        // tapped index is pushed to the bound source, then set back to Default.
-                        this.SetBinding(SelectedIndexProperty, nameof(SelectedIndex), BindingMode.OneWayToSource);
+                        // The caller's binding is left in place; the TwoWay default mode pushes the
+                        // tapped index to the bound source.
                         // FindIndex looks the tapped item up in the current ItemsSource, so the
                         // reported index follows the list as it is at tap time.
                         SelectedIndex = ItemsSource.FindIndex(p);
-                        this.SetBinding(SelectedIndexProperty, nameof(SelectedIndex), BindingMode.Default);
                     }),
                 });
             }
