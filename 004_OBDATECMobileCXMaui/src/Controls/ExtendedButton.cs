@@ -249,8 +249,8 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
         }
 
         /// <summary>
-        /// Restores the text and border colours and the background for Primary and Secondary; any
-        /// other style keeps the background it has.
+        /// Restores the text and border colours and the background for Primary and Secondary; Cancel
+        /// gets its transparent background and border back.
         /// </summary>
         public void SetEnabledState()
         {
@@ -264,6 +264,11 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
             else if (this.ButtonStyle == ButtonStyle.Secondary)
             {
                 this.BackgroundColor = SugarWhiteColor;
+            }
+            else if (this.ButtonStyle == ButtonStyle.Cancel)
+            {
+                this.BackgroundColor = Colors.Transparent;
+                this.BorderColor = Colors.Transparent;
             }
         }
 
