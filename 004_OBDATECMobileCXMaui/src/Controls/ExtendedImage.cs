@@ -1,3 +1,4 @@
+using System.Linq;
 using CommunityToolkit.Maui.Behaviors;
 
 namespace OBDATEC.Mobile.CX.Maui.Controls
@@ -22,11 +23,16 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
         }
 
         /// <summary>
-        /// Each change adds a toolkit tint behavior carrying the new color. Casting newValue
+        /// Each change replaces the toolkit tint behavior with one carrying the new color. Casting newValue
         /// assumes a Color is assigned.
         /// </summary>
         private static void OnTintColorPropertyChanged(BindableObject bindable, object oldValue, object newValue)
-            => ((ExtendedImage)bindable).Behaviors.Add(new IconTintColorBehavior {TintColor = (Color) newValue});
+        {
+            var image = (ExtendedImage)bindable;
+            foreach (var behavior in image.Behaviors.OfType<IconTintColorBehavior>().ToList())
+                image.Behaviors.Remove(behavior);
+            image.Behaviors.Add(new IconTintColorBehavior {TintColor = (Color) newValue});
+        }
         
     }
 }
