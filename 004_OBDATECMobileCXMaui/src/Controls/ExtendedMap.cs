@@ -184,7 +184,7 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
             BindableProperty.Create
             (
                 propertyName: nameof(SelectedLocation),
-                returnType: typeof(PickupLocationCardViewModel),
+                returnType: typeof(object),
                 declaringType: typeof(ExtendedMap),
                 defaultValue: default,
                 propertyChanged: OnSelectedLocationChanged
@@ -200,7 +200,7 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
 
         public IUnitLocationService SelectedLocation
         {
-            get => (IUnitLocationService)GetValue(SelectedLocationProperty);
+            get => GetValue(SelectedLocationProperty) as IUnitLocationService;
             set => SetValue(SelectedLocationProperty, value);
         }
 
