@@ -128,7 +128,7 @@ public partial class SliderView : ContentView
         // sits at the computed value.
         _ = pointer.TranslateTo(
             x: translationValue - (pointer.Width / 2),
-            y: pointer.Y,
+            y: pointer.TranslationY,
             length: 250,
             easing: Easing.CubicInOut);
         
