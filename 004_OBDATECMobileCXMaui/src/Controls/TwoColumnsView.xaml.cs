@@ -47,7 +47,7 @@ public partial class TwoColumnsView : ContentView
     }
  
     public static readonly BindableProperty ItemTemplateProperty =
-        BindableProperty.Create("ItemTemplate", typeof(DataTemplate), typeof(TwoColumnsView));
+        BindableProperty.Create("ItemTemplate", typeof(DataTemplate), typeof(TwoColumnsView), propertyChanged: OnItemsSourceChanged);
  
     public ICommand ItemTappedCommand
     {
