@@ -331,8 +331,8 @@ public static class DialogMessageMap
       },
       new() {
         ErrorCode = ErrorCode.FailedToSaveAutoReloadSettings,
-        Title = AppStrings.InvalidGiftCardAndPINCombinationHeading,
-        Message = AppStrings.UnableToRetrieveGiftCardNumberAndPINMessage,
+        Title = AppStrings.UnableToSaveAutoReloadHeading,
+        Message = AppStrings.UnableToSaveAutoReloadMessage,
         PositiveButtonText = AppStrings.TryAgainButton,
         NegativeButtonText = AppStrings.CancelButton,
       },
