@@ -118,8 +118,8 @@ public static class PickupExtensions
         var quoteRequestTimeUtc = orderDeliveryInfo.ASAPQuoteRequestTimeUtc ??
                                   orderDeliveryInfo.DeliveryQuoteResponse?.ExpiresAtUtc.AddMinutes(-5);
 
-        // This dereferences ASAPQuoteResponse without a null check, unlike the lines above.
-        DateTime? earliestDropOffTimeUtc = orderDeliveryInfo.ASAPQuoteResponse.EstimatedDropoffTime;
+        // This reads ASAPQuoteResponse with a null check, like the lines above.
+        DateTime? earliestDropOffTimeUtc = orderDeliveryInfo.ASAPQuoteResponse?.EstimatedDropoffTime;
 
         // The minutes are rounded up. A 31.2-minute gap gives 32, so the immediate label shows 32
         // and 42.
