@@ -555,14 +555,14 @@ public static class RecipeExtensions
 
     /// <summary>
     /// Effective counts only when it differs from default(DateTime). With both bounds the window is
-    /// half-open, [Effective, Expiry). With no usable bound the result is false, and so is a null
-    /// pickup time when any bound exists.
+    /// half-open, [Effective, Expiry). With no availability or no usable bound the result is true,
+    /// and a null pickup time gives false when any bound exists.
     /// </summary>
     public static bool IsAvailable(this Availability availability, DateTime? pickupDateTime)
     {
         if (availability == null)
         {
-            return false;
+            return true;
         }
 
         if (availability.Effective != default && availability.Expiry is not null)
@@ -578,14 +578,14 @@ public static class RecipeExtensions
             return pickupDateTime >= availability.Effective;
         }
 
-        return false;
+        return true;
     }
 
     public static bool IsAvailableAtCurrentTime(this TimeSpanRange timeSpanRange, DateTime dateTime)
     {
         if (timeSpanRange == null)
         {
-            return false;
+            return true;
         }
 
         return DateTimeExtensions.IsAvailable(timeSpanRange.StartTime, timeSpanRange.EndTime, dateTime);
@@ -850,11 +850,11 @@ public static class RecipeExtensions
                 sb.AppendLine($"               DefaultModifier: {modifierGroup.DefaultModifierViewModel?.DisplayText}");
                 sb.AppendLine($"                  Id: {modifierGroup.DefaultModifierViewModel?.Id}");
                 sb.AppendLine($"                  Quantity: {modifierGroup.DefaultModifierViewModel?.Quantity}");
-                sb.AppendLine($"                  Price: {modifierGroup.DefaultModifierViewModel.Price}");
-                sb.AppendLine($"               SelectedModifier: {modifierGroup.SelectedModifierViewModel.DisplayText}");
+                sb.AppendLine($"                  Price: {modifierGroup.DefaultModifierViewModel?.Price}");
+                sb.AppendLine($"               SelectedModifier: {modifierGroup.SelectedModifierViewModel?.DisplayText}");
                 sb.AppendLine($"                  Id: {modifierGroup.SelectedModifierViewModel?.Id}");
                 sb.AppendLine($"                  Quantity: {modifierGroup.SelectedModifierViewModel?.Quantity}");
-                sb.AppendLine($"                  Price: {modifierGroup.SelectedModifierViewModel.Price}");
+                sb.AppendLine($"                  Price: {modifierGroup.SelectedModifierViewModel?.Price}");
                 sb.AppendLine($"               Price: {modifierGroup.ModifierViewModels?.Sum(x => x.Price)}");
             }
         }
