@@ -31,7 +31,10 @@ public class ExtendedButtonHandler : ButtonHandler
             else
             {
                 platformView.PaintFlags &= ~Android.Graphics.PaintFlags.UnderlineText;
-                platformView.SetTextColor(extendedButton.TextColor.ToPlatform());
+                if (extendedButton.TextColor != null)
+                    platformView.SetTextColor(extendedButton.TextColor.ToPlatform());
+                else
+                    handler.UpdateValue(nameof(ITextStyle.TextColor));
             }
         }
     }
