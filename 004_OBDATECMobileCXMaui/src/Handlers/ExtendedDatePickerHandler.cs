@@ -152,7 +152,7 @@ public class ExtendedDatePickerHandler : DatePickerHandler
         if (divider != null)
         {
             divider.Accessible = true;
-            var drawable = ContextCompat.GetDrawable(dialog.Context, (int)Control.GetResource<Color>(nameof(ExtendedResources.WBOrangeColor)).ToPlatform());
+            var drawable = new Android.Graphics.Drawables.ColorDrawable(Control.GetResource<Color>(nameof(ExtendedResources.WBOrangeColor)).ToPlatform());
             divider.Set(dayOfMonthPicker, drawable);
         }
     }
