@@ -25,6 +25,7 @@ public class ExtendedMapHandler : MapHandler
     private GoogleMap nativeMap;
     private GoogleMapInitiallizerListener mapInitializerListener;
     private List<Marker> mapMarkers;
+    private readonly List<CustomMapPin> subscribedPins = new();
 
     /// <summary>
     /// The mappings are appended once for the type, so every instance reacts to these properties.
@@ -111,6 +112,7 @@ public class ExtendedMapHandler : MapHandler
             nativeMap.MarkerClick -= OnMarkerClick;
             nativeMap.MapClick -= NativeMap_MapClick;
             nativeMap.Dispose();
+            nativeMap = null;
         }
     }
 
@@ -136,6 +138,9 @@ public class ExtendedMapHandler : MapHandler
         nativeMap.UiSettings.MyLocationButtonEnabled = false;
 
         SetMapType();
+
+        OnCustomMapPinCollectionChanged(Control.CustomMapPins,
+            new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
 
         nativeMapInitializedTcs.TrySetResult();
     }
@@ -316,11 +321,14 @@ public class ExtendedMapHandler : MapHandler
                 RemovePins(e.OldItems);
                 AddPins(e.NewItems);
                 break;
-            // A reset drops the tracked marker list and rebuilds it from the whole pin collection.
-            // Markers already on the map are not removed here.
+            // A reset removes the tracked markers from the map and rebuilds them from the whole
+            // pin collection.
             case NotifyCollectionChangedAction.Reset:
                 if (mapMarkers == null) mapMarkers = new();
+                mapMarkers.ForEach(m => m.Remove());
                 mapMarkers.Clear();
+                subscribedPins.ForEach(p => p.PropertyChanged -= Pin_PropertyChanged);
+                subscribedPins.Clear();
                 AddPins(Control.CustomMapPins);
                 break;
         }
@@ -338,6 +346,7 @@ public class ExtendedMapHandler : MapHandler
             CreateMapMarker(customMapPin);
             // Subscribing per pin lets selection and distance changes redraw that pin's marker.
             customMapPin.PropertyChanged += Pin_PropertyChanged;
+            subscribedPins.Add(customMapPin);
         }
     }
 
@@ -395,7 +404,8 @@ public class ExtendedMapHandler : MapHandler
         foreach (CustomMapPin pin in customMapPins)
         {
             pin.PropertyChanged -= Pin_PropertyChanged;
-            var marker = mapMarkers?.FirstOrDefault(x => x.Id == pin.MarkerId.ToString());
+            subscribedPins.Remove(pin);
+            var marker = mapMarkers?.FirstOrDefault(x => x.Id == pin.MarkerId?.ToString());
             if (marker != null)
             {
                 marker.Remove();
@@ -482,8 +492,8 @@ public class ExtendedMapHandler : MapHandler
             // at any density. The width factor sets the left and right margins and the height
             // factor sets the top margin; a 104 px wide, 200 px tall bitmap gives 15 px sides and
             // an 89 px top.
-            var topPadding = (int)Math.Floor(markerBitmap.IntrinsicWidth * 0.1442307692307690);
-            var horizontalPadding = (int)Math.Floor(markerBitmap.IntrinsicHeight * 0.445000000000000);
+            var topPadding = (int)Math.Floor((markerBitmap?.IntrinsicWidth ?? 0) * 0.1442307692307690);
+            var horizontalPadding = (int)Math.Floor((markerBitmap?.IntrinsicHeight ?? 0) * 0.445000000000000);
             milesTextviewLayoutParams.SetMargins(topPadding, horizontalPadding, topPadding, 0);
             milesTextView.LayoutParameters = milesTextviewLayoutParams;
             relativeLayout.AddView(milesTextView);
