@@ -245,7 +245,7 @@ namespace OBDATEC.Mobile.CX.Maui.Handlers
 
 		private static void ChangePickerFocus(IPickerHandler handler, IPicker picker)
 		{
-			var pickerHandler = (ExtendedPickerHandler) handler;
+			var pickerHandler = handler as ExtendedPickerHandler;
 		}
 	}
 
