@@ -939,9 +939,9 @@ public class OrderService : BaseService, IOrderService
     private async Task ClearPreviousOrderLocalAsync(long orderId)
     {
         var previousOrder = await GetPreviousOrderAsync().ConfigureAwait(false);
-        // GetPreviousOrderAsync returns the stored value. A stored null would throw here; a
+        // GetPreviousOrderAsync returns the stored value. A stored null does not match; a
         // missing key yields a new MealInfo, whose Id does not match.
-        if (previousOrder.Id == orderId.ToString())
+        if (previousOrder?.Id == orderId.ToString())
         {
             await UpdatePreviousOrderAsync(null).ConfigureAwait(false);
         }
