@@ -156,10 +156,10 @@ public class ShoppingCartService : BaseService, IShoppingCartService
 
     public async Task UpdateUserMealAsync(bool isWhatASize, string clientId)
     {
-        // This assumes a meal is cached; a null meal throws here instead of returning.
+        // With no cached meal there is nothing to update, so this returns.
         var userMeal = await GetUserMealFromCacheAsync();
         var currentRecipeIndex =
-            userMeal.Recipes?.FindIndex(r => r.ClientId.Equals(clientId)) ?? -1;
+            userMeal?.Recipes?.FindIndex(r => r.ClientId.Equals(clientId)) ?? -1;
 
         if (currentRecipeIndex < 0)
             return;
@@ -173,7 +173,7 @@ public class ShoppingCartService : BaseService, IShoppingCartService
     {
         var userMeal = await GetUserMealFromCacheAsync();
         var currentRecipeIndex =
-            userMeal.Recipes?.FindIndex(r => r.ClientId.Equals(clientId)) ?? -1;
+            userMeal?.Recipes?.FindIndex(r => r.ClientId.Equals(clientId)) ?? -1;
 
         if (currentRecipeIndex < 0)
             return userMeal;
@@ -198,7 +198,7 @@ public class ShoppingCartService : BaseService, IShoppingCartService
         {
             // Each ClientId removes only its first match in the cached list. The view model is
             // removed only when a cached match was found.
-            var currentRecipeIndex = userMeal.Recipes?.FindIndex(r => r.ClientId.Equals(clientId)) ?? -1;
+            var currentRecipeIndex = userMeal?.Recipes?.FindIndex(r => r.ClientId.Equals(clientId)) ?? -1;
             if (currentRecipeIndex >= 0)
             {
                 userMeal.Recipes.RemoveAt(currentRecipeIndex);
@@ -626,7 +626,7 @@ public class ShoppingCartService : BaseService, IShoppingCartService
         if (HasOfferInCart())
         {
             var userMeal = await GetUserMealFromCacheAsync();
-            foreach (var meal in userMeal.Recipes)
+            foreach (var meal in userMeal?.Recipes ?? Enumerable.Empty<MealRecipe>())
             {
                 if (meal.OfferId.HasValue)
                 {
