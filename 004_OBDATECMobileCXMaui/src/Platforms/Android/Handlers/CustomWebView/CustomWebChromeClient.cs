@@ -97,8 +97,13 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Android.Handlers.CustomWebView
             {
                 // Opens the link under the last hit test in an external app. Returning false tells
                 // the WebView that no window was created.
-                var href = view.GetHitTestResult().Extra;
+                var href = view.GetHitTestResult()?.Extra;
                 var context = view.Context;
+
+                if (string.IsNullOrEmpty(href))
+                {
+                    return false;
+                }
 
                 var uri = global::Android.Net.Uri.Parse(href);
                 var intent = new Intent(Intent.ActionView, uri);
@@ -267,6 +272,7 @@ FileChooserParams fileChooserParams)
 
                     if (permissionSuccess != Microsoft.Maui.ApplicationModel.PermissionStatus.Granted)
                     {
+                        filePathCallback?.OnReceiveValue(null);
                         return;
                     }
 
