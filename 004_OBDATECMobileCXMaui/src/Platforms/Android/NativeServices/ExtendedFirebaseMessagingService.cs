@@ -79,9 +79,16 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Android.NativeServices
         {
             base.OnNewToken(token);
 
-            if (!string.IsNullOrEmpty(token) && await PushNotificationService.IsPushNotificationEnabledAsync())
+            try
             {
-                await PushNotificationService.RegisterDeviceForPushAsync(null);
+                if (!string.IsNullOrEmpty(token) && await PushNotificationService.IsPushNotificationEnabledAsync())
+                {
+                    await PushNotificationService.RegisterDeviceForPushAsync(null);
+                }
+            }
+            catch (Exception ex)
+            {
+                global::Android.Util.Log.Debug(DEVICE_LOG_TAG, $"Exception: " + ex.Message);
             }
         }
 
