@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net;
 using Android.App;
 using Android.Systems;
@@ -46,6 +47,7 @@ class OTContentWebView : WebViewClient
         // The URL is decoded and lower-cased before matching, so encoded or upper-case forms of
         // "otsdk" are still kept inside the web view.
         string requestURLString = WebUtility.UrlDecode(request.Url.ToString()).ToLower();
+        string originalURLString = request.Url.ToString();
         // Only absolute https links that are not SDK command URLs leave the web view. Anything
         // else returns false and loads in place.
         if (
@@ -57,7 +59,7 @@ class OTContentWebView : WebViewClient
             MainThread.BeginInvokeOnMainThread(() =>
             {
                 view.StopLoading();
-                Browser.Default.OpenAsync(requestURLString, new BrowserLaunchOptions
+                Browser.Default.OpenAsync(originalURLString, new BrowserLaunchOptions
                 {
                     LaunchMode = BrowserLaunchMode.SystemPreferred,
                     TitleMode = BrowserTitleMode.Show
@@ -367,9 +369,9 @@ class OTContentWebView : WebViewClient
             case "rememberposition":
                 {
                     // The offset comes straight from the page as a number string, such as "120.5".
-                    // Double.Parse uses the current culture and throws if the value does not
+                    // Double.Parse uses the invariant culture and throws if the value does not
                     // parse.
-                    lastKnownScrollPosition = Double.Parse(cmdParts[1]);
+                    lastKnownScrollPosition = Double.Parse(cmdParts[1], CultureInfo.InvariantCulture);
                 }
                 break;
             case "updateconsentvalueforcategory":
@@ -478,7 +480,7 @@ class OTContentWebView : WebViewClient
                 break;
             case "rememberposition":
                 {
-                    lastKnownScrollPositionPCDetails = Double.Parse(cmdParts[1]);
+                    lastKnownScrollPositionPCDetails = Double.Parse(cmdParts[1], CultureInfo.InvariantCulture);
                 }
                 break;
             case "updateconsentvalueforcategory":
@@ -625,16 +627,15 @@ class OTContentWebView : WebViewClient
                 // reaches reflectUnsavedChanges.
                 if (unsavedChanges.HasValues)
                 {
+                    var jsonString = unsavedChanges.ToString(Formatting.None);
                     MainThread.BeginInvokeOnMainThread(() =>
                     {
-                        var jsonString = unsavedChanges.ToString(Formatting.None);
                         webView.EvaluateJavascript("reflectUnsavedChanges(" + jsonString + ")", null);
                     });
                 }
 
-                // The same variable is reused for the Google vendor state. Each lambda captures
-                // the variable rather than the value, so the queued first callback may serialize
-                // this second object.
+                // The same variable is reused for the Google vendor state. The first state is
+                // serialized before its callback is queued, so it is not affected by this reuse.
                 unsavedChanges = sharedInstance.getCurrentGoogleVendorStateForUI();
                 if (unsavedChanges.HasValues)
                 {
