@@ -90,8 +90,8 @@ public class PayPalBrainTreePaymentProviderService : IPayPalPaymentProviderServi
 			};
 			
 			payPalClient.TokenizePayPalAccount(activity, payPalRequest);
-			// An implicit cancel never completes this task (see OnPayPalFailure), so the wait can
-			// last until some other outcome arrives.
+			// An implicit cancel completes this task with null (see OnPayPalFailure), as an
+			// explicit cancel does.
 			var tokenPayPalAccountNonce = await listener.Task;
 			if (tokenPayPalAccountNonce != null)
 			{
@@ -206,8 +206,8 @@ public class BraintreePaymentMethodNonceListener : Java.Lang.Object, IPayPalList
 	}
 	
 	/// <summary>
-	/// A null error and an explicit user cancel both complete with null. A non-explicit cancel is
-	/// ignored and leaves the task pending.
+	/// A null error and an explicit user cancel both complete with null. A non-explicit cancel
+	/// also completes with null.
 	/// </summary>
 	public void OnPayPalFailure(Java.Lang.Exception error)
 	{
@@ -216,6 +216,10 @@ public class BraintreePaymentMethodNonceListener : Java.Lang.Object, IPayPalList
 			if (error is UserCanceledException)
 			{
 				if (((UserCanceledException)error).IsExplicitCancelation)
+				{
+					tcs.TrySetResult(null);
+				}
+				else
 				{
 					tcs.TrySetResult(null);
 				}
