@@ -1066,8 +1066,8 @@ public class AccountService : BaseService, IAccountService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            // The retried bytes are discarded, so this call returns null after any retry.
-            await AddAppleStorePass().ConfigureAwait(false);
+            // The retried bytes are returned.
+            byteArray = await AddAppleStorePass().ConfigureAwait(false);
         }
 
         return byteArray;
@@ -1109,8 +1109,8 @@ public class AccountService : BaseService, IAccountService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            // The retried token is discarded, so this call returns null after any retry.
-            await AddGooglePassAsync().ConfigureAwait(false);
+            // The retried token is returned.
+            jwt = await AddGooglePassAsync().ConfigureAwait(false);
         }
 
         return jwt;
@@ -1413,9 +1413,9 @@ public class AccountService : BaseService, IAccountService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            // The retried result is not assigned, so after a retry this method goes on with the
-            // null list from the failed call.
-            await GetDeliveryAddressListRemoteAsync().ConfigureAwait(false);
+            // The retried result is assigned, so after a retry this method goes on with the
+            // list from the retry.
+            deliveryAddresses = await GetDeliveryAddressListRemoteAsync().ConfigureAwait(false);
         }
 
         // Only a non-empty list is sorted newest id first and cached. An empty or null result
@@ -1451,7 +1451,7 @@ public class AccountService : BaseService, IAccountService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await SaveDeliveryAddressAsync(deliveryAddress).ConfigureAwait(false);
+            return await SaveDeliveryAddressAsync(deliveryAddress).ConfigureAwait(false);
         }
 
         // Update Local Cache with new update data, w/o API call
@@ -1479,8 +1479,7 @@ public class AccountService : BaseService, IAccountService
 
         await ThrowIfNotConnectedAsync().ConfigureAwait(false);
 
-        // result becomes false on failure even when the retry that follows succeeds, so the cache
-        // update below is then skipped for this call.
+        // On failure the retry's result is returned; the retry updates the cache itself.
         var result = true;
         try
         {
@@ -1491,7 +1490,7 @@ public class AccountService : BaseService, IAccountService
         {
             result = false;
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await UpdateDeliveryAddressAsync(deliveryAddress).ConfigureAwait(false);
+            return await UpdateDeliveryAddressAsync(deliveryAddress).ConfigureAwait(false);
         }
 
         if (result)
@@ -1532,7 +1531,7 @@ public class AccountService : BaseService, IAccountService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await DeleteDeliveryAddressAsync(id).ConfigureAwait(false);
+            return await DeleteDeliveryAddressAsync(id).ConfigureAwait(false);
         }
 
         return result;
