@@ -24,10 +24,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Analytics
         public static AnalyticsValue RemoveFavorites => new AnalyticsValue("remove_favorites");
         public static AnalyticsValue Order => new AnalyticsValue("order");
         /// <summary>
-        /// The value text begins with a typographic quote character before view_item, so it is not
-        /// equal to the string "view_item".
+        /// The value text is exactly the string "view_item".
         /// </summary>
-        public static AnalyticsValue ViewItem => new AnalyticsValue("“view_item");
+        public static AnalyticsValue ViewItem => new AnalyticsValue("view_item");
         public static AnalyticsValue ContentCardClick => new AnalyticsValue("content_card_click");
         public static AnalyticsValue FloatingOrder => new AnalyticsValue("floating_order_cta");
         public static AnalyticsValue BarcodeIcon => new AnalyticsValue("barcode_icon");
