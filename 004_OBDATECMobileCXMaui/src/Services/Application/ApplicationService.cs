@@ -33,9 +33,8 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Application
 			IEnumerable<Setting> result = null;
 			try
 			{
-				// Cache key "setting" does not include the collection, so whichever collection is
-				// fetched first is returned for every later collection until the entry is gone.
-				result = await LocalCache.GetOrFetchObjectAsync("setting", () => GetSettingsRemoteAsync(collection)).ConfigureAwait(false);
+				// Cache key includes the collection, so each collection is cached separately.
+				result = await LocalCache.GetOrFetchObjectAsync($"setting:{collection}", () => GetSettingsRemoteAsync(collection)).ConfigureAwait(false);
 			}
 			catch (Exception e)
 			{
@@ -170,7 +169,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Application
 			IEnumerable<Faq> faqs = await GetFaqsLocalAsync().ConfigureAwait(false);
 
 			// Falls back to the API only when the cache holds nothing.
-			if (!faqs.Any()) faqs = await GetFaqsRemoteAsync().ConfigureAwait(false);
+			if (faqs == null || !faqs.Any()) faqs = await GetFaqsRemoteAsync().ConfigureAwait(false);
 
 			return faqs?.ToList() ?? new List<Faq>();
 		}
