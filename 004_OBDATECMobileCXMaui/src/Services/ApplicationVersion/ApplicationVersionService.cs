@@ -40,7 +40,7 @@ public class ApplicationVersionService : BaseService, IApplicationVersionService
             var innerExceptionType = (ex as AggregateException)?.InnerException?.GetType() ?? ex.GetType();
             if (innerExceptionType == typeof(ApiException))
             {
-                var apiProblemDetails = (ApiException)ex;
+                var apiProblemDetails = (ApiException)((ex as AggregateException)?.InnerException ?? ex);
                 await HandleApiExceptionAsync(ex).ConfigureAwait(false);
             }
             else
