@@ -152,9 +152,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Cache
                     }
                     else
                     {
-                        // This loop ends only once a load succeeds; if the running load fails,
-                        // _remoteLoaded stays false and the wait keeps polling.
-                        while (!_remoteLoaded)
+                        // This loop ends once the running load finishes; if it fails,
+                        // _remoteLoaded stays false and the wait returns false.
+                        while (!_remoteLoaded && _remoteLoading)
                         {
                             await Task.Delay(100);
                         }
