@@ -66,6 +66,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Cache
             { 
                 nearestOrderingLocation = value; 
                 OnPropertyChanged(nameof(NearestOrderingLocation));
+                OnPropertyChanged(nameof(NearestOrderingLocationId));
+                OnPropertyChanged(nameof(NearestOrderingLocationUnit));
+                OnPropertyChanged(nameof(NearestOrderingLocationRegion));
             }
         }
 
