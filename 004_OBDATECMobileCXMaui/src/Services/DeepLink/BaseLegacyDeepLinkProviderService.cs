@@ -140,5 +140,5 @@ public abstract class BaseLegacyDeepLinkProviderService : IDeepLinkProviderServi
     /// <summary>
     /// Legacy links have no deferred form.
     /// </summary>
-    public Task<Uri?> TryExtractDeferredLinkAsync(Object? applicationLaunchData) => null;
+    public Task<Uri?> TryExtractDeferredLinkAsync(Object? applicationLaunchData) => Task.FromResult<Uri?>(null);
 }
