@@ -57,7 +57,7 @@ public class FavoritesService : BaseService, IFavoritesService
             // HandleApiExceptionAsync may rethrow. When it returns, the call is repeated, which
             // recurses with no limit on attempts.
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await GetFavoriteMealAsync(id).ConfigureAwait(false);
+            favoriteOrder = await GetFavoriteMealAsync(id).ConfigureAwait(false);
         }
 
         return favoriteOrder;
@@ -105,7 +105,7 @@ public class FavoritesService : BaseService, IFavoritesService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await FavoriteMealAsync(meal).ConfigureAwait(false);
+            return await FavoriteMealAsync(meal).ConfigureAwait(false);
         }
 
         if (favorite != null)
@@ -357,7 +357,7 @@ public class FavoritesService : BaseService, IFavoritesService
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await GetFavoriteMealsRemoteAsync().ConfigureAwait(false);
+            result = await GetFavoriteMealsRemoteAsync().ConfigureAwait(false);
         }
         return result?.ToList() ?? new List<MealInfo>();
     }
@@ -399,12 +399,13 @@ public class FavoritesService : BaseService, IFavoritesService
             else
             {
                 await HandleApiExceptionAsync(ex).ConfigureAwait(false);
+                result = await GetFavoriteLocationsRemoteAsync(originLat, originLng).ConfigureAwait(false);
             }
         }
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await GetFavoriteLocationsRemoteAsync(originLat, originLng).ConfigureAwait(false);
+            result = await GetFavoriteLocationsRemoteAsync(originLat, originLng).ConfigureAwait(false);
         }
         return result?.ToList() ?? new List<Location>();
     }
@@ -438,12 +439,13 @@ public class FavoritesService : BaseService, IFavoritesService
             else
             {
                 await HandleApiExceptionAsync(ex).ConfigureAwait(false);
+                result = await GetFavoriteLocationsRemoteAsync(originLat, originLng).ConfigureAwait(false);
             }
         }
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await GetFavoriteLocationsRemoteAsync(originLat, originLng).ConfigureAwait(false);
+            result = await GetFavoriteLocationsRemoteAsync(originLat, originLng).ConfigureAwait(false);
         }
         return result?.ToList() ?? new List<Location>();
     }
@@ -477,12 +479,13 @@ public class FavoritesService : BaseService, IFavoritesService
             else
             {
                 await HandleApiExceptionAsync(ex).ConfigureAwait(false);
+                result = await GetFavoriteLocationsRemoteAsync().ConfigureAwait(false);
             }
         }
         catch (Exception ex)
         {
             await HandleApiExceptionAsync(ex).ConfigureAwait(false);
-            await GetFavoriteLocationsRemoteAsync().ConfigureAwait(false);
+            result = await GetFavoriteLocationsRemoteAsync().ConfigureAwait(false);
         }
         return result?.ToList() ?? new List<Location>();
     }
