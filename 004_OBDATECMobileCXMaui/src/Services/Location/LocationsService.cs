@@ -854,19 +854,21 @@ public class LocationsService : BaseService, ILocationsService
     {
         // Connectivity is checked again on each retry, so going offline throws instead of
         // retrying.
-        await ThrowIfNotConnectedAsync().ConfigureAwait(false);
         IEnumerable<ParentRecipeInfo> parentRecipes = null;
-        try
+        for (var attempt = 0; attempt <= NUMBER_OF_RETRIES; attempt++)
         {
-            parentRecipes = await locationApi.GetRecipesAsync(locationId).ConfigureAwait(false);
-        }
-        catch (Exception exception)
-        {
-            await HandleApiExceptionAsync(exception).ConfigureAwait(false);
-            // The retry's result replaces parentRecipes, but the retry has no limit: it repeats
-            // for as long as the API call fails and HandleApiExceptionAsync returns without
-            // throwing. NUMBER_OF_RETRIES is not consulted here.
-            parentRecipes = await GetGetSearchRecipesRemoteAsync(locationId).ConfigureAwait(false);
+            await ThrowIfNotConnectedAsync().ConfigureAwait(false);
+            try
+            {
+                parentRecipes = await locationApi.GetRecipesAsync(locationId).ConfigureAwait(false);
+                break;
+            }
+            catch (Exception exception)
+            {
+                await HandleApiExceptionAsync(exception).ConfigureAwait(false);
+                // A failed call is retried up to NUMBER_OF_RETRIES times while
+                // HandleApiExceptionAsync returns without throwing.
+            }
         }
 
         // Only a non-empty result overwrites the cache, so an empty server reply keeps the last
@@ -902,17 +904,19 @@ public class LocationsService : BaseService, ILocationsService
     {
         List<Amenity> amenities = null;
 
-        try
+        for (var attempt = 0; attempt <= NUMBER_OF_RETRIES; attempt++)
         {
-            amenities = await locationApi.GetAmenities().ConfigureAwait(false);
-        }
-        catch (Exception exception)
-        {
-            await HandleApiExceptionAsync(exception).ConfigureAwait(false);
-            // The retry's result is discarded, so this call's amenities stays null and the cached
-            // list is returned below. Like the recipe retry, this has no limit while
-            // HandleApiExceptionAsync keeps returning normally.
-            await GetAmenitiesRemoteAsync().ConfigureAwait(false);
+            try
+            {
+                amenities = await locationApi.GetAmenities().ConfigureAwait(false);
+                break;
+            }
+            catch (Exception exception)
+            {
+                await HandleApiExceptionAsync(exception).ConfigureAwait(false);
+                // Like the recipe retry, a failed call is retried up to NUMBER_OF_RETRIES times
+                // while HandleApiExceptionAsync keeps returning normally.
+            }
         }
 
         if (amenities is not null)
