@@ -256,11 +256,14 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Location
 
                 // Throttle search execution
                 var now = DateTime.UtcNow;
-                // This throttle is separate from the debounce. Even the surviving query is dropped
-                // if a search ran less than one second ago. For example, a search at 0 s drops the
-                // next one that would run at 0.8 s.
+                // This throttle is separate from the debounce. Even the surviving query is deferred
+                // if a search ran less than one second ago. For example, a search at 0 s defers the
+                // next one that would run at 0.8 s until 1 s.
                 if (now - lastSearchTime < throttleInterval)
-                    return;
+                {
+                    await Task.Delay(throttleInterval - (now - lastSearchTime), token);
+                    now = DateTime.UtcNow;
+                }
 
                 // The timestamp is set before the search runs, so a slow or failing search still
                 // counts toward the throttle.
