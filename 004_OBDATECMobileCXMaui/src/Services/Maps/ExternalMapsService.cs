@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using OBDATEC.Mobile.CX.Client.Services.Providers.Launcher;
@@ -81,12 +82,12 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Maps
 
         /// <summary>
         /// Url is a format string with {0} as latitude and {1} as longitude, e.g. 40.7, -74.0 gives
-        /// "daddr=40.7,-74.0". The numbers are formatted with the current culture.
+        /// "daddr=40.7,-74.0". The numbers are formatted with the invariant culture.
         /// </summary>
         public string GetMapsUrl(ExternalMapLink externalMapLink, double latitude, double longitude)
         {
             return !string.IsNullOrEmpty(externalMapLink?.Url)
-                ? string.Format(externalMapLink.Url, latitude, longitude)
+                ? string.Format(CultureInfo.InvariantCulture, externalMapLink.Url, latitude, longitude)
                 : externalMapLink?.Url;
         }
 
