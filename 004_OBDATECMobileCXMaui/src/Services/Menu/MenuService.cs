@@ -487,6 +487,11 @@ public class MenuService : BaseService, IMenuService
     {
         string key = "menuprices_" + locationId.ToString();
         await LocalCache.InvalidateObjectAsync<OrderMenuPricesMetadata>(key).ConfigureAwait(false);
+        Dictionary<int, OrderMenuPricesMetadata> metadataByLocationId = await GetOrderMenuPricesMetadata().ConfigureAwait(false);
+        if (metadataByLocationId.Remove(locationId))
+        {
+            await LocalCache.InsertObjectAsync<Dictionary<int, OrderMenuPricesMetadata>>(OrderMenuPricesMetadataLocalCacheKey, metadataByLocationId).ConfigureAwait(false);
+        }
     }
 
     private async Task<OrderMenuPricesMetadata> SetOrderMenuPricesMetadata(int locationId, string concurrencyStamp)
