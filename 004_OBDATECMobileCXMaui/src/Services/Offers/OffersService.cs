@@ -227,7 +227,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Offers
                 // An empty or null result clears the stored list for this key, so an offline read
                 // afterwards falls back to an empty list instead of offers the server no longer
                 // returns.
-                await LocalCache.InvalidateObjectAsync<string>(GetOffersCacheKey(includeRedeemed)).ConfigureAwait(false);
+                await LocalCache.InvalidateObjectAsync<List<Offer>>(GetOffersCacheKey(includeRedeemed)).ConfigureAwait(false);
             }
 
 
@@ -376,9 +376,16 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Offers
 
         private async Task<PhysicalCouponSettings> GetPhysicalCouponSettingsRemoteAsync()
         {
-            // When offline this throws instead of returning null, so the fallback to defaults in
-            // GetPhysicalCouponSettingsAsync does not run in that case.
-            await ThrowIfNotConnectedAsync().ConfigureAwait(false);
+            // When offline this returns null, so the fallback to defaults in
+            // GetPhysicalCouponSettingsAsync runs in that case.
+            try
+            {
+                await ThrowIfNotConnectedAsync().ConfigureAwait(false);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
             try
             {
                 var packageCouponSetting = await offersApi.GetPhysicalCouponSettings().ConfigureAwait(false);
