@@ -260,7 +260,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment
             GiftCardLoadType loadType,
             TimeSpan? timeSpan = null)
         {
-            var sessionId = await GetFraudSessionIdAsync(null, devicePaymentService.PaymentType);
+            var sessionId = await GetFraudSessionIdAsync(null, PaymentType.Card);
             var request = new GiftCardLoadRequest
             {
                 Amount = amount,
@@ -600,12 +600,12 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment
         {
             if (timeSpan is TimeSpan time)
             {
-                // Subtracts the screen time from the current time of day and keeps only the
-                // milliseconds component, which is 0 to 999. For example, if it is 10:00:00.750
-                // now and the span is 2.5 s, the result is 09:59:58.250, giving "250MS".
+                // The span is the time of day the screen loaded. Subtracting it from the current
+                // time of day gives the time spent on the screen, reported in whole milliseconds.
+                // For example, loaded at 09:59:57.500 and sent at 10:00:00 gives "2500MS".
                 var totalTime = DateTime.Now.TimeOfDay;
                 var msTotalSpent = totalTime.Add(-time);
-                return $"{msTotalSpent.Milliseconds}MS";
+                return $"{(long)msTotalSpent.TotalMilliseconds}MS";
             }
             return null;
         }
