@@ -184,6 +184,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Radar
                         if (deviceInfo.IsAndroid)
                         {
                             radarNativeService.ContinuousTracking(unit);
+                            currentTrackingMode = null;
                             return;
                         }
                         else
@@ -343,6 +344,11 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Radar
                     // Both branches below compare each geofence the user is in with the trip's
                     // destination geofence. In both, tracking goes back to Marketing and this
                     // handler is unsubscribed, so the trip's events stop arriving.
+                    if (geofences == null)
+                    {
+                        return;
+                    }
+
                     foreach (var geofence in geofences)
                     {
                         // An exit seen while the trip is Arrived completes the trip first and only
@@ -350,6 +356,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Radar
                         if (geofence?.ExternalId == user?.Trip?.DestinationGeofenceExternalId &&
                             user?.Trip?.Status == VelteLix.RadarTripStatus.Arrived)
                         {
+                            this.orderId = null;
                             await CompleteTripAsync().ConfigureAwait(false);
                             StartTracking(RadarTrackingMode.Marketing);
                             UnsubscribeEventsReceived();
@@ -359,6 +366,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Radar
                         if (geofence?.ExternalId == user?.Trip?.DestinationGeofenceExternalId &&
                             user?.Trip?.Status == VelteLix.RadarTripStatus.Completed)
                         {
+                            this.orderId = null;
                             StartTracking(RadarTrackingMode.Marketing);
                             UnsubscribeEventsReceived();
                             return;
@@ -376,6 +384,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Radar
                      user?.Trip?.Status == VelteLix.RadarTripStatus.Canceled ||
                      user?.Trip?.Status == VelteLix.RadarTripStatus.Completed))
                 {
+                    this.orderId = null;
                     StartTracking(RadarTrackingMode.Marketing);
                     UnsubscribeEventsReceived();
                     return;
