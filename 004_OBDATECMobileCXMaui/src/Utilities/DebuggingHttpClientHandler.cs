@@ -273,13 +273,11 @@ namespace OBDATEC.Mobile.CX.Maui.Utilities
             // Taken before the send so that subclasses see the request as it was issued.
             var requestInfo = GetRequestInfo(request);
 
+            HttpResponseMessage response;
+
             try
             {
-                var response = await base.SendAsync(request, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-
-                await LogRequestAsync(requestInfo, request, response, null, startTimeUtc, DateTime.UtcNow);
-
-                return response;
+                response = await base.SendAsync(request, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
             }
             catch (Exception ex)
             {
@@ -289,12 +287,23 @@ namespace OBDATEC.Mobile.CX.Maui.Utilities
 
                 throw;
             }
+
+            try
+            {
+                await LogRequestAsync(requestInfo, request, response, null, startTimeUtc, DateTime.UtcNow);
+            }
+            catch (Exception)
+            {
+                // Logging must not turn a successful send into a failure.
+            }
+
+            return response;
         }
 
         protected virtual async Task LogRequestAsync(RequestInfo requestInfo, HttpRequestMessage request, HttpResponseMessage response, Exception ex, DateTime startTimeUtc, DateTime endTimeUtc)
         {
             // Bodies are read after the send. Request content must still be readable at that
-            // point. If reading a body throws, that exception escapes from SendAsync.
+            // point. If reading a body throws after a successful send, SendAsync still returns the response.
             var httpResponseInfo = new HttpResponseInfo
             {
                 Request = new HttpRequestInfo
