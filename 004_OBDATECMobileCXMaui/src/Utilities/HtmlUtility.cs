@@ -46,12 +46,14 @@ namespace OBDATEC.Mobile.CX.Maui.Utilities
             {
                 var sb = new StringBuilder();
 
-                foreach (var c in html)
+                for (var i = 0; i < html.Length; i++)
                 {
+                    var c = html[i];
                     var code = Convert.ToInt32(c);
-                    // Characters above 255 become decimal numeric references such as &#8364;. Each
-                    // UTF-16 char is handled on its own, so a surrogate pair becomes two
-                    // references.
+                    if (char.IsSurrogatePair(html, i))
+                        code = char.ConvertToUtf32(html, i++);
+                    // Characters above 255 become decimal numeric references such as &#8364;. A
+                    // surrogate pair becomes one reference for its whole code point.
                     if (code > 255)
                     {
                         sb.Append("&#");
