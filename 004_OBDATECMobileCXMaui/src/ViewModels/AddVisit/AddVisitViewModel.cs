@@ -105,9 +105,9 @@ public partial class AddVisitViewModel : BaseViewModel
             }
             await SetIsBusyAsync(true);
 
-            // The claim is sent only when the total parses under the current culture. Otherwise
+            // The claim is sent only when the total parses under the invariant culture. Otherwise
             // nothing is submitted.
-            if (decimal.TryParse(OrderTotalText.Value, NumberStyles.Currency, CultureInfo.CurrentCulture, out decimal textOrderTotal))
+            if (decimal.TryParse(OrderTotalText.Value, NumberStyles.Currency, CultureInfo.InvariantCulture, out decimal textOrderTotal))
             {
                 VisitClaimRequest visit = new()
                 {
@@ -126,6 +126,10 @@ public partial class AddVisitViewModel : BaseViewModel
                     await UpdateClaimVisitCache();
                     await Navigation.ShowModalPopupAsync<AddedVisitViewModel, string, object>(null);
                 }
+            }
+            else
+            {
+                await SetIsBusyAsync(false);
             }
         }
         catch (Exception ex)
