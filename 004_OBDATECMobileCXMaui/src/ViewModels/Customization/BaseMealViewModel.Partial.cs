@@ -267,6 +267,8 @@ public abstract partial class BaseMealViewModel : BaseViewModel
                     // The busy indicator is set and cleared around each bonus item, not around the
                     // whole loop.
                     await SetIsBusyAsync(true);
+                    try
+                    {
                     var recipe = await MenuService.GetChildRecipe(locationId, childRecipe.ChildRecipeId, false);
 
                     var recipeViewModel = new RecipeViewModel(
@@ -306,7 +308,11 @@ public abstract partial class BaseMealViewModel : BaseViewModel
                     }
 
                     await ShoppingCart.SaveUserMealAsync(recipeViewModel, locationId);
+                    }
+                    finally
+                    {
                     await SetIsBusyAsync(false);
+                    }
                 }
             }
         }
