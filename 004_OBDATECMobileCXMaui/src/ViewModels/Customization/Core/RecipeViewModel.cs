@@ -499,7 +499,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Customization.Core
                         foreach (var selectedSpecialInstruction in selectedSpecialInstructions)
                         {
                             // Enabled special instructions add to the modifier's own nutrition.
-                            nutrionInfo = nutrionInfo.Sum(selectedSpecialInstruction.NutritionInfo);
+                            nutrionInfo = new NutritionInfo().Sum(nutrionInfo).Sum(selectedSpecialInstruction.NutritionInfo);
                         }
                     }
                 }
