@@ -324,7 +324,7 @@ public partial class CustomizeViewModel : BaseMealViewModel
         // lone item, the offer is validated, the item is saved to the cart, and the app pops back
         // when editing or goes to the order otherwise. With a meal item, the changes already sit
         // on the shared view models, so it only pops back.
-        if (Context.MainRecipeViewModel.LinkedRecipeSettings is not null)
+        if (linkedRecipeCustomizeItemViewModel is not null)
         {
             Context.MainRecipeViewModel?.OnModifierSelectionChanged();
         }
@@ -645,11 +645,17 @@ public partial class CustomizeViewModel : BaseMealViewModel
         recipeViewModel.OnModifierSelectionChanged();
 
         RecipeViewModel = recipeViewModel;
-        RecipeViewModel.Name = linkedRecipeCustomizeItemViewModel.ModifierGroupViewModel.DisplayText;
+        if (linkedRecipeCustomizeItemViewModel is not null)
+        {
+            RecipeViewModel.Name = linkedRecipeCustomizeItemViewModel.ModifierGroupViewModel.DisplayText;
+        }
 
         UpdateLinkedRecipePriceAndCalories();
 
-        linkedRecipeCustomizeItemViewModel.ModifierViewModel.SelectedChildRecipeViewModel = RecipeViewModel;
+        if (linkedRecipeCustomizeItemViewModel is not null)
+        {
+            linkedRecipeCustomizeItemViewModel.ModifierViewModel.SelectedChildRecipeViewModel = RecipeViewModel;
+        }
         Context.MainRecipeViewModel.AddSelectedRecipe(RecipeViewModel);
         CustomizeRows.AddRange(RecipeViewModel.GetLinkedRecipeCustomizations(), reset: true);
     }
