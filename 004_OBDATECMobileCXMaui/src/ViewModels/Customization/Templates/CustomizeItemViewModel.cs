@@ -343,6 +343,8 @@ public partial class CustomizeItemViewModel : BaseViewModel
                         foreach (var cell in cells)
                         {
                             if (cell.ModifierGroupViewModel is not null &&
+                                (cell.ModifierGroupViewModel.SelectedModifierViewModel ??
+                                 cell.ModifierGroupViewModel.DefaultModifierViewModel) is not null &&
                                 this.ModifierGroupViewModel.IsCustomizationSubGroupSibling(cell.ModifierGroupViewModel))
                             {
                                 cell.suppressUpdateSelections = true;
@@ -492,7 +494,10 @@ public partial class CustomizeItemViewModel : BaseViewModel
             if (updated)
             {
                 this.UpdateSelectionItem(this.ModifierGroupViewModel.IsSelected);
-                UpdatePriceAndCalories(newModifierViewModel, SelectionActionType.Code);
+                if (newModifierViewModel is not null)
+                {
+                    UpdatePriceAndCalories(newModifierViewModel, SelectionActionType.Code);
+                }
             }
 
             suppressUpdateSelections = false;
@@ -555,7 +560,9 @@ public partial class CustomizeItemViewModel : BaseViewModel
 
             if (!ModifierGroupViewModel.IsRadioButtonsModifierGroup())
             {
+                var previousModifierViewModel = ModifierViewModel;
                 SetDefaultModifier();
+                ModifierViewModel ??= previousModifierViewModel;
             }
 
             UpdatePriceAndCalories(ModifierViewModel, SelectionActionType.Code);
