@@ -90,17 +90,25 @@ public partial class ReferAFriendViewModel : BaseViewModel
     {
         await SetIsBusyAsync(true);
 
-        var referralInfo = await accountService.GetReferralCodeAsync();
-        ReferralCode = referralInfo.Code;
-        // Members with unlimited referrals do not get the slider.
-        IsReferSliderVisible = !referralInfo.IsUnlimitedReferral;
-        TotalReferrals = referralInfo.NumberOfReferralsProcessed;
-        referralLink = referralInfo.Url;         
-        PromotionText = referralInfo?.IncentiveText;
+        try
+        {
+            var referralInfo = await accountService.GetReferralCodeAsync();
+            ReferralCode = referralInfo.Code;
+            // Members with unlimited referrals do not get the slider.
+            IsReferSliderVisible = !referralInfo.IsUnlimitedReferral;
+            TotalReferrals = referralInfo.NumberOfReferralsProcessed;
+            referralLink = referralInfo.Url;         
+            PromotionText = referralInfo?.IncentiveText;
 
-        await SetIsBusyAsync(false);
-        // Read after busy is cleared; it is only needed when the user shares.
-        shareMessageContent = referralInfo?.ShareMessageContent;
+            await SetIsBusyAsync(false);
+            // Read after busy is cleared; it is only needed when the user shares.
+            shareMessageContent = referralInfo?.ShareMessageContent;
+        }
+        catch (Exception ex)
+        {
+            await SetIsBusyAsync(false);
+            await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+        }
 
         // The subscription stays until DisappearAsync, so the thank-you only fires while this
         // screen is active.
