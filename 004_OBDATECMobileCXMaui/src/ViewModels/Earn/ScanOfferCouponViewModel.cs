@@ -110,6 +110,10 @@ public partial class ScanOfferCouponViewModel : BaseViewModel
                     await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
                 }
             }
+            else
+            {
+                await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+            }
             // Detection is turned back on only after a failure, so the user can scan again. After
             // a success it stays off while the app moves to the rewards tab.
             ShouldScannerEnable(true);
