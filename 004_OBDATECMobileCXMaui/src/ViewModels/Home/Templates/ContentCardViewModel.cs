@@ -60,7 +60,7 @@ public class ContentCardViewModel : BaseCardViewModel
     public Graphics.Size ImageSize => new Graphics.Size(ImageWidth, ImageHeight);
     public bool IsImageVisible => !string.IsNullOrEmpty(Properties?.ImageUrl);
 
-    public string? CardLinkUrl => Properties!.ImageLinkUrl;
+    public string? CardLinkUrl => Properties?.ImageLinkUrl;
     public int ImageWidth => Properties?.ImageWidth ?? 0;
     public int ImageHeight => Properties?.ImageHeight ?? 0;
 
