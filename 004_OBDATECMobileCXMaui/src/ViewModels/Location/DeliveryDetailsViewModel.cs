@@ -83,9 +83,10 @@ public partial class DeliveryDetailsViewModel : BaseOrderViewModel
     {
         await base.InitializeAsync();
         PopulateDeliveryAddress();
-        // This overrides the state set in PopulateDeliveryAddress. The button starts enabled if
-        // either field has text, and full validation applies once a field's validate command runs.
-        IsButtonDisabled = string.IsNullOrEmpty(PhoneNumber.Value) && string.IsNullOrEmpty(AdditionalInstructions.Value);
+        // The populated fields are checked silently so the button starts enabled only when both
+        // phone and instructions pass their rules.
+        SilentlyValidateInputs(PhoneNumber, AdditionalInstructions);
+        UpdateButtonState();
     }
     #region Commands
     [RelayCommand]
