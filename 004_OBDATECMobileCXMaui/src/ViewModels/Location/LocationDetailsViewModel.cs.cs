@@ -112,9 +112,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
 
             switch (btn)
             {
-                // Cancel is compared by its localized text; any other result, including a
-                // dismissal that returns something else, places the call.
-                case var _ when btn == AppStrings.CancelButton:
+                // Cancel is compared by its localized text; a dismissal returning null also does
+                // nothing, and any other result places the call.
+                case var _ when btn == AppStrings.CancelButton || btn == null:
                     return;
                 default:
                     // The number is passed through CleanPhone before dialling, while the sheet
