@@ -214,8 +214,8 @@ public partial class CategoriesViewModel : BaseMenuViewModel
                 CanSelectItem = true
             });
 
-        // When parentRecipeInfos is still null, results is null too, and this call throws.
-        if (!results.Any())
+        // When parentRecipeInfos is still null, results is null too, and the placeholder is shown.
+        if (results == null || !results.Any())
         {
             // A single non-selectable placeholder item is created once and reused, so a no-match
             // result shows the same item every time.
