@@ -262,6 +262,7 @@ public partial class CategoryViewModel : BaseMenuViewModel, IOrdersCardItemViewC
         }
         catch (Exception ex)
         {
+            await SetIsBusyAsync(false);
             await this.ExceptionHandler.HandleExceptionAsync(ex, this.ScreenName);
         }
     }
