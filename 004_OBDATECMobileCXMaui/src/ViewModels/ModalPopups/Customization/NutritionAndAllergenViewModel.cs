@@ -87,6 +87,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Customization
                                  ImageSource = "gluten_allergen.png"
                              });
                             break;
+                        case "sesame":
                         case "Sesame":
                              AllergenItems.Add(new AllergenItemViewModel
                              {
