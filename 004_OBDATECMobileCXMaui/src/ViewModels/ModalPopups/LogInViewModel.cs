@@ -290,6 +290,11 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups
                 FirebaseAnalytics.Error(AnalyticsScreen.SignIn.ToString(), AppStrings.SignInButton, ErrorType.incompleteFields.ToString());
                 await ExceptionHandler.HandleExceptionAsync(aex, ScreenName);
             }
+            catch (Exception ex)
+            {
+                await SetIsBusyAsync(false);
+                await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+            }
         }
 
         #endregion
