@@ -121,8 +121,18 @@ public partial class NewDeviceCodeViewModel : BaseViewModel, IModalPopupParam<st
     public async Task ResendEmailAsync()
     {
         await SetIsBusyAsync(true);
-        await accountService.MFASendEmailAsync(token);
-        await SetIsBusyAsync(false);
+        try
+        {
+            await accountService.MFASendEmailAsync(token);
+        }
+        catch (Exception ex)
+        {
+            await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+        }
+        finally
+        {
+            await SetIsBusyAsync(false);
+        }
     }
 
     [RelayCommand]
