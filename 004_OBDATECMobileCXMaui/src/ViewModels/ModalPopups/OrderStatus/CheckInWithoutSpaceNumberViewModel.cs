@@ -237,9 +237,10 @@ public partial class CheckInWithoutSpaceNumberViewModel : BaseViewModel, IModalP
         }
         catch (Exception exception)
         {
-            // On failure the popup stays open and the exception is passed to the awaiting caller
+            // On failure the popup is closed and the exception is passed to the awaiting caller
             // instead of being rethrown here.
             taskCompletionSource?.TrySetException(exception);
+            await Navigation.PopModalPopupAsync(true);
         }
         finally
         {
