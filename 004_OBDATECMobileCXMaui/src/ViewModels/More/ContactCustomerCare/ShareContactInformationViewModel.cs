@@ -598,9 +598,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.More.ContactCustomerCare
             else
             {
                 LocationAddress = AppStrings.NoneSelected;
-                // Unlike the branch above, SelectedPickupValue is read without a null check here,
-                // so a problem topic with no location requires a pickup value to be set.
-                if (IsVisitedVisibled)
+                // As in the branch above, the pickup value is optional and is appended only when
+                // it has a title.
+                if (IsVisitedVisibled && !string.IsNullOrEmpty(customerCare.SelectedPickupValue?.Title))
                 {
                     status += string.IsNullOrEmpty(status) ? $"{customerCare.SelectedPickupValue.Title}" : $"\n{customerCare.SelectedPickupValue.Title}";
                 }
