@@ -262,8 +262,8 @@ public partial class YourExperienceViewModel : BaseViewModel
     {
         IsProblemTopic = customerCare.IsProblemTopic;
         // The cached load is awaited so contactUsProblemCategories is filled before
-        // GetProblemCategories runs. The remote refresh below is not awaited, and its result is
-        // not filtered again here.
+        // GetProblemCategories runs. The remote refresh below is not awaited; LoadDataAsync
+        // filters its result when it arrives, if the cache gave no categories to show.
         await cacheStateService.LoadFromCacheAsync();
 
         cacheStateService.LoadFromRemoteInBackground();
@@ -299,6 +299,15 @@ public partial class YourExperienceViewModel : BaseViewModel
         try
         {
             contactUsProblemCategories = await applicationService.GetContactUsProblemCategoriesAsync(fromCache);
+            if (!fromCache && ProblemCategories is null)
+            {
+                MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    GetProblemCategories();
+                    HasUserSelectedProblemCategory = ProblemCategories?.Any(x => x.IsSelected) ?? false;
+                    UpdateContinueButtonStatus();
+                });
+            }
         }
         catch (System.Exception e)
         {
@@ -814,9 +823,11 @@ public partial class YourExperienceViewModel : BaseViewModel
             LocationAddress = AppStrings.NoneSelected;
             if (IsVisitedVisibled)
             {
-                // With no location, this reads SelectedPickupValue without a null check, so a
-                // problem topic needs a pickup value here.
-                visited += string.IsNullOrEmpty(visited) ? customerCare.SelectedPickupValue.Title : string.Concat('\n', customerCare.SelectedPickupValue.Title);
+                // With no location, the pickup value is added only when one was chosen.
+                if (!string.IsNullOrEmpty(customerCare.SelectedPickupValue?.Title))
+                {
+                    visited += string.IsNullOrEmpty(visited) ? customerCare.SelectedPickupValue.Title : string.Concat('\n', customerCare.SelectedPickupValue.Title);
+                }
             }
         }
         LastVisited = visited;
