@@ -324,6 +324,10 @@ public class PaymentJobTests(AppFixture app) : IAsyncLifetime
         var card = await Showing<OnlineGiftCardBalanceViewModel>();
         var page = await PageOf(card);
         await Until(() => card.OnlineGiftCardTransactionItemViewModels.SingleOrDefault(), "the card's history");
+        // a pull to refresh loads the history again, in place of the one shown
+        await OnMain(() => Tree(page).OfType<RefreshView>().Single().IsRefreshing = true);
+        await Until(() => card.IsRefreshing ? null : card, "the refresh");
+        Assert.Single(card.OnlineGiftCardTransactionItemViewModels);
         Assert.Contains(balance.ToString("C"), await OnMain(() => Texts(page).ToList()));
         var moving = Press(page, "TRANSFER GIFT CARD BALANCE");
         await DialogWith(balance > 0 ? string.Format(AppStrings.GiftCardTransferAlertTitle, card.GiftCardBalance) : "Insufficient Funds", balance > 0 ? AppStrings.GiftCardTransferAlertCTA : null);

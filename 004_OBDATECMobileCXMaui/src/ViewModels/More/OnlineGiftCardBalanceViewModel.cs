@@ -232,7 +232,9 @@ public partial class OnlineGiftCardBalanceViewModel : BaseViewModel
                 needToAdd.Add(new OnlineGiftCardTransactionItemViewModel(item));
         }
 
-        // Added in one batch, so the list gets a single change notification.
+        // The previous history is cleared, then the new items are added in one batch with a
+        // single change notification.
+        onlineGiftCardTransactionItemViewModels.Clear();
         onlineGiftCardTransactionItemViewModels.AddRange(needToAdd);
     }
 
