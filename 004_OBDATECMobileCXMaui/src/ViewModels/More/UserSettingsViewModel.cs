@@ -144,7 +144,7 @@ public partial class UserSettingsViewModel : BaseViewModel
             {
                 Title = AppStrings.SubscribeToEmails,
                 Setting = UserSetting.SubscribeToEmails,
-                IsToggled = user.IsEmailSubscriptionOn
+                IsToggled = user?.IsEmailSubscriptionOn ?? false
             }
         };
 
@@ -269,10 +269,19 @@ public partial class UserSettingsViewModel : BaseViewModel
 
     /// <summary>
     /// async void is needed to match the messenger callback; RefreshSettingsAsync has no try/catch
-    /// of its own, so its exceptions are not caught here.
+    /// of its own, so its exceptions are caught here.
     /// </summary>
     private async void OnAppReturnedToForegroundAfterLocationServicePermissionAsync(object? sender, AppReturnedToForegroundMessage msg)
-        => await this.RefreshSettingsAsync();
+    {
+        try
+        {
+            await this.RefreshSettingsAsync();
+        }
+        catch (Exception ex)
+        {
+            await ExceptionHandler.HandleExceptionAsync(ex, this.ScreenName);
+        }
+    }
 
     private async Task UnlinkPopPayAsync()
     {
@@ -306,8 +315,6 @@ public partial class UserSettingsViewModel : BaseViewModel
             await this.accountService.DeletePopIdFaceIdAsync();
             // Cleared after the delete succeeds, so the rebuild below drops the unlink button.
             user.PopIdLinked = false;
-
-            await this.Navigation.NavigateToAsync(nameof(DeleteUserAccountViewModel));
         }
         catch (Exception ex)
         {
@@ -327,7 +334,7 @@ public partial class UserSettingsViewModel : BaseViewModel
     /// The switch shows on only when both the device permission and the user's own preference are
     /// on.
     /// </summary>
-    private async Task<bool> GetPushToggleAsync() => await this.pushNotificationService.IsPushNotificationEnabledAsync() && user.IsPushNotificationEnabled;
+    private async Task<bool> GetPushToggleAsync() => await this.pushNotificationService.IsPushNotificationEnabledAsync() && (user?.IsPushNotificationEnabled ?? false);
 
 
 }
