@@ -202,16 +202,16 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                 ItemType = CheckoutItemEnum.ContactInfo,
                 Label = AppStrings.ContantInfoTitle,
                 Icon = "ic_profile.png",
-                Title = this.customerInfo.GetFullName(),
-                Description = $"\n{this.customerInfo.Email}"
+                Title = this.customerInfo?.GetFullName(),
+                Description = $"\n{this.customerInfo?.Email}"
             });
 
             // Payment method
             if (this.ShoppingCart.PaymentMethod is not { } paymentMethod)
             {
-                // With no payment method the payment, order summary and totals rows are not added,
-                // and CheckoutItemViewModels keeps its earlier contents because AddRange is never
-                // reached.
+                // With no payment method the payment, order summary and totals rows are not added;
+                // the rows built so far are still shown.
+                this.CheckoutItemViewModels.AddRange(this.checkoutItemViewModelList, true);
                 return;
             }
 
@@ -492,8 +492,11 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                     await ShowDiscountAlreadyRedeemedMessageAsync(AppStrings.RewardAlreadyRedeemedHeading, AppStrings.RewardAlreadyRedeemedMessage, AppStrings.RemoveReward);
                     break;
                 case ErrorCode.InsufficientBalanceInWallet:
-                    // The Boolean result is ignored; only the dialog and the redirect matter here.
-                    await this.ShowInsufficientGiftCardFundsMessageAsync();
+                    // When the local check shows no dialog, the server error is shown instead.
+                    if (await this.ShowInsufficientGiftCardFundsMessageAsync())
+                    {
+                        await ExceptionHandler.HandleExceptionAsync(ex, this.ScreenName);
+                    }
                     break;
                 case ErrorCode.IAmHereBreakfastTimeViolation:
                 case ErrorCode.RecipeNotAvailableAtTimeOfDay:
