@@ -38,9 +38,22 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
         {
             IsRefreshing = true;
 
-            await RefreshStatusAsync();
-
-            IsRefreshing = false;
+            try
+            {
+                await RefreshStatusAsync();
+            }
+            catch (AppException ex)
+            {
+                await HandleAppExceptionsAsync(ex, ActiveScreen);
+            }
+            catch (Exception ex)
+            {
+                await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+            }
+            finally
+            {
+                IsRefreshing = false;
+            }
         }
         [RelayCommand]
         private async Task CallDriverAsync()
