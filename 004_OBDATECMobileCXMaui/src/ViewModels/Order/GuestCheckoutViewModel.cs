@@ -95,7 +95,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
         [RelayCommand]
         private async Task AddPaymentMethodAsync()
         {
-            customerInfo!.FirstName = FirstName?.Value.Trim();
+            customerInfo ??= new CustomerInfo();
+            customerInfo.FirstName = FirstName?.Value.Trim();
             customerInfo.LastName = LastName?.Value.Trim();
             customerInfo.Email = Email.Value;
             // An empty phone leaves whatever number customerInfo already holds unchanged.
