@@ -555,14 +555,14 @@ public partial class MyOrderViewModel : BaseOrderViewModel
 
         try
         {
-            // On failure the handler shows the error, but the awaits below still read the tasks,
-            // so the same exception is raised again from the faulted task.
+            // On failure the handler shows the error and the method returns null.
             await Task.WhenAll(modifierGroupsTask, modifiersTask, specialInstructionsTask);
         }
         catch (Exception ex)
         {
             await SetIsBusyAsync(false);
             await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+            return null;
         }
 
         var modifierGroups = (await modifierGroupsTask)?.Where(x => !x.IsPublished);
@@ -924,10 +924,13 @@ public partial class MyOrderViewModel : BaseOrderViewModel
                 // save.
                 await favoritesService.GetFavoriteMealsAsync(false);
 
-                // A null response returns early with the busy indicator still set and the local
-                // meal already flagged as a favourite.
+                // A null response clears the local favourite flags and the busy indicator before
+                // returning.
                 if (favoriteMealInfo == null)
                 {
+                    userMeal.FavoriteName = "";
+                    userMeal.IsFavorite = false;
+                    await SetIsBusyAsync(false);
                     return;
                 }
                 userMeal = favoriteMealInfo;
@@ -1347,7 +1350,8 @@ public partial class MyOrderViewModel : BaseOrderViewModel
                 ButtonStyle = ButtonStyle.Secondary
             });
         
-        if (result.ButtonStyle == ButtonStyle.Secondary)
+        // A null result, such as a dismissed dialog, counts as editing the order.
+        if (result is null || result.ButtonStyle == ButtonStyle.Secondary)
         {
             return false;
         }
@@ -1724,7 +1728,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
                 IsCancel = true
             }
         }, title, message);
-        return !result.IsCancel;
+        return result?.IsCancel == false;
     }
 
     /// <summary>
