@@ -190,17 +190,21 @@ public partial class CurbsideOrderStatusViewModel(
         }
     }
 
-    protected override Task<OrderFulfilmentStatus> CheckInAsync(bool isFirstTimeCheckIn,
+    protected override async Task<OrderFulfilmentStatus> CheckInAsync(bool isFirstTimeCheckIn,
         CheckInType checkInType,
         string selectedAvailableSlot)
     {
-        var orderFulfillmentStatusTask = base.CheckInAsync(isFirstTimeCheckIn, checkInType, selectedAvailableSlot);
+        var orderFulfillmentStatus = await base.CheckInAsync(isFirstTimeCheckIn, checkInType, selectedAvailableSlot);
 
-        // The view switches to the checked-in state as soon as the base check-in starts, without
-        // waiting for its result.
-        PostCheckInView(selectedAvailableSlot);
+        // The view switches to the checked-in state only when the base check-in succeeded for
+        // the order on this screen.
+        if (orderFulfillmentStatus is { Success: true } &&
+            orderFulfillmentStatus.OrderId == UserOrderInfo?.OrderNumber)
+        {
+            PostCheckInView(selectedAvailableSlot);
+        }
 
-        return orderFulfillmentStatusTask;
+        return orderFulfillmentStatus;
     }
 
     public override void SignalRClientNotificationReceived(SignalRMessage message)
