@@ -57,12 +57,25 @@ public partial class DigitalDriveThruLaneOrderStatusViewModel : OrderStatusBaseV
     [RelayCommand]
     private async Task PullToRefreshAsync()
     {
-        // If the refresh throws, IsRefreshing stays true because nothing resets it on failure.
+        // IsRefreshing is reset in finally, so a failed refresh still clears the spinner.
         IsRefreshing = true;
 
-        await RefreshStatusAsync();
-
-        IsRefreshing = false;
+        try
+        {
+            await RefreshStatusAsync();
+        }
+        catch (AppException appEx)
+        {
+            await HandleAppExceptionsAsync(appEx, ActiveScreen);
+        }
+        catch (Exception ex)
+        {
+            await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+        }
+        finally
+        {
+            IsRefreshing = false;
+        }
     }
 
     [RelayCommand]
@@ -244,7 +257,11 @@ public partial class DigitalDriveThruLaneOrderStatusViewModel : OrderStatusBaseV
     /// </summary>
     protected override async void OrderIsReadyStatus(long orderId)
     {
-        await RefreshStatusAsync();
+        try
+        {
+            await RefreshStatusAsync();
+        }
+        catch { }
     }
 
     /// <summary>
