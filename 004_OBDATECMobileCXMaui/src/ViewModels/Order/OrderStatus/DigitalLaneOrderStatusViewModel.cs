@@ -91,9 +91,22 @@ public partial class DigitalLaneOrderStatusViewModel : OrderStatusBaseViewModel
     {
         IsRefreshing = true;
 
-        await RefreshStatusAsync();
-
-        IsRefreshing = false;
+        try
+        {
+            await RefreshStatusAsync();
+        }
+        catch (AppException appEx)
+        {
+            await HandleAppExceptionsAsync(appEx, ActiveScreen);
+        }
+        catch (Exception ex)
+        {
+            await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+        }
+        finally
+        {
+            IsRefreshing = false;
+        }
     }
 
     [RelayCommand]
@@ -160,7 +173,11 @@ public partial class DigitalLaneOrderStatusViewModel : OrderStatusBaseViewModel
     /// </summary>
     protected override async void OrderIsReadyStatus(long orderId)
     {
-        await RefreshStatusAsync();
+        try
+        {
+            await RefreshStatusAsync();
+        }
+        catch { }
     }
 
     private async Task RefreshStatusAsync()
