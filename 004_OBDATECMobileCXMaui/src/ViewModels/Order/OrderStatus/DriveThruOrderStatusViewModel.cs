@@ -34,11 +34,25 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
         [RelayCommand]
         private async Task PullToRefreshAsync()
         {
-            // IsRefreshing is not reset on failure; an exception from RefreshStatusAsync leaves
-            // the refresh indicator on.
-            IsRefreshing = true;
-            await RefreshStatusAsync();
-            IsRefreshing = false;
+            // IsRefreshing is reset in finally, so an exception from RefreshStatusAsync does not
+            // leave the refresh indicator on.
+            try
+            {
+                IsRefreshing = true;
+                await RefreshStatusAsync();
+            }
+            catch (AppException appException)
+            {
+                await HandleAppExceptionsAsync(appException, ActiveScreen);
+            }
+            catch (Exception ex)
+            {
+                await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+            }
+            finally
+            {
+                IsRefreshing = false;
+            }
         }
 
         [RelayCommand]
