@@ -143,7 +143,18 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
                 UserOrderInfo.FoodLockerInfo.Status = orderStatusMessage.FoodLockerStatus;
             }
             
-            await RefreshScreenStateAsync();
+            try
+            {
+                await RefreshScreenStateAsync();
+            }
+            catch (AppException appException)
+            {
+                await HandleAppExceptionsAsync(appException, ActiveScreen);
+            }
+            catch (Exception excep)
+            {
+                await ExceptionHandler.HandleExceptionAsync(excep, ScreenName);
+            }
         }
 
         #endregion
@@ -186,8 +197,22 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
         private async Task PullToRefreshAsync()
         {
             IsRefreshingScreen = true;
-            await RefreshScreenStateAsync();
-            IsRefreshingScreen = false;
+            try
+            {
+                await RefreshScreenStateAsync();
+            }
+            catch (AppException appException)
+            {
+                await HandleAppExceptionsAsync(appException, ActiveScreen);
+            }
+            catch (Exception excep)
+            {
+                await ExceptionHandler.HandleExceptionAsync(excep, ScreenName);
+            }
+            finally
+            {
+                IsRefreshingScreen = false;
+            }
         }
 
         [RelayCommand]
@@ -252,7 +277,18 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
         /// </summary>
         protected override async void TimerTick(object sender, EventArgs e)
         {
-            await RefreshScreenStateAsync();
+            try
+            {
+                await RefreshScreenStateAsync();
+            }
+            catch (AppException appException)
+            {
+                await HandleAppExceptionsAsync(appException, ActiveScreen);
+            }
+            catch (Exception excep)
+            {
+                await ExceptionHandler.HandleExceptionAsync(excep, ScreenName);
+            }
         }
 
         #endregion
