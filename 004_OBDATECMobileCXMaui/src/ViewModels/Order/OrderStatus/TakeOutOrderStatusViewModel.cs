@@ -37,11 +37,25 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
         [RelayCommand]
         private async Task PullToRefreshAsync()
         {
-            // The refresh flag is not reset if the refresh throws, so the spinner can stay visible
+            // The refresh flag is reset in finally, so the spinner hides even
             // after a failure.
-            IsRefreshing = true;
-            await RefreshStatusAsync();
-            IsRefreshing = false;
+            try
+            {
+                IsRefreshing = true;
+                await RefreshStatusAsync();
+            }
+            catch (AppException ex)
+            {
+                await HandleAppExceptionsAsync(ex, this.ActiveScreen);
+            }
+            catch (Exception ex)
+            {
+                await ExceptionHandler.HandleExceptionAsync(ex, this.ScreenName);
+            }
+            finally
+            {
+                IsRefreshing = false;
+            }
         }
 
         [RelayCommand]
