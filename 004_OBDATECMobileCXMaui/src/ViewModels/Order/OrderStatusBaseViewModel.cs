@@ -271,9 +271,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
         protected async Task<OrderFulfilmentStatus> CheckInAsync(OrderCheckInRequest orderCheckInRequest)
         {
             OrderFulfilmentStatus orderFulfilmentStatus;
-            // Unlike cancel and reschedule, this choice looks at IsAuthenticated alone and ignores
-            // the guest guid.
-            if (IsAuthenticated)
+            // Like cancel and reschedule, a guest guid routes to the guest endpoint, even when
+            // signed in.
+            if (IsAuthenticated && string.IsNullOrEmpty(UserOrderInfo?.GuestOrderGuid))
             {
                 orderFulfilmentStatus = await _orderService.OrderCheckInAsync(UserOrderInfo.OrderNumber, orderCheckInRequest);
             }
