@@ -156,7 +156,13 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             if (SelectedSchedulePickupTime == null)
             {
                 // Get the first item as by default
-                SelectedSchedulePickupTime = PickupTimeItems.FirstOrDefault()?.PickupTime;
+                SelectedSchedulePickupTime = PickupTimeItems.FirstOrDefault(i => i.PickupTime != null)?.PickupTime
+                    ?? PickupTimeRanges.FirstOrDefault(pt => pt.IsSelectable);
+            }
+
+            if (SelectedSchedulePickupTime == null)
+            {
+                return;
             }
 
             await ShoppingCart.SavePickupTimeAsync(SelectedSchedulePickupTime);
