@@ -66,6 +66,7 @@ public partial class CartItemViewModel : BaseViewModel
     private bool isLoading;
 
     [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(IsDiscountedRecipe))]
     private bool isRewardRecipe;
 
     [ObservableProperty]
