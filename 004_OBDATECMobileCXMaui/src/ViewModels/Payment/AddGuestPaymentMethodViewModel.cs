@@ -83,6 +83,11 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
             return;
         }
 
+        if (SelectedItem is not null)
+        {
+            SelectedItem.IsSelected = false;
+        }
+
         myPaymentMethodsItemViewModel.IsSelected = true;
 
         ShowCreditDebitCardForm = myPaymentMethodsItemViewModel.PaymentMethod.Type ==
