@@ -326,6 +326,11 @@ public partial class AddPaymentMethodViewModel : BaseViewModel
 
             if (context.ForCheckout)
             {
+                // Reloading after the remove refreshes the service's list so the removed card is
+                // no longer among the available methods.
+                await paymentMethodService.LoadPaymentDetailAsync(context.OrderTotal?.Total ?? decimal.Zero);
+
+                SecurityContext.AvailablePaymentMethods = paymentMethodService.PaymentMethodViewModels;
                 // After deleting during checkout, the cart falls back to the default method, then
                 // to a gift card, and becomes null when neither exists.
                 var defaultPaymentMethod = SecurityContext.AvailablePaymentMethods?
