@@ -138,10 +138,10 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Payment.Core
         public bool IsExpiringThisMonth => ExpiryDate.HasValue && ExpiryDate.Value.Year == DateTime.Today.Year && ExpiryDate.Value.Month == DateTime.Today.Month;
 
         /// <summary>
-        /// Because ExpiryDate is the month's last day at midnight, a card counts as expired on that
-        /// last day itself.
+        /// Because ExpiryDate is the month's last day at midnight, a card counts as expired only
+        /// from the day after that last day.
         /// </summary>
-        public bool IsExpired => ExpiryDate.HasValue && ExpiryDate.Value <= DateTime.Today;
+        public bool IsExpired => ExpiryDate.HasValue && ExpiryDate.Value < DateTime.Today;
 
         public Models.PaymentMethodType Type { get; internal set; }
 
