@@ -83,12 +83,14 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
 
                     // Failures while requesting are swallowed so the user always advances to the
                     // next primer.
+                    var isRequestingLocation = true;
                     try
                     {
                         // Busy is cleared right after the system prompt returns; if the request
-                        // throws, the catch below does not reset it.
+                        // throws, the catch below resets it.
                         await SetIsBusyAsync(true);
                         var permissionStatus = await locationPermissionProvider.RequestLocationPermissions(LocationAccessMode.Background);
+                        isRequestingLocation = false;
                         await SetIsBusyAsync(false);
 
                         // Tracking starts unless location services are denied, so a partial grant
@@ -106,6 +108,10 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels
                     }
                     catch
                     {
+                        if (isRequestingLocation)
+                        {
+                            await SetIsBusyAsync(false);
+                        }
                     }
 
                     await GoToNextPrimerAsync();
