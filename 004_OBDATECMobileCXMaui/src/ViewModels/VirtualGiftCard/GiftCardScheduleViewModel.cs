@@ -119,6 +119,13 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard
                 SelectedHour = Hours.FirstOrDefault(h => h.Value == selectedHourValue);
             }
 
+            if (SelectedHour == null)
+            {
+                IsHourValid = false;
+                IsButtonDisabled = true;
+                return;
+            }
+
             // Example: 5 March with hour 14 gives 5 March 14:00, which is then compared with the
             // current time in the zone.
             var currentDateWithHours = SelectedDate.Date.GetDateWithHours(SelectedHour.Value);
@@ -290,14 +297,14 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard
             // The button is disabled first to block repeated taps while saving and navigating. The
             // finally block turns it back on.
             IsButtonDisabled = true;
-            if (SelectedDeliveryTimeOption == null)
+            if (SelectedDeliveryTimeOption == null || (SelectedDeliveryTimeOption.Index == (int)GiftCardDeliveryTimeOptions.Future && SelectedHour == null))
             {
                 return;
             }
 
-            // The future flag comes from the option index. SelectedHour.Value is read even when
-            // Immediately is chosen.
-            SaveOrUpdateVirtualGiftCardData(SelectedDeliveryTimeOption?.Index == ((int)GiftCardDeliveryTimeOptions.Future), SelectedDate, SelectedHour.Value, SelectedTimeZone);
+            // The future flag comes from the option index. The hour value is read even when
+            // Immediately is chosen, with a default when no hour is selected.
+            SaveOrUpdateVirtualGiftCardData(SelectedDeliveryTimeOption?.Index == ((int)GiftCardDeliveryTimeOptions.Future), SelectedDate, SelectedHour?.Value ?? default, SelectedTimeZone);
 
             // Update Screen and set state.
             if (IsUpdateScreenAndChangeState())
