@@ -347,7 +347,7 @@ public partial class CustomizationStepperView : ContentView
         // disabled then. Example: 3 levels at index 2 gives the disabled image.
         var shouldDisablePlus = IsDisabled ? IsDisabled : SelectedIndex == ItemsSource?.Count() - 1 || (MaxIndex.HasValue && MaxIndex.Value <= SelectedIndex);
         btnPlus.Source = shouldDisablePlus ? DisabledPlusImage : PlusImage;
-        btnPlus.IsEnabled = true;
-        btnPlus.InputTransparent = false;
+        btnPlus.IsEnabled = !shouldDisablePlus;
+        btnPlus.InputTransparent = shouldDisablePlus;
     }
 }
