@@ -220,7 +220,6 @@ public partial class LocationDetailsView : BaseContentPage
 			FontFamily = "Arimo",
 			FontSize = 12d,
 		};
-		cityLineLabel.SetBinding(Label.TextProperty, "SelectedLocation.UnitLocationService.AddressLine1");
 		var citySpan = new Span();
 		citySpan.SetBinding(Span.TextProperty, "SelectedLocation.UnitLocationService.City");
 		var stateSpan = new Span();
