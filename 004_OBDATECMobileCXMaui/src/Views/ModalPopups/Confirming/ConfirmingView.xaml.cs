@@ -46,7 +46,7 @@ public partial class ConfirmingView : BaseContentPage
                         },
                         new Image {
                             IsAnimationPlaying = true,
-                            Source = "flying_w.git",
+                            Source = "flying_w.gif",
                             HeightRequest = 75,
                             WidthRequest = 75,
                             HorizontalOptions = LayoutOptions.Center,
