@@ -144,16 +144,22 @@ public partial class CustomDatePickerView : ContentView
     }
 
     /// <summary>
-    /// The handler is attached once here, not on Loaded.
+    /// The handler is attached here and again on Loaded, after Unloaded has detached it.
     /// </summary>
     public CustomDatePickerView()
     {
         InitializeComponent();
         datePicker.PropertyChanged += DatePicker_PropertyChanged;
+        Loaded += (s, e) =>
+        {
+            datePicker.PropertyChanged -= DatePicker_PropertyChanged;
+            datePicker.PropertyChanged += DatePicker_PropertyChanged;
+        };
     }
     
     /// <summary>
-    /// Detaches the handler from the inner picker when the view leaves the visual tree.
+    /// Detaches the handler from the inner picker when the view leaves the visual tree; Loaded
+    /// attaches it again.
     /// </summary>
     private void ContentView_Unloaded(object sender, EventArgs e)
     {
