@@ -254,10 +254,10 @@ public partial class SubmitFeedbackViewModel : BaseViewModel
 
             customerCare.SelectedTimeValue = null;
 
-            if (IsVisitedVisibled)
+            if (IsVisitedVisibled && !string.IsNullOrEmpty(customerCare.SelectedPickupValue?.Title))
             {
-                // Dereferences SelectedPickupValue without a null check. For a problem topic
-                // without a location, a pickup choice must already exist.
+                // As with a location, the pickup value is optional and is appended only when it
+                // has a title.
                 visitedValue += string.IsNullOrEmpty(visitedValue) ?
                     customerCare.SelectedPickupValue.Title
                     : "\n" + customerCare.SelectedPickupValue.Title;
