@@ -1652,7 +1652,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
 
         string message = string.Format(AppStrings.NearByMessage, AppSettings.NearByLocationDistance);
         var result = await Dialog.ShowAlertAsync(items, AppStrings.NearByTitle, message);
-        return result.IsPrimary;
+        return result?.IsPrimary ?? false;
     }
 
     /// <summary>
