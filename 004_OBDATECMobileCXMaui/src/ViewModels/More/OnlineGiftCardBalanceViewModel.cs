@@ -173,7 +173,7 @@ public partial class OnlineGiftCardBalanceViewModel : BaseViewModel
         // that is null, the call throws and TransferFundsAsync's handler reports it.
         var dialogTitle = string.Format(AppStrings.GiftCardTransferAlertTitle, giftCardBalanceInquiryData.Balance);
         var option = await Dialog.ShowAlertAsync(alertItems, dialogTitle, addTopOffset: true);
-        return option.IsPrimary;
+        return option?.IsPrimary ?? false;
     }
 
     private async Task LoadGiftCardDataAsync()
