@@ -162,11 +162,22 @@ public partial class CurbsideOrderStatusViewModel(
             OrderInfo = UserOrderInfo,
         };
 
-        var orderFulfillmentStatus =
-            await Navigation.ShowModalPopupAsync<CheckInWithoutSpaceNumberViewModel, NoSpaceCurbsideCheckInData,
-                object>(parameter);
+        try
+        {
+            var orderFulfillmentStatus =
+                await Navigation.ShowModalPopupAsync<CheckInWithoutSpaceNumberViewModel, NoSpaceCurbsideCheckInData,
+                    object>(parameter);
 
-        await PostCheckInViewAsync((OrderFulfilmentStatus)orderFulfillmentStatus);
+            await PostCheckInViewAsync((OrderFulfilmentStatus)orderFulfillmentStatus);
+        }
+        catch (AppException ex)
+        {
+            await HandleAppExceptionsAsync(ex, ActiveScreen);
+        }
+        catch (Exception ex)
+        {
+            await ExceptionHandler.HandleExceptionAsync(ex, ScreenName);
+        }
     }
 
     private async Task PostCheckInViewAsync(OrderFulfilmentStatus orderFulfillmentStatus)
