@@ -50,9 +50,9 @@ public class MenuNavigationData
     /// </summary>
     public bool TryGetProperty<T>(string key, out T value)
     {
-        if (TryGetProperty(key, out object mealType) && mealType is T)
+        if (TryGetProperty(key, out object propertyValue) && propertyValue is T)
         {
-            T typedValue = (T)mealType;
+            T typedValue = (T)propertyValue;
             value = typedValue;
             return true;
         }
