@@ -52,8 +52,7 @@ public class MenuNavigationData
     {
         if (TryGetProperty(key, out object propertyValue) && propertyValue is T)
         {
-            T typedValue = (T)propertyValue;
-            value = typedValue;
+            value = (T)propertyValue;
             return true;
         }
 
