@@ -71,11 +71,11 @@ namespace Com.Braintreepayments.Api
                 // Passing the runtime type instead of this class lets a managed subclass get its
                 // own Java callable wrapper created, so overrides of the properties below are
                 // reached from Java.
-                JniObjectReference native__p0 = _members.InstanceMethods.StartCreateInstance(__id, ((object)this).GetType(), null);
+                JniObjectReference __r = _members.InstanceMethods.StartCreateInstance(__id, ((object)this).GetType(), null);
                 // The wrapper takes ownership of the new local reference; FinishCreateInstance
                 // must run only after the handle is set, since it calls the Java constructor on
                 // this bound peer.
-                SetHandle(native__p0.Handle, JniHandleOwnership.TransferLocalRef);
+                SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance(__id, this, null);
             }
         }
