@@ -120,10 +120,10 @@ namespace Lib.Android.Paypal.Com.Magnessdk {
 		{
 			// The Java string is created before the try so that the finally block always has a
 			// handle to delete, even if the call throws.
-			IntPtr native_p0 = JNIEnv.NewString (name);
+			IntPtr native_name = JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_p0);
+				__args [0] = new JniArgumentValue (native_name);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("valueOf.(Ljava/lang/String;)Llib/android/paypal/com/magnessdk/MagnesSource;", __args);
 				// Java's valueOf throws for a name that matches no constant; that surfaces as a
 				// Java exception here.
@@ -131,7 +131,7 @@ namespace Lib.Android.Paypal.Com.Magnessdk {
 			} finally {
 				// Frees the local reference for the argument string; without it repeated calls
 				// could exhaust the JNI local reference table.
-				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_name);
 			}
 		}
 
