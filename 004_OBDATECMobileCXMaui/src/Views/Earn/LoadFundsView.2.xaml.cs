@@ -15,8 +15,8 @@ public partial class LoadFundsView : BaseContentPage
     /// </summary>
     private LoadFundsView @this;
     private ExtendedPicker amountPicker;
-    private Expander paymentMethodExpander;
     private Expander amountExpander;
+    private Expander paymentMethodExpander;
 
     private void InitializeComponent()
     {
@@ -89,7 +89,7 @@ public partial class LoadFundsView : BaseContentPage
 
         sectionsLayout.Children.Add(CreateDivider());
 
-        paymentMethodExpander = new Expander();
+        amountExpander = new Expander();
 
         var amountHeader = new StackLayout
         {
@@ -117,8 +117,8 @@ public partial class LoadFundsView : BaseContentPage
         };
         selectedAmountLabel.SetBinding(Label.TextProperty, new Binding("SelectedReloadAmount"));
         amountHeader.Children.Add(selectedAmountLabel);
-        amountHeader.Children.Add(CreateCaretImage(paymentMethodExpander));
-        paymentMethodExpander.Header = amountHeader;
+        amountHeader.Children.Add(CreateCaretImage(amountExpander));
+        amountExpander.Header = amountHeader;
 
         var amountContent = new VerticalStackLayout
         {
@@ -141,12 +141,12 @@ public partial class LoadFundsView : BaseContentPage
         var defaultAmountTemplate = new DefaultAmountTemplate { root = this };
         BindableLayout.SetItemTemplate(defaultAmountsLayout, new DataTemplate(defaultAmountTemplate.LoadDataTemplate));
         amountContent.Children.Add(defaultAmountsLayout);
-        paymentMethodExpander.Content = amountContent;
-        sectionsLayout.Children.Add(paymentMethodExpander);
+        amountExpander.Content = amountContent;
+        sectionsLayout.Children.Add(amountExpander);
 
         sectionsLayout.Children.Add(CreateDivider());
 
-        amountExpander = new Expander();
+        paymentMethodExpander = new Expander();
 
         var paymentMethodHeader = new StackLayout
         {
@@ -163,8 +163,8 @@ public partial class LoadFundsView : BaseContentPage
             TextColor = GetColor("TextGreyColor"),
             HorizontalOptions = LayoutOptions.StartAndExpand
         });
-        paymentMethodHeader.Children.Add(CreateCaretImage(amountExpander));
-        amountExpander.Header = paymentMethodHeader;
+        paymentMethodHeader.Children.Add(CreateCaretImage(paymentMethodExpander));
+        paymentMethodExpander.Header = paymentMethodHeader;
 
         var paymentMethodContent = new VerticalStackLayout
         {
@@ -186,8 +186,8 @@ public partial class LoadFundsView : BaseContentPage
         var paymentMethodTemplate = new PaymentMethodTemplate { root = this };
         BindableLayout.SetItemTemplate(paymentMethodsLayout, new DataTemplate(paymentMethodTemplate.LoadDataTemplate));
         paymentMethodContent.Children.Add(paymentMethodsLayout);
-        amountExpander.Content = paymentMethodContent;
-        sectionsLayout.Children.Add(amountExpander);
+        paymentMethodExpander.Content = paymentMethodContent;
+        sectionsLayout.Children.Add(paymentMethodExpander);
 
         var bottomDivider = CreateDivider();
         bottomDivider.Margin = new Thickness(0, 0, 0, 16);
