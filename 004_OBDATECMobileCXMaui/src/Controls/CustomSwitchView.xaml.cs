@@ -92,14 +92,14 @@ public partial class CustomSwitchView : ContentView
   async Task ToggleSwitchAsync()
   {
     var trackBounds = parentLayout.GetLayoutBounds(track);
-    var toggledTrackBounds = parentLayout.GetLayoutBounds(thumb);
+    var thumbBounds = parentLayout.GetLayoutBounds(thumb);
 
     // Before Loaded, the state is applied by moving the layout anchor to the 0 or 1 end with no
     // animation. Later toggles only translate the thumb and leave this anchor where it was.
     if (!ShouldAnimate)
     {
       var positionX = IsToggled ? 1.0 : 0.0;
-      parentLayout.SetLayoutBounds(thumb, new Rect(positionX, toggledTrackBounds.Y, toggledTrackBounds.Width, toggledTrackBounds.Height));
+      parentLayout.SetLayoutBounds(thumb, new Rect(positionX, thumbBounds.Y, thumbBounds.Width, thumbBounds.Height));
       toggledTrack.WidthRequest = IsToggled ? trackBounds.Width : 1.0;
       return;
     }
@@ -116,7 +116,7 @@ public partial class CustomSwitchView : ContentView
     {
       // The offset is the track width minus the thumb width: at scale 1.0 that is 42 - 21 = 21 to
       // the right, or -21 to the left when the thumb was laid out at the right end before loading.
-      newRelativeThumbXposition = IsToggled ? trackBounds.Width - toggledTrackBounds.Width : -1 * (trackBounds.Width - toggledTrackBounds.Width);
+      newRelativeThumbXposition = IsToggled ? trackBounds.Width - thumbBounds.Width : -1 * (trackBounds.Width - thumbBounds.Width);
     }
 
 
