@@ -98,7 +98,7 @@ public partial class SliderView : ContentView
         {
             if (!didSliderViewSubscribePropertyChanged)
             {
-                PropertyChanged += SliderValuePropertyChanged;
+                PropertyChanged += SliderView_PropertyChanged;
                 didSliderViewSubscribePropertyChanged = true;
             }
             return;
@@ -137,13 +137,13 @@ public partial class SliderView : ContentView
         referralProgress.WidthRequest = translationValue < 1 ? referralProgress.WidthRequest : translationValue;
     }
 
-    private void SliderValuePropertyChanged(object sender, PropertyChangedEventArgs e)
+    private void SliderView_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
         // The handler detaches itself after the first usable width and clears the flag, so a later
         // call can subscribe again if the width is lost.
         if (e.PropertyName == WidthProperty.PropertyName && HasWidthBeenAllocated(Width))
         {
-            PropertyChanged -= SliderValuePropertyChanged;
+            PropertyChanged -= SliderView_PropertyChanged;
             didSliderViewSubscribePropertyChanged = false;
             CalculatePointerPosition();
         }
