@@ -101,8 +101,8 @@ public partial class TwoColumnsView : ContentView
         foreach (var item in ItemsSource)
         {
             // Row is index / 2 and column is index % 2, so item 3 lands in row 1, column 1.
-            var x = i / numColumns;
-            var y = i % numColumns;
+            var row = i / numColumns;
+            var column = i % numColumns;
             var itemTemplateView = (View)ItemTemplate.CreateContent();
             itemTemplateView.BindingContext = item;
             itemTemplateView.GestureRecognizers.Add(new TapGestureRecognizer
@@ -121,8 +121,8 @@ public partial class TwoColumnsView : ContentView
                 })
             });
 
-            // Grid.Add takes column before row, which is why y comes first.
-            MainGrid.Add(itemTemplateView, y, x);
+            // Grid.Add takes column before row, which is why column comes first.
+            MainGrid.Add(itemTemplateView, column, row);
             i++;
         }
  
