@@ -162,31 +162,31 @@ public partial class CustomEntryView : CustomBaseInputView
 
     private static void OnInputMaskChanged(BindableObject bindable, object oldValue, object newValue)
     {
-        var entry = bindable as CustomEntryView;
+        var entryView = bindable as CustomEntryView;
 
         // A non-empty mask replaces any attached MaskedBehavior with a new one. A null or empty mask
         // removes the attached one.
         if (!string.IsNullOrEmpty(newValue?.ToString()))
         {
-            var oldBehavior = entry.entry.Behaviors.FirstOrDefault(x => x.GetType() == typeof(MaskedBehavior));
+            var oldBehavior = entryView.entry.Behaviors.FirstOrDefault(x => x.GetType() == typeof(MaskedBehavior));
             if (oldBehavior != null)
             {
-                entry.entry.Behaviors.Remove(oldBehavior);
+                entryView.entry.Behaviors.Remove(oldBehavior);
             }
 
             var maskedBehavior = new MaskedBehavior
             {
                 Mask = newValue.ToString()
             };
-            entry.entry.Behaviors.Add(maskedBehavior);
+            entryView.entry.Behaviors.Add(maskedBehavior);
         }
         else
         {
             // This is an exact type match, so subclasses of MaskedBehavior are left attached.
-            var maskedBehavior = entry.entry.Behaviors.FirstOrDefault(x => x.GetType() == typeof(MaskedBehavior)) as MaskedBehavior;
+            var maskedBehavior = entryView.entry.Behaviors.FirstOrDefault(x => x.GetType() == typeof(MaskedBehavior)) as MaskedBehavior;
             if (maskedBehavior != null)
             {
-                entry.entry.Behaviors.Remove(maskedBehavior);
+                entryView.entry.Behaviors.Remove(maskedBehavior);
             }
         }
     }
