@@ -50,7 +50,7 @@ public partial class PickupLocationView : ContentView
             // nothing scrolls.
             var items = this.mainListView.ItemsSource as IEnumerable<PickupLocationCardViewModel>;
 
-            // BHP-17674 Need to scroll to the top of the IOS ListView after authenticating from the location Selected message
+            // Need to scroll to the top of the IOS ListView after authenticating from the location Selected message
             if (this.deviceInfoProvider.IsIOS && items?.Any() == true)
             {
                 // The Any() check above keeps ElementAt(0) from throwing on an empty list.
