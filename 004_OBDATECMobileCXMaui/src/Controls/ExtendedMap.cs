@@ -34,8 +34,7 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
 
             // MapSpan takes degrees, so the coordinates themselves serve as the span here;
             // MapRegion has a private setter and is otherwise refreshed from VisibleRegion.
-            var locationSpan = new MapSpan(new Location(latitude, longitude), latitude, longitude);
-            MapRegion = locationSpan;
+            MapRegion = new MapSpan(new Location(latitude, longitude), latitude, longitude);
 
             var miles = 750;
             MapLocation = new MapLocation
@@ -335,8 +334,7 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
 
             // After every sync the camera recentres on the nearest pin, which replaces any region
             // the user picked.
-            var newRegion = CalculateNewMapLocationForNearestPin();
-            MapLocation = newRegion;
+            MapLocation = CalculateNewMapLocationForNearestPin();
 
             IsBuildingNewPins = false;
         }
@@ -467,7 +465,7 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
                 miles = MapRegion.Radius.Miles;
             }
 
-            var mapLocation = new MapLocation()
+            MapLocation = new MapLocation()
             {
                 Position = selectedPin.Position,
                 MilesRadius = miles,
@@ -476,8 +474,6 @@ namespace OBDATEC.Mobile.CX.Maui.Controls
                 SelectedCustomMapPin = selectedPin,
                 DistanceInMiles = selectedPin.Miles
             };
-
-            MapLocation = mapLocation;
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ public partial class LocationDetailsView : BaseContentPage
         map.MapLocation.Position.Latitude += 0.013;
 
         // MilesRadius is read as miles.
-        MapSpan span = MapSpan.FromCenterAndRadius(map.MapLocation.Position, Distance.FromMiles(map.MapLocation.MilesRadius));
-        map.MoveToRegion(span);
+        map.MoveToRegion(MapSpan.FromCenterAndRadius(map.MapLocation.Position, Distance.FromMiles(map.MapLocation.MilesRadius)));
     }
 
     #endregion
