@@ -12,7 +12,7 @@ public partial class ReceiptView : BaseContentPage
     /// </summary>
     public ReceiptView()
     {
-        // Builds the page's content (in C#: ReceiptView.2.xaml.cs); must run before the page is used.
+        // Builds the page's content (in C#: ReceiptView.Content.cs); must run before the page is used.
         InitializeComponent();
 
         Loaded += ReceiptView_Loaded;
