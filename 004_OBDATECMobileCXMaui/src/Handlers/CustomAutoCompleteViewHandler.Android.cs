@@ -98,10 +98,10 @@ public partial class CustomAutoCompleteViewHandler : ViewHandler<CustomAutoCompl
     }
 
     /// <summary>
-    /// Subscribed to ViewDetachedFromWindow despite its name, so the return type is reapplied when
-    /// the native view leaves the window; both handler and view must still be present.
+    /// Subscribed to ViewDetachedFromWindow, so the return type is reapplied when the native view
+    /// leaves the window; both handler and view must still be present.
     /// </summary>
-    private void OnViewAttachedToWindow(object? sender, View.ViewDetachedFromWindowEventArgs e)
+    private void OnViewDetachedFromWindow(object? sender, View.ViewDetachedFromWindowEventArgs e)
     {
         if (PlatformView is null || VirtualView is null)
         {
@@ -129,7 +129,7 @@ public partial class CustomAutoCompleteViewHandler : ViewHandler<CustomAutoCompl
     protected override void ConnectHandler(AppCompatAutoCompleteTextView platformView)
     {
         base.ConnectHandler(platformView);
-        platformView.ViewDetachedFromWindow += OnViewAttachedToWindow;
+        platformView.ViewDetachedFromWindow += OnViewDetachedFromWindow;
         platformView.TextChanged += OnTextChanged;
         platformView.ItemClick += OnItemClick;
         platformView.EditorAction += OnEditorAction;
@@ -149,7 +149,7 @@ public partial class CustomAutoCompleteViewHandler : ViewHandler<CustomAutoCompl
 
         VirtualView?.UnSubscribeToCollectionChanged(VirtualView.ItemsSource);
 
-        platformView.ViewDetachedFromWindow -= OnViewAttachedToWindow;
+        platformView.ViewDetachedFromWindow -= OnViewDetachedFromWindow;
         platformView.TextChanged -= OnTextChanged;
         platformView.ItemClick -= OnItemClick;
         platformView.EditorAction -= OnEditorAction;
