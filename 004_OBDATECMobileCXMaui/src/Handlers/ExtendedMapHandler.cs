@@ -492,9 +492,9 @@ public class ExtendedMapHandler : MapHandler
             // at any density. The width factor sets the left and right margins and the height
             // factor sets the top margin; a 104 px wide, 200 px tall bitmap gives 15 px sides and
             // an 89 px top.
-            var topPadding = (int)Math.Floor((markerBitmap?.IntrinsicWidth ?? 0) * 0.1442307692307690);
-            var horizontalPadding = (int)Math.Floor((markerBitmap?.IntrinsicHeight ?? 0) * 0.445000000000000);
-            milesTextviewLayoutParams.SetMargins(topPadding, horizontalPadding, topPadding, 0);
+            var horizontalPadding = (int)Math.Floor((markerBitmap?.IntrinsicWidth ?? 0) * 0.1442307692307690);
+            var topPadding = (int)Math.Floor((markerBitmap?.IntrinsicHeight ?? 0) * 0.445000000000000);
+            milesTextviewLayoutParams.SetMargins(horizontalPadding, topPadding, horizontalPadding, 0);
             milesTextView.LayoutParameters = milesTextviewLayoutParams;
             relativeLayout.AddView(milesTextView);
         }
