@@ -197,11 +197,11 @@ FileChooserParams fileChooserParams)
 
                 // The registry hands out the request code. It is kept so it can be unregistered on
                 // Dispose or Disconnect.
-                int resultCode = ExtendedActivityResultCallbackRegistry.RegisterActivityResultCallback(callback);
-                _requestCodes.Add(resultCode);
+                int requestCode = ExtendedActivityResultCallbackRegistry.RegisterActivityResultCallback(callback);
+                _requestCodes.Add(requestCode);
 
                 // Wraps the page's own intent in a system chooser titled with the page's title.
-                activity.StartActivityForResult(Intent.CreateChooser(intent, title), resultCode);
+                activity.StartActivityForResult(Intent.CreateChooser(intent, title), requestCode);
 
                 return true;
             }
@@ -352,8 +352,8 @@ FileChooserParams fileChooserParams)
                     }
 
                     // The code is recorded so it can be unregistered with the others.
-                    int resultCode = ExtendedActivityResultCallbackRegistry.RegisterActivityResultCallback(callback);
-                    _requestCodes.Add(resultCode);
+                    int requestCode = ExtendedActivityResultCallbackRegistry.RegisterActivityResultCallback(callback);
+                    _requestCodes.Add(requestCode);
 
                     //
                     // Navigate to native camera with the intent and read result back
@@ -367,7 +367,7 @@ FileChooserParams fileChooserParams)
 
                     // The result reaches the callback through MainActivity.OnActivityResult under
                     // this request code.
-                    activity.StartActivityForResult(cameraIntent, resultCode);
+                    activity.StartActivityForResult(cameraIntent, requestCode);
                 }
                 catch (Exception)
                 {
