@@ -74,7 +74,7 @@ public class ExtendedDatePickerHandler : DatePickerHandler
             pickerDialog.Show();
 
             var positiveButton = pickerDialog.GetButton(Convert.ToInt32(DialogButtonType.Positive));
-            var negativeButton = (TextView)pickerDialog.GetButton(Convert.ToInt32(DialogButtonType.Negative));
+            var negativeButton = pickerDialog.GetButton(Convert.ToInt32(DialogButtonType.Negative));
 
             var buttonColor = Control.GetResource<Color>(nameof(ExtendedResources.TextGreyColor)).ToPlatform();
             var backgroundColor = Control.GetResource<Color>(nameof(ExtendedResources.CreamColor)).ToPlatform();

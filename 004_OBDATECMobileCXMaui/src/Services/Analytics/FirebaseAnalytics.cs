@@ -630,7 +630,7 @@ public class FirebaseAnalytics : IFirebaseAnalytics
             recipeViewModel.DisplayParentRecipeName,
             recipeViewModel.RecipeInfo.CategoryName,
             recipeViewModel.Name,
-            ((PresentableObject)recipeViewModel.RecipeInfo).Id,
+            recipeViewModel.RecipeInfo.Id,
             recipeViewModel.RecipeTypeId,
             recipeViewModel.Price,
             recipeViewModel.Quantity);

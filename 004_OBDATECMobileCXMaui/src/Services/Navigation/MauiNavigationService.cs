@@ -417,7 +417,7 @@ public class MauiNavigationService : INavigationService
 
     public void ResetCurrentTab()
     {
-        var section = Shell.Current.CurrentItem.CurrentItem as ShellSection;
+        var section = Shell.Current.CurrentItem.CurrentItem;
         ResetToRoot(section);
     }
 

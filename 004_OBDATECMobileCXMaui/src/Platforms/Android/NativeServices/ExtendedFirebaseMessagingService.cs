@@ -253,7 +253,7 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Android.NativeServices
                 var pendingIntent = global::Android.App.PendingIntent.GetActivity(this, 0, intent, flags);
 
                 Notification notif = BuildPushForIntent(notificationTitle, messageBody, pendingIntent);
-                var notificationManager = (NotificationManager)((Context)this).GetSystemService(Context.NotificationService);
+                var notificationManager = (NotificationManager)this.GetSystemService(Context.NotificationService);
                 // The fixed id 1 means each new push replaces the previous notification; at most
                 // one is shown.
                 notificationManager.Notify(1, notif);
