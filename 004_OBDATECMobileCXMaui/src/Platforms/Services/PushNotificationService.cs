@@ -20,6 +20,7 @@ using OBDATEC.Mobile.CX.Maui.Platforms.Android.Models;
 using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Message;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Permission;
+using OBDATEC.Mobile.CX.Maui.Utilities;
 using Platform = Microsoft.Maui.ApplicationModel.Platform;
 using Color = Android.Graphics.Color;
 using PermissionStatus = Microsoft.Maui.ApplicationModel.PermissionStatus;
@@ -142,8 +143,8 @@ public class PushNotificationService : BasePushNotificationService
 				string[] permissions = { global::Android.Manifest.Permission.PostNotifications };
 				messengerProvider.Subscribe<PermissionRequestCompleteMessage>(this, OnPermissionRequestComplete);
 				pushPermissionRequestCompleteTcs = new TaskCompletionSource<bool>();
-				// 1001 must match the request code checked in OnPermissionRequestComplete.
-				AndroidXCore.RequestPermissions(Platform.CurrentActivity, permissions, 1001);
+				// The request code must match the one checked in OnPermissionRequestComplete.
+				AndroidXCore.RequestPermissions(Platform.CurrentActivity, permissions, Constants.AndroidPushPermissionRequestCode);
 				return await pushPermissionRequestCompleteTcs.Task;
 			}
 
@@ -158,7 +159,7 @@ public class PushNotificationService : BasePushNotificationService
 		// Unsubscribes on the first message even if its code differs, so a result for a different
 		// code leaves the task never completed.
 		messengerProvider.Unsubscribe<PermissionRequestCompleteMessage>(this);
-		if (args.RequestResult.PermissionRequestCode == 1001)
+		if (args.RequestResult.PermissionRequestCode == Constants.AndroidPushPermissionRequestCode)
 		{
 			pushPermissionRequestCompleteTcs.SetResult(args.RequestResult.IsGranted);
 		}
