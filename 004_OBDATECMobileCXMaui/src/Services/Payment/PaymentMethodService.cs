@@ -431,7 +431,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment
                 int limitedPaymentTypeCount = storedCards.GetLimitedPaymentTypeCount(devicePaymentService);
                 // At most three of the limited payment types may be saved; at three, adding is
                 // refused.
-                return limitedPaymentTypeCount < 3;
+                return limitedPaymentTypeCount < Constants.NoOfPaymentMethodAllowed;
             }
         }
 
@@ -492,7 +492,7 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Payment
             // gives 225, which is skipped.
             if (paymentPreference.ReloadPaymentType.HasValue &&
                 giftCard.Balance < (decimal)paymentPreference.AutoReload.MinimumBalance &&
-                giftCard.Balance + (decimal)paymentPreference.AutoReload.ReloadAmount < 220M)
+                giftCard.Balance + (decimal)paymentPreference.AutoReload.ReloadAmount < Constants.MaxGiftCardBalance)
             {
                 try
                 {
