@@ -201,8 +201,7 @@ namespace OBDATEC.Mobile.CX.Maui.Extensions
             // names.
             var mapperConfig = new MapperConfiguration(cfg => cfg.CreateMap<VelteLix.RadarAddress, RadarAddress>());
             var mapper = mapperConfig.CreateMapper();
-            var returnDto = mapper.Map<VelteLix.RadarAddress, RadarAddress>(sdkAddress, new RadarAddress());
-            return returnDto;
+            return mapper.Map<VelteLix.RadarAddress, RadarAddress>(sdkAddress, new RadarAddress());
         }
     }
 }

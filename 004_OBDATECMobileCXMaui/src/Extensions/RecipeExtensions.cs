@@ -150,10 +150,8 @@ public static class RecipeExtensions
         if (childRecipesInfo?.Any() != true)
             return null;
 
-        ExpandedOrderRecipeInfo? alaCarteRecipeInfo = childRecipesInfo?
+        return childRecipesInfo?
                .FirstOrDefault(x => x.IsAlaCarteRecipe());
-
-        return alaCarteRecipeInfo;
     }
 
     public static bool HasSide(this ExpandedOrderRecipeInfo recipe)

@@ -187,8 +187,7 @@ public class LocationPermissionProvider : BaseLocationPermissionsProvider
 		}
 
 		IsCurrentlyRequestingPermissions = false;
-		var locationPermission = await GetLocationPermissionStatuses();
-		return locationPermission;
+		return await GetLocationPermissionStatuses();
 	}
 
 	/// <summary>

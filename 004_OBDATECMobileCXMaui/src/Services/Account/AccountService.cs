@@ -1816,8 +1816,7 @@ public class AccountService : BaseService, IAccountService
 
         try
         {
-            var response = await accountApi.GetReferralCodeAsync().ConfigureAwait(false);
-            return response;
+            return await accountApi.GetReferralCodeAsync().ConfigureAwait(false);
         }
         catch (Exception ex)
         {

@@ -459,8 +459,7 @@ public class LocationsService : BaseService, ILocationsService
 
         try
         {
-            var geoCoordinates = await locationApi.GetGeoCoordinates().ConfigureAwait(false);
-            return geoCoordinates;
+            return await locationApi.GetGeoCoordinates().ConfigureAwait(false);
         }
         catch (Exception e)
         {

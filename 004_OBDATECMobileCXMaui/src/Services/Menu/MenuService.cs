@@ -249,8 +249,7 @@ public class MenuService : BaseService, IMenuService
         string concatenatedModifierIds = string.Join(",", modifierIds);
         try
         {
-            List<OrderModifierBasicInfo> recipes = await menuApi.GetModifiersById(concatenatedModifierIds).ConfigureAwait(false);
-            return recipes;
+            return await menuApi.GetModifiersById(concatenatedModifierIds).ConfigureAwait(false);
         }
         catch (Exception ex)
         {

@@ -174,11 +174,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Offers
 
         private async Task<List<Offer>> GetMyOffersLocalAsync(bool includeRedeemed)
         {
-            var offers = await LocalCache.GetOrFetchObjectAsync(
+            return await LocalCache.GetOrFetchObjectAsync(
                 GetOffersCacheKey(includeRedeemed),
                 () => Task.FromResult(new List<Offer>())).ConfigureAwait(false);
-
-            return offers;
         }
 
         private async Task<List<Offer>> GetMyOffersRemoteAsync(bool includeRedeemed)
@@ -284,21 +282,17 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Offers
         public async Task<Offer> GetOfferWithCouponFromCacheAsync(string couponCode)
         {
             var key = OfferWithCouponCodeKey(couponCode);
-            var offer = await LocalCache.GetOrFetchObjectAsync(
+            return await LocalCache.GetOrFetchObjectAsync(
                 key,
                 () => Task.FromResult<Offer>(null)).ConfigureAwait(false);
-
-            return offer;
         }
 
         public async Task<Offer> GetOfferWithIdFromCacheAsync(int offerId)
         {
             var key = OfferWithIdKey(offerId);
-            var offer = await LocalCache.GetOrFetchObjectAsync(
+            return await LocalCache.GetOrFetchObjectAsync(
                 key,
                 () => Task.FromResult<Offer>(null)).ConfigureAwait(false);
-
-            return offer;
         }
 
 
@@ -408,11 +402,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Offers
 
         private async Task<PhysicalCouponSettings> GetPhysicalCouponSettingsLocalAsync()
         {
-            var setting = await LocalCache.GetOrFetchObjectAsync(
+            return await LocalCache.GetOrFetchObjectAsync(
                 "physicalcouponsettings",
                 () => Task.FromResult<PhysicalCouponSettings>(null)).ConfigureAwait(false);
-
-            return setting;
         }
     }
 }

@@ -96,14 +96,12 @@ namespace OBDATEC.Mobile.CX.Maui.Services.VirtualGiftCard
 			{
 				if (fromCache)
 				{
-				var cachedResults = await LocalCache.GetOrFetchObjectAsync(VirtualGiftCardFeatureConfigurationCacheKey, () => Task.FromResult(new FeatureConfiguration()))
+					result = await LocalCache.GetOrFetchObjectAsync(VirtualGiftCardFeatureConfigurationCacheKey, () => Task.FromResult(new FeatureConfiguration()))
 						.ConfigureAwait(false);
-					result = cachedResults;
 				}
 				else
 				{
-					var featureConfiguration = await virtualGiftCardApi.GetFeatureConfigurationAsync().ConfigureAwait(false);
-					result = featureConfiguration;
+					result = await virtualGiftCardApi.GetFeatureConfigurationAsync().ConfigureAwait(false);
 				}
 
 				// Card image URLs from the API are joined to the app's image base URL, so each Url

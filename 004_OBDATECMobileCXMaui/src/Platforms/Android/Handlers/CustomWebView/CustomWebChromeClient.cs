@@ -234,8 +234,7 @@ FileChooserParams fileChooserParams)
         /// </summary>
         protected virtual Java.Lang.Object ParseResult(Result resultCode, Intent data)
         {
-            var returnValues = FileChooserParams.ParseResult((int)resultCode, data);
-            return returnValues;
+            return FileChooserParams.ParseResult((int)resultCode, data);
         }
 
         private void SetContext(IWebViewHandler handler)
