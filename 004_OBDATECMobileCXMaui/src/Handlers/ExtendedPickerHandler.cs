@@ -107,7 +107,6 @@ namespace OBDATEC.Mobile.CX.Maui.Handlers
 			if ((int) Build.VERSION.SdkInt <= 28)
 			{
 				// Android 10 and higher don't support this, the customization attributes have been removed
-				// https://issuetracker.google.com/issues/140527871
 				// https://android-developers.googleblog.com/2019/12/new-dialpicker-and-colorpicker-widgets.html
 
 				// Hacky way to get orange Selection highlight
