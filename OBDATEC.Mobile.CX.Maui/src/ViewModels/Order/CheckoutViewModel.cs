@@ -1116,7 +1116,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                 var paymentType = this.ShoppingCart.PaymentMethod.Type.GetPaymentType();
                 // A token or id kept in the payment method's metadata is used first; only when it
                 // is blank is the PayPal provider asked for one.
-                var paymentTokenOrId = (string)(this.ShoppingCart?.PaymentMethod?.Metadata as OrderPaymentInfoInternal)?.PaymentTokenOrId;
+                var paymentTokenOrId = (this.ShoppingCart?.PaymentMethod?.Metadata as OrderPaymentInfoInternal)?.PaymentTokenOrId;
                 if (string.IsNullOrWhiteSpace(paymentTokenOrId))
                 {
                     paymentTokenOrId = await this.payPalPaymentProvider.GetClientMetadataIdAsync(paymentType);

@@ -534,7 +534,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
                     // The earlier order's details come back inside the service error whose code
                     // matches the idempotency error. If that entry is absent or its value does not
                     // deserialize, nothing is shown and the button is simply re-enabled.
-                    var validateResponse = aex.ServiceErrors?.FirstOrDefault(s => s.Code == (int) ServiceErrorCode.IdempotencyKeyUsedAlready)?.Value;
+                    var validateResponse = aex.ServiceErrors?.FirstOrDefault(s => s.Code == ServiceErrorCode.IdempotencyKeyUsedAlready)?.Value;
 
                     if (validateResponse != null &&
                         JsonUtility.TryDeserializeObject(validateResponse.ToString(), out ValidateResponse validateResponseData))
