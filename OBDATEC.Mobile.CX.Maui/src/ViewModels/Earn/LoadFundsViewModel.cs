@@ -13,6 +13,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Cache;
 using OBDATEC.Mobile.CX.Maui.Services.Payment;
 using OBDATEC.Mobile.CX.Maui.Services.Platform;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Message;
+using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Base;
 
 namespace OBDATEC.Mobile.CX.Maui.ViewModels.Earn;
@@ -114,7 +115,7 @@ public partial class LoadFundsViewModel : BaseViewModel
             // loaded balance at or under 220. A balance of 180 gives $15 to $40, a balance of 0
             // gives $15 to $220, and a balance above 205 leaves the list empty.
             OtherLoadAmounts = Enumerable.Range(15, 220)
-                .Where(x => x % 5 == 0 && x + userGiftCard.Balance <= 220)
+                .Where(x => x % 5 == 0 && x + userGiftCard.Balance <= Constants.MaxGiftCardBalance)
                 .Select(y => ((decimal)y).FormatAsCurrencyWithoutDecimals())
                 .ToList();
         }
@@ -178,7 +179,7 @@ public partial class LoadFundsViewModel : BaseViewModel
     {
         // At three or more limited payment types, an alert is shown and no navigation happens. A
         // null list compares as false and proceeds.
-        if (AvailablePaymentMethods?.ToList()?.GetLimitedPaymentTypeCount(devicePaymentService) >= 3)
+        if (AvailablePaymentMethods?.ToList()?.GetLimitedPaymentTypeCount(devicePaymentService) >= Constants.NoOfPaymentMethodAllowed)
         {
             await Dialog.ShowAlertAsync([new DialogButtonItem() { Title = AppStrings.OkGotIt }], 
                          AppStrings.UnableToSavePaymentMethodHeading, AppStrings.UnableToSavePaymentMethodMessage);

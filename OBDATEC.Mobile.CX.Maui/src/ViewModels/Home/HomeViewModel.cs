@@ -670,7 +670,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
             // straight and curly apostrophes, hyphens and whitespace.
             DialogButtonItem dialogButtonItem = await Dialog.ShowAlertAsync(new List<IDialogItem>
             {
-                new DialogTextBoxItem { LabelText = AppStrings.NameYourOrderText, MaxLength=24, Validations = new List<IValidationRule<string>> {
+                new DialogTextBoxItem { LabelText = AppStrings.NameYourOrderText, MaxLength=Constants.FavoriteNameMaxChar, Validations = new List<IValidationRule<string>> {
                     new IsNotNullOrEmptyRule<string> { ValidationMessage = AppStrings.EnterValidFavoriteName },
                     new RegexRule(new Regex("(^$)|^[a-zA-Z0-9Àÿs.‘'’\\-\\s\\u00C0-\\u017F]{0,24}$"), AppStrings.EnterValidFavoriteName),
                 }},
@@ -690,7 +690,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
                     await this.SetIsBusyAsync(true);
                     // At most 12 favorites: with 12 already saved, the alert shows and nothing is
                     // saved.
-                    if ((await this.favoritesService.GetFavoriteMealsAsync(false))?.Count >= 12)
+                    if ((await this.favoritesService.GetFavoriteMealsAsync(false))?.Count >= Constants.MaxFavoriteOrders)
                     {
                         await ShowAlertAsync(AppStrings.SaveFavoriteLargeOrderTitle, AppStrings.SaveFavoriteLargeOrderMessage, true, new DialogButtonItem { Title = AppStrings.OkGotItButton });
                         return;

@@ -11,6 +11,7 @@ using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Analytics;
 using OBDATEC.Mobile.CX.Maui.Services.Location;
 using OBDATEC.Mobile.CX.Maui.Services.Providers.Dialog;
+using OBDATEC.Mobile.CX.Maui.Utilities;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Order;
 using OBDATEC.Mobile.CX.Maui.Validations;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Menu;
@@ -375,7 +376,7 @@ public partial class DeliveryDetailsViewModel : BaseOrderViewModel
         var dialogTextBoxItem = new DialogTextBoxItem
         {
             LabelText = AppStrings.LocationNameText,
-            MaxLength = 24,
+            MaxLength = Constants.FavoriteNameMaxChar,
             Validations = new List<IValidationRule<string>>
             {
                 new IsNotNullOrEmptyRule<string>()

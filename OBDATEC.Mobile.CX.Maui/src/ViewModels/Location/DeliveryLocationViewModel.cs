@@ -450,7 +450,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
                     {
                         // MaxLength is 24 to match the {0,24} length in the regex below.
                         LabelText = AppStrings.LocationNameText,
-                        MaxLength = 24,
+                        MaxLength = Constants.FavoriteNameMaxChar,
                         Validations = new List<IValidationRule<string>>
                         {
                             new IsNotNullOrEmptyRule<string>

@@ -98,7 +98,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
 
             // Screens 670 pixels tall or less use the compact layout, which is also pushed to the
             // pickup list.
-            ShouldRenderScreenInSmallMode = display.Height <= 670;
+            ShouldRenderScreenInSmallMode = display.Height <= Constants.SmallDevicePixelHeightThreshold;
             PickupModeViewModel.ShouldRenderScreenInSmallMode = ShouldRenderScreenInSmallMode;
 
             // On first show no option is selected, so the initial tab is selected; on return the

@@ -874,7 +874,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
                 // The dialog returns values keyed by this label, so the lookup below must use the
                 // same string.
                 LabelText = AppStrings.NameYourOrderText,
-                MaxLength = 24,
+                MaxLength = Constants.FavoriteNameMaxChar,
                 Validations = new List<IValidationRule<string>>
                 {
                     new IsNotNullOrEmptyRule<string> { ValidationMessage = AppStrings.EnterValidFavoriteName },
@@ -902,7 +902,7 @@ public partial class MyOrderViewModel : BaseOrderViewModel
 
                 // The limit of 12 saved favourites is checked against a fresh list. This return
                 // leaves the busy indicator to ShowAlertAsync, which clears it.
-                if (favorites?.Count >= 12)
+                if (favorites?.Count >= Constants.MaxFavoriteOrders)
                 {
                     await ShowAlertAsync(AppStrings.SaveFavoriteLargeOrderTitle, AppStrings.SaveFavoriteLargeOrderMessage,
                         true,

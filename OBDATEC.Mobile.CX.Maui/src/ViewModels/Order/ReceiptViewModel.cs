@@ -327,7 +327,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
                     new DialogTextBoxItem
                     {
                         LabelText = AppStrings.NameYourOrderText,
-                        MaxLength= 24,
+                        MaxLength= Constants.FavoriteNameMaxChar,
                         Validations = new List<IValidationRule<string>>
                         {
                             new IsNotNullOrEmptyRule<string> { ValidationMessage = AppStrings.EnterValidFavoriteName },
