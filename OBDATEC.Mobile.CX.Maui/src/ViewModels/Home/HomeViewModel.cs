@@ -457,7 +457,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
     /// </summary>
     private MealContext CreateMealContext(ParentRecipeInfo parentRecipeInfo, int? categoryId, int? parentRecipeId)
     {
-        var mealContext = new MealContext
+        return new MealContext
         {
             Location = ShoppingCart.PickupLocation,
             CategoryId = categoryId ?? -1,
@@ -467,8 +467,6 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
             UseMealBuilder = parentRecipeInfo.UseMealBuilder,
             CustomizationFor = CustomizationFor.Add
         };
-
-        return mealContext;
     }
 
     /// <summary>

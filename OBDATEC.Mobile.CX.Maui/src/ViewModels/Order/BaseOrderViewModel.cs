@@ -109,7 +109,7 @@ public abstract class BaseOrderViewModel : BaseViewModel
 
     protected async Task<DialogButtonItem> ShowLTORecipeUnavailableMessageAsync()
     {
-        var dialogItem = await ShowAlertAsync(
+        return await ShowAlertAsync(
             AppStrings.LimitedOfferNotAvailableTitle,
             AppStrings.LimitedOfferNotAvailableMessage,
             true,
@@ -123,7 +123,6 @@ public abstract class BaseOrderViewModel : BaseViewModel
                 ButtonStyle = ButtonStyle.Cancel,
                 IsCancel = true
             });
-        return dialogItem;
     }
 
     protected async Task<bool> IsPushNotificationEnabledAsync()

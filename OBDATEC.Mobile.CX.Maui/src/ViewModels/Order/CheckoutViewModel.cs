@@ -901,12 +901,10 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 
             // The time ranges are filtered against the breakfast items in the cart for this
             // location.
-            var pickupTimeViewModels = pickupTimeRanges
+            return pickupTimeRanges
                 .FilterPickupTimeRageViewModelsForBreakfast(
                     this.ShoppingCart.RecipeViewModels,
                     this.unitLocation);
-
-            return pickupTimeViewModels;
         }
 
         /// <summary>

@@ -337,7 +337,7 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
 
     private CardInfoClient GetCardInfoClient()
     {
-        var cardInfoClient = new CardInfoClient
+        return new CardInfoClient
         {
             Name = NameOnCard.Value,
             ExpirationDate = ExpirationDate.Value.ToCreditCardExpirationDate() ?? DateTime.Now,
@@ -345,8 +345,6 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
             Cvv = Cvv.Value,
             Number = CardNumber.Value,
         };
-
-        return cardInfoClient;
     }
     
     public override void ApplyQueryAttributes(IDictionary<string, object> query)
@@ -376,7 +374,7 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
     {
         // For PayPal, the token value is the authorization code and the fraud session id also
         // serves as the token-or-id. Nothing is saved to the account.
-        OrderPaymentInfoInternal metadata = new()
+        return new()
         {
             PaypalAuthorizationCode = token.Token,
             PaymentTokenOrId = token.FraudDataCollectorSessionId,
@@ -387,15 +385,13 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
             SavePayment = false,
             IsDefault = false
         };
-        
-        return metadata;
     }
     
     private OrderPaymentInfoInternal GetOrderPaymentInfoInternal(PaymentToken token, CardInfoClient cardInfoClient)
     {
         // The entered card details are kept in Metadata so PopulateFields can refill the form when
         // the shopper comes back. Guest cards are never saved or made default.
-        OrderPaymentInfoInternal metadata = new()
+        return new()
         {
             CardLastFourDigits = token.CardLastFour,
             PaymentTokenOrId = token.Token,
@@ -409,8 +405,6 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
             IsDefault = false,
             Metadata = cardInfoClient
         };
-        
-        return metadata;
     }
     
     private void AddValidations()

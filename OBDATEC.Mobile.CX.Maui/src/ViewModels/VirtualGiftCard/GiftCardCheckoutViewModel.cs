@@ -215,7 +215,7 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
 
     private PurchaseRequest GetPurchaseRequest(OrderPaymentInfo orderPaymentInfo, IGiftShoppingCartService virtualGiftCardData)
     {
-        var purchaseRequest = new PurchaseRequest
+        return new PurchaseRequest
         {
             Amount = Total,
             PaymentInfo = orderPaymentInfo,
@@ -233,8 +233,6 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
             SendDateTimeUtc = sendDateTimeUtc,
             SendDateTimeZoneId = sendDateTimeZoneId
         };
-
-        return purchaseRequest;
     }
 
     private async Task<string> GetSessionIdForCollectingFraudDataAsync(OrderPaymentInfo orderPaymentInfo)

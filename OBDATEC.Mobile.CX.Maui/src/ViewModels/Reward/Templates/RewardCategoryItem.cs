@@ -36,9 +36,7 @@ public partial class RewardCategoryItem : BaseItemViewModel
             return Rewards;
         }
 
-        var items = Rewards.Where(x => x.RewardType == rewardType);
-
-        return items;
+        return Rewards.Where(x => x.RewardType == rewardType);
     }
 
     public bool HasRewardsForType(RewardType rewardType)
