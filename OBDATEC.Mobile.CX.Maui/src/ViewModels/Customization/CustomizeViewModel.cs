@@ -77,8 +77,6 @@ public partial class CustomizeViewModel : BaseMealViewModel
 
     public override Task DisappearAsync()
     {
-        var recipeViewModel = RecipeViewModel;
-
         return base.DisappearAsync();
     }
 

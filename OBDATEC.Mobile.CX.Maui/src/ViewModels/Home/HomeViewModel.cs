@@ -1618,8 +1618,7 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
     public bool IsValidNearByLocation()
     {
         var isLocationOrderable = true;
-        var shoppingCart = this.ShoppingCart;
-        if (!shoppingCart.IsEmptyStatus)
+        if (!this.ShoppingCart.IsEmptyStatus)
         {
             return isLocationOrderable;
         }

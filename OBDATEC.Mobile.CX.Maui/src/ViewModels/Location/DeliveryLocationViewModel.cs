@@ -485,9 +485,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Location
 
                     ((ExpandedDeliveryAddress)address.DeliveryAddress).Title = favoriteName;
 
-                    var formattedData = address.DeliveryAddress;
-
-                    var id = await accountService.SaveDeliveryAddressAsync(formattedData);
+                    var id = await accountService.SaveDeliveryAddressAsync(address.DeliveryAddress);
                     address.DeliveryAddress.Id = id;
                     address.Id = id;
                     // A returned id greater than zero is what marks the save as successful. Zero

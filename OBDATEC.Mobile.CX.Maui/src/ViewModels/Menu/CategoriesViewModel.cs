@@ -154,8 +154,7 @@ public partial class CategoriesViewModel : BaseMenuViewModel
         await base.LoadDataAsync(fromCache);
         
         // -1 is passed as the location id when no location is set.
-        var parentRecipeInfos = await this.LocationsService.GetSearchRecipesAsync(fromCache, UnitLocationService?.Id ?? -1);
-        this.parentRecipeInfos = parentRecipeInfos;
+        this.parentRecipeInfos = await this.LocationsService.GetSearchRecipesAsync(fromCache, UnitLocationService?.Id ?? -1);
     }
 
     [RelayCommand]

@@ -88,8 +88,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Confirming
                 ((OrderRequest)request).PickupDateTimeUtc = pickupTime.StartTimeUtc;
                 ((OrderRequest)request).CustomerInfo = customerInfo;
 
-                var response = await orderService.SubmitAsync(request);
-                var userOrderInfo = response;
+                var userOrderInfo = await orderService.SubmitAsync(request);
 
                 // A missing response or a non-positive order number is treated as not placed:
                 // nothing is cached or cleared and the popup stays without navigating.
@@ -97,8 +96,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.ModalPopups.Confirming
                 {
                     userOrderInfo.IsRootView = true;
                     await SaveOrderStatusInCacheAsync(userOrderInfo);
-                    List<MealRecipe> recipe = meal.Recipes;
-                    var useRewardInOrder = recipe.Where(x => x.UseReward);
+                    var useRewardInOrder = meal.Recipes.Where(x => x.UseReward);
                     if (useRewardInOrder?.Any() == true)
                     {
                         var rewardItemCount = (await RewardsService.GetMyPointsRewardsItemsAsync(true))?.Items?.Count;
