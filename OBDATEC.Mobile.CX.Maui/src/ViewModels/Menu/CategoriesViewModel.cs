@@ -114,9 +114,9 @@ public partial class CategoriesViewModel : BaseMenuViewModel
         object mealContextObject = null;
         object clientIdForReplaceRecipe = null;
 
-        if (query?.TryGetValue("UnitLocationService", out object value1) == true)
+        if (query?.TryGetValue("UnitLocationService", out object unitLocationServiceObject) == true)
         {
-            await SetLocationAsync(value1 as IUnitLocationService);
+            await SetLocationAsync(unitLocationServiceObject as IUnitLocationService);
         }
 
         if (query?.TryGetValue("PickupTypeViewModel", out pickupTypeViewModel) == true)

@@ -133,21 +133,21 @@ public partial class MyOrderViewModel : BaseOrderViewModel
     /// </summary>
     public override async void ApplyQueryAttributes(IDictionary<string, object> query)
     {
-        if (query?.TryGetValue("MealContext", out var arg) ?? false)
+        if (query?.TryGetValue("MealContext", out var mealContextObject) ?? false)
         {
-            context = arg as MealContext;
+            context = mealContextObject as MealContext;
         }
 
-        if (query?.TryGetValue("UnitLocationService", out var arg2) ?? false)
+        if (query?.TryGetValue("UnitLocationService", out var unitLocationServiceObject) ?? false)
         {
-            unitLocation = arg2 as IUnitLocationService;
+            unitLocation = unitLocationServiceObject as IUnitLocationService;
 
             await ShoppingCart.SaveLocationAsync(unitLocation);
         }
 
-        if (query?.TryGetValue("PickupTypeViewModel", out var arg3) ?? false)
+        if (query?.TryGetValue("PickupTypeViewModel", out var pickupTypeViewModelObject) ?? false)
         {
-            var pickupTypeViewModel = arg3 as PickupTypeViewModel;
+            var pickupTypeViewModel = pickupTypeViewModelObject as PickupTypeViewModel;
             await ShoppingCart.SavePickupTypeAsync(pickupTypeViewModel);
         }
 

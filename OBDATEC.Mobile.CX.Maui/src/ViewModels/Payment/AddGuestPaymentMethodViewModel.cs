@@ -351,13 +351,13 @@ public partial class AddGuestPaymentMethodViewModel : BaseViewModel, IMyPaymentM
     {
         // Both contexts are read before the query is cleared. Clearing it keeps the same values
         // from being applied again, and the base class gets the emptied dictionary.
-        if (query != null && query.TryGetValue("PickupTimeContext", out var contextServiceArgument1))
+        if (query != null && query.TryGetValue("PickupTimeContext", out var pickupTimeContextObject))
         {
-            pickupTimeContext = contextServiceArgument1 as PickupTimeContext;
+            pickupTimeContext = pickupTimeContextObject as PickupTimeContext;
         }
-        if (query != null && query.TryGetValue("PaymentMethodsContext", out var contextServiceArgument))
+        if (query != null && query.TryGetValue("PaymentMethodsContext", out var paymentMethodsContextObject))
         {
-            paymentMethodsContext = contextServiceArgument as PaymentMethodsContext;
+            paymentMethodsContext = paymentMethodsContextObject as PaymentMethodsContext;
             // Edit mode is decided only by the payment methods context's add/edit type.
             ForEdit = paymentMethodsContext.AddEditType == AddPaymentMethodType.Edit;
         }

@@ -296,15 +296,15 @@ public partial class MyRewardsViewModel : BaseRewardTabViewModel
             mealContext.MainRecipeInfo = mainRecipeInfo;
             mealContext.RecipeId = mainRecipeInfo.Id;
 
-            var newMainFlow = new Maui.ViewModels.Customization.Core.RecipeViewModel(mealContext.MainRecipeInfo,
+            var mainRecipeViewModel = new Maui.ViewModels.Customization.Core.RecipeViewModel(mealContext.MainRecipeInfo,
                                 mealContext.ExpandedOrderRecipes,
                                 mealContext.RewardItemUniqueId,
                                 isBuildWithDefaultItems: true,
                                 useMealBuilder: mealContext.UseMealBuilder);
 
-            mealContext.MainRecipeViewModel = newMainFlow;
+            mealContext.MainRecipeViewModel = mainRecipeViewModel;
 
-            await ShoppingCart.SaveUserMealAsync(newMainFlow, mealContext?.Location?.Id ?? -1);
+            await ShoppingCart.SaveUserMealAsync(mainRecipeViewModel, mealContext?.Location?.Id ?? -1);
 
             await SetIsBusyAsync(false);
         }

@@ -67,11 +67,11 @@ public partial class GiftCardContactUsViewModel : BaseViewModel
     public override void ApplyQueryAttributes(IDictionary<string, object> query)
     {
         if (query != null && query.TryGetValue(nameof(GiftShoppingCartService), out var servie)
-           && servie is IGiftShoppingCartService gavitShoppingCart)
+           && servie is IGiftShoppingCartService giftShoppingCartService)
         {
-            if (gavitShoppingCart != null)
+            if (giftShoppingCartService != null)
             {
-                giftShoppingCart = gavitShoppingCart;
+                giftShoppingCart = giftShoppingCartService;
             }
 
             // Clearing the dictionary stops the same cart from being applied again on later
