@@ -559,10 +559,10 @@ public partial class DeliveryDetailsViewModel : BaseOrderViewModel
         {
             // Instructions are compared case-insensitively and phone numbers exactly. If either
             // differs, the recent entry is updated with false for favorite.
-            bool updateFavorite = recentAddress.Instructions.ToLower() == locationViewContext.DeliveryAddress.Instructions.ToLower() &&
+            bool detailsUnchanged = recentAddress.Instructions.ToLower() == locationViewContext.DeliveryAddress.Instructions.ToLower() &&
                 recentAddress.PhoneNumber == locationViewContext.DeliveryAddress.PhoneNumber;
 
-            if (!updateFavorite)
+            if (!detailsUnchanged)
             {
                 await accountService.UpdateRecentDeliveryAddressFavoriteAsync(recentAddress, false);
             }
@@ -576,10 +576,10 @@ public partial class DeliveryDetailsViewModel : BaseOrderViewModel
 
         if (recentAddress != null)
         {
-            bool updateFavorite = recentAddress.Instructions.ToLower() == locationViewContext.DeliveryAddress.Instructions.ToLower() &&
+            bool detailsUnchanged = recentAddress.Instructions.ToLower() == locationViewContext.DeliveryAddress.Instructions.ToLower() &&
                 recentAddress.PhoneNumber == locationViewContext.DeliveryAddress.PhoneNumber;
 
-            if (!updateFavorite)
+            if (!detailsUnchanged)
             {
                 await accountService.UpdateRecentDeliveryAddressFavoriteAsync(recentAddress, false);
             }

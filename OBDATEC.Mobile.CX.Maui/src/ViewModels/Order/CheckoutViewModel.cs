@@ -364,16 +364,16 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
         /// </summary>
         private async Task<bool> ShowErrorMessageOnPageLoadAsync()
         {
-            var showError = true;
-            showError = await ShowExpiredCardMessageAsync();
+            var canContinue = true;
+            canContinue = await ShowExpiredCardMessageAsync();
 
-            if (!showError)
+            if (!canContinue)
             {
-                return showError;
+                return canContinue;
             }
 
-            showError = await ShowInsufficientGiftCardFundsMessageAsync();
-            return showError;
+            canContinue = await ShowInsufficientGiftCardFundsMessageAsync();
+            return canContinue;
         }
 
         private async Task<bool> ShowExpiredCardMessageAsync()

@@ -1508,13 +1508,13 @@ public partial class MyOrderViewModel : BaseOrderViewModel
             return true;
         }
 
-        // Despite its name, the flag is true when exactly one item is missing, which picks the
+        // The flag is true when exactly one item is missing, which picks the
         // singular wording.
-        var isValuePlural = unavailableItems?.Count == 1;
-        var joinedValues = isValuePlural ? 
+        var isValueSingular = unavailableItems?.Count == 1;
+        var joinedValues = isValueSingular ? 
             unavailableItems?.FirstOrDefault() : 
             string.Join(", ", unavailableItems);
-        var pluralOrNot = isValuePlural ? AppStrings.IsNotAvailable : AppStrings.AreNotAvailable;
+        var pluralOrNot = isValueSingular ? AppStrings.IsNotAvailable : AppStrings.AreNotAvailable;
         var message = joinedValues + " " + pluralOrNot;
         var result = await ShowAlertAsync(message, AppStrings.RegionalModifierMessage, true,
             new DialogButtonItem
@@ -1576,11 +1576,11 @@ public partial class MyOrderViewModel : BaseOrderViewModel
             return true;
         }
 
-        var isValuePlural = unavailableItems?.Count == 1;
-        var joinedValues = isValuePlural ?
+        var isValueSingular = unavailableItems?.Count == 1;
+        var joinedValues = isValueSingular ?
             unavailableItems?.FirstOrDefault() :
             string.Join(", ", unavailableItems);
-        var pluralOrNot = isValuePlural ? AppStrings.IsNotAvailable : AppStrings.AreNotAvailable;
+        var pluralOrNot = isValueSingular ? AppStrings.IsNotAvailable : AppStrings.AreNotAvailable;
         var message = joinedValues + " " + pluralOrNot;
         var result = await ShowAlertAsync(message, AppStrings.RegionalModifierMessage, true,
             new DialogButtonItem
@@ -1642,11 +1642,11 @@ public partial class MyOrderViewModel : BaseOrderViewModel
             return true;
         }
 
-        var isValuePlural = unavailableItems?.Count() == 1;
-        var joinedValues = isValuePlural ?
+        var isValueSingular = unavailableItems?.Count() == 1;
+        var joinedValues = isValueSingular ?
             unavailableItems?.FirstOrDefault() :
             string.Join(", ", unavailableItems);
-        var pluralOrNot = isValuePlural ? AppStrings.UnavailableItemsInlineMsgSingular : AppStrings.UnavailableItemsInlineMsgPlural;
+        var pluralOrNot = isValueSingular ? AppStrings.UnavailableItemsInlineMsgSingular : AppStrings.UnavailableItemsInlineMsgPlural;
         var message = joinedValues + " " + pluralOrNot;
         var result = await ShowAlertAsync(message, AppStrings.RemoveUnavailableItemPrompt, true,
             new DialogButtonItem

@@ -131,16 +131,16 @@ public partial class GiftCardCheckoutViewModel : VirtualGiftCardBaseViewModel
                                                       Description = $"{GiftShoppingCart.RecipientEmail ?? string.Empty}"
                                               });
 
-        // The name reads opposite to its value: it is true when a message exists. A row with a
+        // It is true when a message exists. A row with a
         // message gets an empty title, and a row without one shows the "no message" label.
-        var isNullMessage = !string.IsNullOrEmpty(GiftShoppingCart.Message);
+        var hasMessage = !string.IsNullOrEmpty(GiftShoppingCart.Message);
 
         giftCardCheckoutItemViewModelList.Add(new GiftCardCheckoutItemViewModel
                                               {
                                                       ItemType = GiftCardConfirmPayEditType.YourMessage,
                                                       Icon = "ic_email_dark.png",
                                                       Label = AppStrings.YourMessageTitle,
-                                                      Title = !isNullMessage ? AppStrings.NoMessageLabel : string.Empty,
+                                                      Title = !hasMessage ? AppStrings.NoMessageLabel : string.Empty,
                                                       Message = GiftShoppingCart.Message
                                               });
 

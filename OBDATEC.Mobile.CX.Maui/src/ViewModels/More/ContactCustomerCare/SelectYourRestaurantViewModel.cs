@@ -348,17 +348,17 @@ public partial class SelectYourRestaurantViewModel : BaseViewModel
     }
 
     /// <summary>
-    /// Here a true disableButton means the guest may continue. It is negated when IsButtonDisabled
+    /// A true canContinue means the guest may continue. It is negated when IsButtonDisabled
     /// is set below.
     /// </summary>
     private void ContinueButtonDisabledCheck()
     {
-        var disableButton = false;
+        var canContinue = false;
         
         // For topics other than Problem, choosing any location option is enough to continue.
         if (SelectedLocationOption != null)
         {
-            disableButton = true;
+            canContinue = true;
         }
         
         if (this.selectedTopic == TopicType.Problem)
@@ -368,7 +368,7 @@ public partial class SelectYourRestaurantViewModel : BaseViewModel
                 // A restaurant visit also needs a visit date, a time of day, an online order
                 // answer and a pickup method. The check against DateTime.MinValue treats an unset
                 // date as missing.
-                disableButton = SelectedDate != DateTime.MinValue
+                canContinue = SelectedDate != DateTime.MinValue
                                 && SelectedPickupValue != null
                                 && SelectedOnlineOrderAnswer != null
                                 && SelectedTimeValue != null;
@@ -377,11 +377,11 @@ public partial class SelectYourRestaurantViewModel : BaseViewModel
             {
                 // Without a specific restaurant, only the online order answer and the pickup
                 // method are required.
-                disableButton = SelectedPickupValue != null && SelectedOnlineOrderAnswer != null;
+                canContinue = SelectedPickupValue != null && SelectedOnlineOrderAnswer != null;
             }
         }
         
-        IsButtonDisabled = !disableButton;
+        IsButtonDisabled = !canContinue;
     }
 
     private void PopulateLocationOption()
