@@ -57,18 +57,18 @@ public abstract partial class BasePickupLocationViewModel : BaseViewModel {
             
             // Only the first selectable range counts. If there is none, ordering is reported as
             // not available.
-            var hasTimeSlots = (await locationsService.GetPickupTimeRangesAsync(cardViewModel.UnitLocationService.Id))
+            var firstSelectableSlot = (await locationsService.GetPickupTimeRangesAsync(cardViewModel.UnitLocationService.Id))
                 .FirstOrDefault(x => x.IsSelectable);
 
             // A non-immediate first slot means the place opens later. The user may go on and order
             // ahead.
-            if (hasTimeSlots is not null && !hasTimeSlots.IsImmediate) {
+            if (firstSelectableSlot is not null && !firstSelectableSlot.IsImmediate) {
                 var dialogItems = new List<IDialogItem>() {
                     new DialogButtonItem() { Title = AppStrings.ProceedWithOrder, IsAutoDismiss = true},
                     new DialogButtonItem() { Title = AppStrings.NevermindCancelText, IsAutoDismiss = true, IsCancel = true, ButtonStyle = ButtonStyle.Cancel}
                 };
                 
-                var title = string.Format(AppStrings.MobileOrderingResumeHourTitle, cardViewModel.UnitLocationService.GetNextOpenHour(hasTimeSlots));
+                var title = string.Format(AppStrings.MobileOrderingResumeHourTitle, cardViewModel.UnitLocationService.GetNextOpenHour(firstSelectableSlot));
 
                 var cancel = await Dialog.ShowAlertAsync(dialogItems, title, AppStrings.MobileOrderingResumeHourMessage);
 
@@ -81,7 +81,7 @@ public abstract partial class BasePickupLocationViewModel : BaseViewModel {
             }
 
             // An immediate slot still requires mobile ordering to be enabled.
-            if (hasTimeSlots is not null) {
+            if (firstSelectableSlot is not null) {
                 if (!cardViewModel.UnitLocationService.IsMobileOrderingEnabled) {
                     await NotifyMobileOrderingNotAvailableAsync();
                     return false;

@@ -43,7 +43,7 @@ public partial class CategoriesViewModel : BaseMenuViewModel
     private readonly IOffersService offersService;
     private readonly IFavoritesService favoritesService;
     private IEnumerable<ParentRecipeInfo> parentRecipeInfos;
-    private IEnumerable<RecipeItemViewModel> error;
+    private IEnumerable<RecipeItemViewModel> noMatchPlaceholder;
 
     private RangeObservableCollection<MenuListItemViewModel> items = new(GetDefaultItems());
 
@@ -218,7 +218,7 @@ public partial class CategoriesViewModel : BaseMenuViewModel
         {
             // A single non-selectable placeholder item is created once and reused, so a no-match
             // result shows the same item every time.
-            this.error ??= new List<RecipeItemViewModel>
+            this.noMatchPlaceholder ??= new List<RecipeItemViewModel>
             {
                 new RecipeItemViewModel
                 {
@@ -228,7 +228,7 @@ public partial class CategoriesViewModel : BaseMenuViewModel
 
             // The second argument passed as true replaces the suggestion list rather than
             // appending to it, for both the placeholder and the matches.
-            Suggestions.AddRange(this.error, true);
+            Suggestions.AddRange(this.noMatchPlaceholder, true);
         }
         else
         {

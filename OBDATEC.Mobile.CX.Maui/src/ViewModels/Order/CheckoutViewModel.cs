@@ -800,10 +800,10 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
 
         private async Task ShowPreviousSuccessfulOrderMessageAsync(AppException appException)
         {
-            // Despite the variable name, these values are previous order ids or guest order info,
+            // These values are previous order ids or guest order info,
             // read by GetOrderIdentifierAsync.
-            var phoneNumbers = appException?.ServiceErrors?.Where(e => e.Code == ServiceErrorCode.PreviousOrderIdAndGuid)?.Select(e => e?.Value);
-            var orderIdentifier = await this.GetOrderIdentifierAsync(phoneNumbers);
+            var previousOrderValues = appException?.ServiceErrors?.Where(e => e.Code == ServiceErrorCode.PreviousOrderIdAndGuid)?.Select(e => e?.Value);
+            var orderIdentifier = await this.GetOrderIdentifierAsync(previousOrderValues);
 
             var hasOrderIdentifier = orderIdentifier is not null;
             var dialogButtonItems = new List<DialogButtonItem>();

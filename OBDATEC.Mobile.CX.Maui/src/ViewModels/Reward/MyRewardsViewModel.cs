@@ -209,7 +209,7 @@ public partial class MyRewardsViewModel : BaseRewardTabViewModel
             /// we haven't began guest flow so load meal prior to beginning journey
             /// we'll resume this flow by landing user in customize view on cache restart
             /// serving as an optimal user experience
-            var mealContextObj = new LocationViewContext()
+            var locationViewContext = new LocationViewContext()
             {
                 InitialSelectedTab = OrderFlowType.Pickup,
                 PointMenuItemDto = reward.PointMenuItemDto,
@@ -218,7 +218,7 @@ public partial class MyRewardsViewModel : BaseRewardTabViewModel
                 RouteContextName = nameof(MealContext)
             };
 
-            await Navigation.NavigateToAsync(nameof(LocationViewModel), mealContextObj, modalView: true);
+            await Navigation.NavigateToAsync(nameof(LocationViewModel), locationViewContext, modalView: true);
             return;
         }
 

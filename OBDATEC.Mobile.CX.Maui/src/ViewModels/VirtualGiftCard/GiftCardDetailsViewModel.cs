@@ -151,8 +151,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard
         {
             if (query != null && query.TryGetValue("SendGiftCardContext", out object giftCardContext))
             {
-                var chooseGiftCardItemViewModel = giftCardContext as SendGiftCardContext;
-                ImageUrl = chooseGiftCardItemViewModel.SelectedGiftCardImageUrl;
+                var sendGiftCardContext = giftCardContext as SendGiftCardContext;
+                ImageUrl = sendGiftCardContext.SelectedGiftCardImageUrl;
                 // Cleared after reading, so base.ApplyQueryAttributes gets an empty dictionary
                 // once the context has been consumed.
                 query.Clear();
@@ -162,11 +162,11 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard
 
         private async Task LoadDataAsync()
         {
-            var amountRange = await VirtualGiftCardService.GetFeatureConfigurationAsync(true);
+            var featureConfiguration = await VirtualGiftCardService.GetFeatureConfigurationAsync(true);
             ImageUrl = GiftShoppingCart.ChooseGiftCardItemViewModel?.Url;
             // With no configuration, start, end and interval are all passed as 0, which the service
             // refuses: no amounts.
-            VirtualGiftCardAmounts = await VirtualGiftCardService.GetAmountsAsync(amountRange?.AmountRange?.Start ?? 0, amountRange?.AmountRange?.End ?? 0, amountRange?.AmountRange?.Interval ?? 0);
+            VirtualGiftCardAmounts = await VirtualGiftCardService.GetAmountsAsync(featureConfiguration?.AmountRange?.Start ?? 0, featureConfiguration?.AmountRange?.End ?? 0, featureConfiguration?.AmountRange?.Interval ?? 0);
             if (GiftShoppingCart.Subtotal.HasValue)
             {
                 // Decimal equality must be exact. A stored subtotal that is not one of the
@@ -174,9 +174,9 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.VirtualGiftCard
                 // early.
                 SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts?.FirstOrDefault(x => x.Value == GiftShoppingCart.Subtotal.GetValueOrDefault());
             }
-            else if (amountRange?.AmountRange?.Default.HasValue == true)
+            else if (featureConfiguration?.AmountRange?.Default.HasValue == true)
             {
-                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts?.FirstOrDefault(x => x.Value == amountRange?.AmountRange?.Default.GetValueOrDefault());
+                SelectedVirtualGiftCardAmount = VirtualGiftCardAmounts?.FirstOrDefault(x => x.Value == featureConfiguration?.AmountRange?.Default.GetValueOrDefault());
             }
             else
             {

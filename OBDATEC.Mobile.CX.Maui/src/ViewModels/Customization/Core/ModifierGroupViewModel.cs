@@ -205,13 +205,13 @@ public class ModifierGroupViewModel : BaseItemViewModel, IModifierGroupInfo
             int selectedModifierId = SelectedModifier?.Id ?? -1;
             for (int i = 0; i < ModifierViewModels.Count; i++)
             {
-                ModifierViewModel mgvm = ModifierViewModels[i];
-                if (mgvm.Id == defaultModifierId)
+                ModifierViewModel modifierViewModel = ModifierViewModels[i];
+                if (modifierViewModel.Id == defaultModifierId)
                 {
                     indexes.DefaultModifierIndex = i;
                 }
 
-                if (mgvm.Id == selectedModifierId)
+                if (modifierViewModel.Id == selectedModifierId)
                 {
                     indexes.SelectedModifierIndex = i;
                 }

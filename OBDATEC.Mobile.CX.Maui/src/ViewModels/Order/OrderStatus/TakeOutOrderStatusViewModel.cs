@@ -129,8 +129,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order.OrderStatus
             PickupTimeText = GetPickupTime(UserOrderInfo);
             PickupTimeHeaderText = GetPickupTimeHeaderText(UserOrderInfo);
             // Both names are joined with a space, so a missing last name leaves a trailing space.
-            var userFirstName = UserOrderInfo.CustomerInfo.FirstName + " " + UserOrderInfo.CustomerInfo.LastName;
-            TakeOutOrderStatusWhenArriveText = string.Format(AppStrings.DineInOrderStatusWhenArriveText, userFirstName);
+            var customerName = UserOrderInfo.CustomerInfo.FirstName + " " + UserOrderInfo.CustomerInfo.LastName;
+            TakeOutOrderStatusWhenArriveText = string.Format(AppStrings.DineInOrderStatusWhenArriveText, customerName);
             // A pre-order counts as preparing whatever its status.
             IsPreparingOrder = IsPreparingStatus(UserOrderInfo.Status) || UserOrderInfo.orderTriggerType == OrderTriggerType.PreOrder;
         }
