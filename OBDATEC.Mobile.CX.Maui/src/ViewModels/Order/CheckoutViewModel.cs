@@ -595,7 +595,7 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
         /// Offers the fallback pickup type allowed at the selected time. With no fallback only an
         /// acknowledge button is shown, and nothing is saved.
         /// </summary>
-        private async Task ShowUnavailablePickupMethodMessageAsync2()
+        private async Task ShowFallbackPickupMethodMessageAsync()
         {
             var pickupTime = ShoppingCart.PickupTime;
             var availablePickupMethod = ShoppingCart.PickupType.GetFallbackPickupType(pickupTime.AvailablePickupTypes);
