@@ -526,7 +526,7 @@ public static class DialogMessageMap
       new() {
         ErrorCode = ErrorCode.MFATokenExpired,
         Title = AppStrings.MFATokenAlreadyVerifiedHeadingMessage,
-        Message = AppStrings.MFATokenAlreadyVerifiedMessage,
+        Message = AppStrings.MFATokenExpiredMessage,
         PositiveButtonText = AppStrings.OkGotIt,
       },
       new() {
