@@ -835,6 +835,8 @@ namespace OBDATEC.Mobile.CX.Maui.ViewModels.Order
             if (result?.IsPrimary ?? false)
             {
                 await this.ShoppingCart.ClearCacheAsync();
+                var userOrderInfo = await this.orderService.GetOrderAsync(orderIdentifier.OrderId, orderIdentifier.UserIdOrGuid);
+                await this.Navigation.UpdateRootViewForOrderTabToOrderStatusAsync(userOrderInfo);
             }
             else
             {
