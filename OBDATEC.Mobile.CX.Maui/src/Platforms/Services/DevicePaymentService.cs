@@ -123,8 +123,7 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
 
             var paymentRequest = await PaymentProviderService.GetDevicePaymentRequestAsync<PaymentDataRequest>(locationId, amount, orderLineItems);
 
-            // With a null request nothing sets the source, so the awaited task would never
-            // complete.
+            // With no request the sheet is not opened and the payment ends with null.
             if (paymentRequest != null)
             {
                 // The handler is registered before the sheet opens so the result message cannot
@@ -140,6 +139,10 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
                     task,
                     context as global::Android.App.Activity,
                     LoadPaymentDataRequestCode);
+            }
+            else
+            {
+                paymentTokenTaskCompletionSource.TrySetResult(null);
             }
 
             return await paymentTokenTaskCompletionSource.Task;
