@@ -154,13 +154,23 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
             // Unregistered first so each request is handled once.
             WeakReferenceMessenger.Default.Unregister<GooglePayPaymentRequestResultMsg>(this);
 
-            // Canceled completes with null. Any other result is tokenized, and a null token also
-            // completes with null.
+            // Canceled completes with null. Any other result is tokenized, and a null token or a
+            // failed tokenization also completes with null.
             if (args.Result != global::Android.App.Result.Canceled)
             {
                 var googlePayPayment = new GooglePayPayment(args.Result, args.Intent);
 
-                var paymentToken = await PaymentProviderService.TokenizeDevicePaymentAsync(googlePayPayment);
+                PaymentToken? paymentToken;
+                try
+                {
+                    paymentToken = await PaymentProviderService.TokenizeDevicePaymentAsync(googlePayPayment);
+                }
+                catch (Exception)
+                {
+                    paymentTokenTaskCompletionSource?.TrySetResult(null);
+                    return;
+                }
+
                 if (paymentToken != null)
                 {
                     // The stored line items are attached. They stay the previous list when the
