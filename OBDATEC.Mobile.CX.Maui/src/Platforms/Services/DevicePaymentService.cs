@@ -115,8 +115,9 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
 
         private async Task<PaymentToken?> BeginProcessingPaymentAsync(int? locationId, decimal amount, List<OrderLineItem> orderLineItems)
         {
-            // A fresh source is made for each call, so a new payment replaces any pending one.
-            paymentTokenTaskCompletionSource = new TaskCompletionSource<PaymentToken?>();
+            // A payment still pending ends with null, and this call awaits its own fresh source.
+            paymentTokenTaskCompletionSource?.TrySetResult(null);
+            var taskCompletionSource = paymentTokenTaskCompletionSource = new TaskCompletionSource<PaymentToken?>();
 
             PaymentProviderService = await ServicesProvider.GetProvider<IPaymentService>()
                 .GetPaymentProviderServiceAsync(PaymentServiceProviderMethod.GooglePay);
@@ -127,7 +128,8 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
             if (paymentRequest != null)
             {
                 // The handler is registered before the sheet opens so the result message cannot
-                // arrive first.
+                // arrive first. One left by a pending payment is dropped first.
+                WeakReferenceMessenger.Default.Unregister<GooglePayPaymentRequestResultMsg>(this);
                 WeakReferenceMessenger.Default.Register<GooglePayPaymentRequestResultMsg>(this,
                     new MessageHandler<object, GooglePayPaymentRequestResultMsg>(OnActivityResultCallback));
 
@@ -142,10 +144,10 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
             }
             else
             {
-                paymentTokenTaskCompletionSource.TrySetResult(null);
+                taskCompletionSource.TrySetResult(null);
             }
 
-            return await paymentTokenTaskCompletionSource.Task;
+            return await taskCompletionSource.Task;
         }
 
         //Callback to be registered!
