@@ -110,6 +110,8 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
 
         public async Task<PaymentToken?> SubmitPaymentAsync(int? locationId, decimal amount)
         {
+            // An amount alone carries no line items, so none from an earlier payment are kept.
+            this.orderLineItems = new List<OrderLineItem>();
             return await BeginProcessingPaymentAsync(locationId, amount, null);
         }
 
@@ -175,8 +177,8 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
 
                 if (paymentToken != null)
                 {
-                    // The stored line items are attached. They stay the previous list when the
-                    // amount overload was used.
+                    // The stored line items are attached. They are empty when the amount overload
+                    // was used.
                     paymentToken.LineItems = orderLineItems;
                     if (paymentTokenTaskCompletionSource != null)
                     {
