@@ -98,6 +98,7 @@ public partial class CustomTabView : ContentView
             // Every early return below still passes through the finally block, so each BatchBegin
             // is paired with a BatchCommit.
             this.BatchBegin();
+            itemsLayout.Children.Clear();
 
             if (ItemsSource == null)
             {
@@ -114,7 +115,7 @@ public partial class CustomTabView : ContentView
                 var view = ItemTemplate?.SelectTemplate(item)?.CreateView() ?? item as View;
 
                 // The first item that yields no view ends the whole pass, leaving later items
-                // without a tap handler.
+                // out of the tabs.
                 if (view is null)
                     return;
 
@@ -140,6 +141,7 @@ public partial class CustomTabView : ContentView
                         SelectedIndex = ItemsSource.FindIndex(p);
                     }),
                 });
+                itemsLayout.Children.Add(view);
             }
         }
         finally
