@@ -180,13 +180,12 @@ public partial class CustomDatePickerView : ContentView
     }
 
     /// <summary>
-    /// SelectedDateChangedCommand runs before SelectedDate is assigned, so it gets whatever
-    /// SelectedDate holds at that moment, not e.NewDate.
+    /// SelectedDate is assigned first, so SelectedDateChangedCommand gets the newly selected date.
     /// </summary>
     void datePicker_DateSelected(object? sender, DateChangedEventArgs e)
     {
-        SelectedDateChangedCommand?.Execute(SelectedDate);
         SelectedDate = e.NewDate ?? SelectedDate;
+        SelectedDateChangedCommand?.Execute(SelectedDate);
     }
 
     /// <summary>
