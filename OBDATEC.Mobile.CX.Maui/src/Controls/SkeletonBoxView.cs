@@ -10,11 +10,14 @@ public class SkeletonBoxView : BoxView
     public SkeletonBoxView()
     {
         // Each 1.5 second tick fades down then up, 750 ms each, filling the interval exactly.
-        Dispatcher.StartTimer(TimeSpan.FromSeconds(1.5), () =>
+        var timer = Dispatcher.CreateTimer();
+        timer.Interval = TimeSpan.FromSeconds(1.5);
+        timer.Tick += (s, e) =>
         {
             this.FadeTo(0.5, 750, Easing.CubicInOut).ContinueWith(x => { this.FadeTo(1, 750, Easing.CubicInOut); });
-            // Returning true keeps the timer repeating for the view's lifetime.
-            return true;
-        });
+        };
+        // The timer runs only while the view is on a page, and starts again when it is shown again.
+        Loaded += (s, e) => timer.Start();
+        Unloaded += (s, e) => timer.Stop();
     }
 }
