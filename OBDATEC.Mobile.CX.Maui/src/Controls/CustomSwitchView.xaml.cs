@@ -125,10 +125,10 @@ public partial class CustomSwitchView : ContentView
     // lasts 62 ms against the thumb's 125 ms.
     var animation = new Animation(x => toggledTrack.WidthRequest = x, toggledTrack.Width, width);
     toggledTrack.Animate("ToggleTrack", animation, 16, 62);
-    await thumb.TranslateTo(newRelativeThumbXposition, 0, 125);
-    // Recorded only after the slide completes, so a toggle made during the slide reads the
-    // previous offset.
+    // Recorded before the slide starts, so a toggle made during the slide reads the offset the
+    // thumb is heading for.
     currentRelativeThumbXposition = newRelativeThumbXposition;
+    await thumb.TranslateTo(newRelativeThumbXposition, 0, 125);
   }
 
   /// <summary>

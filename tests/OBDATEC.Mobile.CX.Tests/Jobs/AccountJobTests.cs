@@ -47,6 +47,15 @@ public class AccountJobTests(AppFixture app) : IAsyncLifetime
         await Type(page, "Password", Password);
         await Type(page, "Confirm Password", Password);
 
+        // Two quick taps on the emails switch leave its thumb where it was.
+        var emails = await OnMain(() => Tree(page).OfType<CustomSwitchView>().Single());
+        var thumb = await OnMain(() => Tree(emails).OfType<Border>().Last());
+        Task<object> AtRest() => Until(() => thumb.AnimationIsRunning("TranslateToAsync") ? null : (object)thumb.TranslationX, "the switch at rest");
+        var start = await AtRest();
+        await TapOn(emails);
+        await TapOn(emails);
+        Assert.Equal(start, await AtRest());
+
         var creating = Press(page, "CREATE ACCOUNT");
         var terms = await Showing<TermAndConditionViewModel>();
         Assert.Contains("<html", terms.TncText);
