@@ -109,13 +109,17 @@ public class ExtendedDatePickerHandler : DatePickerHandler
         }
         else
         {
-            // The dialog is built once and then reused. A click while it is showing is ignored.
+            // The dialog is built once and then reused with the control's current limits and date.
+            // A click while it is showing is ignored.
             if (pickerDialog.IsShowing)
             {
                 return;
             }
             else
             {
+                pickerDialog.DatePicker.MaxDate = GetUniversalMillisecondsForDateTime(Control.MaximumDate);
+                pickerDialog.DatePicker.MinDate = GetUniversalMillisecondsForDateTime(Control.MinimumDate);
+                pickerDialog.UpdateDate(Control.Date.Year, Control.Date.Month - 1, Control.Date.Day);
                 pickerDialog.Show();
             }
         }
@@ -165,8 +169,8 @@ public class ExtendedDatePickerHandler : DatePickerHandler
 
     private DatePickerDialog BuildPickerDialog()
     {
-        // Android months are zero-based: March (3) is passed as 2. Date, limits and title are read
-        // only here, when the dialog is built.
+        // Android months are zero-based: March (3) is passed as 2. The title is read only here, when
+        // the dialog is built; a reused dialog takes the current date and limits before it shows.
         DatePickerDialog picker = new DatePickerDialog(Context, OnDateSelected, Control.Date.Year, Control.Date.Month - 1, Control.Date.Day);
         picker.DatePicker.MaxDate = GetUniversalMillisecondsForDateTime(Control.MaximumDate);
         picker.DatePicker.MinDate = GetUniversalMillisecondsForDateTime(Control.MinimumDate);
@@ -196,6 +200,9 @@ public class ExtendedDatePickerHandler : DatePickerHandler
             }
             else
             {
+                pickerDialog.DatePicker.MaxDate = GetUniversalMillisecondsForDateTime(Control.MaximumDate);
+                pickerDialog.DatePicker.MinDate = GetUniversalMillisecondsForDateTime(Control.MinimumDate);
+                pickerDialog.UpdateDate(Control.Date.Year, Control.Date.Month - 1, Control.Date.Day);
                 pickerDialog.Show();
             }
         }
