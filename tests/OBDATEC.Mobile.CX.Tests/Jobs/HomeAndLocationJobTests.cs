@@ -133,6 +133,10 @@ public class HomeAndLocationJobTests(AppFixture app) : IAsyncLifetime
         Assert.True(details.HasScheduleForToday);
         // The store's address on the details page opens directions; its Order now button, the menu.
         var page = await PageOf(details);
+        // The map centres a little north of the store, whose pin stays on the store.
+        var map = await OnMain(() => Tree(page).OfType<ExtendedMap>().Single());
+        await Until(() => Math.Round(map.VisibleRegion.Center.Latitude, 3) == 29.422 ? map : null, "map centred north of the store");
+        Assert.Equal(29.409, await OnMain(() => map.CustomMapPins.Single().Position.Latitude), 3);
         await Touch(page, "1100 S Alamo St");
         Assert.Equal("http://maps.google.com/maps?daddr=29.409,-98.493", DeviceApps.Started.Last().OriginalString);
 

@@ -40,13 +40,12 @@ public partial class LocationDetailsView : BaseContentPage
     {
         await Task.Delay(1);
 
-        // Shifts the stored position north by 0.013 degrees latitude before centring, so the store
-        // appears south of the map's centre. This changes the stored position in place, so every
-        // call adds another 0.013.
-        map.MapLocation.Position.Latitude += 0.013;
+        // Centres 0.013 degrees latitude north of the stored position, so the store appears south
+        // of the map's centre; the stored position (the store's pin) is left where it is.
+        var center = new Microsoft.Maui.Devices.Sensors.Location(map.MapLocation.Position.Latitude + 0.013, map.MapLocation.Position.Longitude);
 
         // MilesRadius is read as miles.
-        map.MoveToRegion(MapSpan.FromCenterAndRadius(map.MapLocation.Position, Distance.FromMiles(map.MapLocation.MilesRadius)));
+        map.MoveToRegion(MapSpan.FromCenterAndRadius(center, Distance.FromMiles(map.MapLocation.MilesRadius)));
     }
 
     #endregion
