@@ -235,6 +235,7 @@ public class NutritionCalculatorService : INutritionCalculatorService
         nutritionInfo.TotalFat += nutritionInfoSummable.TotalFat;
         nutritionInfo.Carbs += nutritionInfoSummable.Carbs;
         nutritionInfo.Potassium += nutritionInfoSummable.Potassium;
+        nutritionInfo.Phosphorous += nutritionInfoSummable.Phosphorous;
 
         return nutritionInfo;
     }

@@ -65,6 +65,7 @@ public class NutritionInfo
         Calcium += other.Calcium;
         Iron += other.Iron;
         Potassium += other.Potassium;
+        Phosphorous += other.Phosphorous;
         return this;
     }
 }
