@@ -68,6 +68,12 @@ public class CheckoutJobTests(AppFixture app) : IAsyncLifetime
         var email = await FundedAsync();
         var deliverTo = new ExpandedDeliveryAddressResponse { Line1 = "500 E Commerce St", City = "San Antonio", State = "TX", ZipCode = "78205", PhoneNumber = "5555550100" };
         var cart = await CartAsync(PickupType.Delivery, [1001], deliverTo);
+        // The store's delivery schedule in force now caps a delivery at $10, so a second burger is told of it.
+        var item = await ItemView<CartItemViewModel>(await PageOf(cart), i => i.RecipeId == 1001);
+        var stepper = await OnMain(() => Tree(item).OfType<CustomStepperView>().Single());
+        await Start(stepper.IncrementButtonInternalCommand);
+        Assert.Contains(AppStrings.DeliveryLimitExceededAlertMessage + "$10.00", await Dialog(AppStrings.OkGotItButton));
+        await Run(stepper.DecrementButtonInternalCommand);
         await Press(await PageOf(cart), AppStrings.ContinueToCheckout);
         var time = await Settled<PickupTimeViewModel>();
         await OnMain(() => time.SelectedPickupTimeItem = time.PickupTimeItems.First(i => i.IsASAP));

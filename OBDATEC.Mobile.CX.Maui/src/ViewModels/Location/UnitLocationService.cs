@@ -418,11 +418,10 @@ public class UnitLocationService : IUnitLocationService
         {
             foreach (var dspSchedule in Location.DspConfigSchedules)
             {
-                // The week is built from the time zone only and does not use dspSchedule, so every
-                // schedule gives the same answer; the first schedule's config wins whenever that
-                // week is open.
-                var scheduledWeek = new ScheduleWeek(TimeZone);
-                if (scheduledWeek.IsOpen(deliveryDateTime))
+                // The first schedule whose days cover the delivery time (store time, as the
+                // overload above passes it) gives the config.
+                var scheduledWeek = new ScheduleWeek(TimeZone, dspSchedule.Days);
+                if (scheduledWeek.IsOpenAtStoreTime(deliveryDateTime))
                 {
                     return dspSchedule.DspConfig;
                 }

@@ -5,5 +5,6 @@ namespace OBDATEC.Mobile.CX.Dtos;
 /// </summary>
 public class DspConfigSchedule
 {
+    public List<DaySchedule> Days { get; set; }
     public DeliveryServiceProviderConfig DspConfig { get; set; }
 }
