@@ -174,6 +174,12 @@ public class MoreJobTests(AppFixture app) : IAsyncLifetime
         var item = await Until(() => history.AccountHistoryGroupItems.SelectMany(g => g).FirstOrDefault(), "history entry");
         Assert.Equal("Welcome bonus", item.Title);
         Assert.StartsWith("+", item.SecondaryTitle);
+
+        // A pull to refresh after the session ended at the backend says so.
+        lock (app.Backend.Store) app.Backend.Store.Tokens.Clear();
+        var refresh = Run(history.PullToRefreshCommand);
+        Assert.Contains(AppStrings.SessionTimeoutHeading, await Dialog(AppStrings.OkGotItButton));
+        await refresh;
     }
 
     /// <summary>

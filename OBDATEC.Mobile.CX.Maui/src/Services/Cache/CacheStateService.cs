@@ -1,6 +1,8 @@
 using System;
 using System.Threading.Tasks;
 
+using OBDATEC.Mobile.CX.Client.Services.Providers;
+using OBDATEC.Mobile.CX.Maui.Services.ExceptionHandler;
 using OBDATEC.Mobile.CX.Maui.Tracking.Traceables;
 
 namespace OBDATEC.Mobile.CX.Maui.Services.Cache
@@ -115,7 +117,9 @@ namespace OBDATEC.Mobile.CX.Maui.Services.Cache
 
         public void HandleException(System.Exception ex)
         {
-
+            // Background loads pass the task's AggregateException; its inner exception carries
+            // the error code the dialog is chosen by.
+            _ = ServicesProvider.GetProvider<IExceptionHandlerService>().HandleExceptionAsync((ex as AggregateException)?.InnerException ?? ex, ErrorDialogScreen.ToString());
         }
 
         private async Task InternalLoadRemoteAsync()
