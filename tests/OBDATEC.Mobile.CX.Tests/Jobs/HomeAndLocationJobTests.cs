@@ -7,6 +7,7 @@ using OBDATEC.Mobile.CX.Maui.Models;
 using OBDATEC.Mobile.CX.Maui.Resources;
 using OBDATEC.Mobile.CX.Maui.Services.Account;
 using OBDATEC.Mobile.CX.Maui.Services.Navigation;
+using OBDATEC.Mobile.CX.Maui.ViewModels.Customization;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Home.Templates;
 using OBDATEC.Mobile.CX.Maui.ViewModels.Location;
@@ -93,6 +94,11 @@ public class HomeAndLocationJobTests(AppFixture app) : IAsyncLifetime
             await Until(() => cart.CartItemViewModels.Count == lines ? cart : null, $"{lines} lines in the cart");
         }
         await Until(() => Shown().Any(p => p is CustomActivityIndicatorView) ? null : "", "cart without the busy indicator");
+
+        // A menu-item link for a dish, opened with the cart filled, shows that dish.
+        await Launcher.Default.OpenAsync(new Uri($"http://localhost:{new Uri(app.BackendUrl).Port}/menu?AppLink=MenuItem&categoryId=1&parentRecipeId=11"));
+        var dish = await Showing<CustomizeViewModel>();
+        Assert.Equal("Double Burger", (await Until(() => dish.RecipeViewModel, "the dish")).Name);
     }
 
     [Theory]

@@ -497,6 +497,9 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
             return;
         }
 
+        // The deep-link handler set busy, which the recipe callback would take for a run in
+        // progress.
+        await SetIsBusyAsync(false);
         await this.NavigateToParentRecipeAsync(ShoppingCart.PickupLocation);
     }
     /// <summary>
