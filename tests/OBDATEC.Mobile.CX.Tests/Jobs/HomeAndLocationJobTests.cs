@@ -99,6 +99,12 @@ public class HomeAndLocationJobTests(AppFixture app) : IAsyncLifetime
         await Launcher.Default.OpenAsync(new Uri($"http://localhost:{new Uri(app.BackendUrl).Port}/menu?AppLink=MenuItem&categoryId=1&parentRecipeId=11"));
         var dish = await Showing<CustomizeViewModel>();
         Assert.Equal("Double Burger", (await Until(() => dish.RecipeViewModel, "the dish")).Name);
+
+        // The session ends at the backend: a refresh of Home finishes and shows the guest's cards.
+        home = await Home();
+        lock (store) store.Tokens.Clear();
+        await Run(home.RefreshCommand);
+        await Until(() => home.CardItems.OfType<AccountGuestCardViewModel>().FirstOrDefault(), "the guest card");
     }
 
     [Theory]

@@ -112,6 +112,10 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
     /// Replaced on every appearance and every disappearance.
     /// </summary>
     private Guid pageSessionId = Guid.NewGuid();
+    /// <summary>
+    /// The page session whose expired session has already triggered a reload.
+    /// </summary>
+    private Guid sessionExpiredReloadId;
 
     [ObservableProperty]
     private bool isSignedInUser;
@@ -1010,8 +1014,8 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
 
     /// <summary>
     /// Exceptions that are not AppException count as Unknown and are dropped without a message.
-    /// SessionExpired triggers a reload that bypasses the cache, and failures of that reload come
-    /// back here.
+    /// SessionExpired triggers one reload per page session that bypasses the cache; it is not
+    /// awaited, so a card pass holding the semaphore can finish first.
     /// </summary>
     private async Task HandleExceptionAsync(Exception ex, Guid threadSessionId)
     {
@@ -1023,7 +1027,11 @@ public partial class HomeViewModel : BaseViewModel, IOrdersCardItemViewCommands
 
         if (errorCode == ErrorCode.SessionExpired)
         {
-            await LoadCardsAsync(false, true, false);
+            if (this.sessionExpiredReloadId != threadSessionId)
+            {
+                this.sessionExpiredReloadId = threadSessionId;
+                _ = LoadCardsAsync(false, true, false);
+            }
         }
         else if (errorCode != ErrorCode.Unknown)
         {
