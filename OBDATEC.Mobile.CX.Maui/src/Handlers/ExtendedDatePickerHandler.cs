@@ -117,10 +117,7 @@ public class ExtendedDatePickerHandler : DatePickerHandler
             }
             else
             {
-                pickerDialog.DatePicker.MaxDate = GetUniversalMillisecondsForDateTime(Control.MaximumDate);
-                pickerDialog.DatePicker.MinDate = GetUniversalMillisecondsForDateTime(Control.MinimumDate);
-                pickerDialog.UpdateDate(Control.Date.Year, Control.Date.Month - 1, Control.Date.Day);
-                pickerDialog.Show();
+                ShowReusedPickerDialog();
             }
         }
     }
@@ -167,6 +164,18 @@ public class ExtendedDatePickerHandler : DatePickerHandler
     /// </summary>
     private long GetUniversalMillisecondsForDateTime(DateTime dateTime) => (long)((dateTime.ToUniversalTime().Subtract(DateTime.MinValue.AddYears(1969))).TotalMilliseconds);
 
+    /// <summary>
+    /// Shows the reused dialog with the control's current limits and date; the limits come first so
+    /// the old ones do not clamp the new date.
+    /// </summary>
+    private void ShowReusedPickerDialog()
+    {
+        pickerDialog.DatePicker.MaxDate = GetUniversalMillisecondsForDateTime(Control.MaximumDate);
+        pickerDialog.DatePicker.MinDate = GetUniversalMillisecondsForDateTime(Control.MinimumDate);
+        pickerDialog.UpdateDate(Control.Date.Year, Control.Date.Month - 1, Control.Date.Day);
+        pickerDialog.Show();
+    }
+
     private DatePickerDialog BuildPickerDialog()
     {
         // Android months are zero-based: March (3) is passed as 2. The title is read only here, when
@@ -200,10 +209,7 @@ public class ExtendedDatePickerHandler : DatePickerHandler
             }
             else
             {
-                pickerDialog.DatePicker.MaxDate = GetUniversalMillisecondsForDateTime(Control.MaximumDate);
-                pickerDialog.DatePicker.MinDate = GetUniversalMillisecondsForDateTime(Control.MinimumDate);
-                pickerDialog.UpdateDate(Control.Date.Year, Control.Date.Month - 1, Control.Date.Day);
-                pickerDialog.Show();
+                ShowReusedPickerDialog();
             }
         }
         else if (!giveFocus && pickerDialog != null)
