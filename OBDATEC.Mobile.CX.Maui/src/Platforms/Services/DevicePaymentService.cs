@@ -164,15 +164,14 @@ namespace OBDATEC.Mobile.CX.Maui.Platforms.Services
             {
                 var googlePayPayment = new GooglePayPayment(args.Result, args.Intent);
 
-                PaymentToken? paymentToken;
+                PaymentToken? paymentToken = null;
                 try
                 {
                     paymentToken = await PaymentProviderService.TokenizeDevicePaymentAsync(googlePayPayment);
                 }
                 catch (Exception)
                 {
-                    paymentTokenTaskCompletionSource?.TrySetResult(null);
-                    return;
+                    // Left null, so the failure completes below as a null token does.
                 }
 
                 if (paymentToken != null)
